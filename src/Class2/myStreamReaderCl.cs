@@ -1,0 +1,145 @@
+using System;
+using System.IO;
+
+class myStreamReaderCl : IDisposable
+{
+    private StreamReader sr;
+    private string srMSStr;
+    private bool ClipBoardUse;
+
+    /////////////////////////////////////////////////////////////////////////////////
+    // Dispose
+    /////////////////////////////////////////////////////////////////////////////////
+
+    protected virtual void Dispose(bool disposing)
+    {
+    }
+
+    public void Dispose()
+    {
+        this.Dispose(true);
+        GC.SuppressFinalize(this);
+
+    }
+
+    /////////////////////////////////////////////////////////////////////////////////
+    // GetEncodingBodyName
+    /////////////////////////////////////////////////////////////////////////////////
+
+    public string GetEncodingBodyName()
+    {
+        string s;
+
+        if (!ClipBoardUse)
+        {
+            Peek();
+            s = sr.CurrentEncoding.BodyName;
+        }
+        else
+        {
+            s = "";
+        }
+
+        return s;
+    }
+
+    /////////////////////////////////////////////////////////////////////////////////
+    // Peek
+    /////////////////////////////////////////////////////////////////////////////////
+
+    public string Peek(int length)
+    {
+
+        string MSStr = null;
+
+        MSStr = "";
+        if (!ClipBoardUse)
+        {
+            while (srMSStr.Length < length && sr.Peek() >= 0)
+            {
+                srMSStr += sr.ReadLine() + "\n";
+            }
+        }
+        if (srMSStr.Length < length)
+        {
+            MSStr = (srMSStr);
+        }
+        else
+        {
+            MSStr = (srMSStr.Substring(0, length));
+        }
+
+        return MSStr;
+    }
+
+    public int Peek()
+    {
+        int foo=-1;
+
+        if (!ClipBoardUse)
+        {
+            while (srMSStr == "" && sr.Peek() >= 0)
+            {
+                srMSStr = sr.ReadLine() + "\n";
+            }
+        }
+        if (srMSStr != "")
+        {
+            foo = srMSStr[0];
+        }
+
+        return foo;
+    }
+
+    /////////////////////////////////////////////////////////////////////////////////
+    // Read
+    /////////////////////////////////////////////////////////////////////////////////
+
+    public int Read()
+    {
+        int foo;
+
+        foo = Peek();
+        if (foo != -1)
+        {
+            srMSStr = (srMSStr.Substring(1));
+        }
+
+        return foo;
+    }
+
+    /////////////////////////////////////////////////////////////////////////////////
+    // ReadToEnd
+    /////////////////////////////////////////////////////////////////////////////////
+
+    public string ReadToEnd()
+    {
+        string s;
+
+        s = null;
+        s = (srMSStr);
+        srMSStr = "";
+        if (!ClipBoardUse)
+        {
+            s = s + (sr.ReadToEnd());
+        }
+
+        return s;
+    }
+
+    /////////////////////////////////////////////////////////////////////////////////
+    // Close
+    /////////////////////////////////////////////////////////////////////////////////
+
+    public void Close()
+    {
+
+        if (!ClipBoardUse)
+        {
+            sr.Close();
+            IDisposable d = sr;
+            if (d != null) d.Dispose();
+        }
+    }
+
+}

@@ -1,0 +1,60 @@
+using System;
+using System.IO;
+
+class myStreamWriterCl : IDisposable
+{
+    private StreamWriter sw;
+    private string srMSStr;
+    private bool ClipBoardUse;
+    private bool DirectUse;
+
+    /////////////////////////////////////////////////////////////////////////////////
+    // Dispose
+    /////////////////////////////////////////////////////////////////////////////////
+
+    protected virtual void Dispose(bool disposing)
+    {
+    }
+
+    public void Dispose()
+    {
+        Dispose(true);
+        GC.SuppressFinalize(this);
+
+    }
+
+    /////////////////////////////////////////////////////////////////////////////////
+    // WriteLine
+    /////////////////////////////////////////////////////////////////////////////////
+
+	unsafe public void WriteLine(string lineMSStr)
+	{
+
+        if (ClipBoardUse || DirectUse)
+        {
+			srMSStr = srMSStr + lineMSStr + Module1.ToMSStr(Module1.NLStr);
+        }
+        else
+        {
+            sw.WriteLine(lineMSStr);
+        }
+    }
+
+    /////////////////////////////////////////////////////////////////////////////////
+    // Write
+    /////////////////////////////////////////////////////////////////////////////////
+
+    public void Write(string lineMSStr)
+    {
+
+        if (ClipBoardUse || DirectUse)
+        {
+            srMSStr = srMSStr + lineMSStr;
+        }
+        else
+        {
+            sw.Write(lineMSStr);
+        }
+    }
+
+}

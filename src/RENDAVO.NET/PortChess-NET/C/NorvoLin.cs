@@ -1,0 +1,725 @@
+#pragma warning disable 1591
+
+namespace NorvoLin
+{
+	using System;
+	using System.Runtime.Versioning;
+	using System.Security.Cryptography;
+	using System.Windows.Forms;
+	using Microsoft.VisualC;
+	using System.Runtime.CompilerServices;
+	using System.Runtime.InteropServices;
+
+	internal partial class Module1
+	{
+		internal static unsafe int wmemcmp (char* _S1, char* _S2, uint _N)
+		{
+			for (; 0U < _N; ++_S1, ++_S2, --_N)
+				if (*_S1 != *_S2)
+					return *_S1 < *_S2 ? - 1 : + 1;
+			return 0;
+		}
+
+
+		internal static unsafe int WideTraitsCompare (char *_First1, char *_First2, uint _Count)
+		{
+			return wmemcmp (_First1, _First2, _Count);
+		}
+
+
+		internal static unsafe int NarrowTraitsCompare (sbyte *_First1, sbyte *_First2, uint _Count)
+		{
+			return memcmp ((void*)_First1, (void*)_First2, _Count);
+		}
+
+
+		internal static unsafe int CompareString (std.da *_Left, std.da *_Right)
+		{
+			return CompareString (_Left, + 0U, *(uint*)((byte*)_Left + 20), alur (_Right), alqt (_Right));
+		}
+
+
+		internal static unsafe int CompareString (std.da *_Left, sbyte *_Ptr)
+		{
+			return CompareString (_Left, + 0U, *(uint*)((byte*)_Left + 20), _Ptr, aljv (_Ptr));
+		}
+
+
+		internal static unsafe int CompareString (std.da *_Left, uint _Off, uint _N0, sbyte *_Ptr, uint _Count)
+		{
+			int _Ans;
+			uint _Count0;
+			if (*(uint*)((byte*)_Left + 20) < _Off)
+				alll ();
+			if (*(uint*)((byte*)_Left + 20) - _Off < _N0)
+				_N0 = *(uint*)((byte*)_Left + 20) - _Off;
+			_Count0 = (_N0 < _Count) ? _N0 : _Count;
+			if (0U != (_Ans = NarrowTraitsCompare ((sbyte*) ((byte*)alur (_Left) + _Off), _Ptr, _Count0)))
+				return _Ans;
+			return (_N0 < _Count) ? - 1 : (_N0 == _Count) ? + 0 : + 1;
+		}
+
+
+		internal static unsafe std.dz *CopyToResult (std.da *_Left, std.dz *_Result)
+		{
+			alut (_Result, (std.dz*)_Left);
+			return _Result;
+		}
+
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal static unsafe bool StringNotEqual (std.da *_Left, sbyte *_Right)
+		{
+			return (!StringEqual (_Left, _Right));
+		}
+
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal static unsafe bool StringEqual (std.da *_Left, sbyte *_Right)
+		{
+			return (CompareString (_Left, _Right) == 0);
+		}
+
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal static unsafe bool StringEqual (std.da *_Left, std.da *_Right)
+		{
+			return (CompareString (_Left, _Right) == 0);
+		}
+
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal static unsafe bool WideStringNotEqual (std.hm *_Left, char *_Right)
+		{
+			return (!WideStringEqual (_Left, _Right));
+		}
+
+
+		internal static unsafe std.da *AssignOperator (std.da *_This, sbyte *_Ptr)
+		{
+			return AssignCString (_This, _Ptr);
+		}
+
+
+		internal static unsafe std.da *AssignCString (std.da *_This, sbyte *_Ptr)
+		{
+			return alwh (_This, _Ptr, aljv (_Ptr));
+		}
+
+
+		internal static unsafe void ResetValueA ()
+		{
+			axz = 0;
+		}
+
+
+		internal static unsafe void ResetValueB ()
+		{
+			ark = 0;
+		}
+
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal static unsafe bool WideStringEqual (std.hm *_Left, char *_Right)
+		{
+			return (CompareWideString (_Left, _Right) == 0);
+		}
+
+
+		internal static unsafe int CompareWideString (std.hm *_Left, char *_Ptr)
+		{
+			return CompareWideString (_Left, + 0U, *(uint*)((byte*)_Left + 20), _Ptr, anky (_Ptr));
+		}
+
+
+		internal static unsafe int CompareWideString (std.hm *_Left, uint _Off, uint _N0, char *_Ptr, uint _Count)
+		{
+			int _Ans;
+			uint _Count0;
+			if (*(uint*)((byte*)_Left + 20) < _Off)
+				alll ();
+			if (*(uint*)((byte*)_Left + 20) - _Off < _N0)
+				_N0 = *(uint*)((byte*)_Left + 20) - _Off;
+			_Count0 = (_N0 < _Count) ? _N0 : _Count;
+			if (0U != (_Ans = WideTraitsCompare ((char*) ((byte*)aszh (_Left) + 2 * _Off), _Ptr, _Count0)))
+				return _Ans;
+			return (_N0 < _Count) ? - 1 : (_N0 == _Count) ? + 0 : + 1;
+		}
+
+
+		internal static void InitYesA ()
+		{
+			dfb = vc_attributes.YesNoMaybe.Yes;
+		}
+
+
+		internal static void InitNoA ()
+		{
+			dez = vc_attributes.YesNoMaybe.No;
+		}
+
+
+		internal static void InitMaybeA ()
+		{
+			dex = vc_attributes.YesNoMaybe.Maybe;
+		}
+
+
+		internal static void InitNoAccessA ()
+		{
+			dev = vc_attributes.AccessType.NoAccess;
+		}
+
+
+		internal static void InitReadA ()
+		{
+			det = vc_attributes.AccessType.Read;
+		}
+
+
+		internal static void InitWriteA ()
+		{
+			der = vc_attributes.AccessType.Write;
+		}
+
+
+		internal static void InitReadWriteA ()
+		{
+			dep = vc_attributes.AccessType.ReadWrite;
+		}
+
+
+		internal static void InitYesB ()
+		{
+			fdh = vc_attributes.YesNoMaybe.Yes;
+		}
+
+
+		internal static void InitNoB ()
+		{
+			fdf = vc_attributes.YesNoMaybe.No;
+		}
+
+
+		internal static void InitMaybeB ()
+		{
+			fdd = vc_attributes.YesNoMaybe.Maybe;
+		}
+
+
+		internal static void InitNoAccessB ()
+		{
+			fdb = vc_attributes.AccessType.NoAccess;
+		}
+
+
+		internal static void InitReadB ()
+		{
+			fcz = vc_attributes.AccessType.Read;
+		}
+
+
+		internal static void InitWriteB ()
+		{
+			fcx = vc_attributes.AccessType.Write;
+		}
+
+
+		internal static void InitReadWriteB ()
+		{
+			fcv = vc_attributes.AccessType.ReadWrite;
+		}
+
+
+		internal static unsafe char *wmemchr (char* _S, [MarshalAs(UnmanagedType.U2)] char _C, uint _N)
+		{
+			for (; 0U < _N; ++_S, --_N)
+				if (*_S == _C)
+					return _S;
+			return null;
+		}
+
+
+		internal static unsafe char *WideTraitsFind (char *_First, uint _Count, char *_Ch)
+		{
+			return wmemchr (_First, *_Ch, _Count);
+		}
+
+
+		internal static unsafe sbyte *NarrowTraitsFind (sbyte *_First, uint _Count, sbyte *_Ch)
+		{
+			return (sbyte*)memchr ((void*)_First, *_Ch, _Count);
+		}
+
+
+		internal static unsafe sbyte SideToMove (BoardCl *_This)
+		{
+			return *(byte*)(_This + 0) != 0 ? (sbyte) + 1 : (sbyte) - 1;
+		}
+
+
+		internal static unsafe void SetField (BoardCl *_This, int x, int y, int newVal)
+		{
+			if (0 <= x && x < BoardSizeX && 0 <= y && y < BoardSizeY)
+				*(byte*)((byte*)_This + 8 + 12 * x + y) = (byte)newVal;
+		}
+
+
+		internal static unsafe int GetField (BoardCl *_This, sbyte x, sbyte y)
+		{
+			return 0 <= x && x < BoardSizeX && 0 <= y && y < BoardSizeY ? *(sbyte*)((byte*)_This + 8 + 12 * x + y) : 0x7f;
+		}
+
+
+		internal static unsafe int GetField (BoardCl *_This, sbyte *Field)
+		{
+			return GetField (_This, (sbyte) (*Field - (sbyte) 49), (sbyte) (*(Field + 1) - (sbyte) 97));
+		}
+
+
+		internal static unsafe sbyte PieceNameToNr (BoardCl *_This, sbyte PiceName2Nr)
+		{
+			return PiceName2Nr == (sbyte) 80 ? (sbyte) 1 : PiceName2Nr == (sbyte) 76 ? (sbyte) 2 : PiceName2Nr == (sbyte) 78 ? (sbyte) 3 : PiceName2Nr == (sbyte) 83 ? (sbyte) 4 : PiceName2Nr == (sbyte) 71 ? (sbyte) 5 : PiceName2Nr == (sbyte) 66 ? (sbyte) 6 : PiceName2Nr == (sbyte) 82 ? (sbyte) 7 : PiceName2Nr == (sbyte) 75 ? (sbyte) 8 : PiceName2Nr == (sbyte) 112 ? (sbyte) - 1 : PiceName2Nr == (sbyte) 108 ? (sbyte) - 2 : PiceName2Nr == (sbyte) 110 ? (sbyte) - 3 : PiceName2Nr == (sbyte) 115 ? (sbyte) - 4 : PiceName2Nr == (sbyte) 103 ? (sbyte) - 5 : PiceName2Nr == (sbyte) 98 ? (sbyte) - 6 : PiceName2Nr == (sbyte) 114 ? (sbyte) - 7 : PiceName2Nr == (sbyte) 107 ? (sbyte) - 8 : PiceName2Nr == (sbyte) 70 ? (sbyte) 17 : PiceName2Nr == (sbyte) 73 ? (sbyte) 18 : PiceName2Nr == (sbyte) 65 ? (sbyte) 19 : PiceName2Nr == (sbyte) 67 ? (sbyte) 20 : PiceName2Nr == (sbyte) 68 ? (sbyte) 21 : PiceName2Nr == (sbyte) 69 ? (sbyte) 22 : PiceName2Nr == (sbyte) 77 ? (sbyte) 23 : PiceName2Nr == (sbyte) 81 ? (sbyte) 24 : PiceName2Nr == (sbyte) 84 ? (sbyte) 25 : PiceName2Nr == (sbyte) 86 ? (sbyte) 26 : PiceName2Nr == (sbyte) 87 ? (sbyte) 27 : PiceName2Nr == (sbyte) 88 ? (sbyte) 28 : PiceName2Nr == (sbyte) 89 ? (sbyte) 29 : PiceName2Nr == (sbyte) 102 ? (sbyte) - 17 : PiceName2Nr == (sbyte) 105 ? (sbyte) - 18 : PiceName2Nr == (sbyte) 97 ? (sbyte) - 19 : PiceName2Nr == (sbyte) 99 ? (sbyte) - 20 : PiceName2Nr == (sbyte) 100 ? (sbyte) - 21 : PiceName2Nr == (sbyte) 101 ? (sbyte) - 22 : PiceName2Nr == (sbyte) 109 ? (sbyte) - 23 : PiceName2Nr == (sbyte) 113 ? (sbyte) - 24 : PiceName2Nr == (sbyte) 116 ? (sbyte) - 25 : PiceName2Nr == (sbyte) 118 ? (sbyte) - 26 : PiceName2Nr == (sbyte) 119 ? (sbyte) - 27 : PiceName2Nr == (sbyte) 120 ? (sbyte) - 28 : PiceName2Nr == (sbyte) 121 ? (sbyte) - 29 : (sbyte) 0;
+		}
+
+
+		internal static unsafe sbyte HandIndex (BoardCl *b, sbyte pieceNr)
+		{
+			int i = BasePiece (b, pieceNr);
+			return i > 0 ? (sbyte) (i - 1) : (sbyte) (- i + 6);
+		}
+
+
+		internal static unsafe sbyte HandCount (BoardCl *b, sbyte pieceNr)
+		{
+			return *(sbyte*)((byte*)b + 152 + HandIndex (b, pieceNr));
+		}
+
+
+		internal static unsafe sbyte BoxCount (BoardCl *b, sbyte pieceNr)
+		{
+			return *(sbyte*)((byte*)b + 166 + (int)BasePiece (b, pieceNr) - 1);
+		}
+
+
+		internal static unsafe sbyte GetMovingPiece (BoardCl *b, sbyte *Field)
+		{
+			return *(Field + 1) == (sbyte) 42 || *(Field + 1) == offBoardCh ? PieceNameToNr (b, *Field) : (sbyte) GetField (b, (sbyte) (*Field - (sbyte) 49), (sbyte) (*(Field + 1) - (sbyte) 97));
+		}
+
+
+		internal static unsafe sbyte PromotedPiece (BoardCl *b, sbyte pieceNr)
+		{
+			sbyte x, side;
+			side = pieceNr > (sbyte) 0 ? (sbyte) + 1 : (sbyte) - 1;
+			x = (sbyte) abs (pieceNr);
+			return GameCategory () == 7 ?
+				x == 8 || x >= 9 && x <= 18 || x >= 30 || x <= 0 ? (sbyte) (side * x) : x >= 1 && x <= 4 ? (sbyte) (side * (x + 8)) : x >= 6 && x <= 8 ? (sbyte) (side * (x + 7)) : (sbyte) (side * (x + 11)) : GameCategory () == 1 ? pieceNr : GameCategory () == 4 ? pieceNr : GameCategory () == 8 ? pieceNr : abs (pieceNr) == (sbyte) 5 || abs (pieceNr) > (sbyte) 7 ? pieceNr : pieceNr < (sbyte) - 5 ? (sbyte) (pieceNr - (sbyte) 7) : pieceNr < (sbyte) 0 ? (sbyte) (pieceNr - (sbyte) 8) : pieceNr < (sbyte) + 5 ? (sbyte) (pieceNr + (sbyte) 8) : pieceNr < (sbyte) + 8 ? (sbyte) (pieceNr + (sbyte) 7) : (sbyte) 0;
+		}
+
+
+		internal static unsafe sbyte BasePiece (BoardCl *b, sbyte pieceNr)
+		{
+			sbyte x, side;
+			side = pieceNr > (sbyte) 0 ? (sbyte) + 1 : (sbyte) - 1;
+			x = (sbyte) abs (pieceNr);
+			return GameCategory () == 7 ?
+				x < 8 || x >= 17 && x <= 29 ? (sbyte) (side * x) : x >= 9 && x <= 12 ? (sbyte) (side * (x - 8)) : x >= 13 && x <= 15 ? (sbyte) (side * (x - 7)) : (sbyte) (side * (x - 11)) : GameCategory () == 1 ? pieceNr : GameCategory () == 4 ? pieceNr : GameCategory () == 8 ? pieceNr : abs (pieceNr) < (sbyte) 9 || abs (pieceNr) == (sbyte) 15 ? pieceNr : pieceNr < (sbyte) - 12 ? (sbyte) (pieceNr + (sbyte) 7) : pieceNr < (sbyte) - 8 ? (sbyte) (pieceNr + (sbyte) 8) : pieceNr < (sbyte) + 13 ? (sbyte) (pieceNr - (sbyte) 8) : pieceNr < (sbyte) + 15 ? (sbyte) (pieceNr - (sbyte) 7) : (sbyte) 0;
+		}
+
+
+		internal static unsafe void DoMove (BoardCl *b, sbyte *moveCStr)
+		{
+			aqnx (b, (std.da*)((byte*)b + 204), moveCStr);
+		}
+
+
+		internal static unsafe sbyte MoveDirection (BoardCl *b, sbyte *MoveCStr)
+		{
+			sbyte xd, yd;
+			xd = (sbyte) (*MoveCStr - *(MoveCStr + 2));
+			yd = (sbyte) (*(MoveCStr + 1) - *(MoveCStr + 3));
+			if (GetField (b, MoveCStr) < 0)
+			{
+				xd = (sbyte) - xd;
+				yd = (sbyte) - yd;
+			}
+			if (yd != (sbyte) 2 || abs (xd) != (sbyte) 1)
+			{
+				if (xd != (sbyte) 0)
+					xd = (sbyte) (xd / abs (xd));
+				if (yd != (sbyte) 0)
+					yd = (sbyte) (yd / abs (yd));
+			}
+			return (sbyte) (xd + yd * 3);
+		}
+
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal static unsafe bool IsPawnDropMate (BoardCl *b, sbyte *MoveCStr)
+		{
+			int x;
+			int y;
+			bool mickyMouse;
+			sbyte pieceNr;
+			mickyMouse = false;
+			if (*(MoveCStr + 1) == (sbyte) 42 && abs (GetMovingPiece (b, MoveCStr)) == 1)
+			{
+				x = *(MoveCStr + 2) - 49;
+				y = *(MoveCStr + 3) - 97;
+				if (GetField (b, (sbyte) x, (sbyte) y) != 0)
+					return mickyMouse;
+				pieceNr = GetMovingPiece (b, MoveCStr);
+				if (GetField (b, (sbyte) x, (sbyte) (y - pieceNr)) != - pieceNr * 8 && GetField (b, (sbyte) x, (sbyte) (y - pieceNr)) != - pieceNr * 15)
+					return mickyMouse;
+				SetField (b, x, y, GetMovingPiece (b, MoveCStr));
+				*(byte*)(b + 0) = *(byte*)(b + 0) == 0 ? (byte) 1 : (byte) 0;
+				if (aqrq (b, true) == 0U)
+					mickyMouse = true;
+				SetField (b, x, y, 0);
+				*(byte*)(b + 0) = *(byte*)(b + 0) == 0 ? (byte) 1 : (byte) 0;
+			}
+			return mickyMouse;
+		}
+
+
+		internal static unsafe sbyte KingStyle (BoardCl *_This)
+		{
+			return *(sbyte*)((byte*)_This + 199) < (sbyte) 0 || *(sbyte*)((byte*)_This + 200) < (sbyte) 1 || *(sbyte*)((byte*)_This + 200) > (sbyte) 4 ? (sbyte) abs (*(sbyte*)((byte*)_This + 199)) : (sbyte) abs (*(sbyte*)((byte*)_This + 200));
+		}
+
+
+		internal static unsafe void SetKifuKingStyle (BoardCl *_This, sbyte newKifuKingStyle)
+		{
+			*(sbyte*)((byte*)_This + 200) = newKifuKingStyle;
+			aqpt (_This);
+		}
+
+
+		internal static unsafe void SetDefaultKingStyle (BoardCl *_This, sbyte newDefaultKingStyle)
+		{
+			*(sbyte*)((byte*)_This + 199) = newDefaultKingStyle;
+			aqpt (_This);
+		}
+
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal static unsafe bool HasAtMostOneKing (BoardCl *b)
+		{
+			sbyte x;
+			int countMagicPieces;
+			int y;
+			countMagicPieces = 0;
+			for (y = 0; y < BoardSizeY; ++y)
+				for (x = (sbyte) (BoardSizeX - 1); 0 <= x; --x)
+					if (abs (GetField (b, x, (sbyte) y)) == 8 || abs (GetField (b, x, (sbyte) y)) == 15)
+					{
+						if (0 != countMagicPieces)
+							return false;
+						countMagicPieces = countMagicPieces + 1;
+					}
+			return true;
+		}
+
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal static unsafe bool IsPlacementLegal (BoardCl *b, sbyte *Field, int cPieceNr)
+		{
+			int x;
+			int y;
+			int pieceNr;
+			int a;
+			pieceNr = cPieceNr != 0 ? cPieceNr : GetField (b, Field);
+			a = abs (pieceNr);
+			x = *Field - (sbyte) 49;
+			y = *(Field + 1) - (sbyte) 97;
+			if (GameCategory () == 1)
+			{
+				if (pieceNr < 0)
+				{
+					x = BoardSizeX - 1 - x;
+					y = BoardSizeY - 1 - y;
+				}
+				if (a == 8 || a == 15)
+				{
+					if (y < 7 || x < 3 || x > 5)
+						return false;
+				}
+				else
+					if (a == 4)
+					{
+						if (y < 7 || x < 3 || x > 5)
+							return false;
+						if ((x + y) % 2 != 0)
+							return false;
+					}
+					else
+						if (a == 6)
+						{
+							if (! (y == 5 || y == 7 || y == 9))
+								return false;
+							if ((x + y) % 4 != 3)
+								return false;
+						}
+						else
+							if (a == 1)
+							{
+								if (y < 5)
+									return true;
+								if (x % 2 != 0)
+									return false;
+								if (y > 6)
+									return false;
+								x = *Field - (sbyte) 49;
+								y = pieceNr == 1 ? 5 : 3;
+								if (pieceNr == GetField (b, (sbyte) x, (sbyte) y) || pieceNr == GetField (b, (sbyte) x, (sbyte) (y + 1)))
+									return false;
+								return true;
+							}
+			}
+			if (GameCategory () == 4)
+			{
+				if (a == 1)
+					if (y == 0 || y == BoardSizeY - 1)
+						return false;
+			}
+			else
+			{
+				if (pieceNr == 1 || pieceNr == 2)
+					if (*(Field + 1) - (sbyte) 97 < 1)
+						return false;
+				if (pieceNr == 3)
+					if (*(Field + 1) - (sbyte) 97 < 2)
+						return false;
+				if (pieceNr == - 1 || pieceNr == - 2)
+					if (*(Field + 1) - (sbyte) 97 > BoardSizeY - 1 - 1)
+						return false;
+				if (pieceNr == - 3)
+					if (*(Field + 1) - (sbyte) 97 > BoardSizeY - 1 - 2)
+						return false;
+				if (a == 1)
+				{
+					{
+						int j;
+						for (j = 0; j < BoardSizeY; ++j)
+							if (y != j && pieceNr == GetField (b, (sbyte) x, (sbyte) j))
+								return false;
+					}
+				}
+			}
+			return true;
+		}
+
+
+		internal static unsafe void AdjustKingPiece (BoardCl *_This, int *pieceNr)
+		{
+			if (Math.Abs (*pieceNr) == 8 || Math.Abs (*pieceNr) == 15)
+			{
+				if (*pieceNr == - 15)
+					*pieceNr = - 8;
+				if (*pieceNr == 15)
+					*pieceNr = 8;
+				if (GameCategory () == 0 || GameCategory () == 7)
+				{
+					if (*(sbyte*)((byte*)_This + 201) == (sbyte) 1 || *(sbyte*)((byte*)_This + 201) == (sbyte) 4)
+						if (*pieceNr == - 8)
+							*pieceNr = - 15;
+					if (*(sbyte*)((byte*)_This + 201) == (sbyte) 2 || *(sbyte*)((byte*)_This + 201) == (sbyte) 4)
+						if (*pieceNr == 8)
+							*pieceNr = 15;
+				}
+			}
+		}
+
+
+		internal static unsafe void RecountBox (BoardCl *_This)
+		{
+			int i;
+			int x;
+			int y;
+			sbyte relPieceNr;
+			if (GameCategory () == 7)
+			{
+				*(byte*)((byte*)_This + 166) = 0;
+				*(byte*)((byte*)_This + 167) = 0;
+				*(byte*)((byte*)_This + 168) = 0;
+				*(byte*)((byte*)_This + 169) = 0;
+				*(byte*)((byte*)_This + 170) = 0;
+				*(byte*)((byte*)_This + 171) = 0;
+				*(byte*)((byte*)_This + 172) = 0;
+				*(byte*)((byte*)_This + 173) = 0;
+			}
+			else
+			{
+				if (GameCategory () == 0)
+				{
+					*(byte*)((byte*)_This + 166) = (byte) 18;
+					*(byte*)((byte*)_This + 167) = (byte) 4;
+					*(byte*)((byte*)_This + 168) = (byte) 4;
+					*(byte*)((byte*)_This + 169) = (byte) 4;
+					*(byte*)((byte*)_This + 170) = (byte) 4;
+					*(byte*)((byte*)_This + 171) = (byte) 2;
+					*(byte*)((byte*)_This + 172) = (byte) 2;
+					*(byte*)((byte*)_This + 173) = (byte) 2;
+				}
+				else
+					if (GameCategory () == 1)
+					{
+						*(byte*)((byte*)_This + 159) = (byte) 5;
+						*(byte*)((byte*)_This + 152) = (byte) 5;
+						*(byte*)((byte*)_This + 160) = (byte) 2;
+						*(byte*)((byte*)_This + 153) = (byte) 2;
+						*(byte*)((byte*)_This + 161) = (byte) 2;
+						*(byte*)((byte*)_This + 154) = (byte) 2;
+						*(byte*)((byte*)_This + 162) = (byte) 2;
+						*(byte*)((byte*)_This + 155) = (byte) 2;
+						*(byte*)((byte*)_This + 163) = (byte) 0;
+						*(byte*)((byte*)_This + 156) = (byte) 0;
+						*(byte*)((byte*)_This + 164) = (byte) 2;
+						*(byte*)((byte*)_This + 157) = (byte) 2;
+						*(byte*)((byte*)_This + 165) = (byte) 2;
+						*(byte*)((byte*)_This + 158) = (byte) 2;
+					}
+					else
+						if (GameCategory () == 4 || GameCategory () == 8)
+						{
+							*(byte*)((byte*)_This + 159) = (byte) 8;
+							*(byte*)((byte*)_This + 152) = (byte) 8;
+							*(byte*)((byte*)_This + 160) = (byte) 0;
+							*(byte*)((byte*)_This + 153) = (byte) 0;
+							*(byte*)((byte*)_This + 161) = (byte) 2;
+							*(byte*)((byte*)_This + 154) = (byte) 2;
+							*(byte*)((byte*)_This + 162) = (byte) 1;
+							*(byte*)((byte*)_This + 155) = (byte) 1;
+							*(byte*)((byte*)_This + 163) = (byte) 0;
+							*(byte*)((byte*)_This + 156) = (byte) 0;
+							*(byte*)((byte*)_This + 164) = (byte) 2;
+							*(byte*)((byte*)_This + 157) = (byte) 2;
+							*(byte*)((byte*)_This + 165) = (byte) 2;
+							*(byte*)((byte*)_This + 158) = (byte) 2;
+						}
+				if (GameCategory () == 1)
+				{
+					*(sbyte*)((byte*)_This + 166) = (sbyte) 10;
+					*(sbyte*)((byte*)_This + 167) = (sbyte) 4;
+					*(sbyte*)((byte*)_This + 168) = (sbyte) 4;
+					*(sbyte*)((byte*)_This + 169) = (sbyte) 4;
+					*(sbyte*)((byte*)_This + 170) = (sbyte) 0;
+					*(sbyte*)((byte*)_This + 171) = (sbyte) 4;
+					*(sbyte*)((byte*)_This + 172) = (sbyte) 4;
+					*(sbyte*)((byte*)_This + 173) = (sbyte) 2;
+				}
+				else
+					if (GameCategory () == 4 || GameCategory () == 8)
+					{
+						*(sbyte*)((byte*)_This + 166) = (sbyte) 16;
+						*(sbyte*)((byte*)_This + 167) = (sbyte) 0;
+						*(sbyte*)((byte*)_This + 168) = (sbyte) 4;
+						*(sbyte*)((byte*)_This + 169) = (sbyte) 2;
+						*(sbyte*)((byte*)_This + 170) = (sbyte) 0;
+						*(sbyte*)((byte*)_This + 171) = (sbyte) 4;
+						*(sbyte*)((byte*)_This + 172) = (sbyte) 4;
+						*(sbyte*)((byte*)_This + 173) = (sbyte) 2;
+					}
+				for (i = 0; i < 7; ++i)
+				{
+					*(sbyte*)((byte*)_This + 166 + i) = (sbyte) ((int) *(byte*)((byte*)_This + 166 + i) - (int) *(byte*)((byte*)_This + 152 + i));
+					*(sbyte*)((byte*)_This + 166 + i) = (sbyte) ((int) *(byte*)((byte*)_This + 166 + i) - (int) *(byte*)((byte*)_This + 152 + (i + 7)));
+				}
+				for (y = 0; y < BoardSizeY; ++y)
+					for (x = 0; x < BoardSizeX; ++x)
+						if (GetField (_This, (sbyte) x, (sbyte) y) != 0)
+						{
+							relPieceNr = BasePiece (_This, (sbyte) GetField (_This, (sbyte) x, (sbyte) y));
+							if (relPieceNr == (sbyte) 15)
+								relPieceNr = (sbyte) 8;
+							else
+								if (relPieceNr == (sbyte) - 15)
+									relPieceNr = (sbyte) - 8;
+							*(sbyte*)((byte*)_This + 166 + (Math.Abs (relPieceNr) - 1)) = (sbyte) ((int) *(byte*)((byte*)_This + 166 + (Math.Abs (relPieceNr) - 1)) - 1);
+							if (GameCategory () == 1 || GameCategory () == 4 || GameCategory () == 8)
+								if (relPieceNr != (sbyte) 0 && Math.Abs (relPieceNr) != 8)
+									*(sbyte*)((byte*)_This + 152 + HandIndex (_This, relPieceNr)) = (sbyte) ((int) *(byte*)((byte*)_This + 152 + HandIndex (_This, relPieceNr)) - 1);
+						}
+			}
+		}
+
+
+		internal static unsafe void ReleaseSearchPattern (SearchPatternCl *_This)
+		{
+			alqq ((std.da*)_This);
+		}
+
+
+		internal static unsafe void ReturnToBox (BoardCl *b, int cPieceNr)
+		{
+			int relPieceNr = BasePiece (b, (sbyte) cPieceNr);
+			if (relPieceNr == 15)
+				relPieceNr = 8;
+			else
+				if (relPieceNr == - 15)
+					relPieceNr = - 8;
+			*(sbyte*)((byte*)b + 166 + (Math.Abs (relPieceNr) - 1)) = (sbyte) ((int) *(byte*)((byte*)b + 166 + (Math.Abs (relPieceNr) - 1)) + 1);
+		}
+
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal static unsafe bool IsFieldPlacementLegal (BoardCl *b, std.da *fieldStr)
+		{
+			int pieceNr = GetField (b, alqs (fieldStr));
+			aqpn (b, alqs (fieldStr), 0);
+			bool ret = IsPlacementLegal (b, alqs (fieldStr), pieceNr);
+			aqpn (b, alqs (fieldStr), pieceNr);
+			return ret;
+		}
+
+
+		internal static unsafe int MissingKings (BoardCl *b)
+		{
+			sbyte x;
+			int y;
+			int fieldNr;
+			int legalPromo;
+			bool hasFigure;
+			bool oppFigure;
+
+			legalPromo = 0;
+			oppFigure = false;
+			hasFigure = false;
+			for (y = 0; y < BoardSizeY; ++y)
+				for (x = (sbyte) (BoardSizeX - 1); 0 <= x; --x)
+				{
+					fieldNr = GetField (b, x, (sbyte) y);
+					switch (fieldNr)
+					{
+					case 8:
+					case 15:
+					case 33:
+						oppFigure = true;
+						if (hasFigure)
+						{
+							x = (sbyte) 0;
+							y = BoardSizeY;
+						}
+						break;
+					default:
+						if (fieldNr == - 8 || fieldNr == - 15 || fieldNr == - 33)
+						{
+							hasFigure = true;
+							if (oppFigure)
+							{
+								x = (sbyte) 0;
+								y = BoardSizeY;
+							}
+						}
+						break;
+					}
+				}
+			if (! oppFigure)
+				legalPromo = legalPromo + 1;
+			if (! hasFigure)
+				legalPromo = legalPromo + 2;
+			return legalPromo;
+		}
+	}
+}
