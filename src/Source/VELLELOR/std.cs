@@ -1,0 +1,28 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace std
+{
+    // std::string in the MSVC 2008 layout: +4 a 16-byte inline buffer, or the heap pointer
+    // once the capacity is 16 or more; +20 size; +24 capacity
+    [StructLayout(LayoutKind.Explicit, Size = 28)]
+    [NativeCppClass]
+    [UnsafeValueType]
+    public struct da
+    {
+        [FieldOffset(20)]
+        public uint mysize;
+    }
+
+    // std::wstring, the same layout with 8 inline wide chars
+    [StructLayout(LayoutKind.Explicit, Size = 28)]
+    [NativeCppClass]
+    [UnsafeValueType]
+    public struct hm
+    {
+        [FieldOffset(20)]
+        public uint Size;
+        [FieldOffset(24)]
+        public uint Res;
+    }
+}
