@@ -77,7 +77,7 @@ internal partial class Module1
 
 	internal unsafe static void AnimateMoveWithSound(ShogiPaintCl* self, SoundCl soundObj, bool EditModeB, PictureBox pictureBox, MoveCl* actualMove, uint cspeed)
 	{
-		aspq(self, pictureBox, alqs((StdString*)((IntPtr)(void*)actualMove + 72)), cspeed);
+		aspq(self, pictureBox, alqs((da*)((IntPtr)(void*)actualMove + 72)), cspeed);
 		soundObj.SoundThisMove(actualMove, EditModeB);
 	}
 
@@ -88,8 +88,8 @@ internal partial class Module1
 
 	internal unsafe static bool IsPointOnPieceStack(ShogiPaintCl* self, sbyte* moveStr, uint X, uint Y)
 	{
-		sbyte piece = aqnm(*(int*)((IntPtr)(void*)self + 548), *moveStr);
-		int count = aqno(*(int*)((IntPtr)(void*)self + 548), piece);
+		sbyte piece = aqnm(self->board, *moveStr);
+		int count = aqno(self->board, piece);
 		if (count < 0 || count > 20)
 		{
 			return false;
@@ -117,7 +117,7 @@ internal partial class Module1
 	{
 		uint left = (uint)aspy(self, moveStr, 0);
 		uint top = (uint)aspz(self, moveStr, 0, false);
-		if (X >= left && X <= left + *(double*)((IntPtr)(void*)self + 288) && Y >= top && Y <= top + *(double*)((IntPtr)(void*)self + 296) && aqnp(*(int*)((IntPtr)(void*)self + 548), aqnm(*(int*)((IntPtr)(void*)self + 548), *moveStr)) != 0)
+		if (X >= left && X <= left + *(double*)((IntPtr)(void*)self + 288) && Y >= top && Y <= top + *(double*)((IntPtr)(void*)self + 296) && aqnp(self->board, aqnm(self->board, *moveStr)) != 0)
 		{
 			return true;
 		}
@@ -134,8 +134,8 @@ internal partial class Module1
 			{
 				return *(int*)((IntPtr)(void*)self + 696);
 			}
-			int piece = aqnm(*(int*)((IntPtr)(void*)self + 548), fieldChar);
-			if (aqnp(*(int*)((IntPtr)(void*)self + 548), (sbyte)piece) == 0)
+			int piece = aqnm(self->board, fieldChar);
+			if (aqnp(self->board, (sbyte)piece) == 0)
 			{
 				return *(int*)((IntPtr)(void*)self + 696);
 			}
@@ -143,41 +143,41 @@ internal partial class Module1
 		int offset = 0;
 		if (letter != 75)
 		{
-			if (aqnp(*(int*)((IntPtr)(void*)self + 548), 8) != 0)
+			if (aqnp(self->board, 8) != 0)
 			{
 				offset++;
 			}
 			if (letter != 82)
 			{
-				if (aqnp(*(int*)((IntPtr)(void*)self + 548), 7) != 0)
+				if (aqnp(self->board, 7) != 0)
 				{
 					offset++;
 				}
 				if (letter != 66)
 				{
-					if (aqnp(*(int*)((IntPtr)(void*)self + 548), 6) != 0)
+					if (aqnp(self->board, 6) != 0)
 					{
 						offset++;
 					}
 					if (letter != 71)
 					{
-						if (aqnp(*(int*)((IntPtr)(void*)self + 548), 5) != 0)
+						if (aqnp(self->board, 5) != 0)
 						{
 							offset++;
 						}
 						if (letter != 83)
 						{
-							if (aqnp(*(int*)((IntPtr)(void*)self + 548), 4) != 0)
+							if (aqnp(self->board, 4) != 0)
 							{
 								offset++;
 							}
 							if (letter != 78)
 							{
-								if (aqnp(*(int*)((IntPtr)(void*)self + 548), 3) != 0)
+								if (aqnp(self->board, 3) != 0)
 								{
 									offset++;
 								}
-								if (letter != 76 && aqnp(*(int*)((IntPtr)(void*)self + 548), 2) != 0)
+								if (letter != 76 && aqnp(self->board, 2) != 0)
 								{
 									offset++;
 								}
@@ -203,7 +203,7 @@ internal partial class Module1
 			break;
 		case 4:
 		{
-			int rank = abs((int)aqnq(*(int*)((IntPtr)(void*)self + 548), Field));
+			int rank = abs((int)aqnq(self->board, Field));
 			offset = (7 - rank) % 2;
 			break;
 		}
@@ -221,8 +221,8 @@ internal partial class Module1
 			{
 				return *(int*)((IntPtr)(void*)self + 700);
 			}
-			int piece = aqnm(*(int*)((IntPtr)(void*)self + 548), fieldChar);
-			if (aqnp(*(int*)((IntPtr)(void*)self + 548), (sbyte)piece) == 0)
+			int piece = aqnm(self->board, fieldChar);
+			if (aqnp(self->board, (sbyte)piece) == 0)
 			{
 				return *(int*)((IntPtr)(void*)self + 700);
 			}
@@ -230,41 +230,41 @@ internal partial class Module1
 		int offset = 0;
 		if (letter != 75)
 		{
-			if (aqnp(*(int*)((IntPtr)(void*)self + 548), 8) != 0)
+			if (aqnp(self->board, 8) != 0)
 			{
 				offset++;
 			}
 			if (letter != 82)
 			{
-				if (aqnp(*(int*)((IntPtr)(void*)self + 548), 7) != 0)
+				if (aqnp(self->board, 7) != 0)
 				{
 					offset++;
 				}
 				if (letter != 66)
 				{
-					if (aqnp(*(int*)((IntPtr)(void*)self + 548), 6) != 0)
+					if (aqnp(self->board, 6) != 0)
 					{
 						offset++;
 					}
 					if (letter != 71)
 					{
-						if (aqnp(*(int*)((IntPtr)(void*)self + 548), 5) != 0)
+						if (aqnp(self->board, 5) != 0)
 						{
 							offset++;
 						}
 						if (letter != 83)
 						{
-							if (aqnp(*(int*)((IntPtr)(void*)self + 548), 4) != 0)
+							if (aqnp(self->board, 4) != 0)
 							{
 								offset++;
 							}
 							if (letter != 78)
 							{
-								if (aqnp(*(int*)((IntPtr)(void*)self + 548), 3) != 0)
+								if (aqnp(self->board, 3) != 0)
 								{
 									offset++;
 								}
-								if (letter != 76 && aqnp(*(int*)((IntPtr)(void*)self + 548), 2) != 0)
+								if (letter != 76 && aqnp(self->board, 2) != 0)
 								{
 									offset++;
 								}
@@ -281,7 +281,7 @@ internal partial class Module1
 			break;
 		case 2:
 		{
-			int rank = abs((int)aqnq(*(int*)((IntPtr)(void*)self + 548), Field));
+			int rank = abs((int)aqnq(self->board, Field));
 			if (GameTypeI == 2)
 			{
 				if (rank == 2 || rank == 3)
@@ -308,11 +308,11 @@ internal partial class Module1
 			break;
 		}
 		case 3:
-			offset = abs((int)aqnq(*(int*)((IntPtr)(void*)self + 548), Field)) - 1;
+			offset = abs((int)aqnq(self->board, Field)) - 1;
 			break;
 		case 4:
 		{
-			int rank = abs((int)aqnq(*(int*)((IntPtr)(void*)self + 548), Field));
+			int rank = abs((int)aqnq(self->board, Field));
 			offset /= 2;
 			break;
 		}
@@ -330,7 +330,7 @@ internal partial class Module1
 		*(bool*)((IntPtr)(void*)self + 552) = newReverseDisplay;
 	}
 
-	internal unsafe static void SetDrawObject(ShogiPaintCl* self, StdString* callObjectNameStr, sbyte* fieldCStr, sbyte cobjectType, int csize, int cpar1, int cpar2, byte FCA, byte FCR, byte FCG, byte FCB, byte LCA, byte LCR, byte LCG, byte LCB)
+	internal unsafe static void SetDrawObject(ShogiPaintCl* self, da* callObjectNameStr, sbyte* fieldCStr, sbyte cobjectType, int csize, int cpar1, int cpar2, byte FCA, byte FCR, byte FCG, byte FCB, byte LCA, byte LCR, byte LCG, byte LCB)
 	{
 		DrawObjectCl* drawObject = arha((DrawObjectsCl*)((IntPtr)(void*)self + 460), callObjectNameStr);
 		argt(drawObject, cobjectType, fieldCStr, aspy(self, fieldCStr, 0), aspz(self, fieldCStr, 0, false), aspy(self, fieldCStr + 2, 0), aspz(self, fieldCStr + 2, 0, false), *(int*)((IntPtr)(void*)self + 304), *(int*)((IntPtr)(void*)self + 308), csize, cpar1, cpar2, FCA, FCR, FCG, FCB, LCA, LCR, LCG, LCB);
@@ -339,32 +339,32 @@ internal partial class Module1
 	internal unsafe static void UpdateDrawObjectPositions(ShogiPaintCl* self)
 	{
 		DrawObjectsCl* node = (DrawObjectsCl*)((IntPtr)(void*)self + 460);
-		while (*(int*)node != 0)
+		while (node->next != null)
 		{
 			node = *(DrawObjectsCl**)node;
-			DrawObjectCl* drawObject = (DrawObjectCl*)((IntPtr)(void*)node + 4);
+			DrawObjectCl* drawObject = &node->theDrawObject;
 			argr(drawObject, argo(drawObject), aspy(self, argo(drawObject), 0), aspz(self, argo(drawObject), 0, false), aspy(self, argo(drawObject) + 2, 0), aspz(self, argo(drawObject) + 2, 0, false), *(int*)((IntPtr)(void*)self + 304), *(int*)((IntPtr)(void*)self + 308));
 		}
 	}
 
-	internal unsafe static DrawObjectCl* GetDrawObject(ShogiPaintCl* self, StdString* callObjectNameStr)
+	internal unsafe static DrawObjectCl* GetDrawObject(ShogiPaintCl* self, da* callObjectNameStr)
 	{
 		DrawObjectCl* result = arha((DrawObjectsCl*)((IntPtr)(void*)self + 460), callObjectNameStr);
 		argq(result);
 		return result;
 	}
 
-	internal unsafe static void RemoveDrawObject(ShogiPaintCl* self, StdString* callObjectNameStr)
+	internal unsafe static void RemoveDrawObject(ShogiPaintCl* self, da* callObjectNameStr)
 	{
 		arhb((DrawObjectsCl*)((IntPtr)(void*)self + 460), callObjectNameStr);
 	}
 
-	internal unsafe static void RemoveArrow(ShogiPaintCl* self, StdString* callArrowNameStr)
+	internal unsafe static void RemoveArrow(ShogiPaintCl* self, da* callArrowNameStr)
 	{
 		arhd((DrawObjectsCl*)((IntPtr)(void*)self + 460), callArrowNameStr);
 	}
 
-	internal unsafe static void ResetArrow(ShogiPaintCl* self, StdString* callArrowNameStr)
+	internal unsafe static void ResetArrow(ShogiPaintCl* self, da* callArrowNameStr)
 	{
 		arhe((DrawObjectsCl*)((IntPtr)(void*)self + 460), callArrowNameStr);
 	}
@@ -375,11 +375,11 @@ internal partial class Module1
 		{
 			if (pauseB)
 			{
-				aqqc(arlh(self), alqs((StdString*)((IntPtr)(void*)self + 12)), *(int*)self);
+				aqqc(arlh(self), alqs((da*)((IntPtr)(void*)self + 12)), *(int*)self);
 			}
 			else
 			{
-				aqqd(arlh(self), alqs((StdString*)((IntPtr)(void*)self + 12)));
+				aqqd(arlh(self), alqs((da*)((IntPtr)(void*)self + 12)));
 			}
 		}
 	}
@@ -388,7 +388,7 @@ internal partial class Module1
 	{
 		if (*(int*)self != 0)
 		{
-			aqqc(arlh(self), alqs((StdString*)((IntPtr)(void*)self + 12)), *(int*)self);
+			aqqc(arlh(self), alqs((da*)((IntPtr)(void*)self + 12)), *(int*)self);
 			*(int*)self = 0;
 			return true;
 		}
@@ -403,7 +403,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static bool ExecuteMoveString(ShogiPaintCl* self, StdString* moveStr)
+	internal unsafe static bool ExecuteMoveString(ShogiPaintCl* self, da* moveStr)
 	{
 		PauseAnimation(self, pauseB: true);
 		bool result = aqqt(arlh(self), moveStr, true);
@@ -428,7 +428,7 @@ internal partial class Module1
 			{
 				value = -value + 21;
 			}
-			value = *alwk((StdString*)((IntPtr)(void*)self + 704), (uint)(value - 1));
+			value = *alwk((da*)((IntPtr)(void*)self + 704), (uint)(value - 1));
 			if (value == 32 || value == 45)
 			{
 				return false;
@@ -455,7 +455,7 @@ internal partial class Module1
 				value = -value + 21;
 			}
 			value += 14;
-			value = *alwk((StdString*)((IntPtr)(void*)self + 704), (uint)(value - 1));
+			value = *alwk((da*)((IntPtr)(void*)self + 704), (uint)(value - 1));
 			if (value == 32 || value == 45)
 			{
 				return false;
@@ -464,7 +464,7 @@ internal partial class Module1
 		return true;
 	}
 
-	internal unsafe static uint StringRFind(StdString* str, sbyte* _Ptr, uint _Off, uint _Count)
+	internal unsafe static uint StringRFind(da* str, sbyte* _Ptr, uint _Off, uint _Count)
 	{
 		if (_Count == 0u)
 		{
@@ -566,7 +566,7 @@ internal partial class Module1
 		return Marshal.PtrToStringUni((IntPtr)(void*)anuy(tmpwStr));
 	}
 
-	internal unsafe static string ToMSStr(StdString* tmpStr)
+	internal unsafe static string ToMSStr(da* tmpStr)
 	{
 		return new string(alqs(tmpStr));
 	}
@@ -613,10 +613,10 @@ internal partial class Module1
 
 	internal unsafe static void SetSvgFileName(SVGShogiCl* self, sbyte* FileNameCStr)
 	{
-		if (aqde((StdString*)((IntPtr)(void*)self + 1192), FileNameCStr))
+		if (aqde((da*)((IntPtr)(void*)self + 1192), FileNameCStr))
 		{
 			*(sbyte*)((IntPtr)(void*)self + 320) = 0;
-			alqr((StdString*)((IntPtr)(void*)self + 1192), FileNameCStr);
+			alqr((da*)((IntPtr)(void*)self + 1192), FileNameCStr);
 		}
 	}
 
@@ -695,7 +695,7 @@ internal partial class Module1
 		return *(ushort*)_Left == *(ushort*)_Right;
 	}
 
-	internal unsafe static void ReplaceSubString(StdString* mainStr, StdString* searchStr, StdString* replaceStr)
+	internal unsafe static void ReplaceSubString(da* mainStr, da* searchStr, da* replaceStr)
 	{
 		uint position = aqsc(mainStr, searchStr, 0u);
 		while (position != dcd)
@@ -725,12 +725,12 @@ internal partial class Module1
 		return (float)f;
 	}
 
-	internal unsafe static StdString* StringReplace(StdString* str, uint _Off, uint _N0, StdString* _Right)
+	internal unsafe static da* StringReplace(da* str, uint _Off, uint _N0, da* _Right)
 	{
 		return StringReplace(str, _Off, _N0, _Right, 0u, dcd);
 	}
 
-	internal unsafe static uint StringFindLastNotOf(StdString* str, sbyte* _Ptr, uint _Off)
+	internal unsafe static uint StringFindLastNotOf(da* str, sbyte* _Ptr, uint _Off)
 	{
 		return StringFindLastNotOf(str, _Ptr, _Off, aljv(_Ptr));
 	}
@@ -745,7 +745,7 @@ internal partial class Module1
 		return WStringFindLastNotOf(str, aszh(_Right), _Off, anuz(_Right));
 	}
 
-	internal unsafe static StdString* StringReplace(StdString* str, uint _Off, uint _N0, StdString* _Right, uint _Roff, uint _Count)
+	internal unsafe static da* StringReplace(da* str, uint _Off, uint _N0, da* _Right, uint _Roff, uint _Count)
 	{
 		if ((uint)(*(int*)((IntPtr)(void*)str + 20)) < _Off || alqt(_Right) < _Roff)
 		{
@@ -797,11 +797,11 @@ internal partial class Module1
 			alyd(asyx(str) + (int)_Off + (int)_N0, (uint)(*(int*)((IntPtr)(void*)str + 24)) - _Off - _N0, asyx(str) + (int)_Roff + (int)_Count, _Count - _N0);
 		}
 		alwl(str, newSize);
-		StdString* result = str;
+		da* result = str;
 		return result;
 	}
 
-	internal unsafe static uint StringFindLastNotOf(StdString* str, sbyte* _Ptr, uint _Off, uint _Count)
+	internal unsafe static uint StringFindLastNotOf(da* str, sbyte* _Ptr, uint _Off, uint _Count)
 	{
 		if (0u < (uint)(*(int*)((IntPtr)(void*)str + 20)))
 		{
@@ -898,13 +898,13 @@ namespace std
 	public struct StdString
 	{
 		[SpecialName]
-		public unsafe static void MarshalCopy(StdString* target, StdString* source)
+		public unsafe static void MarshalCopy(da* target, da* source)
 		{
 			Module1.alqp(target, source);
 		}
 
 		[SpecialName]
-		public unsafe static void MarshalDestroy(StdString* target)
+		public unsafe static void MarshalDestroy(da* target)
 		{
 			Module1.alqq(target);
 		}

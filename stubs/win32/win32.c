@@ -3,6 +3,7 @@
    functions whose glibc namesakes mean something else:
    MSVCR90 clock() is wall-clock milliseconds since the process started (CLOCKS_PER_SEC 1000),
    KERNEL32 Sleep() takes milliseconds. */
+#include <errno.h>
 #include <stdio.h>
 #include <string.h>
 #include <time.h>
@@ -34,5 +35,7 @@ int win32_clock(void)
 void win32_Sleep(unsigned int ms)
 {
     struct timespec t = { ms / 1000, (long)(ms % 1000) * 1000000L };
-    nanosleep(&t, NULL);
+    /* Mono's signals (garbage collection) interrupt nanosleep: sleep on for the rest */
+    while (nanosleep(&t, &t) == -1 && errno == EINTR)
+        ;
 }

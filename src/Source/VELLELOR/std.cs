@@ -8,18 +8,28 @@ namespace std
     [StructLayout(LayoutKind.Explicit, Size = 28)]
     [NativeCppClass]
     [UnsafeValueType]
-    public struct da
+    public unsafe struct da
     {
+        [FieldOffset(4)]
+        public fixed sbyte buf[16];
+        [FieldOffset(4)]
+        public sbyte* ptr;
         [FieldOffset(20)]
         public uint mysize;
+        [FieldOffset(24)]
+        public uint myres;
     }
 
     // std::wstring, the same layout with 8 inline wide chars
     [StructLayout(LayoutKind.Explicit, Size = 28)]
     [NativeCppClass]
     [UnsafeValueType]
-    public struct hm
+    public unsafe struct hm
     {
+        [FieldOffset(4)]
+        public fixed char buf[8];
+        [FieldOffset(4)]
+        public char* ptr;
         [FieldOffset(20)]
         public uint Size;
         [FieldOffset(24)]

@@ -2701,8 +2701,8 @@ namespace SelviTor
             }
             if (KifuArrowModeCkBx.Checked == true)
             {
-                ((FrmMain)frmMain).Kifu.changeArrowMode(true);
-                ((FrmMain)frmMain).Kifu.changeArrowModeByFile(false);
+                Module1.aryw(((FrmMain)frmMain).Kifu, true);
+                Module1.aryu(((FrmMain)frmMain).Kifu, false);
             }
             ((FrmMain)frmMain).ShowNextKifuMove();
             Close();

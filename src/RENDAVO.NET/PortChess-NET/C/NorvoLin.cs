@@ -1,7 +1,5 @@
 #pragma warning disable 1591
 
-namespace NorvoLin
-{
 	using System;
 	using System.Runtime.Versioning;
 	using System.Security.Cryptography;
@@ -60,9 +58,9 @@ namespace NorvoLin
 		}
 
 
-		internal static unsafe std.dz *CopyToResult (std.da *_Left, std.dz *_Result)
+		internal static unsafe std.da *CopyToResult (std.da *_Left, std.da *_Result)
 		{
-			alut (_Result, (std.dz*)_Left);
+			alut (_Result, (std.da*)_Left);
 			return _Result;
 		}
 
@@ -722,4 +720,3 @@ namespace NorvoLin
 			return legalPromo;
 		}
 	}
-}

@@ -2047,7 +2047,7 @@ namespace SelviTor
 			MovePiece(Module1.arys(Kifu));
 			if (((FrmObjTool)frmObjTool).KeepObjects()) {
                 Module1.alqr((da*)((byte*)Module1.arys(Kifu) + 184),
-                (da*)(*(int*)((byte*)Module1.arys(Kifu) + 4) + 184));
+                (da*)((byte*)*(MoveCl**)((byte*)Module1.arys(Kifu) + 4) + 184));
 			}
 			ShowNextKifuMove();
 		}

@@ -1,0 +1,54 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+// The game record (native, used through KifuCl*): the move tree from firstMove (the start
+// position), the actual and the last move, bookmarks, the arrow and comment modes and the
+// auto-comment thresholds.
+[StructLayout(LayoutKind.Explicit, Size = 160)]
+[NativeCppClass]
+internal unsafe struct KifuCl
+{
+    [FieldOffset(0)]
+    public MoveCl* firstMove;
+    [FieldOffset(8)]
+    public MoveCl* lastMove;
+    [FieldOffset(16)]
+    public MoveCl* actualMove;
+    // +24: MoveCl*[10]
+    public MoveCl** bookmarks
+    {
+        get
+        {
+            fixed (KifuCl* b = &this)
+            {
+                return (MoveCl**)((byte*)b + 24);
+            }
+        }
+    }
+    [FieldOffset(104)]
+    public bool allowKIFFile2ChangeKifuArrowModeB;
+    [FieldOffset(105)]
+    public bool allowKIFFile2ChangeCommentArrowModeB;
+    [FieldOffset(106)]
+    public bool defaultValArrowModeB;
+    [FieldOffset(107)]
+    public bool defaultValCommentModeB;
+    [FieldOffset(108)]
+    public bool autoCommentB;
+    // 0 not set, 1 on, other off
+    [FieldOffset(109)]
+    public sbyte fileArrowMode;
+    // the kifu king style
+    [FieldOffset(112)]
+    public int storedValueI;
+    [FieldOffset(116)]
+    public std.da txtFormat;
+    [FieldOffset(144)]
+    public int commentValue1;
+    [FieldOffset(148)]
+    public int commentValue2;
+    [FieldOffset(152)]
+    public int commentValue3;
+    [FieldOffset(156)]
+    public int commentValue4;
+}

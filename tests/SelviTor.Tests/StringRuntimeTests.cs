@@ -1,0 +1,107 @@
+using System;
+using System.Runtime.InteropServices;
+using Xunit;
+
+namespace SelviTor.Tests
+{
+    public unsafe class StringRuntimeTests
+    {
+        static std.da* Str(string text)
+        {
+            std.da* s = (std.da*)Module1.@new(28);
+            IntPtr c = Marshal.StringToHGlobalAnsi(text);
+            Module1.alqr(s, (sbyte*)c);
+            Marshal.FreeHGlobal(c);
+            return s;
+        }
+
+        static std.hm* WStr(string text)
+        {
+            std.hm* s = (std.hm*)Module1.@new(28);
+            Module1.anxy(s, (uint)text.Length, false);
+            for (int i = 0; i < text.Length; i++)
+                Module1.anya(s)[i] = text[i];
+            Module1.anxx(s, (uint)text.Length);
+            return s;
+        }
+
+        static sbyte* C(string text)
+        {
+            return (sbyte*)Marshal.StringToHGlobalAnsi(text);
+        }
+
+        [Fact]
+        public void StringsBelowAndAboveTheInlineSizeReadBack()
+        {
+            std.da* shortStr = Str("7g7f");
+            std.da* longStr = Str("lnsgkgsnl/1r5b1/ppppppppp/9/9/9/PPPPPPPPP/1B5R1/LNSGKGSNL b - 1");
+            Assert.Equal("7g7f", Module1.ToMSStr(shortStr));
+            Assert.Equal(4u, Module1.alqt(shortStr));
+            Assert.Equal("lnsgkgsnl/1r5b1/ppppppppp/9/9/9/PPPPPPPPP/1B5R1/LNSGKGSNL b - 1", Module1.ToMSStr(longStr));
+            Assert.True(longStr->myres >= 16);
+
+            std.da* copy = (std.da*)Module1.@new(28);
+            Module1.alqp(copy, longStr);
+            Module1.alqr(longStr, shortStr);
+            Assert.Equal("7g7f", Module1.ToMSStr(longStr));
+            Assert.StartsWith("lnsgkgsnl/", Module1.ToMSStr(copy));
+            Module1.alqr(shortStr, (sbyte)'x');
+            Assert.Equal("x", Module1.ToMSStr(shortStr));
+            Module1.alqq(copy);
+            Assert.Equal("", Module1.ToMSStr(copy));
+        }
+
+        [Fact]
+        public void CompareOrdersLikeStdString()
+        {
+            Assert.True(Module1.CompareString(Str("abc"), C("abd")) < 0);
+            Assert.True(Module1.CompareString(Str("abd"), Str("abc")) > 0);
+            Assert.Equal(0, Module1.CompareString(Str("P*5e"), C("P*5e")));
+            Assert.True(Module1.CompareString(Str("7g"), Str("7g7f")) < 0);
+            Assert.True(Module1.arjp(Str("7g"), Str("7g7f")));
+            Assert.True(Module1.artk(Str("8h"), Str("7g7f")));
+            Assert.True(Module1.aqde(Str("7g7f"), C("7g7e")));
+            Assert.False(Module1.aqde(Str("7g7f"), C("7g7f")));
+        }
+
+        [Fact]
+        public void FindAndReplaceWorkAcrossTheInlineSize()
+        {
+            std.da* move = Str("7g7f");
+            Module1.StringReplace(move, 2, 2, Str(" to the square seventy-six"));
+            Assert.Equal("7g to the square seventy-six", Module1.ToMSStr(move));
+            Module1.StringReplace(move, 2, 26, Str("7f"));
+            Assert.Equal("7g7f", Module1.ToMSStr(move));
+
+            std.da* sfen = Str("lnsgkgsnl/1r5b1/ppppppppp/9/9/9/PPPPPPPPP/1B5R1/LNSGKGSNL b - 1");
+            Module1.ReplaceSubString(sfen, Str("ppppppppp"), Str("9"));
+            Assert.Equal("lnsgkgsnl/1r5b1/9/9/9/9/PPPPPPPPP/1B5R1/LNSGKGSNL b - 1", Module1.ToMSStr(sfen));
+            Module1.ReplaceSubString(sfen, Str("9/"), Str(""));
+            Assert.Equal("lnsgkgsnl/1r5b1/PPPPPPPPP/1B5R1/LNSGKGSNL b - 1", Module1.ToMSStr(sfen));
+
+            std.da* line = Str("a,b,,c");
+            Assert.Equal(4u, Module1.StringRFind(line, C(","), Module1.dcd, 1));
+            Assert.Equal(5u, Module1.StringFindLastNotOf(line, C(","), Module1.dcd));
+            Assert.Equal(1u, Module1.arox(line, C("a"), 0));
+            Assert.Equal(4u, Module1.aseh(line, C(",b"), Module1.dcd));
+            Assert.Equal(Module1.dcd, Module1.aqsc(line, Str("x"), 0));
+            Assert.Equal(2u, Module1.aqsc(line, Str("b"), 0));
+        }
+
+        [Fact]
+        public void WideCommentTextIsReplacedAndFound()
+        {
+            std.hm* comment = WStr("[en]Good move, 7g7f.[ja]好手、７六歩。");
+            Assert.Equal("[en]Good move, 7g7f.[ja]好手、７六歩。", Module1.ToMSStr(comment));
+            Module1.ReplaceSubString(comment, WStr("[en]"), WStr("[english comment follows]"));
+            Assert.Equal("[english comment follows]Good move, 7g7f.[ja]好手、７六歩。", Module1.ToMSStr(comment));
+            fixed (char* tag = "[ja]")
+            {
+                Assert.Equal(41u, Module1.WStringRFind(comment, tag, Module1.dcc, 4));
+                Assert.Equal(0, Module1.CompareWideString(WStr("[ja]"), tag));
+            }
+            Assert.True(Module1.aruq(WStr("[de]"), WStr("[en]")));
+            Assert.Equal(Module1.dcc, Module1.aqsf(comment, WStr("[fr]"), 0));
+        }
+    }
+}
