@@ -28,18 +28,6 @@ internal class SoundCl
 
 internal unsafe partial class Module1
 {
-    // Board rules (issue "Board rules of standard shogi")
-    internal static int GameCategory() { throw new NotImplementedException(); }
-    internal static byte Piece2ImageNr(sbyte piece, bool reverse) { throw new NotImplementedException(); }
-    internal static sbyte aqnm(BoardCl* b, sbyte name) { throw new NotImplementedException(); }
-    internal static int aqno(BoardCl* b, sbyte piece) { throw new NotImplementedException(); }
-    internal static int aqnp(BoardCl* b, sbyte piece) { throw new NotImplementedException(); }
-    internal static sbyte aqnq(BoardCl* b, sbyte* field) { throw new NotImplementedException(); }
-    internal static void aqnx(BoardCl* b, std.da* record, sbyte* move) { throw new NotImplementedException(); }
-    internal static void aqpn(BoardCl* b, sbyte* field, int piece) { throw new NotImplementedException(); }
-    internal static void aqpt(BoardCl* b) { throw new NotImplementedException(); }
-    internal static uint aqrq(BoardCl* b, bool flag) { throw new NotImplementedException(); }
-
     // Kifu tree (issue "Kifu: the game tree, navigation, and USF, KIF and PSN files")
     internal static void arxr(MoveCl* b) { throw new NotImplementedException(); }
     internal static void arym(KifuCl* b) { throw new NotImplementedException(); }

@@ -11,4 +11,7 @@ internal struct BoardCl
 {
     [FieldOffset(232)]
     public int notation;
+    // the number of the next move, as the SFEN counts it
+    [FieldOffset(236)]
+    public int moveNumber;
 }

@@ -1,0 +1,363 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+
+// The rules of standard shogi on BoardCl: positions from and to SFEN, making moves, and the
+// legal moves. Squares are named "7g" (file 1..9, rank a..i); a move is "7g7f", "8h2b+"
+// (promoting), "P*5e" (a drop from the hand) or "P#5e" (from the box, offBoardCh).
+internal unsafe partial class Module1
+{
+    // the steps (dx, dy for sente) and the slides of each piece 1..15
+    static readonly sbyte[] GoldSteps = { -1, -1, 0, -1, 1, -1, -1, 0, 1, 0, 0, 1 };
+    static readonly sbyte[] KingSteps = { -1, -1, 0, -1, 1, -1, -1, 0, 1, 0, -1, 1, 0, 1, 1, 1 };
+    static readonly sbyte[] Diagonals = { -1, -1, 1, -1, -1, 1, 1, 1 };
+    static readonly sbyte[] Orthogonals = { 0, -1, -1, 0, 1, 0, 0, 1 };
+    static readonly sbyte[][] PieceSteps =
+    {
+        null, new sbyte[] { 0, -1 }, null, new sbyte[] { -1, -2, 1, -2 },
+        new sbyte[] { -1, -1, 0, -1, 1, -1, -1, 1, 1, 1 }, GoldSteps, null, null, KingSteps,
+        GoldSteps, GoldSteps, GoldSteps, GoldSteps, Orthogonals, Diagonals, KingSteps
+    };
+    static readonly sbyte[][] PieceSlides =
+    {
+        null, null, new sbyte[] { 0, -1 }, null, null, null, Diagonals, Orthogonals, null,
+        null, null, null, null, Diagonals, Orthogonals, null
+    };
+    const string PieceLetters = "PLNSGBRK";
+
+    // standard shogi (GameTypeI 0) is the only game, category 0
+    internal static int GameCategory()
+    {
+        return GameTypeI;
+    }
+
+    // the image of a piece: 1..15 sente, 16..30 gote
+    internal static byte Piece2ImageNr(sbyte piece, bool reverse)
+    {
+        return (byte)(piece > 0 ? piece : 15 - piece);
+    }
+
+    internal static BoardCl* NewBoard()
+    {
+        BoardCl* b = (BoardCl*)@new((uint)sizeof(BoardCl));
+        aqny(b, SFEN_Hirate);
+        return b;
+    }
+
+    // BoardCl deleting destructor
+    internal static void* aqsa(BoardCl* b, uint c)
+    {
+        alqq((std.da*)((byte*)b + 204));
+        if ((c & 1) != 0)
+        {
+            delete(b);
+        }
+        return b;
+    }
+
+    internal static sbyte aqnm(BoardCl* b, sbyte name)
+    {
+        return PieceNameToNr(b, name);
+    }
+
+    internal static sbyte aqnq(BoardCl* b, sbyte* field)
+    {
+        return GetMovingPiece(b, field);
+    }
+
+    // pieces of that kind in its side's hand
+    internal static int aqno(BoardCl* b, sbyte piece)
+    {
+        return HandCount(b, piece);
+    }
+
+    // the same, and for a king the kings in the box
+    internal static int aqnp(BoardCl* b, sbyte piece)
+    {
+        return Math.Abs(piece) == 8 || Math.Abs(piece) == 15 ? BoxCount(b, 8) : HandCount(b, piece);
+    }
+
+    internal static void aqpn(BoardCl* b, sbyte* field, int piece)
+    {
+        SetField(b, field[0] - '1', field[1] - 'a', piece);
+    }
+
+    internal static void aqpt(BoardCl* b)
+    {
+        *((sbyte*)b + 201) = KingStyle(b);
+    }
+
+    internal static void aqpu(BoardCl* b, sbyte newKifuKingStyle)
+    {
+        SetKifuKingStyle(b, newKifuKingStyle);
+    }
+
+    // the position from an SFEN: squares, side to move, hands, move number
+    internal static void aqny(BoardCl* b, sbyte* sfen)
+    {
+        for (int i = 8; i < 166; i++)
+            *((sbyte*)b + i) = 0;
+        int x = BoardSizeX - 1, y = 0, promote = 0;
+        sbyte* p = sfen;
+        for (; *p != 0 && *p != ' '; p++)
+        {
+            if (*p == '/')
+            {
+                x = BoardSizeX - 1;
+                y++;
+            }
+            else if (*p >= '1' && *p <= '9')
+                x -= *p - '0';
+            else if (*p == '+')
+                promote = 1;
+            else
+            {
+                sbyte piece = PieceNameToNr(b, *p);
+                SetField(b, x--, y, promote != 0 ? PromotedPiece(b, piece) : piece);
+                promote = 0;
+            }
+        }
+        while (*p == ' ')
+            p++;
+        *(byte*)b = (byte)(*p == 'w' ? 0 : 1);
+        while (*p != 0 && *p != ' ')
+            p++;
+        while (*p == ' ')
+            p++;
+        int count = 0;
+        for (; *p != 0 && *p != ' '; p++)
+        {
+            if (*p >= '0' && *p <= '9')
+                count = count * 10 + *p - '0';
+            else if (*p != '-')
+            {
+                sbyte piece = PieceNameToNr(b, *p);
+                *((sbyte*)b + 152 + HandIndex(b, piece)) += (sbyte)(count == 0 ? 1 : count);
+                count = 0;
+            }
+        }
+        int number = 0;
+        while (*p == ' ')
+            p++;
+        for (; *p >= '0' && *p <= '9'; p++)
+            number = number * 10 + *p - '0';
+        b->moveNumber = number == 0 ? 1 : number;
+        RecountBox(b);
+        aqpt(b);
+    }
+
+    static char PieceLetter(int piece)
+    {
+        char letter = PieceLetters[Math.Abs(piece) == 15 ? 7 : Math.Abs(piece) - 1];
+        return piece > 0 ? letter : char.ToLowerInvariant(letter);
+    }
+
+    // the SFEN of the position
+    internal static string GetSFEN(BoardCl* b)
+    {
+        StringBuilder sfen = new StringBuilder();
+        for (int y = 0; y < BoardSizeY; y++)
+        {
+            int empty = 0;
+            for (int x = BoardSizeX - 1; x >= 0; x--)
+            {
+                int piece = GetField(b, (sbyte)x, (sbyte)y);
+                if (piece == 0)
+                {
+                    empty++;
+                    continue;
+                }
+                if (empty != 0)
+                    sfen.Append(empty);
+                empty = 0;
+                sbyte basePiece = BasePiece(b, (sbyte)piece);
+                if (basePiece != piece)
+                    sfen.Append('+');
+                sfen.Append(PieceLetter(basePiece));
+            }
+            if (empty != 0)
+                sfen.Append(empty);
+            if (y < BoardSizeY - 1)
+                sfen.Append('/');
+        }
+        sfen.Append(SideToMove(b) > 0 ? " b " : " w ");
+        int length = sfen.Length;
+        for (int side = 1; side >= -1; side -= 2)
+            for (int piece = 7; piece >= 1; piece--)
+            {
+                int count = HandCount(b, (sbyte)(piece * side));
+                if (count > 1)
+                    sfen.Append(count);
+                if (count > 0)
+                    sfen.Append(PieceLetter(piece * side));
+            }
+        if (sfen.Length == length)
+            sfen.Append('-');
+        return sfen.Append(' ').Append(b->moveNumber).ToString();
+    }
+
+    // the move on the squares and hands, without the record
+    static void ApplyMove(BoardCl* b, sbyte* move)
+    {
+        int side = SideToMove(b);
+        sbyte piece;
+        if (move[1] == '*' || move[1] == offBoardCh)
+        {
+            piece = GetMovingPiece(b, move);
+            if (move[1] == '*')
+            {
+                piece = (sbyte)(Math.Abs(piece) * side);
+                *((sbyte*)b + 152 + HandIndex(b, piece)) -= 1;
+            }
+            else
+                *((sbyte*)b + 166 + BasePiece(b, (sbyte)Math.Abs(piece)) - 1) -= 1;
+        }
+        else
+        {
+            piece = (sbyte)GetField(b, move);
+            sbyte captured = (sbyte)GetField(b, move + 2);
+            if (captured != 0)
+            {
+                sbyte basePiece = BasePiece(b, (sbyte)-captured);
+                if (Math.Abs(basePiece) == 8 || Math.Abs(basePiece) == 15)
+                    ReturnToBox(b, basePiece);
+                else
+                    *((sbyte*)b + 152 + HandIndex(b, basePiece)) += 1;
+            }
+            if (move[4] == '+')
+                piece = PromotedPiece(b, piece);
+            SetField(b, move[0] - '1', move[1] - 'a', 0);
+        }
+        SetField(b, move[2] - '1', move[3] - 'a', piece);
+        *(byte*)b = (byte)(side > 0 ? 0 : 1);
+        b->moveNumber++;
+    }
+
+    // DoMove: make the move and record it
+    internal static void aqnx(BoardCl* b, std.da* record, sbyte* move)
+    {
+        ApplyMove(b, move);
+        alqr(record, move);
+    }
+
+    // the squares the piece on x, y reaches, as x * 16 + y
+    static List<int> Targets(BoardCl* b, int x, int y)
+    {
+        List<int> targets = new List<int>();
+        int piece = GetField(b, (sbyte)x, (sbyte)y);
+        int side = piece > 0 ? 1 : -1;
+        sbyte[] steps = PieceSteps[Math.Abs(piece)], slides = PieceSlides[Math.Abs(piece)];
+        for (int i = 0; steps != null && i < steps.Length; i += 2)
+        {
+            int tx = x + steps[i], ty = y + steps[i + 1] * side;
+            int target = GetField(b, (sbyte)tx, (sbyte)ty);
+            if (target != 0x7f && target * side <= 0)
+                targets.Add(tx * 16 + ty);
+        }
+        for (int i = 0; slides != null && i < slides.Length; i += 2)
+        {
+            int tx = x + slides[i], ty = y + slides[i + 1] * side;
+            int target = GetField(b, (sbyte)tx, (sbyte)ty);
+            while (target != 0x7f && target * side <= 0)
+            {
+                targets.Add(tx * 16 + ty);
+                if (target != 0)
+                    break;
+                tx += slides[i];
+                ty += slides[i + 1] * side;
+                target = GetField(b, (sbyte)tx, (sbyte)ty);
+            }
+        }
+        return targets;
+    }
+
+    // whether the king of that side is attacked (false without a king)
+    static bool InCheck(BoardCl* b, int side)
+    {
+        int king = -1;
+        for (int x = 0; x < BoardSizeX; x++)
+            for (int y = 0; y < BoardSizeY; y++)
+                if (GetField(b, (sbyte)x, (sbyte)y) == 8 * side || GetField(b, (sbyte)x, (sbyte)y) == 15 * side)
+                    king = x * 16 + y;
+        if (king < 0)
+            return false;
+        for (int x = 0; x < BoardSizeX; x++)
+            for (int y = 0; y < BoardSizeY; y++)
+                if (GetField(b, (sbyte)x, (sbyte)y) * side < 0 && Targets(b, x, y).Contains(king))
+                    return true;
+        return false;
+    }
+
+    static string FieldName(int x, int y)
+    {
+        return (char)('1' + x) + "" + (char)('a' + y);
+    }
+
+    // the legal moves of the side to move; a pawn drop that mates is one only with noPawnDropMateTest
+    internal static List<string> LegalMoves(BoardCl* b, bool noPawnDropMateTest)
+    {
+        int side = SideToMove(b);
+        List<string> moves = new List<string>();
+        for (int x = 0; x < BoardSizeX; x++)
+            for (int y = 0; y < BoardSizeY; y++)
+            {
+                int piece = GetField(b, (sbyte)x, (sbyte)y);
+                if (piece * side <= 0)
+                    continue;
+                int a = Math.Abs(piece);
+                foreach (int target in Targets(b, x, y))
+                {
+                    int ty = target % 16;
+                    // the rank counted from the side's far end: 0 the last rank
+                    int far = side > 0 ? ty : BoardSizeY - 1 - ty, farFrom = side > 0 ? y : BoardSizeY - 1 - y;
+                    string move = FieldName(x, y) + FieldName(target / 16, ty);
+                    if (!((a == 1 || a == 2) && far == 0 || a == 3 && far <= 1))
+                        moves.Add(move);
+                    if ((a <= 4 || a == 6 || a == 7) && (far <= 2 || farFrom <= 2))
+                        moves.Add(move + "+");
+                }
+            }
+        for (int piece = 1; piece <= 7; piece++)
+        {
+            if (HandCount(b, (sbyte)(piece * side)) <= 0)
+                continue;
+            for (int x = 0; x < BoardSizeX; x++)
+            {
+                bool pawnOnFile = false;
+                for (int y = 0; y < BoardSizeY; y++)
+                    pawnOnFile |= GetField(b, (sbyte)x, (sbyte)y) == side;
+                for (int y = 0; y < BoardSizeY; y++)
+                {
+                    int far = side > 0 ? y : BoardSizeY - 1 - y;
+                    if (GetField(b, (sbyte)x, (sbyte)y) != 0 || (piece == 1 || piece == 2) && far == 0 || piece == 3 && far <= 1 || piece == 1 && pawnOnFile)
+                        continue;
+                    moves.Add(PieceLetter(piece * side) + "*" + FieldName(x, y));
+                }
+            }
+        }
+        return moves.FindAll(move => IsLegalCandidate(b, move, side, noPawnDropMateTest));
+    }
+
+    static bool IsLegalCandidate(BoardCl* b, string move, int side, bool noPawnDropMateTest)
+    {
+        sbyte* moveCStr = stackalloc sbyte[8];
+        for (int i = 0; i < 8; i++)
+            moveCStr[i] = (sbyte)(i < move.Length ? move[i] : 0);
+        BoardCl copy = *b;
+        ApplyMove(&copy, moveCStr);
+        if (InCheck(&copy, side))
+            return false;
+        return noPawnDropMateTest || !IsPawnDropMate(b, moveCStr);
+    }
+
+    // the number of legal moves of the side to move
+    internal static uint aqrq(BoardCl* b, bool noPawnDropMateTest)
+    {
+        return (uint)LegalMoves(b, noPawnDropMateTest).Count;
+    }
+
+    internal static bool IsLegalMove(BoardCl* b, sbyte* move)
+    {
+        return LegalMoves(b, false).Contains(ToMSStr(move));
+    }
+}
