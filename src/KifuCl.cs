@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 // The game record (native, used through KifuCl*): the move tree from firstMove (the start
 // position), the actual and the last move, bookmarks, the arrow and comment modes and the
 // auto-comment thresholds.
-[StructLayout(LayoutKind.Explicit, Size = 160)]
+[StructLayout(LayoutKind.Explicit, Size = 176)]
 [NativeCppClass]
 internal unsafe struct KifuCl
 {
@@ -51,4 +51,27 @@ internal unsafe struct KifuCl
     public int commentValue3;
     [FieldOffset(156)]
     public int commentValue4;
+    // the game's tags: a GCHandle of a Dictionary<string, string>, tag name to value
+    [FieldOffset(160)]
+    public System.IntPtr tags;
+    // changed since loaded or saved
+    [FieldOffset(168)]
+    public bool changedB;
+    // the games in the file last loaded (PSN holds several)
+    [FieldOffset(172)]
+    public int gamesInFile;
+
+    public MoveCl* getLastMove()
+    {
+        return lastMove;
+    }
+
+    // the number of the last move
+    public int getCountMoves()
+    {
+        int count = 0;
+        for (MoveCl* move = lastMove; move != null && move != firstMove; move = move->Prevmove)
+            count++;
+        return count;
+    }
 }

@@ -27,6 +27,9 @@ internal unsafe struct MoveCl
     // the first of the moves after it (the main line first)
     [FieldOffset(112)]
     public MoveCl* Childmove;
+    // the good/bad mark ("!", "??", ...; Module1.GBMove*)
+    [FieldOffset(120)]
+    public std.da goodBad;
     // the draw objects kept with the move
     [FieldOffset(184)]
     public std.da objects;

@@ -28,16 +28,6 @@ internal class SoundCl
 
 internal unsafe partial class Module1
 {
-    // Kifu tree (issue "Kifu: the game tree, navigation, and USF, KIF and PSN files")
-    internal static void arxr(MoveCl* b) { throw new NotImplementedException(); }
-    internal static void arym(KifuCl* b) { throw new NotImplementedException(); }
-    internal static bool arzf(KifuCl* b, bool flag) { throw new NotImplementedException(); }
-    internal static void arzk(KifuCl* b, bool all, bool arrow, bool comment, std.da* def) { throw new NotImplementedException(); }
-    internal static void arzn(KifuCl* b) { throw new NotImplementedException(); }
-    internal static void arzq(KifuCl* b, uint nr, bool flag) { throw new NotImplementedException(); }
-    internal static bool asce(KifuCl* b, int useLast, int v4, int v3, int v1, int v2, bool markPrev) { throw new NotImplementedException(); }
-    internal static void asco(KifuCl* b) { throw new NotImplementedException(); }
-
     // Painting, draw objects, animation (issue "Board painting, draw objects and mouse tracks")
     internal static void aspk(ShogiPaintCl* b, Form form, Image[] imageSet, sbyte* ini, int nr, string s1, string s2) { throw new NotImplementedException(); }
     internal static void aspq(ShogiPaintCl* b, PictureBox box, sbyte* move, uint speed) { throw new NotImplementedException(); }

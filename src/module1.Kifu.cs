@@ -1,4 +1,10 @@
-// The game record: the move tree of KifuCl and MoveCl.
+using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+
+// The game record: the move tree of KifuCl and MoveCl. firstMove holds the start position;
+// each move keeps the position after it. The moves after a move form a ring (Nextmove) that
+// starts at its Childmove, the main line.
 internal unsafe partial class Module1
 {
     // MoveCl destructor
@@ -7,6 +13,7 @@ internal unsafe partial class Module1
         alqq(&b->sfen);
         StrTidy(&b->comment, 2);
         alqq(&b->move);
+        alqq(&b->goodBad);
         alqq(&b->objects);
     }
 
@@ -30,5 +37,314 @@ internal unsafe partial class Module1
             DeleteMoveTree(b->firstMove);
         b->firstMove = b->lastMove = b->actualMove = null;
         alqq(&b->txtFormat);
+        if (b->tags != IntPtr.Zero)
+            GCHandle.FromIntPtr(b->tags).Free();
+        b->tags = IntPtr.Zero;
+    }
+
+    // a managed string into a native one
+    internal static void FromMSStr(std.da* str, string text)
+    {
+        IntPtr cStr = Marshal.StringToHGlobalAnsi(text);
+        alqr(str, (sbyte*)cStr);
+        Marshal.FreeHGlobal(cStr);
+    }
+
+    internal static void FromMSStr(std.hm* str, string text)
+    {
+        fixed (char* p = text)
+        {
+            StrAssign(str, p, (uint)text.Length, 2);
+        }
+    }
+
+    internal static KifuCl* NewKifu()
+    {
+        KifuCl* b = (KifuCl*)@new((uint)sizeof(KifuCl));
+        b->tags = GCHandle.ToIntPtr(GCHandle.Alloc(new Dictionary<string, string>()));
+        KifuNewGame(b, SFEN_Hirate);
+        return b;
+    }
+
+    // a new game from this start position: no moves, no tags
+    internal static void KifuNewGame(KifuCl* b, sbyte* sfen)
+    {
+        if (b->firstMove != null)
+            DeleteMoveTree(b->firstMove);
+        KifuTags(b).Clear();
+        b->fileArrowMode = 0;
+        b->storedValueI = 0;
+        b->firstMove = NewMove(null, ToMSStr(GameStartMove), ToMSStr(sfen));
+        b->actualMove = b->firstMove;
+        asci(b);
+        b->changedB = false;
+        arzn(b);
+    }
+
+    internal static Dictionary<string, string> KifuTags(KifuCl* b)
+    {
+        return (Dictionary<string, string>)GCHandle.FromIntPtr(b->tags).Target;
+    }
+
+    internal static string GetKifuTag(KifuCl* b, char* tag)
+    {
+        string value;
+        return KifuTags(b).TryGetValue(new string(tag), out value) ? value : "";
+    }
+
+    internal static void SetKifuTag(KifuCl* b, char* tag, string value)
+    {
+        if (value == "")
+            KifuTags(b).Remove(new string(tag));
+        else
+            KifuTags(b)[new string(tag)] = value;
+    }
+
+    // a move after prev (the last of its variations); firstMove without prev
+    static MoveCl* NewMove(MoveCl* prev, string move, string sfen)
+    {
+        MoveCl* m = (MoveCl*)@new((uint)sizeof(MoveCl));
+        m->Prevmove = prev;
+        m->Nextmove = m;
+        m->CommentTime = ValueNotSet;
+        FromMSStr(&m->move, move);
+        FromMSStr(&m->sfen, sfen);
+        if (prev != null)
+        {
+            MoveCl* first = prev->Childmove;
+            if (first == null)
+                prev->Childmove = m;
+            else
+            {
+                MoveCl* last = first;
+                while (last->Nextmove != first)
+                    last = last->Nextmove;
+                last->Nextmove = m;
+                m->Nextmove = first;
+            }
+        }
+        return m;
+    }
+
+    // a board move, a drop, or else a special move (Game*Move, GameEndValue*)
+    internal static bool IsSpecialMove(string move)
+    {
+        return !(move.Length >= 4 && (move[0] >= '1' && move[0] <= '9' || move[1] == '*' || move[1] == offBoardCh));
+    }
+
+    // the position after the move: a dummy or silent move passes, the other special moves keep it
+    internal static string PositionAfter(string sfen, string move)
+    {
+        BoardCl board = default(BoardCl);
+        IntPtr sfenCStr = Marshal.StringToHGlobalAnsi(sfen), moveCStr = Marshal.StringToHGlobalAnsi(move);
+        aqny(&board, (sbyte*)sfenCStr);
+        if (!IsSpecialMove(move))
+            aqnx(&board, (std.da*)((byte*)&board + 204), (sbyte*)moveCStr);
+        else if (move == ToMSStr(GameDummyMove) || move == ToMSStr(GameSilentMove))
+        {
+            *(byte*)&board = (byte)(*(byte*)&board == 0 ? 1 : 0);
+            board.moveNumber++;
+        }
+        Marshal.FreeHGlobal(sfenCStr);
+        Marshal.FreeHGlobal(moveCStr);
+        aqsa(&board, 0);
+        return GetSFEN(&board);
+    }
+
+    // add a move after the actual one and make it actual: an identical move is followed,
+    // another one opens a variation
+    internal static void aryk(KifuCl* b, sbyte* move, bool flag)
+    {
+        string text = ToMSStr(move);
+        MoveCl* first = b->actualMove->Childmove, child = first;
+        while (child != null)
+        {
+            if (ToMSStr(&child->move) == text)
+            {
+                arzp(b, child);
+                return;
+            }
+            child = child->Nextmove == first ? null : child->Nextmove;
+        }
+        arzp(b, NewMove(b->actualMove, text, PositionAfter(ToMSStr(&b->actualMove->sfen), text)));
+        b->changedB = true;
+    }
+
+    // resync after the actual move changed: the last move ends its line
+    internal static void arzn(KifuCl* b)
+    {
+        MoveCl* move = b->actualMove;
+        while (move->Childmove != null)
+            move = move->Childmove;
+        b->lastMove = move;
+    }
+
+    // next / previous move; false at the end
+    internal static bool arzf(KifuCl* b, bool flag)
+    {
+        if (b->actualMove->Childmove == null)
+            return false;
+        arzp(b, b->actualMove->Childmove);
+        return true;
+    }
+
+    internal static bool arzg(KifuCl* b, bool flag)
+    {
+        if (b->actualMove == b->firstMove)
+            return false;
+        arzp(b, b->actualMove->Prevmove);
+        return true;
+    }
+
+    static int MoveNumber(MoveCl* move)
+    {
+        int number = 0;
+        for (; move->Prevmove != null; move = move->Prevmove)
+            number++;
+        return number;
+    }
+
+    // go to move number nr of the actual line
+    internal static void arzq(KifuCl* b, uint nr, bool flag)
+    {
+        int number = MoveNumber(b->actualMove);
+        while (number > nr && arzg(b, false))
+            number--;
+        while (number < nr && arzf(b, false))
+            number++;
+    }
+
+    // the moves in the order of a depth-first walk over all variations
+    static List<IntPtr> AllMoves(KifuCl* b)
+    {
+        List<IntPtr> moves = new List<IntPtr>();
+        Stack<IntPtr> todo = new Stack<IntPtr>();
+        todo.Push((IntPtr)b->firstMove);
+        while (todo.Count > 0)
+        {
+            MoveCl* move = (MoveCl*)todo.Pop();
+            moves.Add((IntPtr)move);
+            List<IntPtr> children = new List<IntPtr>();
+            for (MoveCl* child = move->Childmove; child != null; child = child->Nextmove == move->Childmove ? null : child->Nextmove)
+                children.Add((IntPtr)child);
+            for (int i = children.Count - 1; i >= 0; i--)
+                todo.Push(children[i]);
+        }
+        return moves;
+    }
+
+    // the next position of that walk, after the last one the first again
+    internal static void aryz(KifuCl* b)
+    {
+        List<IntPtr> moves = AllMoves(b);
+        arzp(b, (MoveCl*)moves[(moves.IndexOf((IntPtr)b->actualMove) + 1) % moves.Count]);
+    }
+
+    // the end of the previous / next line of that walk
+    internal static void arzc(KifuCl* b)
+    {
+        List<IntPtr> moves = AllMoves(b);
+        for (int i = moves.IndexOf((IntPtr)b->actualMove) - 1; i >= 0; i--)
+            if (((MoveCl*)moves[i])->Childmove == null)
+            {
+                arzp(b, (MoveCl*)moves[i]);
+                return;
+            }
+    }
+
+    internal static void arzd(KifuCl* b)
+    {
+        List<IntPtr> moves = AllMoves(b);
+        for (int i = moves.IndexOf((IntPtr)b->actualMove) + 1; i < moves.Count; i++)
+            if (((MoveCl*)moves[i])->Childmove == null)
+            {
+                arzp(b, (MoveCl*)moves[i]);
+                return;
+            }
+    }
+
+    // make the line through the move the main line
+    internal static void arxr(MoveCl* b)
+    {
+        for (MoveCl* move = b; move->Prevmove != null; move = move->Prevmove)
+            move->Prevmove->Childmove = move;
+    }
+
+    // delete the actual move with the moves after it; its previous move becomes actual
+    internal static void arym(KifuCl* b)
+    {
+        MoveCl* move = b->actualMove, prev = move->Prevmove;
+        if (prev == null)
+            return;
+        if (move->Nextmove == move)
+            prev->Childmove = null;
+        else
+        {
+            MoveCl* before = move;
+            while (before->Nextmove != move)
+                before = before->Nextmove;
+            before->Nextmove = move->Nextmove;
+            if (prev->Childmove == move)
+                prev->Childmove = move->Nextmove;
+        }
+        for (int i = 0; i < 10; i++)
+            if (b->bookmarks[i] != null && IsInTree(move, b->bookmarks[i]))
+                b->bookmarks[i] = null;
+        DeleteMoveTree(move);
+        b->changedB = true;
+        arzp(b, prev);
+    }
+
+    static bool IsInTree(MoveCl* root, MoveCl* move)
+    {
+        for (; move != null; move = move->Prevmove)
+            if (move == root)
+                return true;
+        return false;
+    }
+
+    // the tree changed
+    internal static void asco(KifuCl* b)
+    {
+        b->changedB = true;
+        arzn(b);
+    }
+
+    // the arrow and comment modes for every game, or for this one only; def the text format
+    internal static void arzk(KifuCl* b, bool all, bool arrow, bool comment, std.da* def)
+    {
+        aryw(b, arrow);
+        aryx(b, comment);
+        if (all)
+            b->fileArrowMode = 0;
+        alqr(&b->txtFormat, def);
+    }
+
+    // mark a move good or bad by the change of the value it brought for its side: from
+    // veryGood and good up, from bad and veryBad down; the previous move with markPrevMoveB
+    internal static bool asce(KifuCl* b, int useLastMoveValue, int veryBad, int bad, int good, int veryGood, bool markPrevMoveB)
+    {
+        MoveCl* move = markPrevMoveB ? b->actualMove->Prevmove : b->actualMove;
+        if (move == null || move->Prevmove == null || move->CommentTime == ValueNotSet)
+            return false;
+        int before = move->Prevmove->CommentTime == ValueNotSet ? useLastMoveValue : move->Prevmove->CommentTime;
+        // the side that made the move: the side to move before it
+        int side = ToMSStr(&move->Prevmove->sfen).Contains(" w ") ? -1 : 1;
+        int gain = side * (move->CommentTime - before);
+        sbyte* mark = gain <= -veryBad ? GBMoveVeryBad : gain <= -bad ? GBMoveBad : gain >= veryGood ? GBMoveVeryGood : gain >= good ? GBMoveGood : null;
+        if (mark == null)
+            return false;
+        alqr(&move->goodBad, mark);
+        return true;
+    }
+
+    // the comment's texts per language, each after its tag "[[en]]"; text before any tag
+    // belongs to every language
+    internal static void RemoveLanguageTagIfPossible(std.hm* comment)
+    {
+        string text = ToMSStr(comment);
+        int end;
+        if (text.StartsWith("[[") && (end = text.IndexOf("]]")) > 0 && text.IndexOf("[[", end) < 0)
+            FromMSStr(comment, text.Substring(end + 2));
     }
 }

@@ -68,7 +68,7 @@ internal unsafe partial class Module1
         SFEN_EmptyWithKings = C("4k4/9/9/9/9/9/9/9/4K4 b - 1");
         SFEN_Tsume = C("4k4/9/9/9/9/9/9/9/9 b - 1");
 
-        // the special moves of the kifu
+        // the special moves of the kifu, and the good/bad marks
         GameStartMove = C("START");
         GameDummyMove = C("DUMMY");
         GameSilentMove = C("SILENT");
@@ -89,6 +89,12 @@ internal unsafe partial class Module1
         GameEndMoveDisconnect = C("DISCONNECT");
         GameEndMoveBreak = C("BREAK");
         GameEndMoveNoMate = C("NOMATE");
+        GBMoveGood = C("!");
+        GBMoveVeryGood = C("!!");
+        GBMoveBad = C("?");
+        GBMoveVeryBad = C("??");
+        GBMoveInteresting = C("!?");
+        GBMoveQuestionable = C("?!");
         GameEndValueSSS = C("+-");
         GameEndValueSS = C("+/-");
         GameEndValueS = C("+/=");

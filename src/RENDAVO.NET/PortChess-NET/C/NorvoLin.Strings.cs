@@ -360,6 +360,11 @@ internal partial class Module1
         throw new InvalidOperationException("string too long");
     }
 
+    internal static unsafe string ToMSStr(char* wideCStr)
+    {
+        return new string(wideCStr);
+    }
+
     internal static string ToMSStr(int number)
     {
         return number.ToString();
