@@ -11,4 +11,7 @@ internal unsafe struct DrawObjectsCl
     public DrawObjectsCl* next;
     [FieldOffset(8)]
     public DrawObjectCl theDrawObject;
+    // the object's name, a C string
+    [FieldOffset(80)]
+    public sbyte* name;
 }

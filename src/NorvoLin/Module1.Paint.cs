@@ -1,6 +1,35 @@
-// The board painter: ShogiPaintCl and its draw objects.
+using System;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+
+// The board painter, ShogiPaintCl: the theme, the layout of board and komadai, painting,
+// pixel places and hit tests, move animation. The image set holds the background at 0 and the
+// piece images at 1..15 (sente) and 16..30 (gote).
 internal unsafe partial class Module1
 {
+    // ShogiPaintCl.arrowFlags
+    internal const int ShowLastMove = 1, ShowNextMainArrow = 2, ShowNextVariationArrows = 4;
+
+    internal static ShogiPaintCl* NewShogiPaint(BoardCl* board)
+    {
+        ShogiPaintCl* b = (ShogiPaintCl*)@new((uint)sizeof(ShogiPaintCl));
+        b->board = board;
+        b->interpolation = (int)InterpolationMode.HighQualityBicubic;
+        b->arrowFlags = ShowLastMove | ShowNextMainArrow | ShowNextVariationArrows;
+        b->clientw = 560;
+        b->clienth = 400;
+        return b;
+    }
+
+    internal static void SetPaintSize(ShogiPaintCl* b, int width, int height)
+    {
+        b->clientw = width;
+        b->clienth = height;
+    }
+
     // DrawObjectsCl destructor: the nodes after the head
     internal static void argy(DrawObjectsCl* b)
     {
@@ -8,6 +37,7 @@ internal unsafe partial class Module1
         while (node != null)
         {
             DrawObjectsCl* next = node->next;
+            delete(node->name);
             delete(node);
             node = next;
         }
@@ -17,8 +47,396 @@ internal unsafe partial class Module1
     // ShogiPaintCl destructor
     internal static void aspf(ShogiPaintCl* b)
     {
-        alqq((std.da*)((byte*)b + 12));
-        argy((DrawObjectsCl*)((byte*)b + 460));
-        alqq((std.da*)((byte*)b + 704));
+        alqq(&b->animationMove);
+        alqq(&b->themeINIFile);
+        argy(&b->drawObjects);
+        alqq(&b->imageMap);
+    }
+
+    static int ThemeColor(string ini, string key, string defaultValue)
+    {
+        string[] parts = IniFileCl.Read(ini, "Theme", key, defaultValue).Split(',');
+        int[] v = Array.ConvertAll(parts, p => int.Parse(p.Trim()));
+        return v.Length == 4 ? Color.FromArgb(v[0], v[1], v[2], v[3]).ToArgb() : Color.FromArgb(v[0], v[1], v[2]).ToArgb();
+    }
+
+    // the theme: colours, komadai layout, the pieces; with withBackgrounds the layout for the
+    // client size and the background image
+    internal static void aspk(ShogiPaintCl* b, KifuCl* kifu, Image[] globalImageSet, sbyte* INIFileCStr, int withBackgrounds, string langINIFile, string lang)
+    {
+        string ini = ToMSStr(INIFileCStr);
+        if (INIFileCStr != alqs(&b->themeINIFile))
+            alqr(&b->themeINIFile, INIFileCStr);
+        if (kifu != null)
+            b->kifu = kifu;
+        b->backColor = ThemeColor(ini, "BackColor", "240,240,240");
+        b->boardColor = ThemeColor(ini, "BoardColor", "238,200,120");
+        b->lineColor = ThemeColor(ini, "LineColor", "60,40,20");
+        b->komadaiColor = ThemeColor(ini, "KomadaiColor", "215,170,95");
+        b->coordinateColor = ThemeColor(ini, "CoordinateColor", "60,40,20");
+        b->pieceColor = ThemeColor(ini, "PieceColor", "20,20,20");
+        b->lastMoveColor = ThemeColor(ini, "LastMoveColor", "110,255,150,60");
+        b->arrowColor = ThemeColor(ini, "ArrowColor", "150,200,40,40");
+        b->variationArrowColor = ThemeColor(ini, "VariationArrowColor", "110,40,90,200");
+        b->komadaiLayout = (byte)IniFileCl.ReadInt(ini, "Theme", "KomadaiLayout", 0);
+        b->komadaiSpacing = IniFileCl.ReadInt(ini, "Theme", "KomadaiSpacing", 110);
+        FromMSStr(&b->imageMap, IniFileCl.Read(ini, "Theme", "PieceImages", new string('-', 50)));
+
+        // the board in the middle, the komadai of sente right of it at the bottom, of gote
+        // left at the top
+        double square = Math.Max(8, Math.Min(b->clientw / 14.0, b->clienth / 10.0));
+        b->squareWidth = b->squareHeight = (int)square;
+        b->boardLeft = (b->clientw - 9 * b->squareWidth) / 2;
+        b->boardTop = (b->clienth - 9 * b->squareHeight) / 2;
+        b->pieceWidth = b->pieceHeight = (int)(square * IniFileCl.ReadInt(ini, "Theme", "PieceZoom", 90) / 100);
+        b->zoomX = 100;
+        b->zoomY = 110;
+        double step = b->pieceWidth * b->komadaiSpacing / 100;
+        b->komadaiX = (int)(b->boardLeft + 9 * square + square / 2 + step + (step - b->pieceWidth) / 2);
+        b->komadaiY = (int)(b->boardTop + 9 * square - b->pieceHeight * b->zoomY / 100);
+
+        string pieceSet = IniFileCl.Read(ini, "Theme", "PieceSet", "");
+        pieceSet = pieceSet == "" ? "" : Path.Combine(Path.GetDirectoryName(ini), pieceSet);
+        if (pieceSet != "" && File.Exists(pieceSet) && globalImageSet.Length > 30)
+        {
+            using (Image sheet = Image.FromFile(pieceSet))
+            {
+                b->tileWidth = sheet.Width / 8;
+                b->tileHeight = sheet.Height / 4;
+            }
+            IntPtr pieceSetCStr = System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(pieceSet);
+            LoadPieceSetFromGraphic(b, globalImageSet, (sbyte*)pieceSetCStr);
+            System.Runtime.InteropServices.Marshal.FreeHGlobal(pieceSetCStr);
+        }
+        else
+        {
+            // missing art: blank placeholders
+            for (int i = 1; i < globalImageSet.Length && i <= 30; i++)
+                globalImageSet[i] = new Bitmap(Math.Max(1, (int)b->pieceWidth), Math.Max(1, (int)b->pieceHeight));
+        }
+        if (withBackgrounds != 0)
+            globalImageSet[0] = Background(b);
+    }
+
+    // the backgrounds for the client size, the theme and the kifu
+    internal static void aspj(ShogiPaintCl* b, Image[] globalImageSet, KifuCl* kifu, string langINIFile, string lang)
+    {
+        aspk(b, kifu, globalImageSet, alqs(&b->themeINIFile), 1, langINIFile, lang);
+    }
+
+    static Rectangle KomadaiRectangle(ShogiPaintCl* b)
+    {
+        int step = (int)(b->pieceWidth * b->komadaiSpacing / 100), rowStep = (int)(b->pieceHeight * b->zoomY / 100);
+        int right = b->komadaiX + (int)b->pieceWidth + (step - (int)b->pieceWidth) / 2;
+        return new Rectangle(right - 2 * step, b->komadaiY - 3 * rowStep, 2 * step, 4 * rowStep);
+    }
+
+    static Image Background(ShogiPaintCl* b)
+    {
+        Bitmap image = new Bitmap(Math.Max(1, b->clientw), Math.Max(1, b->clienth));
+        using (Graphics g = Graphics.FromImage(image))
+        using (SolidBrush komadai = new SolidBrush(Color.FromArgb(b->komadaiColor)))
+        using (SolidBrush board = new SolidBrush(Color.FromArgb(b->boardColor)))
+        using (Pen line = new Pen(Color.FromArgb(b->lineColor)))
+        {
+            g.Clear(Color.FromArgb(b->backColor));
+            Rectangle sente = KomadaiRectangle(b);
+            g.FillRectangle(komadai, sente);
+            g.FillRectangle(komadai, b->clientw - sente.Right, b->clienth - sente.Bottom, sente.Width, sente.Height);
+            int width = 9 * b->squareWidth, height = 9 * b->squareHeight;
+            g.FillRectangle(board, b->boardLeft, b->boardTop, width, height);
+            for (int i = 0; i <= 9; i++)
+            {
+                g.DrawLine(line, b->boardLeft + i * b->squareWidth, b->boardTop, b->boardLeft + i * b->squareWidth, b->boardTop + height);
+                g.DrawLine(line, b->boardLeft, b->boardTop + i * b->squareHeight, b->boardLeft + width, b->boardTop + i * b->squareHeight);
+            }
+        }
+        return image;
+    }
+
+    static bool IsHandField(sbyte* field)
+    {
+        return field[1] == '*' || field[1] == offBoardCh;
+    }
+
+    // the pixel X of a square (its left edge) or of a piece in a hand (idx in its stack)
+    internal static int aspy(ShogiPaintCl* b, sbyte* field, int idx)
+    {
+        if (field[0] == 0)
+            return 0;
+        if (IsHandField(field))
+        {
+            int x = GetPieceX(b, field);
+            return (field[0] >= 'a') != b->reverseDisplay ? b->clientw - x - (int)b->pieceWidth : x;
+        }
+        int file = field[0] - '1';
+        return b->boardLeft + (b->reverseDisplay ? file : BoardSizeX - 1 - file) * b->squareWidth;
+    }
+
+    // the pixel Y of a square (its top edge) or of a piece in a hand
+    internal static int aspz(ShogiPaintCl* b, sbyte* field, int idx, bool flag)
+    {
+        if (field[0] == 0)
+            return 0;
+        if (IsHandField(field))
+        {
+            int y = GetPieceY(b, field);
+            return (field[0] >= 'a') != b->reverseDisplay ? b->clienth - y - (int)b->pieceHeight : y;
+        }
+        int rank = field[1] - 'a';
+        return b->boardTop + (b->reverseDisplay ? BoardSizeY - 1 - rank : rank) * b->squareHeight;
+    }
+
+    // the square ("7g") or the hand piece ("P*", "p*") under a pixel, or ""
+    internal static string PointToField(ShogiPaintCl* b, int x, int y)
+    {
+        if (x >= b->boardLeft && y >= b->boardTop && x < b->boardLeft + BoardSizeX * b->squareWidth && y < b->boardTop + BoardSizeY * b->squareHeight)
+        {
+            int column = (x - b->boardLeft) / b->squareWidth, row = (y - b->boardTop) / b->squareHeight;
+            int file = b->reverseDisplay ? column : BoardSizeX - 1 - column, rank = b->reverseDisplay ? BoardSizeY - 1 - row : row;
+            return (char)('1' + file) + "" + (char)('a' + rank);
+        }
+        sbyte* field = stackalloc sbyte[3];
+        field[1] = (sbyte)'*';
+        field[2] = 0;
+        foreach (char letter in "RBGSNLPrbgsnlp")
+        {
+            field[0] = (sbyte)letter;
+            if (IsPointOnPieceStack(b, field, (uint)x, (uint)y))
+                return letter + "*";
+        }
+        return "";
+    }
+
+    // a piece in the rectangle: its image, or its letter where the theme has none; turned for
+    // gote, or for sente on the reversed board
+    static void DrawPiece(ShogiPaintCl* b, Graphics g, Image[] globalImageSet, int piece, RectangleF rect)
+    {
+        AdjustKingPiece(b->board, &piece);
+        bool turned = piece < 0 != b->reverseDisplay;
+        int imageNr = PieceImageNr(b, (sbyte)(b->reverseDisplay ? -piece : piece));
+        if (IsPieceImageAvailable(b, piece) && imageNr < globalImageSet.Length && globalImageSet[imageNr] != null)
+        {
+            g.InterpolationMode = (InterpolationMode)b->interpolation;
+            g.DrawImage(globalImageSet[imageNr], rect);
+            return;
+        }
+        sbyte basePiece = BasePiece(b->board, (sbyte)piece);
+        string text = (basePiece != piece ? "+" : "") + PieceLetter(Math.Abs((int)basePiece));
+        GraphicsState state = g.Save();
+        g.TranslateTransform(rect.X + rect.Width / 2, rect.Y + rect.Height / 2);
+        if (turned)
+            g.RotateTransform(180);
+        using (Font font = new Font(FontFamily.GenericSansSerif, rect.Height * (text.Length > 1 ? 0.45f : 0.6f), FontStyle.Bold, GraphicsUnit.Pixel))
+        using (SolidBrush brush = new SolidBrush(Color.FromArgb(b->pieceColor)))
+        using (StringFormat format = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center })
+        {
+            g.DrawString(text, font, brush, 0, 0, format);
+        }
+        g.Restore(state);
+    }
+
+    static RectangleF FieldRectangle(ShogiPaintCl* b, sbyte* field)
+    {
+        if (IsHandField(field))
+            return new RectangleF(aspy(b, field, 0), aspz(b, field, 0, false), (float)b->pieceWidth, (float)b->pieceHeight);
+        return new RectangleF(aspy(b, field, 0) + (b->squareWidth - (float)b->pieceWidth) / 2, aspz(b, field, 0, false) + (b->squareHeight - (float)b->pieceHeight) / 2, (float)b->pieceWidth, (float)b->pieceHeight);
+    }
+
+    // an arrow for a move ("7g7f", "P*5e") in that colour
+    static void DrawMoveArrow(ShogiPaintCl* b, Graphics g, Image[] globalImageSet, string move, int color)
+    {
+        sbyte* field = stackalloc sbyte[6];
+        for (int i = 0; i < 5; i++)
+            field[i] = (sbyte)(i < move.Length && i < 4 ? move[i] : 0);
+        field[5] = 0;
+        Color c = Color.FromArgb(color);
+        DrawObjectCl arrow = default(DrawObjectCl);
+        argt(&arrow, (sbyte)ObjArrow, field, aspy(b, field, 0), aspz(b, field, 0, false), aspy(b, field + 2, 0), aspz(b, field + 2, 0, false), b->squareWidth, b->squareHeight, 100, 0, 0, c.A, c.R, c.G, c.B, c.A, c.R, c.G, c.B);
+        if (IsHandField(field))
+        {
+            arrow.ObjectX1 += ((int)b->pieceWidth - b->squareWidth) / 2;
+            arrow.ObjectY1 += ((int)b->pieceHeight - b->squareHeight) / 2;
+        }
+        argw(&arrow, g, globalImageSet, b->board, b->reverseDisplay, 0, true);
+    }
+
+    // the draw objects of a move, one a line: "field,type,size,par1,par2,FCA,FCR,FCG,FCB,LCA,LCR,LCG,LCB"
+    static void SetMoveObjects(ShogiPaintCl* b, MoveCl* move)
+    {
+        std.da name = default(std.da);
+        FromMSStr(&name, "move:");
+        arhd(&b->drawObjects, &name);
+        if (move != null)
+            foreach (string line in ToMSStr(&move->objects).Split('\n'))
+            {
+                string[] v = line.Trim().Split(',');
+                if (v.Length < 13)
+                    continue;
+                int[] n = Array.ConvertAll(v, s => { int i; int.TryParse(s.Trim(), out i); return i; });
+                FromMSStr(&name, "move:" + v[0].Trim());
+                sbyte* field = (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(v[0].Trim());
+                SetDrawObject(b, &name, field, (sbyte)n[1], n[2], n[3], n[4], (byte)n[5], (byte)n[6], (byte)n[7], (byte)n[8], (byte)n[9], (byte)n[10], (byte)n[11], (byte)n[12]);
+                System.Runtime.InteropServices.Marshal.FreeHGlobal((IntPtr)field);
+            }
+        alqq(&name);
+    }
+
+    // paint the board: background, coordinates, last move, objects, pieces, hands, arrows
+    internal static void aspp(ShogiPaintCl* b, Graphics g, Image[] globalImageSet)
+    {
+        BoardCl* board = b->board;
+        if (globalImageSet[0] != null)
+            g.DrawImage(globalImageSet[0], 0, 0, globalImageSet[0].Width, globalImageSet[0].Height);
+        else
+            g.Clear(Color.FromArgb(b->backColor));
+        g.SmoothingMode = SmoothingMode.HighQuality;
+        sbyte* field = stackalloc sbyte[4];
+        field[2] = 0;
+        using (Font font = new Font(FontFamily.GenericSansSerif, Math.Max(6, b->squareHeight / 3), GraphicsUnit.Pixel))
+        using (SolidBrush brush = new SolidBrush(Color.FromArgb(b->coordinateColor)))
+        using (StringFormat format = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center })
+        {
+            for (int i = 0; i < BoardSizeX; i++)
+            {
+                g.DrawString(((char)('1' + (b->reverseDisplay ? i : BoardSizeX - 1 - i))).ToString(), font, brush, b->boardLeft + (i + 0.5f) * b->squareWidth, b->boardTop - b->squareHeight / 4f, format);
+                g.DrawString(((char)('a' + (b->reverseDisplay ? BoardSizeY - 1 - i : i))).ToString(), font, brush, b->boardLeft + BoardSizeX * b->squareWidth + b->squareWidth / 6f, b->boardTop + (i + 0.5f) * b->squareHeight, format);
+            }
+        }
+        MoveCl* move = b->kifu != null ? b->kifu->actualMove : null;
+        string moveText = move != null && move != b->kifu->firstMove ? ToMSStr(&move->move) : "";
+        if ((b->arrowFlags & ShowLastMove) != 0 && moveText != "" && !IsSpecialMove(moveText))
+        {
+            field[0] = (sbyte)moveText[2];
+            field[1] = (sbyte)moveText[3];
+            using (SolidBrush brush = new SolidBrush(Color.FromArgb(b->lastMoveColor)))
+            {
+                g.FillRectangle(brush, aspy(b, field, 0), aspz(b, field, 0, false), b->squareWidth, b->squareHeight);
+            }
+        }
+        SetMoveObjects(b, move);
+        argz(&b->drawObjects, g, globalImageSet, board, b->reverseDisplay, board->floatingPiece, false);
+        for (int x = 0; x < BoardSizeX; x++)
+            for (int y = 0; y < BoardSizeY; y++)
+            {
+                int piece = GetField(board, (sbyte)x, (sbyte)y);
+                field[0] = (sbyte)('1' + x);
+                field[1] = (sbyte)('a' + y);
+                if (piece != 0)
+                    DrawPiece(b, g, globalImageSet, piece, FieldRectangle(b, field));
+            }
+        field[1] = (sbyte)'*';
+        using (Font font = new Font(FontFamily.GenericSansSerif, Math.Max(6, (float)b->pieceHeight / 3), FontStyle.Bold, GraphicsUnit.Pixel))
+        using (SolidBrush brush = new SolidBrush(Color.FromArgb(b->pieceColor)))
+        {
+            for (int side = 1; side >= -1; side -= 2)
+                for (int piece = 1; piece <= 7; piece++)
+                {
+                    int count = HandCount(board, (sbyte)(piece * side));
+                    if (count <= 0)
+                        continue;
+                    field[0] = (sbyte)PieceLetter(piece * side);
+                    RectangleF rect = FieldRectangle(b, field);
+                    DrawPiece(b, g, globalImageSet, piece * side, rect);
+                    if (count > 1)
+                        g.DrawString(count.ToString(), font, brush, rect.Right - font.Size * 0.4f, rect.Bottom - font.Size);
+                }
+        }
+        if (b->animationStep != 0 && board->floatingPiece != 0)
+        {
+            string animated = ToMSStr(&b->animationMove);
+            field[0] = (sbyte)animated[0];
+            field[1] = (sbyte)animated[1];
+            RectangleF from = FieldRectangle(b, field);
+            field[0] = (sbyte)animated[2];
+            field[1] = (sbyte)animated[3];
+            RectangleF to = FieldRectangle(b, field);
+            float t = (float)b->animationStep / b->animationSteps;
+            DrawPiece(b, g, globalImageSet, board->floatingPiece, new RectangleF(from.X + (to.X - from.X) * t, from.Y + (to.Y - from.Y) * t, from.Width, from.Height));
+        }
+        argz(&b->drawObjects, g, globalImageSet, board, b->reverseDisplay, board->floatingPiece, true);
+        if (move != null && b->animationStep == 0)
+            for (MoveCl* next = move->Childmove; next != null; next = next->Nextmove == move->Childmove ? null : next->Nextmove)
+            {
+                string nextText = ToMSStr(&next->move);
+                bool main = next == move->Childmove;
+                if (!IsSpecialMove(nextText) && (b->arrowFlags & (main ? ShowNextMainArrow : ShowNextVariationArrows)) != 0)
+                    DrawMoveArrow(b, g, globalImageSet, nextText, main ? b->arrowColor : b->variationArrowColor);
+            }
+    }
+
+    // animate a move in the picture box; speed is its time in ms. The piece is lifted from the
+    // board while it moves and put back after: the caller sets the position after the move.
+    internal static void aspq(ShogiPaintCl* b, PictureBox pictureBox, sbyte* move, uint speed)
+    {
+        if (IsSpecialMove(ToMSStr(move)) || speed == 0)
+            return;
+        alqr(&b->animationMove, move);
+        b->animationSteps = Math.Max(1, (int)speed / 20);
+        aqqd(b->board, move);
+        b->animationStep = 1;
+        while (b->animationStep != 0 && b->animationStep <= b->animationSteps)
+        {
+            pictureBox.Refresh();
+            Thread.Sleep(20);
+            if (b->animationStep != 0)
+                b->animationStep++;
+        }
+        if (b->animationStep != 0)
+            aqqc(b->board, move, b->animationStep);
+        b->animationStep = 0;
+    }
+
+    internal static void aspq(ShogiPaintCl* b, SoundCl soundObj, bool EditModeB, PictureBox pictureBox, MoveCl* actualMove, uint cspeed)
+    {
+        AnimateMoveWithSound(b, soundObj, EditModeB, pictureBox, actualMove, cspeed);
+    }
+
+    // lift the moving piece off its square or hand
+    internal static void aqqd(BoardCl* b, sbyte* move)
+    {
+        if (move[1] == '*')
+        {
+            b->floatingPiece = (sbyte)(Math.Abs(PieceNameToNr(b, move[0])) * SideToMove(b));
+            *((sbyte*)b + 152 + HandIndex(b, b->floatingPiece)) -= 1;
+        }
+        else
+        {
+            b->floatingPiece = (sbyte)GetField(b, move);
+            SetField(b, move[0] - '1', move[1] - 'a', 0);
+        }
+    }
+
+    // put the lifted piece back
+    internal static void aqqc(BoardCl* b, sbyte* move, int step)
+    {
+        if (b->floatingPiece == 0)
+            return;
+        if (move[1] == '*')
+            *((sbyte*)b + 152 + HandIndex(b, b->floatingPiece)) += 1;
+        else
+            SetField(b, move[0] - '1', move[1] - 'a', b->floatingPiece);
+        b->floatingPiece = 0;
+    }
+
+    // make a move: only a legal one with checkLegal; with checkForcedPromotion a move that must
+    // promote promotes
+    internal static bool aqpf(BoardCl* b, sbyte* move, bool checkLegal, bool checkForcedPromotion)
+    {
+        string text = ToMSStr(move);
+        System.Collections.Generic.List<string> legal = LegalMoves(b, false);
+        if (checkForcedPromotion && !legal.Contains(text) && legal.Contains(text + "+"))
+            text += "+";
+        if (checkLegal && !legal.Contains(text))
+            return false;
+        IntPtr moveCStr = System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(text);
+        aqnx(b, (std.da*)((byte*)b + 204), (sbyte*)moveCStr);
+        System.Runtime.InteropServices.Marshal.FreeHGlobal(moveCStr);
+        return true;
+    }
+
+    internal static bool aqqt(BoardCl* b, std.da* moveStr, bool checkLegal)
+    {
+        return aqpf(b, alqs(moveStr), checkLegal, checkLegal);
     }
 }

@@ -143,41 +143,41 @@ internal partial class Module1
 		int offset = 0;
 		if (letter != 75)
 		{
-			if (aqnp(self->board, 8) != 0)
+			if (aqnp(self->board, (sbyte)(fieldChar == letter ? 8 : -8)) != 0)
 			{
 				offset++;
 			}
 			if (letter != 82)
 			{
-				if (aqnp(self->board, 7) != 0)
+				if (aqnp(self->board, (sbyte)(fieldChar == letter ? 7 : -7)) != 0)
 				{
 					offset++;
 				}
 				if (letter != 66)
 				{
-					if (aqnp(self->board, 6) != 0)
+					if (aqnp(self->board, (sbyte)(fieldChar == letter ? 6 : -6)) != 0)
 					{
 						offset++;
 					}
 					if (letter != 71)
 					{
-						if (aqnp(self->board, 5) != 0)
+						if (aqnp(self->board, (sbyte)(fieldChar == letter ? 5 : -5)) != 0)
 						{
 							offset++;
 						}
 						if (letter != 83)
 						{
-							if (aqnp(self->board, 4) != 0)
+							if (aqnp(self->board, (sbyte)(fieldChar == letter ? 4 : -4)) != 0)
 							{
 								offset++;
 							}
 							if (letter != 78)
 							{
-								if (aqnp(self->board, 3) != 0)
+								if (aqnp(self->board, (sbyte)(fieldChar == letter ? 3 : -3)) != 0)
 								{
 									offset++;
 								}
-								if (letter != 76 && aqnp(self->board, 2) != 0)
+								if (letter != 76 && aqnp(self->board, (sbyte)(fieldChar == letter ? 2 : -2)) != 0)
 								{
 									offset++;
 								}
@@ -230,41 +230,41 @@ internal partial class Module1
 		int offset = 0;
 		if (letter != 75)
 		{
-			if (aqnp(self->board, 8) != 0)
+			if (aqnp(self->board, (sbyte)(fieldChar == letter ? 8 : -8)) != 0)
 			{
 				offset++;
 			}
 			if (letter != 82)
 			{
-				if (aqnp(self->board, 7) != 0)
+				if (aqnp(self->board, (sbyte)(fieldChar == letter ? 7 : -7)) != 0)
 				{
 					offset++;
 				}
 				if (letter != 66)
 				{
-					if (aqnp(self->board, 6) != 0)
+					if (aqnp(self->board, (sbyte)(fieldChar == letter ? 6 : -6)) != 0)
 					{
 						offset++;
 					}
 					if (letter != 71)
 					{
-						if (aqnp(self->board, 5) != 0)
+						if (aqnp(self->board, (sbyte)(fieldChar == letter ? 5 : -5)) != 0)
 						{
 							offset++;
 						}
 						if (letter != 83)
 						{
-							if (aqnp(self->board, 4) != 0)
+							if (aqnp(self->board, (sbyte)(fieldChar == letter ? 4 : -4)) != 0)
 							{
 								offset++;
 							}
 							if (letter != 78)
 							{
-								if (aqnp(self->board, 3) != 0)
+								if (aqnp(self->board, (sbyte)(fieldChar == letter ? 3 : -3)) != 0)
 								{
 									offset++;
 								}
-								if (letter != 76 && aqnp(self->board, 2) != 0)
+								if (letter != 76 && aqnp(self->board, (sbyte)(fieldChar == letter ? 2 : -2)) != 0)
 								{
 									offset++;
 								}

@@ -12,10 +12,102 @@ using System.Runtime.InteropServices;
 [NativeCppClass]
 internal unsafe struct ShogiPaintCl
 {
+    [FieldOffset(0)]
+    public int animationStep;
+    [FieldOffset(12)]
+    public std.da animationMove;
     [FieldOffset(40)]
     public BoardCl* board;
     [FieldOffset(48)]
     public int clienth;
     [FieldOffset(52)]
     public int clientw;
+    // the kifu whose last move, next moves and objects are shown
+    [FieldOffset(56)]
+    public KifuCl* kifu;
+    [FieldOffset(64)]
+    public int boardLeft;
+    [FieldOffset(68)]
+    public int boardTop;
+    // Module1.Show*: the last-move mark and the arrows shown
+    [FieldOffset(72)]
+    public int arrowFlags;
+    // the theme's colours (ARGB)
+    [FieldOffset(76)]
+    public int backColor;
+    [FieldOffset(80)]
+    public int boardColor;
+    [FieldOffset(84)]
+    public int lineColor;
+    [FieldOffset(88)]
+    public int komadaiColor;
+    [FieldOffset(92)]
+    public int coordinateColor;
+    [FieldOffset(96)]
+    public int pieceColor;
+    [FieldOffset(100)]
+    public int lastMoveColor;
+    [FieldOffset(104)]
+    public int arrowColor;
+    [FieldOffset(108)]
+    public int variationArrowColor;
+    [FieldOffset(112)]
+    public int animationSteps;
+    [FieldOffset(116)]
+    public std.da themeINIFile;
+    [FieldOffset(256)]
+    public int interpolation;
+    [FieldOffset(288)]
+    public double pieceWidth;
+    [FieldOffset(296)]
+    public double pieceHeight;
+    [FieldOffset(304)]
+    public int squareWidth;
+    [FieldOffset(308)]
+    public int squareHeight;
+    [FieldOffset(368)]
+    public int komadaiSpacing;
+    [FieldOffset(392)]
+    public int komadaiX;
+    [FieldOffset(396)]
+    public int komadaiY;
+    [FieldOffset(400)]
+    public int zoomX;
+    [FieldOffset(404)]
+    public int zoomY;
+    [FieldOffset(416)]
+    public int tileWidth;
+    [FieldOffset(420)]
+    public int tileHeight;
+    [FieldOffset(460)]
+    public DrawObjectsCl drawObjects;
+    [FieldOffset(552)]
+    public bool reverseDisplay;
+    [FieldOffset(612)]
+    public byte komadaiLayout;
+    [FieldOffset(696)]
+    public int fixedHandX;
+    [FieldOffset(700)]
+    public int fixedHandY;
+    [FieldOffset(704)]
+    public std.da imageMap;
+
+    public void setReverseDisplay(bool newReverseDisplay)
+    {
+        reverseDisplay = newReverseDisplay;
+    }
+
+    // the side to move of the board: ≠0 sente
+    public bool* GetSenteToMove()
+    {
+        return (bool*)board;
+    }
+
+    public void drawDiagram(System.Drawing.Graphics g, System.Drawing.Image[] imageSet)
+    {
+        fixed (ShogiPaintCl* b = &this)
+        {
+            Module1.aspp(b, g, imageSet);
+        }
+    }
 }

@@ -9,6 +9,9 @@ using System.Runtime.InteropServices;
 [NativeCppClass]
 internal struct BoardCl
 {
+    // the piece lifted while a move is animated
+    [FieldOffset(202)]
+    public sbyte floatingPiece;
     [FieldOffset(232)]
     public int notation;
     // the number of the next move, as the SFEN counts it

@@ -1,0 +1,64 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+
+// Settings files of the Windows INI form ("[Section]", "Key=Value"), read and written in managed
+// code: the kernel32 profile functions don't exist on Linux.
+static class IniFileCl
+{
+    public static string Read(string fileName, string section, string key, string defaultValue)
+    {
+        string value = defaultValue;
+        if (File.Exists(fileName))
+        {
+            string current = null;
+            foreach (string line in File.ReadAllLines(fileName))
+            {
+                string entry = line.Trim();
+                if (entry.StartsWith("[") && entry.EndsWith("]"))
+                    current = entry.Substring(1, entry.Length - 2);
+                else if (string.Equals(current, section, StringComparison.OrdinalIgnoreCase) && entry.IndexOf('=') > 0
+                    && string.Equals(entry.Substring(0, entry.IndexOf('=')).Trim(), key, StringComparison.OrdinalIgnoreCase))
+                    return entry.Substring(entry.IndexOf('=') + 1).Trim();
+            }
+        }
+        return value;
+    }
+
+    public static int ReadInt(string fileName, string section, string key, int defaultValue)
+    {
+        int value;
+        return int.TryParse(Read(fileName, section, key, ""), out value) ? value : defaultValue;
+    }
+
+    public static void Write(string fileName, string section, string key, string value)
+    {
+        List<string> lines = File.Exists(fileName) ? new List<string>(File.ReadAllLines(fileName)) : new List<string>();
+        int sectionLine = lines.FindIndex(l => string.Equals(l.Trim(), "[" + section + "]", StringComparison.OrdinalIgnoreCase));
+        if (sectionLine < 0)
+        {
+            lines.Add("[" + section + "]");
+            lines.Add(key + "=" + value);
+        }
+        else
+        {
+            int end = sectionLine + 1;
+            while (end < lines.Count && !lines[end].Trim().StartsWith("["))
+            {
+                string entry = lines[end].Trim();
+                if (entry.IndexOf('=') > 0 && string.Equals(entry.Substring(0, entry.IndexOf('=')).Trim(), key, StringComparison.OrdinalIgnoreCase))
+                {
+                    lines[end] = key + "=" + value;
+                    File.WriteAllLines(fileName, lines, new UTF8Encoding(false));
+                    return;
+                }
+                end++;
+            }
+            while (end > sectionLine + 1 && lines[end - 1].Trim() == "")
+                end--;
+            lines.Insert(end, key + "=" + value);
+        }
+        File.WriteAllLines(fileName, lines, new UTF8Encoding(false));
+    }
+}
