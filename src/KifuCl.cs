@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 // auto-comment thresholds.
 [StructLayout(LayoutKind.Explicit, Size = 176)]
 [NativeCppClass]
-internal unsafe struct KifuCl
+public unsafe struct KifuCl
 {
     [FieldOffset(0)]
     public MoveCl* firstMove;

@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 // Childmove the first of the moves after it.
 [StructLayout(LayoutKind.Explicit, Size = 216)]
 [NativeCppClass]
-internal unsafe struct MoveCl
+public unsafe struct MoveCl
 {
     [FieldOffset(4)]
     public MoveCl* Prevmove;

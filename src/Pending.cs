@@ -4,34 +4,444 @@ using System.Windows.Forms;
 
 // Placeholders for members that a later issue owns (DESIGN §8). Nothing here is done.
 
-namespace SelviTor
-{
-    internal static class Program
-    {
-        // J1 Start: the main window (issue "Start the program")
-        [STAThread]
-        private static void Main()
-        {
-            throw new NotImplementedException();
-        }
-    }
-}
-
-// J21 Sound for moves and events (issue "Start the program": every move reaches it)
-internal class SoundCl
-{
-    internal unsafe void SoundThisMove(MoveCl* move, bool editModeB)
-    {
-        throw new NotImplementedException();
-    }
-}
-
 internal unsafe partial class Module1
 {
-    // Engines and play mode (J14, J15)
+    // J14 Engines, J15 Play mode, J16 Online play
     internal static bool TestDevelopper(Prog2Cl* b) { throw new NotImplementedException(); }
     internal static void WMReadIni(Prog2Cl* b) { throw new NotImplementedException(); }
     internal static void WMSetNextGameIndex(Prog2Cl* b, sbyte* index) { throw new NotImplementedException(); }
     internal static bool asju(Prog2Cl* b) { throw new NotImplementedException(); }
     internal static bool asjv(Prog2Cl* b) { throw new NotImplementedException(); }
+    internal static void asja(Prog2Cl* b) { throw new NotImplementedException(); }
+
+    // J22 window capture (ScreenKeep)
+    internal static object GetFormScreenshot(IntPtr hwnd, bool b) { throw new NotImplementedException(); }
+}
+
+// J14 Engines
+public unsafe partial struct Prog2Cl
+{
+    [System.Runtime.InteropServices.FieldOffset(676)]
+    public EngineMoveCl LastEngineMove;
+    public int GetWorkingMode() { throw new NotImplementedException(); }
+    public bool isHintMode() { throw new NotImplementedException(); }
+    public bool isLevelEqual1() { throw new NotImplementedException(); }
+    public void takebackMove() { throw new NotImplementedException(); }
+    public void setCountMoves(int count) { throw new NotImplementedException(); }
+    public bool isAnalyzingPos() { throw new NotImplementedException(); }
+    public bool stopAndLevelMovetime() { throw new NotImplementedException(); }
+    public void receiveString(std.da* line) { throw new NotImplementedException(); }
+}
+
+public unsafe struct EngineMoveCl
+{
+    public bool SetMove(MoveCl* move) { throw new NotImplementedException(); }
+}
+
+public unsafe partial struct ShogiPaintCl
+{
+    public void communicateNewMove(PictureBox box, Image[] imageSet, int i1, int i2, string pre, string post) { throw new NotImplementedException(); }
+    public void fillEnginelines() { throw new NotImplementedException(); }
+}
+
+namespace SelviTor
+{
+    // J10 Comments
+    public partial class FrmComment
+    {
+        private void goodBadRemoveToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void goodBadGoodToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void goodBadVeryGoodToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void goodBadBadToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void goodBadVeryBadToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void goodBadInterestingToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void goodBadDubiousToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void CommentHTML_Navigated(object sender, WebBrowserNavigatedEventArgs e) { throw new NotImplementedException(); }
+        private void CommentHTML_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e) { throw new NotImplementedException(); }
+    }
+
+    public partial class FrmControl
+    {
+        private void langBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void KeepCommentsBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+    }
+
+    public partial class FrmMain
+    {
+        unsafe void AddComment(std.hm* addCommentWStr, MoveCl* move) { throw new NotImplementedException(); }
+        void ReformatComment() { throw new NotImplementedException(); }
+        private void reformatAllCommentsToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+    }
+
+    // J14 Engines
+    public partial class FrmEngine
+    {
+        void StartEngine(uint nr) { throw new NotImplementedException(); }
+        unsafe void AddDebugLine(std.da* lineStr) { throw new NotImplementedException(); }
+        private void startToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void stopToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void debugToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void timer1_Tick(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void DebugTXT_KeyDown(object sender, KeyEventArgs e) { throw new NotImplementedException(); }
+    }
+
+    // J15 Play mode
+    public partial class FrmControl
+    {
+        private void LeavePlayModusBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void RTRPauseBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void timeBar_Scroll(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void RTRNextMoveBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void RTRCurrentPositionBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void RTRPrevMoveBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+    }
+
+    public partial class FrmPlayMode
+    {
+        void SetObjectsEnable() { throw new NotImplementedException(); }
+        void WriteSettings() { throw new NotImplementedException(); }
+        void UpdateSentePulldownList() { throw new NotImplementedException(); }
+        void UpdateGotePulldownList() { throw new NotImplementedException(); }
+        void SetShortOrFullMenu() { throw new NotImplementedException(); }
+        void ReadINI() { throw new NotImplementedException(); }
+        private void TournamentGamesToPlayTXT_TextChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void TournamentGamesToPlayTXT_KeyDown(object sender, KeyEventArgs e) { throw new NotImplementedException(); }
+        private void SPTAutoAnalyzeThisPosition_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void SPTAutoAnalyze_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void SPTthisPosition_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void SPTthisFirstNoDelete_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void SPTthisFirstDelete_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void SPT22680Game_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void SPTStandardGame_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void SenteCkbx_SelectedIndexChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void GoteCkbx_SelectedIndexChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+    }
+
+    public partial class FrmMain
+    {
+        public bool IsAutoAnalyzeMode() { throw new NotImplementedException(); }
+        public void PlayMove() { throw new NotImplementedException(); }
+        public void TurnOnOffFHintEngine(int mode) { throw new NotImplementedException(); }
+        public void PlayModeUndo() { throw new NotImplementedException(); }
+        public void Resign() { throw new NotImplementedException(); }
+        uint MaxTimeForThisMove(bool thisMoveB, uint allOwnMovesTimeI, uint thismovethinkingtimeI, int withByoyomiI) { throw new NotImplementedException(); }
+        void SwitchSides() { throw new NotImplementedException(); }
+        bool IsWorkingMode(int mode) { throw new NotImplementedException(); }
+        void PlayModeStartNextGame() { throw new NotImplementedException(); }
+        bool EnterPlayModeWithDialog(bool b1, bool b2) { throw new NotImplementedException(); }
+        void BatchEnd() { throw new NotImplementedException(); }
+        unsafe bool loadFromFileForBatch(std.da* FileNameStr, uint GameToLoad, uint mixMode) { throw new NotImplementedException(); }
+        private void RealTimeAutoPlayToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void InfoLabTimer_Tick(object sender, EventArgs e) { throw new NotImplementedException(); }
+    }
+
+    // J19 Graph
+    public partial class FrmControl
+    {
+        private void AutoUpdateGraphBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+    }
+
+    // J12 Objects
+    public partial class FrmControl
+    {
+        private void KeepObjectsBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+    }
+
+    public partial class FrmObjTool
+    {
+        void ObjStr2Objects() { throw new NotImplementedException(); }
+        void UpdateFormatStr() { throw new NotImplementedException(); }
+        private void ObjectSourceTXT_TextChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void objectBox_MouseUp(object sender, MouseEventArgs e) { throw new NotImplementedException(); }
+        private void EdgeColBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void BackColBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void SizeTrk_Scroll(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void BackColorATrk_Scroll(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void EdgeColorATrk_Scroll(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void Par1TXT_TextChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void Par2TXT_TextChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+    }
+
+    // J17 Puzzles
+    public partial class FrmControl
+    {
+        private void PuzzleExitBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void PuzzleResetBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void PuzzleCreateBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void PuzzleProofBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void PuzzleShowAgainBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+    }
+
+    public partial class FrmMain
+    {
+        private void puzzleCreateToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void puzzleProofToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void puzzleShowAgainToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void puzzleResetToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void tsumeSearchTimer_Tick(object sender, EventArgs e) { throw new NotImplementedException(); }
+    }
+
+    // J18 Search
+    public partial class FrmControl
+    {
+        private void RunScriptBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void CaseSensitiveBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void SearchTxt_TextChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void SearchTxt_KeyDown(object sender, KeyEventArgs e) { throw new NotImplementedException(); }
+        private void SearchBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+    }
+
+    public partial class FrmMain
+    {
+        void SearchDB() { throw new NotImplementedException(); }
+        void Statistic() { throw new NotImplementedException(); }
+    }
+
+    // J11 Game data
+    public partial class FrmKifuTags
+    {
+        void SetCRCLab(TextBox country, TextBox city, Label countryLab, Label regionLab, Label cityLab) { throw new NotImplementedException(); }
+        void SetFlags(TextBox nationality, TextBox country, TextBox city, Label countryFlag, Label regionFlag, Label cityFlag) { throw new NotImplementedException(); }
+        bool Check_ISO3166_2(TextBox box, bool reportB) { throw new NotImplementedException(); }
+        bool Check_Nationality(TextBox box, bool reportB) { throw new NotImplementedException(); }
+        bool Check_LOCODE(TextBox box, bool reportB) { throw new NotImplementedException(); }
+        bool Check_Grade(TextBox box, bool reportB) { throw new NotImplementedException(); }
+        bool Check_Rating(TextBox box, bool reportB) { throw new NotImplementedException(); }
+        bool Check_EMail(TextBox box, bool reportB) { throw new NotImplementedException(); }
+        bool Check_Date(TextBox box, bool reportB) { throw new NotImplementedException(); }
+        bool Check_TimeWithDate(TextBox box, bool reportB) { throw new NotImplementedException(); }
+        bool Check_Result(TextBox box, bool reportB) { throw new NotImplementedException(); }
+        bool Check_MoveCount(TextBox box, bool reportB) { throw new NotImplementedException(); }
+        bool Check_Round(TextBox box, bool reportB) { throw new NotImplementedException(); }
+        bool Check_GameTime(TextBox box, bool reportB) { throw new NotImplementedException(); }
+        public void KifuTags2Form(bool b) { throw new NotImplementedException(); }
+        private void CountryCityObj_KeyDown(object sender, KeyEventArgs e) { throw new NotImplementedException(); }
+        private void AuthorNameTxt_TextChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void OkBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void GPlayerNameTxt_TextChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void SPlayerNameTxt_TextChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void GameTimeControlTxt_TextChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void GPlayerGradeTxt_TextChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void SPlayerGradeTxt_TextChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+    }
+
+    // J16 Online play
+    public partial class FrmServer
+    {
+        void Logout() { throw new NotImplementedException(); }
+        void PlayModeLeave() { throw new NotImplementedException(); }
+        public void LeaveAutomode() { throw new NotImplementedException(); }
+        private void StartBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void SendBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void CommandTXT_TextChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void CommandTXT_KeyDown(object sender, KeyEventArgs e) { throw new NotImplementedException(); }
+        private void timer1_Tick(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void WhoBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void ListBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void ShowBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void WhoLB_SelectedIndexChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void MonitorBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void ChallengeBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void WHOtimer_Tick(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void webBrowser1_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e) { throw new NotImplementedException(); }
+        private void WatchersBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void SimulateBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void webBrowser2_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e) { throw new NotImplementedException(); }
+    }
+
+    // J13 Options
+    public partial class FrmOptions
+    {
+        void Form2Pattern() { throw new NotImplementedException(); }
+        void SetShortKey() { throw new NotImplementedException(); }
+        private void ShowWeakFieldsCkBx_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void OpponentMovesCkBx_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void PossibleMovesPreviewCkBx_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void Preview2ClickMovesCkBx_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void Preview1ClickMovesCkBx_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void ShowFieldAttackCkBx_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void PossibleMovesCkBx_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void Engine1MateSearchForAnalyze_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void Engine1MateSearchForTsume_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void Engine1PassiveCalculating_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void Engine1ShowOponentArrowNext_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void Engine1ShowOponentArrowMain_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void Engine1ShowMyArrowNext_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void Engine1ShowMyArrowMain_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void Engine1PlayGote_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void Engine1PlaySente_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void Engine1PriorityTB_Scroll(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void Engine1AutoStart_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void Engine1HideMenu_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void Engine1WithDiagram_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void Engine2MateSearchForAnalyze_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void Engine2MateSearchForTsume_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void Engine2PassiveCalculating_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void Engine2ShowOponentArrowNext_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void Engine2ShowOponentArrowMain_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void Engine2ShowMyArrowNext_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void Engine2ShowMyArrowMain_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void Engine2PlayGote_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void Engine2PlaySente_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void Engine2PriorityTB_Scroll(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void Engine2AutoStart_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void Engine2HideMenu_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void Engine2WithDiagram_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void commentHideMenu_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void CommentBackColBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void CommentForeColBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void CommentFontBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void SpeachStyleCBx_SelectedIndexChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void SoundSpeech_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void SoundPiece_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void KifuHideMenu_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void NotationStyleCoBx_SelectedIndexChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void KifuBackColBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void KifuForeColBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void KifuFontBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void KifuThemeCoBx_SelectedIndexChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void AllowIllegalPositionCBx_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void AutoMoveKifuReloadCkBx_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void MouseGestureCommand2_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void MouseGestureCommand1_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void MouseGestureCommand0_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void MouseGesturePieceMove3_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void MouseGesturePieceMove2_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void MouseGesturePieceMove1_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void MouseGesturePieceMove0_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void AutoSetMoveCountCBx_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void AutoSetOpeningNameCBx_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void AutoKifuReloadCkBx_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void AutoEndGameBut_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void ConfirmReformatComment_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void ConfirmDeleteVariationBut_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void ConfirmDeleteMoveBut_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void Shogi22680GR2ID_TextChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void Shogi22680GR2ByID_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void Shogi22680GR2SymA_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void Shogi22680GR2SymP_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void Shogi22680GR2Random_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void Shogi22680GR2Standard_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void Shogi22680SR2ID_TextChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void Shogi22680SR2ByID_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void Shogi22680SR2Random_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void Shogi22680SR2Standard_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void Shogi22680GR1ID_TextChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void Shogi22680GR1ByID_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void Shogi22680GR1SymA_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void Shogi22680GR1SymP_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void Shogi22680GR1Random_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void Shogi22680GR1Standard_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void Shogi22680SR1ID_TextChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void Shogi22680SR1ByID_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void Shogi22680SR1Random_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void Shogi22680SR1Standard_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void PatternNumberCoBx_SelectedIndexChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void DBOutUSFTXT_TextChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void DBOutTxtTXT_TextChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void DBSourceTXT_TextChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void ShortKeyTXT_KeyDown(object sender, KeyEventArgs e) { throw new NotImplementedException(); }
+        private void SVG_XHTMLCBx_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void SVG_SVGCBx_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void SVGStyleCBx_SelectedIndexChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void ShowToDoublePosCkBx_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void UseFullMenuCkBx_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void ExtensionsCLB_ItemCheck(object sender, ItemCheckEventArgs e) { throw new NotImplementedException(); }
+        private void languageBox_SelectedIndexChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void OneClickSourceFieldBut_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void AutofocusBut_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void GrabbPieceAnimateBut_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void GrabbPieceAlwaysBut_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void ControlArrowModeCkBx_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void SetupStartpositionCoBx_SelectedIndexChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void ShowKifuNextVariationCkBx_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void ShowKifuNextCkBx_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void ShowKifuMainVariationCkBx_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void ShowKifuMainCkBx_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void ShowKifuLastCkBx_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void KifuArrowModeByFileCkBx_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void CommentArrowModeByFileCkBx_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void CommentArrowModeCkBx_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void KifuArrowModeCkBx_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void AnimationSpeedTB_Scroll(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void KingStyleCoBx_SelectedIndexChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void OneLineModeBut_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void AttackDevenceMovesCkBx_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void AddBookInfoToCommentCkBx_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void ShowBookMovesCkBx_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void ShowAsianRuleChasesCkBx_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void ShowThreatenedPiecesCkBx_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
+    }
+
+    // J20 HTML and web
+    public partial class FrmMain
+    {
+        void ShowAboutBox() { throw new NotImplementedException(); }
+        void publishPosition() { throw new NotImplementedException(); }
+        private void PublishGameToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void PublishPositionToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void shogipediaToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void forumSelviTorToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void forumShogiLToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void guestbookToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void showHTMLPositionToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void homepageToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void publishTimer_Tick(object sender, EventArgs e) { throw new NotImplementedException(); }
+    }
+
+    // J8 Edit the position
+    public partial class FrmMain
+    {
+        void ToggleEditPosition() { throw new NotImplementedException(); }
+        void ToggleEditPositionByMoves() { throw new NotImplementedException(); }
+        private void copyKifuToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void pasteKifuToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void pastePositionToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+    }
+
+    // J22 Arrange
+    public partial class FrmMain
+    {
+        private void arrangeToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+    }
+
+    // J4 Save All Positions
+    public partial class FrmMain
+    {
+        private void saveAllPositionsToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+    }
+
+    // J9 Edit the game tree
+    public partial class FrmMain
+    {
+        void DeleteMove() { throw new NotImplementedException(); }
+        void DeleteVariation() { throw new NotImplementedException(); }
+        void AddSilentMove(bool b, bool keepObjectsB) { throw new NotImplementedException(); }
+        private void resignToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void breakToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void jishoogimutualEnteringKingsToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void outOfTimeLossToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void illegalMoveLossToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void sennichitedrawByRepetitionToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void DrawToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void winToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void mateToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void noMateToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void gameEndValueSSSToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void gameEndValueSSToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void gameEndValueSToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void gameEndValueEvenToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void gameEndValueGToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void gameEndValueGGToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void gameEndValueGGGToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void gameEndValueUnclearToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void gameEndValueUnclearOKToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void deletePreviousMovesToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+    }
+
+    // J2 Shogi22680
+    public partial class FrmMain
+    {
+        void NewGameShogi22680() { throw new NotImplementedException(); }
+    }
 }

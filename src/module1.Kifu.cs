@@ -347,4 +347,31 @@ internal unsafe partial class Module1
         if (text.StartsWith("[[") && (end = text.IndexOf("]]")) > 0 && text.IndexOf("[[", end) < 0)
             FromMSStr(comment, text.Substring(end + 2));
     }
+
+    // the comment's text in that language: its part, or all of an untagged comment
+    internal static string GetCommentText(string comment, string language)
+    {
+        if (!comment.Contains("[["))
+            return comment;
+        int start = comment.IndexOf("[[" + language + "]]");
+        if (start < 0)
+            return "";
+        start += language.Length + 4;
+        int end = comment.IndexOf("[[", start);
+        return end < 0 ? comment.Substring(start) : comment.Substring(start, end - start);
+    }
+
+    // the comment with the text of that language replaced
+    internal static string SetCommentText(string comment, string language, string text)
+    {
+        if (!comment.Contains("[["))
+            return text;
+        string tag = "[[" + language + "]]";
+        int start = comment.IndexOf(tag);
+        if (start < 0)
+            return text == "" ? comment : comment + tag + text;
+        int end = comment.IndexOf("[[", start + tag.Length);
+        string rest = end < 0 ? "" : comment.Substring(end);
+        return comment.Substring(0, start) + (text == "" ? "" : tag + text) + rest;
+    }
 }

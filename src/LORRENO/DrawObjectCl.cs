@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 // the same fields differently; both names stand at the one offset.
 [StructLayout(LayoutKind.Explicit, Size = 72)]
 [NativeCppClass]
-internal struct DrawObjectCl
+public struct DrawObjectCl
 {
     [FieldOffset(0)]
     public sbyte ObjectPresent;

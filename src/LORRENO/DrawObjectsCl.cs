@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 // and must end before +552.
 [StructLayout(LayoutKind.Explicit, Size = 88)]
 [NativeCppClass]
-internal unsafe struct DrawObjectsCl
+public unsafe struct DrawObjectsCl
 {
     [FieldOffset(0)]
     public DrawObjectsCl* next;

@@ -10,7 +10,7 @@ using System.Runtime.InteropServices;
 // +704 the piece-image map (std::string, ' ' or '-' for a missing image).
 [StructLayout(LayoutKind.Explicit, Size = 736)]
 [NativeCppClass]
-internal unsafe struct ShogiPaintCl
+public unsafe partial struct ShogiPaintCl
 {
     [FieldOffset(0)]
     public int animationStep;
@@ -98,9 +98,9 @@ internal unsafe struct ShogiPaintCl
     }
 
     // the side to move of the board: ≠0 sente
-    public bool* GetSenteToMove()
+    public byte* GetSenteToMove()
     {
-        return (bool*)board;
+        return (byte*)board;
     }
 
     public void drawDiagram(System.Drawing.Graphics g, System.Drawing.Image[] imageSet)

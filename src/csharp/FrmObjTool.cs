@@ -49,7 +49,7 @@ public partial class FrmObjTool : System.Windows.Forms.Form
               ShogiPaintCl* objectsPaintPtr = objectsPaint;
               if(objectsPaintPtr != null)
               {
-                  Module1.DeleteShogiPaintCl(objectsPaintPtr,(uint) 1);
+                  Module1.arpv(objectsPaintPtr,(uint) 1);
               }
               objectsPaint = null;
           }
@@ -63,7 +63,7 @@ public partial class FrmObjTool : System.Windows.Forms.Form
               ShogiPaintCl* previewPaintPtr = previewPaint;
               if(previewPaintPtr != null)
               {
-                  Module1.DeleteShogiPaintCl(previewPaintPtr,(uint) 1);
+                  Module1.arpv(previewPaintPtr,(uint) 1);
               }
               previewPaint = null;
           }
@@ -74,7 +74,7 @@ public partial class FrmObjTool : System.Windows.Forms.Form
           }
   }
 
-  public unsafe void SetObjectSource(std.__string* ObjectSourceStr)
+  public unsafe void SetObjectSource(std.da* ObjectSourceStr)
   {
     ObjectSourceTXT.Text=Module1.ToMSStr(ObjectSourceStr);
   }
@@ -558,7 +558,7 @@ public partial class FrmObjTool : System.Windows.Forms.Form
 
   private unsafe void objectBox_Paint(object sender,System.Windows.Forms.PaintEventArgs e)
   {
-    Module1.PaintOnScreen(objectsPaint,e.Graphics,objectsPaintImageSet);
+    Module1.aspp(objectsPaint,e.Graphics,objectsPaintImageSet);
   }
 
   private void selSrcTxt_TextChanged(object sender,System.EventArgs e)
@@ -568,7 +568,7 @@ public partial class FrmObjTool : System.Windows.Forms.Form
 
   private unsafe void previewBox_Paint(object sender,System.Windows.Forms.PaintEventArgs e)
   {
-   Module1.PaintOnScreen(previewPaint,e.Graphics,previewPaintImageSet);
+   Module1.aspp(previewPaint,e.Graphics,previewPaintImageSet);
   }
 
   private void SizeTrk_ValueChanged(object sender,System.EventArgs e)

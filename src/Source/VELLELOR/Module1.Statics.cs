@@ -50,6 +50,10 @@ internal unsafe partial class Module1
         ValueNotSet = -999999999;
         offBoardCh = (sbyte)'#';
         NLStr = C("\r\n");
+        frmEngine1Name = C("Engine1");
+        frmEngine2Name = C("Engine2");
+        frmServerName = C("Server");
+        frmServer2Name = C("Server2");
 
         SFEN_Hirate = C("lnsgkgsnl/1r5b1/ppppppppp/9/9/9/PPPPPPPPP/1B5R1/LNSGKGSNL b - 1");
         SFEN_L = C("lnsgkgsn1/1r5b1/ppppppppp/9/9/9/PPPPPPPPP/1B5R1/LNSGKGSNL w - 1");

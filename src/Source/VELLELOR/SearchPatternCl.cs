@@ -4,6 +4,6 @@ using System.Runtime.InteropServices;
 // the pattern search's state; +0 is a std::string (ReleaseSearchPattern)
 [StructLayout(LayoutKind.Explicit, Size = 28)]
 [NativeCppClass]
-internal struct SearchPatternCl
+public struct SearchPatternCl
 {
 }

@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 // +201 the effective king style; +204 the move record (std::string).
 [StructLayout(LayoutKind.Explicit, Size = 240)]
 [NativeCppClass]
-internal struct BoardCl
+public struct BoardCl
 {
     // the piece lifted while a move is animated
     [FieldOffset(202)]

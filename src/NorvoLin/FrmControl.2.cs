@@ -1,0 +1,101 @@
+using System;
+using System.Windows.Forms;
+
+namespace SelviTor
+{
+    public partial class FrmControl
+    {
+        public FrmControl(Form f)
+        {
+            frmMain = f;
+            InitializeComponent();
+            ButtonsDirMSStr = ((FrmMain)f).ProgramPathStr + "Buttons" + System.IO.Path.DirectorySeparatorChar;
+            SetLanguage();
+            ReadINI();
+            ChangePuzzlePhase(0);
+            SetKeepCommentsBut();
+            SetKeepObjectsBut();
+            SetAutoUpdateGraphBut();
+            SetHintBut(false);
+        }
+
+        public void SetLanguage()
+        {
+            FrmMain main = (FrmMain)frmMain;
+            Text = main.lang("Control");
+            toolTip1.SetToolTip(FirstMove, main.lang("Go To First Move"));
+            toolTip1.SetToolTip(PrevInterstingMoveBut, main.lang("Go To Previous Interesting Move"));
+            toolTip1.SetToolTip(PrevMovesBut, main.lang("Go Back Some Moves"));
+            toolTip1.SetToolTip(PrevMoveBut, main.lang("Go To Previous Move"));
+            toolTip1.SetToolTip(NextMoveBut, main.lang("Go To Next Move"));
+            toolTip1.SetToolTip(NextMovesBut, main.lang("Go Forward Some Moves"));
+            toolTip1.SetToolTip(NextInterestingMoveBut, main.lang("Go To Next Interesting Move"));
+            toolTip1.SetToolTip(LastMove, main.lang("Go To Last Move"));
+            toolTip1.SetToolTip(NextVariationBut, main.lang("Next Variation"));
+            toolTip1.SetToolTip(nextDoublePositionBut, main.lang("Next Same Position"));
+            foreach (Button bookmark in new Button[] { Bookmark1But, Bookmark2But, Bookmark3But })
+                toolTip1.SetToolTip(bookmark, main.lang("Bookmark") + " " + bookmark.Tag + " (" + main.lang("right click sets it") + ")");
+        }
+
+        public void ReadINI()
+        {
+            FrmMain.ReadFormPosition(this, ((FrmMain)frmMain).INIFileStr, Name);
+        }
+
+        void SavePosition()
+        {
+            FrmMain.SaveFormPosition(this, ((FrmMain)frmMain).INIFileStr, Name);
+        }
+
+        private void FirstMove_Click(object sender, EventArgs e)
+        {
+            ((FrmMain)frmMain).FirstMove();
+        }
+
+        private void LastMove_Click(object sender, EventArgs e)
+        {
+            ((FrmMain)frmMain).LastMove();
+        }
+
+        private void NextMoveBut_Click(object sender, EventArgs e)
+        {
+            ((FrmMain)frmMain).NextMove();
+        }
+
+        private void BookmarkBut_Click(object sender, EventArgs e)
+        {
+            ((FrmMain)frmMain).GoToBookmark(int.Parse((string)((Button)sender).Tag));
+        }
+
+        // the right button sets the bookmark at the actual move
+        private unsafe void BookmarkBut_MouseUp(object sender, MouseEventArgs e)
+        {
+            if (e.Button != MouseButtons.Right)
+                return;
+            int nr = int.Parse((string)((Button)sender).Tag);
+            Module1.ascj(((FrmMain)frmMain).Kifu, nr);
+            ((Button)sender).Text = Module1.ascl(((FrmMain)frmMain).Kifu, nr) ? nr.ToString() : "";
+        }
+
+        // the next move, in the order of all variations, with the same position
+        private unsafe void nextDoublePositionBut_Click(object sender, EventArgs e)
+        {
+            KifuCl* kifu = ((FrmMain)frmMain).Kifu;
+            MoveCl* start = Module1.arys(kifu);
+            string position = Module1.ToMSStr(&start->sfen);
+            position = position.Substring(0, position.LastIndexOf(' '));
+            for (Module1.aryz(kifu); Module1.arys(kifu) != start; Module1.aryz(kifu))
+            {
+                string sfen = Module1.ToMSStr(&Module1.arys(kifu)->sfen);
+                if (sfen.Substring(0, sfen.LastIndexOf(' ')) == position)
+                    break;
+            }
+            ((FrmMain)frmMain).GoToMove(Module1.arys(kifu));
+        }
+
+        private void FrmControl_MouseWheel(object sender, MouseEventArgs e)
+        {
+            ((FrmMain)frmMain).FrmMain_MouseWheel(sender, e);
+        }
+    }
+}

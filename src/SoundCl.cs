@@ -1,0 +1,103 @@
+using System;
+using System.IO;
+using System.Media;
+
+// The sounds of moves and events: the sound INI names a file for each tag ([Sounds]), the
+// settings say whether piece sounds are on. Played through System.Media.SoundPlayer.
+public class SoundCl : IDisposable
+{
+    string SoundINIFileStr;
+    string INIFileStr;
+    bool SoundPieceB;
+    SoundPlayer player;
+
+    public SoundCl(string soundINIFile, string iniFile)
+    {
+        SoundINIFileStr = soundINIFile;
+        INIFileStr = iniFile;
+        ReadINI();
+    }
+
+    public void ReadINI()
+    {
+        SoundPieceB = IniFileCl.Read(INIFileStr, "Options", "SoundPiece", "1") == "1";
+    }
+
+    void Play(string tag)
+    {
+        string file = IniFileCl.Read(SoundINIFileStr, "Sounds", tag, "");
+        if (file == "")
+            return;
+        file = Path.Combine(Path.GetDirectoryName(SoundINIFileStr), file);
+        if (!File.Exists(file))
+            return;
+        if (player != null)
+            player.Dispose();
+        player = new SoundPlayer(file);
+        player.Play();
+    }
+
+    public unsafe void PlayFromINITag(sbyte* TagNameCStr)
+    {
+        Play(Module1.ToMSStr(TagNameCStr));
+    }
+
+    public unsafe void PlayFromINITagIfPiecesEnabled(sbyte* TagNameCStr)
+    {
+        if (SoundPieceB)
+            PlayFromINITag(TagNameCStr);
+    }
+
+    // the sound of a move: a drop, a capture, a promotion, a move, or the end of the game
+    public unsafe void SoundThisMove(MoveCl* move, bool EditModeB)
+    {
+        if (!SoundPieceB || EditModeB || move->Prevmove == null)
+            return;
+        string text = Module1.ToMSStr(&move->move);
+        if (Module1.IsSpecialMove(text))
+        {
+            if (text != Module1.ToMSStr(Module1.GameDummyMove) && text != Module1.ToMSStr(Module1.GameSilentMove))
+                Play("GameEnd");
+            return;
+        }
+        string before = Module1.ToMSStr(&move->Prevmove->sfen), after = Module1.ToMSStr(&move->sfen);
+        if (text[1] == '*')
+            Play("Drop");
+        else if (HandCount(after) > HandCount(before))
+            Play("Capture");
+        else if (text.EndsWith("+"))
+            Play("Promote");
+        else
+            Play("Move");
+    }
+
+    // the pieces in the hands of an SFEN
+    static int HandCount(string sfen)
+    {
+        string[] parts = sfen.Split(' ');
+        int count = 0, number = 0;
+        if (parts.Length > 2)
+            foreach (char c in parts[2])
+                if (char.IsDigit(c))
+                    number = number * 10 + c - '0';
+                else if (c != '-')
+                {
+                    count += number == 0 ? 1 : number;
+                    number = 0;
+                }
+        return count;
+    }
+
+    public unsafe void SoundReverseMove(MoveCl* move, bool EditModeB)
+    {
+        if (SoundPieceB && !EditModeB && move != null)
+            Play("Reverse");
+    }
+
+    public void Dispose()
+    {
+        if (player != null)
+            player.Dispose();
+        player = null;
+    }
+}

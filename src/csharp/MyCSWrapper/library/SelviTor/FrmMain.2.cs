@@ -1,0 +1,551 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using System.Runtime.InteropServices;
+using std;
+
+namespace SelviTor
+{
+    internal static class Program
+    {
+        [STAThread]
+        private static void Main(string[] args)
+        {
+            Application.EnableVisualStyles();
+            FrmMain frmMain = new FrmMain();
+            if (args.Length > 0)
+                frmMain.LoadFile(args[0]);
+            Application.Run(frmMain);
+        }
+    }
+
+    public partial class FrmMain
+    {
+        // the file of the game record, "" for a new game
+        string KifuFileNameStr = "";
+
+        public unsafe FrmMain()
+        {
+            InitializeComponent();
+            ProgramPathStr = AppDomain.CurrentDomain.BaseDirectory;
+            INIFileStr = ProgramPathStr + "SelviTor.ini";
+            SoundINIFileStr = ProgramPathStr + "Sound.ini";
+            LangINIFileStr = ProgramPathStr + "Language.ini";
+            RegINIFileStr = ProgramPathStr + "Register.ini";
+            EnginesINIFileStr = ProgramPathStr + "Engines.ini";
+            BookINIDirStr = ProgramPathStr + "Books" + Path.DirectorySeparatorChar;
+            fixed (da* countryINIFile = &Module1.countryINIFileStr)
+            {
+                Module1.FromMSStr(countryINIFile, ProgramPathStr + "Country.ini");
+            }
+            CheckForUnsavedChangesB = true;
+            PauseTime = 0;
+            EditModeI = 0;
+            CursorWithoutPiece = CursorCanTakePiece = CursorWithPiece = CursorWithPieceMoveThere = Cursors.Hand;
+            CursorWithPieceMoveThereIllegal = CursorMoveThere = CursorMoveThereIllegal = Cursors.Hand;
+            ReadINI(true);
+
+            Kifu = Module1.NewKifu();
+            ShogiPaint = Module1.NewShogiPaint(Module1.NewBoard());
+            MouseTrack = Module1.NewMouseTrack();
+            ShogiPaintImageSet = new Image[31];
+            Module1.SetPaintSize(ShogiPaint, PositionBox.ClientSize.Width, PositionBox.ClientSize.Height);
+            IntPtr themeCStr = Marshal.StringToHGlobalAnsi(ThemeINIFileStr);
+            Module1.LoadPieceSetFromIni(ShogiPaint, ShogiPaintImageSet, (sbyte*)themeCStr);
+            Marshal.FreeHGlobal(themeCStr);
+            soundObj = new SoundCl(SoundINIFileStr, INIFileStr);
+            randVal = new Random();
+
+            frmPicture = new FrmPicture();
+            frmObjTool = new FrmObjTool(this);
+            frmEngine1 = new FrmEngine(this, Module1.frmEngine1Name);
+            frmEngine2 = new FrmEngine(this, Module1.frmEngine2Name);
+            frmComment = new FrmComment(this);
+            frmServer = new FrmServer(this, Module1.frmServerName);
+            frm2Server = new FrmServer(this, Module1.frmServer2Name);
+            frmDebug = new FrmDebug(this);
+            frmGraph = new FrmGraph(this);
+            frmKifu = new FrmKifu(this);
+            frmKifuTags = new FrmKifuTags(this);
+            frmControl = new FrmControl(this);
+            ((FrmDebug)frmDebug).SetLanguage();
+            ((FrmDebug)frmDebug).ReadINI();
+
+            IsRegistered(false);
+            SetLanguage();
+            SetKingStyleToolStripMenuItemMarks();
+            SetArrowModeToolStripMenuItemMarks();
+            CreateBackgrounds(false);
+            Module1.aqny(Module1.arlh(ShogiPaint), Module1.alqs((da*)((byte*)Module1.arys(Kifu) + 16)));
+            ShowKifuFileName();
+            Shown += FrmMain_Shown;
+            PositionBox.Resize += PositionBox_Resize;
+        }
+
+        // the tool windows come back where they were left
+        void FrmMain_Shown(object sender, EventArgs e)
+        {
+            foreach (Form form in new Form[] { frmControl, frmComment, frmKifu, frmObjTool, frmEngine1, frmEngine2, frmGraph, frmKifuTags })
+                if (IniFileCl.Read(INIFileStr, form.Name, "Visible", "0") == "1")
+                    form.Show(this);
+            ExaminePosition();
+            ShowNextKifuMove();
+        }
+
+        // the place of a window in the settings
+        public static void SaveFormPosition(Form form, string iniFile, string section)
+        {
+            if (form.Owner != null && (form.Owner.Disposing || form.Owner.IsDisposed) || iniFile == null)
+                return;
+            IniFileCl.Write(iniFile, section, "Left", form.Left.ToString());
+            IniFileCl.Write(iniFile, section, "Top", form.Top.ToString());
+            IniFileCl.Write(iniFile, section, "Width", form.Width.ToString());
+            IniFileCl.Write(iniFile, section, "Height", form.Height.ToString());
+            IniFileCl.Write(iniFile, section, "Visible", form.Visible ? "1" : "0");
+        }
+
+        public static void ReadFormPosition(Form form, string iniFile, string section)
+        {
+            form.StartPosition = FormStartPosition.Manual;
+            form.Left = IniFileCl.ReadInt(iniFile, section, "Left", form.Left);
+            form.Top = IniFileCl.ReadInt(iniFile, section, "Top", form.Top);
+            form.Width = IniFileCl.ReadInt(iniFile, section, "Width", form.Width);
+            form.Height = IniFileCl.ReadInt(iniFile, section, "Height", form.Height);
+        }
+
+        void SavePosition()
+        {
+            SaveFormPosition(this, INIFileStr, Name);
+        }
+
+        // the settings; with StartUpB also the window's place
+        public unsafe void ReadINI(bool StartUpB)
+        {
+            if (StartUpB)
+                ReadFormPosition(this, INIFileStr, Name);
+            LangStr = IniFileCl.Read(INIFileStr, "Options", "Language", "English");
+            ThemeINIFileStr = ProgramPathStr + IniFileCl.Read(INIFileStr, "Options", "Theme", "Themes/Default.ini");
+            NextMovesCountI = (uint)IniFileCl.ReadInt(INIFileStr, "Options", "NextMovesCount", 10);
+            GAnimationSpeedI = (uint)IniFileCl.ReadInt(INIFileStr, "Options", "AnimationSpeed", 200);
+            AutoFocusB = IniFileCl.Read(INIFileStr, "Options", "AutoFocus", "0") == "1";
+            KifuArrowModeB = IniFileCl.Read(INIFileStr, "Options", "KifuArrowMode", "0") == "1";
+            DebugModeI = (uint)IniFileCl.ReadInt(INIFileStr, "Options", "DebugMode", 0);
+            debugInfoToolStripMenuItem.Visible = DebugModeI != 0;
+            if (!StartUpB)
+                CreateBackgrounds(true);
+        }
+
+        public void SetLanguage()
+        {
+            dateiToolStripMenuItem.Text = lang("File");
+            quitToolStripMenuItem.Text = lang("Quit");
+            satisticToolStripMenuItem.Text = lang("Statistic");
+            arrangeToolStripMenuItem.Text = lang("Arrange");
+            helpToolStripMenuItem.Text = lang("Help");
+            aboutToolStripMenuItem.Text = lang("About");
+        }
+
+        // a word in the language of the settings
+        public unsafe string lang(sbyte* EWordCStr)
+        {
+            return lang(Module1.ToMSStr(EWordCStr));
+        }
+
+        public string lang(string EWordMSStr)
+        {
+            return IniFileCl.Read(LangINIFileStr, LangStr, EWordMSStr, EWordMSStr);
+        }
+
+        unsafe void ShowKifuFileName()
+        {
+            Text = "SelviTor" + (KifuFileNameStr != "" ? " - " + Path.GetFileName(KifuFileNameStr) : "") + (Kifu->changedB ? " *" : "");
+        }
+
+        // the engines stop analysing the position before it changes
+        public void StopEngine(bool restartB)
+        {
+            ((FrmEngine)frmEngine1).StopEngine();
+            ((FrmEngine)frmEngine2).StopEngine();
+        }
+
+        // after the position changed: the buttons and menus of the moves
+        public unsafe void ExaminePosition()
+        {
+            MoveCl* actualMove = Module1.arys(Kifu);
+            PrevMoveButtonsEnable(actualMove != Module1.arng(Kifu));
+            NextMoveButtonsEnable(actualMove->Childmove != null);
+            nextVariationToolStripMenuItem.Enabled = actualMove->Nextmove != actualMove;
+            ((FrmControl)frmControl).NextVariationBut.Enabled = actualMove->Nextmove != actualMove;
+            loadNextPSNGameToolStripMenuItem.Enabled = PSNGamesActual + 1 < PSNGamesCount;
+        }
+
+        // show the actual move: board, players, kifu window, title
+        public unsafe void ShowNextKifuMove()
+        {
+            InfoSenteNameLab.Text = Module1.GetKifuTag(Kifu, Module1.USFSPlayerName);
+            InfoGoteNameLab.Text = Module1.GetKifuTag(Kifu, Module1.USFGPlayerName);
+            if (InfoSenteNameLab.Text == "")
+                InfoSenteNameLab.Text = lang("Sente");
+            if (InfoGoteNameLab.Text == "")
+                InfoGoteNameLab.Text = lang("Gote");
+            InfoSenteTimeLab.Text = "";
+            InfoGoteTimeLab.Text = "";
+            PositionBox.Refresh();
+            ((FrmKifu)frmKifu).ShowKifu();
+            ((FrmComment)frmComment).ShowComment();
+            ShowKifuFileName();
+        }
+
+        // the board follows the picture box's size
+        unsafe void PositionBox_Resize(object sender, EventArgs e)
+        {
+            Module1.SetPaintSize(ShogiPaint, PositionBox.ClientSize.Width, PositionBox.ClientSize.Height);
+            CreateBackgrounds(true);
+        }
+
+        // the board grows and shrinks with the window
+        private void FrmMain_ResizeEnd(object sender, EventArgs e)
+        {
+            PositionBox.Size = new Size(Math.Max(100, ClientSize.Width - 2 * PositionBox.Left), Math.Max(100, ClientSize.Height - PositionBox.Top - PositionBox.Left));
+            SavePosition();
+        }
+
+        private void FrmMain_Move(object sender, EventArgs e)
+        {
+            if (INIFileStr != null)
+                SavePosition();
+        }
+
+        // true when the user cancels; asks to save the changed game record first
+        unsafe bool UnsavedChanges()
+        {
+            if (!CheckForUnsavedChangesB || Kifu == null || !Kifu->changedB)
+                return false;
+            DialogResult answer = MessageBox.Show(this, lang("Save the changes of the game record?"), "SelviTor", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            if (answer == DialogResult.Cancel)
+                return true;
+            if (answer == DialogResult.Yes)
+                return !SaveKifu();
+            Kifu->changedB = false;
+            return false;
+        }
+
+        // save to the game's USF file, or ask for one
+        unsafe bool SaveKifu()
+        {
+            if (KifuFileNameStr == "" || !KifuFileNameStr.EndsWith(".usf", StringComparison.OrdinalIgnoreCase))
+                return saveToFileAs();
+            IntPtr fileCStr = Marshal.StringToHGlobalAnsi(KifuFileNameStr);
+            fileSystemWatcher1.EnableRaisingEvents = false;
+            bool saved = Module1.SaveUSF(Kifu, (sbyte*)fileCStr);
+            Marshal.FreeHGlobal(fileCStr);
+            SetupAutoReload();
+            ShowKifuFileName();
+            return saved;
+        }
+
+        bool saveToFileAs()
+        {
+            saveFileDialog1.FileName = KifuFileNameStr == "" ? "" : Path.ChangeExtension(Path.GetFileName(KifuFileNameStr), ".usf");
+            if (saveFileDialog1.ShowDialog(this) != DialogResult.OK)
+                return false;
+            KifuFileNameStr = saveFileDialog1.FileName;
+            if (!KifuFileNameStr.EndsWith(".usf", StringComparison.OrdinalIgnoreCase))
+                KifuFileNameStr += ".usf";
+            PSNGamesCount = PSNGamesActual = 0;
+            return SaveKifu();
+        }
+
+        private void saveToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            SaveKifu();
+        }
+
+        void LoadGame()
+        {
+            if (UnsavedChanges())
+                return;
+            if (openFileDialog1.ShowDialog(this) == DialogResult.OK)
+                LoadFile(openFileDialog1.FileName);
+        }
+
+        public unsafe bool LoadFile(string fileName)
+        {
+            da fileStr = default(da);
+            Module1.FromMSStr(&fileStr, fileName);
+            bool loaded = loadFromFile(&fileStr, 0, 0, false);
+            Module1.alqq(&fileStr);
+            return loaded;
+        }
+
+        // load game GameToLoad of the file
+        public unsafe bool loadFromFile(da* FileNameStr, uint GameToLoad, uint mixMode)
+        {
+            StopEngine(false);
+            if (!Module1.arzz(Kifu, Module1.alqs(FileNameStr), (int)GameToLoad, (int)mixMode, 0))
+            {
+                MessageBox.Show(this, lang("The file could not be read:") + " " + Module1.ToMSStr(FileNameStr), "SelviTor", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                ShowNextKifuMove();
+                return false;
+            }
+            KifuFileNameStr = Module1.ToMSStr(FileNameStr);
+            PSNGamesCount = (uint)Kifu->gamesInFile;
+            PSNGamesActual = GameToLoad;
+            SetKingStyle(Module1.asai(Kifu), false);
+            SetArrowModeToolStripMenuItemMarks();
+            SetupAutoReload();
+            FirstMove();
+            return true;
+        }
+
+        private unsafe void loadNextPSNGameToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (UnsavedChanges() || PSNGamesActual + 1 >= PSNGamesCount)
+                return;
+            da fileStr = default(da);
+            Module1.FromMSStr(&fileStr, KifuFileNameStr);
+            loadFromFile(&fileStr, PSNGamesActual + 1, 0, false);
+            Module1.alqq(&fileStr);
+        }
+
+        public void FrmMain_DragDrop(object sender, DragEventArgs e)
+        {
+            string[] files = e.Data.GetData(DataFormats.FileDrop) as string[];
+            if (files != null && files.Length > 0 && !UnsavedChanges())
+                LoadFile(files[0]);
+        }
+
+        // watch the game's file: a file that grows is loaded again
+        void SetupAutoReload()
+        {
+            bool autoReload = IniFileCl.Read(INIFileStr, "Options", "AutoKifuReload", "1") == "1" && File.Exists(KifuFileNameStr);
+            fileSystemWatcher1.EnableRaisingEvents = false;
+            if (autoReload)
+            {
+                fileSystemWatcher1.Path = Path.GetDirectoryName(Path.GetFullPath(KifuFileNameStr));
+                fileSystemWatcher1.Filter = Path.GetFileName(KifuFileNameStr);
+                fileSystemWatcher1.EnableRaisingEvents = true;
+            }
+        }
+
+        private unsafe void fileSystemWatcher1_Changed(object sender, FileSystemEventArgs e)
+        {
+            if (Kifu->changedB || DoingJob)
+                return;
+            uint moveNr = 0;
+            for (MoveCl* move = Module1.arys(Kifu); move != Module1.arng(Kifu); move = move->Prevmove)
+                moveNr++;
+            da fileStr = default(da);
+            Module1.FromMSStr(&fileStr, KifuFileNameStr);
+            if (loadFromFile(&fileStr, PSNGamesActual, 0, false))
+            {
+                if (IniFileCl.Read(INIFileStr, "Options", "AutoMoveKifuReload", "1") == "1")
+                    LastMove();
+                else
+                    GoToMoveNr((int)moveNr);
+            }
+            Module1.alqq(&fileStr);
+        }
+
+        // a new game from this start position, asking about unsaved changes first
+        unsafe void AnimateSetupStartposition(sbyte* sfenCStr)
+        {
+            if (UnsavedChanges())
+                return;
+            StopEngine(false);
+            Module1.KifuNewGame(Kifu, sfenCStr);
+            KifuFileNameStr = "";
+            PSNGamesCount = PSNGamesActual = 0;
+            fileSystemWatcher1.EnableRaisingEvents = false;
+            SetKingStyle(0, false);
+            SetArrowModeToolStripMenuItemMarks();
+            Module1.aqny(Module1.arlh(ShogiPaint), sfenCStr);
+            ExaminePosition();
+            ShowNextKifuMove();
+        }
+
+        // the start position of the settings
+        unsafe sbyte* DefaultStartposition()
+        {
+            sbyte*[] starts = { Module1.SFEN_Hirate, Module1.SFEN_L, Module1.SFEN_rL, Module1.SFEN_B, Module1.SFEN_R, Module1.SFEN_RL, Module1.SFEN_2P, Module1.SFEN_3P, Module1.SFEN_4P, Module1.SFEN_5P, Module1.SFEN_5PlN, Module1.SFEN_6P, Module1.SFEN_8P, Module1.SFEN_10P, Module1.SFEN_EmptyWithKings, Module1.SFEN_Tsume };
+            int nr = IniFileCl.ReadInt(INIFileStr, "Options", "SetupStartposition", 0);
+            return starts[nr >= 0 && nr < starts.Length ? nr : 0];
+        }
+
+        private unsafe void newToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            AnimateSetupStartposition(DefaultStartposition());
+        }
+
+        private unsafe void startPositionToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            AnimateSetupStartposition(DefaultStartposition());
+        }
+
+        private unsafe void HirateToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            AnimateSetupStartposition(Module1.SFEN_Hirate);
+        }
+
+        private unsafe void emptyBoardToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            AnimateSetupStartposition(Module1.SFEN_EmptyWithKings);
+        }
+
+        private unsafe void startTsumeToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            AnimateSetupStartposition(Module1.SFEN_Tsume);
+        }
+
+        // the actual position as the start of a new game, the other side to move
+        private unsafe void toggleSideToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            string sfen = Module1.ToMSStr((da*)((byte*)Module1.arys(Kifu) + 16));
+            sfen = sfen.Contains(" b ") ? sfen.Replace(" b ", " w ") : sfen.Replace(" w ", " b ");
+            IntPtr sfenCStr = Marshal.StringToHGlobalAnsi(sfen);
+            AnimateSetupStartposition((sbyte*)sfenCStr);
+            Marshal.FreeHGlobal(sfenCStr);
+        }
+
+        public unsafe void NextMove()
+        {
+            StopEngine(false);
+            if (Module1.arzf(Kifu, false))
+            {
+                MovePiece(Module1.arys(Kifu));
+                Module1.aqny(Module1.arlh(ShogiPaint), Module1.alqs((da*)((byte*)Module1.arys(Kifu) + 16)));
+            }
+            ExaminePosition();
+            ShowNextKifuMove();
+        }
+
+        public void PrevMove()
+        {
+            PrevMoves(1);
+        }
+
+        // a move with a comment, a mark or other variations
+        static unsafe bool IsInterestingMove(MoveCl* move)
+        {
+            return move->comment.Size != 0 || move->goodBad.mysize != 0 || move->Nextmove != move;
+        }
+
+        public unsafe void NextInterestingMove()
+        {
+            int count = 0;
+            for (MoveCl* move = Module1.arys(Kifu)->Childmove; move != null; move = move->Childmove)
+            {
+                count++;
+                if (IsInterestingMove(move) || move->Childmove == null)
+                    break;
+            }
+            if (count > 0)
+                GoToRelativeMoveNr(count);
+        }
+
+        public unsafe void PrevInterestingMove()
+        {
+            int count = 0;
+            for (MoveCl* move = Module1.arys(Kifu)->Prevmove; move != null; move = move->Prevmove)
+            {
+                count++;
+                if (IsInterestingMove(move) || move->Prevmove == null)
+                    break;
+            }
+            if (count > 0)
+                GoToRelativeMoveNr(-count);
+        }
+
+        public unsafe void NextVariation()
+        {
+            StopEngine(false);
+            Module1.arzp(Kifu, Module1.arys(Kifu)->Nextmove);
+            Module1.aqny(Module1.arlh(ShogiPaint), Module1.alqs((da*)((byte*)Module1.arys(Kifu) + 16)));
+            ExaminePosition();
+            ShowNextKifuMove();
+        }
+
+        public unsafe void TurnBoard()
+        {
+            Module1.SetReverseDisplay(ShogiPaint, !Module1.GetReverseDisplay(ShogiPaint));
+            PositionBox.Refresh();
+        }
+
+        private unsafe void SetArrowMode(int arrowMode, bool WithRefreshB)
+        {
+            Module1.asah(Kifu, arrowMode);
+            Kifu->changedB = true;
+            SetArrowModeToolStripMenuItemMarks();
+            if (WithRefreshB)
+                ShowNextKifuMove();
+        }
+
+        public void FrmMain_MouseWheel(object sender, MouseEventArgs e)
+        {
+            if (e.Delta > 0)
+                PrevMove();
+            else if (e.Delta < 0)
+                NextMove();
+        }
+
+        // the short keys of the settings: [ShortKeys] <keys>=<command>[,<number>]
+        public unsafe void FrmMain_KeyDown(object sender, KeyEventArgs e)
+        {
+            string[] command = IniFileCl.Read(INIFileStr, "ShortKeys", e.KeyData.ToString(), "").Split(',');
+            int number = command.Length > 1 ? int.Parse(command[1].Trim()) : 0;
+            string[] commands = { "NextMove", "PrevMove", "NextMoves", "PrevMoves", "FirstMove", "LastMove", "NextInterestingMove", "PrevInterestingMove", "NextVariation", "NextLastMove", "PreviousLastMove", "GoToMoveNr", "GoToBookmark", "SetBookmark", "TurnBoard", "Load", "Save" };
+            int action = Array.IndexOf(commands, command[0].Trim());
+            if (action < 0)
+                return;
+            e.Handled = e.SuppressKeyPress = true;
+            LastKeyDownAction = (uint)action;
+            switch (commands[action])
+            {
+                case "NextMove": NextMove(); break;
+                case "PrevMove": PrevMove(); break;
+                case "NextMoves": NextMoves(number); break;
+                case "PrevMoves": PrevMoves(number); break;
+                case "FirstMove": FirstMove(); break;
+                case "LastMove": LastMove(); break;
+                case "NextInterestingMove": NextInterestingMove(); break;
+                case "PrevInterestingMove": PrevInterestingMove(); break;
+                case "NextVariation": NextVariation(); break;
+                case "NextLastMove": NextLastMove(); break;
+                case "PreviousLastMove": PreviousLastMove(); break;
+                case "GoToMoveNr": GoToMoveNr(number); break;
+                case "GoToBookmark": GoToBookmark(number); break;
+                case "SetBookmark": Module1.ascj(Kifu, number); break;
+                case "TurnBoard": TurnBoard(); break;
+                case "Load": LoadGame(); break;
+                case "Save": SaveKifu(); break;
+            }
+        }
+
+        public unsafe void GoToMove(MoveCl* move)
+        {
+            StopEngine(false);
+            Module1.arzp(Kifu, move);
+            Module1.aqny(Module1.arlh(ShogiPaint), Module1.alqs((da*)((byte*)Module1.arys(Kifu) + 16)));
+            soundObj.SoundThisMove(Module1.arys(Kifu), EditModeI == 1);
+            ExaminePosition();
+            ShowNextKifuMove();
+        }
+
+        public unsafe void GoToBookmark(int nr)
+        {
+            StopEngine(false);
+            if (Module1.asck(Kifu, nr))
+            {
+                Module1.aqny(Module1.arlh(ShogiPaint), Module1.alqs((da*)((byte*)Module1.arys(Kifu) + 16)));
+                ExaminePosition();
+                ShowNextKifuMove();
+            }
+        }
+
+        private void serverToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ToggleServerForm();
+        }
+    }
+}

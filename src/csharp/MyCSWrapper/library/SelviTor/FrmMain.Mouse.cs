@@ -1,0 +1,145 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using std;
+
+namespace SelviTor
+{
+    // Moves with the mouse: the left button picks a piece of the side to move, on the board or in
+    // its hand, and marks its legal targets; releasing or clicking on a target makes the move (a
+    // move that may promote asks). The right button draws a track: a mouse gesture.
+    public partial class FrmMain
+    {
+        unsafe void SetPickObject(string name, string field, int type, int size, int a, int r, int g, int b)
+        {
+            da nameStr = default(da);
+            Module1.FromMSStr(&nameStr, name);
+            IntPtr fieldCStr = Marshal.StringToHGlobalAnsi(field);
+            Module1.SetDrawObject(ShogiPaint, &nameStr, (sbyte*)fieldCStr, (sbyte)type, size, 0, 0, (byte)a, (byte)r, (byte)g, (byte)b, (byte)a, (byte)r, (byte)g, (byte)b);
+            Marshal.FreeHGlobal(fieldCStr);
+            Module1.alqq(&nameStr);
+        }
+
+        // the picked piece and its targets marked, or no marks for ""
+        unsafe void ShowPickedPiece(string field)
+        {
+            da nameStr = default(da);
+            Module1.FromMSStr(&nameStr, "pick:");
+            Module1.RemoveArrow(ShogiPaint, &nameStr);
+            Module1.alqq(&nameStr);
+            MouseDownClickedFieldMSStr = field;
+            if (field != "")
+            {
+                SetPickObject("pick:" + field, field, Module1.ObjSquare, 100, 90, 255, 230, 0);
+                foreach (string move in LegalMovesFrom(field))
+                    SetPickObject("pick:" + move.Substring(2, 2), move.Substring(2, 2), Module1.ObjCircle, 30, 150, 0, 150, 0);
+            }
+            PositionBox.Refresh();
+        }
+
+        // the legal moves of the piece on the square, or of the hand piece ("P*")
+        unsafe List<string> LegalMovesFrom(string field)
+        {
+            if (field == "")
+                return new List<string>();
+            return Module1.LegalMoves(Module1.arlh(ShogiPaint), false).FindAll(move => move.StartsWith(field));
+        }
+
+        // the move from the picked piece to the square, if it is legal
+        unsafe bool TryMove(string from, string to)
+        {
+            List<string> moves = LegalMovesFrom(from).FindAll(legal => legal.Substring(2, 2) == to);
+            if (moves.Count == 0)
+                return false;
+            string move = moves[0];
+            if (moves.Count > 1)
+                move = MessageBox.Show(this, lang("Promote?"), "SelviTor", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes ? move.TrimEnd('+') + "+" : move.TrimEnd('+');
+            ShowPickedPiece("");
+            StopEngine(false);
+            IntPtr moveCStr = Marshal.StringToHGlobalAnsi(move);
+            Module1.aryk(Kifu, (sbyte*)moveCStr, false);
+            Marshal.FreeHGlobal(moveCStr);
+            Module1.aqny(Module1.arlh(ShogiPaint), Module1.alqs((da*)((byte*)Module1.arys(Kifu) + 16)));
+            soundObj.SoundThisMove(Module1.arys(Kifu), EditModeI == 1);
+            ExaminePosition();
+            ShowNextKifuMove();
+            return true;
+        }
+
+        private unsafe void PositionBox_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Right)
+            {
+                Module1.InitMouseTrack(MouseTrack);
+                Module1.PutMouseTrackElem(MouseTrack, e.X, e.Y);
+                return;
+            }
+            if (e.Button != MouseButtons.Left)
+                return;
+            string field = Module1.PointToField(ShogiPaint, e.X, e.Y);
+            MouseDownWasRaisedB = false;
+            if (MouseDownClickedFieldMSStr != null && MouseDownClickedFieldMSStr != "" && field != MouseDownClickedFieldMSStr && TryMove(MouseDownClickedFieldMSStr, field))
+                return;
+            ShowPickedPiece(LegalMovesFrom(field).Count > 0 && field != MouseDownClickedFieldMSStr ? field : "");
+        }
+
+        private unsafe void PositionBox_MouseUp(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Right)
+            {
+                Module1.PutMouseTrackElem(MouseTrack, e.X, e.Y);
+                MouseGesture();
+                return;
+            }
+            string field = Module1.PointToField(ShogiPaint, e.X, e.Y);
+            MouseDownWasRaisedB = true;
+            if (e.Button == MouseButtons.Left && MouseDownClickedFieldMSStr != null && MouseDownClickedFieldMSStr != "" && field != "" && field != MouseDownClickedFieldMSStr)
+                TryMove(MouseDownClickedFieldMSStr, field);
+        }
+
+        private unsafe void PositionBox_MouseMove(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Right)
+                Module1.PutMouseTrackElem(MouseTrack, e.X, e.Y);
+            PositionBox.Cursor = LegalMovesFrom(Module1.PointToField(ShogiPaint, e.X, e.Y)).Count > 0 ? CursorWithoutPiece : Cursors.Default;
+        }
+
+        private void PositionBox_MouseLeave(object sender, EventArgs e)
+        {
+            PositionBox.Cursor = Cursors.Default;
+        }
+
+        // a gesture of the right button, by the option MouseGestureCommand (0 none, 1 four
+        // directions, 2 eight): right next move, left previous, up first, down last; the diagonals
+        // the previous and next interesting move
+        unsafe void MouseGesture()
+        {
+            int mode = IniFileCl.ReadInt(INIFileStr, "Options", "MouseGestureCommand", 1), length = Module1.LenTrack(MouseTrack);
+            if (mode == 0 || length < 1)
+                return;
+            int dx = Module1.GetTrackX(MouseTrack, length - 1) - Module1.GetTrackX(MouseTrack, 0);
+            int dy = Module1.GetTrackY(MouseTrack, length - 1) - Module1.GetTrackY(MouseTrack, 0);
+            if (Math.Abs(dx) < 30 && Math.Abs(dy) < 30)
+                return;
+            if (mode == 2 && Math.Abs(Math.Abs(dx) - Math.Abs(dy)) < Math.Max(Math.Abs(dx), Math.Abs(dy)) / 2)
+            {
+                if (dx > 0)
+                    NextInterestingMove();
+                else
+                    PrevInterestingMove();
+            }
+            else if (Math.Abs(dx) >= Math.Abs(dy))
+            {
+                if (dx > 0)
+                    NextMove();
+                else
+                    PrevMove();
+            }
+            else if (dy < 0)
+                FirstMove();
+            else
+                LastMove();
+        }
+    }
+}
