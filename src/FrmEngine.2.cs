@@ -27,6 +27,7 @@ namespace SelviTor
             System.Runtime.InteropServices.Marshal.FreeHGlobal(themeCStr);
             SetLanguage();
             ReadINI();
+            ((FrmMain)frmMain).AcceptDroppedFiles(this);
         }
 
         public void SetLanguage()

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Media;
+using System.Threading;
 
 // The sounds of moves and events: the sound INI names a file for each tag ([Sounds]), the
 // settings say whether piece sounds are on. Played through System.Media.SoundPlayer.
@@ -9,7 +10,6 @@ public class SoundCl : IDisposable
     string SoundINIFileStr;
     string INIFileStr;
     bool SoundPieceB;
-    SoundPlayer player;
 
     public SoundCl(string soundINIFile, string iniFile)
     {
@@ -31,10 +31,13 @@ public class SoundCl : IDisposable
         file = Path.Combine(Path.GetDirectoryName(SoundINIFileStr), file);
         if (!File.Exists(file))
             return;
-        if (player != null)
-            player.Dispose();
-        player = new SoundPlayer(file);
-        player.Play();
+        // on Linux a sound needs a sound device: without one ALSA blocks the player for good
+        if (Environment.OSVersion.Platform == PlatformID.Unix && !Directory.Exists("/dev/snd"))
+            return;
+        SoundPlayer player = new SoundPlayer(file);
+        Thread thread = new Thread(() => player.PlaySync());
+        thread.IsBackground = true;
+        thread.Start();
     }
 
     public unsafe void PlayFromINITag(sbyte* TagNameCStr)
@@ -94,10 +97,8 @@ public class SoundCl : IDisposable
             Play("Reverse");
     }
 
+    // the sounds play in background threads that end with them
     public void Dispose()
     {
-        if (player != null)
-            player.Dispose();
-        player = null;
     }
 }

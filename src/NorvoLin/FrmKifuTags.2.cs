@@ -15,6 +15,7 @@ namespace SelviTor
             PlayersDirMSStr = path + "Players" + Path.DirectorySeparatorChar;
             SetLanguage();
             ReadINI();
+            ((FrmMain)frmMain).AcceptDroppedFiles(this);
             Move += (sender, e) => SavePosition();
             VisibleChanged += (sender, e) => SavePosition();
         }

@@ -27,6 +27,7 @@ namespace SelviTor
             KifuMSStr = MonitorMSStr = TranslationsToDoMSStr = SimulateCmdMStr = "";
             SetLanguage();
             ReadINI();
+            ((FrmMain)frmMain).AcceptDroppedFiles(this);
             NoChangeEvent = false;
         }
 

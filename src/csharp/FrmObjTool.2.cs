@@ -17,6 +17,7 @@ namespace SelviTor
             SetLanguage();
             SetWindowsTitle();
             ReadINI();
+            ((FrmMain)frmMain).AcceptDroppedFiles(this);
         }
 
         public void SetLanguage()

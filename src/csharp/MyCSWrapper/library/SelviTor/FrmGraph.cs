@@ -15,6 +15,7 @@ namespace SelviTor
             InitializeComponent();
             SetLanguage();
             ReadINI();
+            ((FrmMain)frmMain).AcceptDroppedFiles(this);
         }
 
         private void InitializeComponent()

@@ -28,7 +28,7 @@ namespace SelviTor
         public unsafe FrmMain()
         {
             InitializeComponent();
-            ProgramPathStr = AppDomain.CurrentDomain.BaseDirectory;
+            ProgramPathStr = Path.GetDirectoryName(typeof(FrmMain).Assembly.Location) + Path.DirectorySeparatorChar;
             INIFileStr = ProgramPathStr + "SelviTor.ini";
             SoundINIFileStr = ProgramPathStr + "Sound.ini";
             LangINIFileStr = ProgramPathStr + "Language.ini";
@@ -86,7 +86,7 @@ namespace SelviTor
         // the tool windows come back where they were left
         void FrmMain_Shown(object sender, EventArgs e)
         {
-            foreach (Form form in new Form[] { frmControl, frmComment, frmKifu, frmObjTool, frmEngine1, frmEngine2, frmGraph, frmKifuTags })
+            foreach (Form form in new Form[] { frmControl, frmComment, frmKifu, frmObjTool, frmEngine1, frmEngine2, frmGraph, frmKifuTags, frmServer })
                 if (IniFileCl.Read(INIFileStr, form.Name, "Visible", "0") == "1")
                     form.Show(this);
             ExaminePosition();
@@ -96,7 +96,7 @@ namespace SelviTor
         // the place of a window in the settings
         public static void SaveFormPosition(Form form, string iniFile, string section)
         {
-            if (form.Owner != null && (form.Owner.Disposing || form.Owner.IsDisposed) || iniFile == null)
+            if (!form.IsHandleCreated || form.Owner != null && (form.Owner.Disposing || form.Owner.IsDisposed) || iniFile == null)
                 return;
             IniFileCl.Write(iniFile, section, "Left", form.Left.ToString());
             IniFileCl.Write(iniFile, section, "Top", form.Top.ToString());
@@ -105,9 +105,17 @@ namespace SelviTor
             IniFileCl.Write(iniFile, section, "Visible", form.Visible ? "1" : "0");
         }
 
+        // a window without a place yet comes right of the main window, each a little lower
+        static int newWindowsCount;
+
         public static void ReadFormPosition(Form form, string iniFile, string section)
         {
             form.StartPosition = FormStartPosition.Manual;
+            if (IniFileCl.Read(iniFile, section, "Left", "") == "" && !(form is FrmMain))
+            {
+                form.Left = 680 + 20 * newWindowsCount;
+                form.Top = 20 + 30 * newWindowsCount++;
+            }
             form.Left = IniFileCl.ReadInt(iniFile, section, "Left", form.Left);
             form.Top = IniFileCl.ReadInt(iniFile, section, "Top", form.Top);
             form.Width = IniFileCl.ReadInt(iniFile, section, "Width", form.Width);
@@ -307,6 +315,14 @@ namespace SelviTor
             Module1.FromMSStr(&fileStr, KifuFileNameStr);
             loadFromFile(&fileStr, PSNGamesActual + 1, 0, false);
             Module1.alqq(&fileStr);
+        }
+
+        // a window that loads the game files dropped on it
+        public void AcceptDroppedFiles(Control control)
+        {
+            control.AllowDrop = true;
+            control.DragEnter += FrmMain_DragEnter;
+            control.DragDrop += FrmMain_DragDrop;
         }
 
         public void FrmMain_DragDrop(object sender, DragEventArgs e)
