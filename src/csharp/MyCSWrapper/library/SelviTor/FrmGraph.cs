@@ -14,8 +14,7 @@ namespace SelviTor
             frmMain = f;
             InitializeComponent();
             SetLanguage();
-            ReadINI();
-            ((FrmMain)frmMain).AcceptDroppedFiles(this);
+            ((FrmMain)f).ManageToolWindow(this);
         }
 
         private void InitializeComponent()
@@ -37,10 +36,6 @@ namespace SelviTor
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "Graph";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmGraph_FormClosing);
-            this.Move += new System.EventHandler(this.FrmGraph_Move);
-            this.SizeChanged += new System.EventHandler(this.FrmGraph_SizeChanged);
-            this.VisibleChanged += new System.EventHandler(this.FrmGraph_VisibleChanged);
             this.ResumeLayout(false);
         }
 
@@ -49,49 +44,10 @@ namespace SelviTor
             Text = ((FrmMain)frmMain).lang("Graph");
         }
 
-        public void ReadINI()
-        {
-            FrmMain.ReadFormPosition(this, ((FrmMain)frmMain).INIFileStr, Name);
-        }
-
-        void SavePosition()
-        {
-            FrmMain.SaveFormPosition(this, ((FrmMain)frmMain).INIFileStr, Name);
-        }
-
         public void myShow()
         {
             if (!Visible)
                 Show(frmMain);
-        }
-
-        private void FrmGraph_FormClosing(object sender, FormClosingEventArgs e)
-        {
-            if (!((FrmMain)frmMain).DoRestartB)
-            {
-                e.Cancel = true;
-                if (e.CloseReason == CloseReason.UserClosing)
-                {
-                    Hide();
-                    SavePosition();
-                }
-            }
-        }
-
-        private void FrmGraph_Move(object sender, EventArgs e)
-        {
-            SavePosition();
-        }
-
-        private void FrmGraph_SizeChanged(object sender, EventArgs e)
-        {
-            if (Visible)
-                SavePosition();
-        }
-
-        private void FrmGraph_VisibleChanged(object sender, EventArgs e)
-        {
-            SavePosition();
         }
     }
 }

@@ -19,7 +19,8 @@ namespace SelviTor
             frmMain = f;
             InitializeComponent();
             SetLanguage();
-            ReadINI();
+            ((FrmMain)f).ManageToolWindow(this);
+            ((FrmMain)f).AcceptDroppedFiles(MovesLB);
         }
 
         private void InitializeComponent()
@@ -34,13 +35,9 @@ namespace SelviTor
             this.MovesLB.Name = "MovesLB";
             this.MovesLB.TabIndex = 0;
             this.MovesLB.SelectedIndexChanged += new System.EventHandler(this.MovesLB_SelectedIndexChanged);
-            this.MovesLB.DragEnter += new System.Windows.Forms.DragEventHandler(this.FrmKifu_DragEnter);
-            this.MovesLB.DragDrop += new System.Windows.Forms.DragEventHandler(this.FrmKifu_DragDrop);
-            this.MovesLB.AllowDrop = true;
             // 
             // FrmKifu
             // 
-            this.AllowDrop = true;
             this.ClientSize = new System.Drawing.Size(220, 400);
             this.Controls.Add(this.MovesLB);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.SizableToolWindow;
@@ -49,12 +46,7 @@ namespace SelviTor
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "Kifu";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmKifu_FormClosing);
-            this.Move += new System.EventHandler(this.FrmKifu_Move);
-            this.SizeChanged += new System.EventHandler(this.FrmKifu_SizeChanged);
             this.VisibleChanged += new System.EventHandler(this.FrmKifu_VisibleChanged);
-            this.DragEnter += new System.Windows.Forms.DragEventHandler(this.FrmKifu_DragEnter);
-            this.DragDrop += new System.Windows.Forms.DragEventHandler(this.FrmKifu_DragDrop);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FrmKifu_KeyDown);
             this.ResumeLayout(false);
         }
@@ -62,16 +54,6 @@ namespace SelviTor
         public void SetLanguage()
         {
             Text = ((FrmMain)frmMain).lang("Kifu");
-        }
-
-        public void ReadINI()
-        {
-            FrmMain.ReadFormPosition(this, ((FrmMain)frmMain).INIFileStr, Name);
-        }
-
-        void SavePosition()
-        {
-            FrmMain.SaveFormPosition(this, ((FrmMain)frmMain).INIFileStr, Name);
         }
 
         public void myShow()
@@ -124,44 +106,9 @@ namespace SelviTor
                 ((FrmMain)frmMain).GoToMove((MoveCl*)moves[MovesLB.SelectedIndex]);
         }
 
-        private void FrmKifu_FormClosing(object sender, FormClosingEventArgs e)
-        {
-            if (!((FrmMain)frmMain).DoRestartB)
-            {
-                e.Cancel = true;
-                if (e.CloseReason == CloseReason.UserClosing)
-                {
-                    Hide();
-                    SavePosition();
-                }
-            }
-        }
-
-        private void FrmKifu_Move(object sender, EventArgs e)
-        {
-            SavePosition();
-        }
-
-        private void FrmKifu_SizeChanged(object sender, EventArgs e)
-        {
-            if (Visible)
-                SavePosition();
-        }
-
         private void FrmKifu_VisibleChanged(object sender, EventArgs e)
         {
-            SavePosition();
             ShowKifu();
-        }
-
-        private void FrmKifu_DragEnter(object sender, DragEventArgs e)
-        {
-            e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.All : DragDropEffects.None;
-        }
-
-        private void FrmKifu_DragDrop(object sender, DragEventArgs e)
-        {
-            ((FrmMain)frmMain).FrmMain_DragDrop(sender, e);
         }
 
         private void FrmKifu_KeyDown(object sender, KeyEventArgs e)

@@ -317,6 +317,26 @@ namespace SelviTor
             Module1.alqq(&fileStr);
         }
 
+        // a tool window: it hides when closed, keeps its place in the settings and loads the
+        // game files dropped on it
+        public void ManageToolWindow(Form form)
+        {
+            ReadFormPosition(form, INIFileStr, form.Name);
+            form.FormClosing += (sender, e) =>
+            {
+                if (!DoRestartB)
+                {
+                    e.Cancel = true;
+                    if (e.CloseReason == CloseReason.UserClosing)
+                        form.Hide();
+                }
+            };
+            form.Move += (sender, e) => SaveFormPosition(form, INIFileStr, form.Name);
+            form.SizeChanged += (sender, e) => SaveFormPosition(form, INIFileStr, form.Name);
+            form.VisibleChanged += (sender, e) => SaveFormPosition(form, INIFileStr, form.Name);
+            AcceptDroppedFiles(form);
+        }
+
         // a window that loads the game files dropped on it
         public void AcceptDroppedFiles(Control control)
         {
@@ -441,34 +461,32 @@ namespace SelviTor
             PrevMoves(1);
         }
 
-        // a move with a comment, a mark or other variations
-        static unsafe bool IsInterestingMove(MoveCl* move)
-        {
-            return move->comment.Size != 0 || move->goodBad.mysize != 0 || move->Nextmove != move;
-        }
-
-        public unsafe void NextInterestingMove()
+        // the moves to the next (or previous) move of the line with a comment, a mark or other
+        // variations, or to the line's end
+        unsafe int InterestingMoveDistance(bool forwardB)
         {
             int count = 0;
-            for (MoveCl* move = Module1.arys(Kifu)->Childmove; move != null; move = move->Childmove)
+            MoveCl* move = Module1.arys(Kifu);
+            while ((forwardB ? move->Childmove : move->Prevmove) != null)
             {
+                move = forwardB ? move->Childmove : move->Prevmove;
                 count++;
-                if (IsInterestingMove(move) || move->Childmove == null)
+                if (move->comment.Size != 0 || move->goodBad.mysize != 0 || move->Nextmove != move)
                     break;
             }
+            return count;
+        }
+
+        public void NextInterestingMove()
+        {
+            int count = InterestingMoveDistance(true);
             if (count > 0)
                 GoToRelativeMoveNr(count);
         }
 
-        public unsafe void PrevInterestingMove()
+        public void PrevInterestingMove()
         {
-            int count = 0;
-            for (MoveCl* move = Module1.arys(Kifu)->Prevmove; move != null; move = move->Prevmove)
-            {
-                count++;
-                if (IsInterestingMove(move) || move->Prevmove == null)
-                    break;
-            }
+            int count = InterestingMoveDistance(false);
             if (count > 0)
                 GoToRelativeMoveNr(-count);
         }
