@@ -1,15 +1,11 @@
-using System.Runtime.InteropServices;
 using Xunit;
+
+using static SelviTor.Tests.Native;
 
 namespace SelviTor.Tests
 {
     public unsafe class BoardTests
     {
-        static sbyte* C(string text)
-        {
-            return (sbyte*)Marshal.StringToHGlobalAnsi(text);
-        }
-
         static BoardCl* Board(string sfen)
         {
             BoardCl* b = Module1.NewBoard();

@@ -1,17 +1,13 @@
 using System.IO;
-using System.Runtime.InteropServices;
 using System.Text;
 using Xunit;
+
+using static SelviTor.Tests.Native;
 
 namespace SelviTor.Tests
 {
     public unsafe class KifuTests
     {
-        static sbyte* C(string text)
-        {
-            return (sbyte*)Marshal.StringToHGlobalAnsi(text);
-        }
-
         static string Sfen(KifuCl* kifu)
         {
             return Module1.ToMSStr(&Module1.arys(kifu)->sfen);

@@ -1,18 +1,14 @@
 using System;
 using System.Drawing;
 using System.IO;
-using System.Runtime.InteropServices;
 using Xunit;
+
+using static SelviTor.Tests.Native;
 
 namespace SelviTor.Tests
 {
     public unsafe class PaintTests
     {
-        static sbyte* C(string text)
-        {
-            return (sbyte*)Marshal.StringToHGlobalAnsi(text);
-        }
-
         static readonly string Theme = Path.Combine(Path.GetDirectoryName(typeof(Module1).Assembly.Location), "Themes", "Default.ini");
 
         // the painter of the kifu's board, as the main window sets it up

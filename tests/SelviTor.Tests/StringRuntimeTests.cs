@@ -2,6 +2,8 @@ using System;
 using System.Runtime.InteropServices;
 using Xunit;
 
+using static SelviTor.Tests.Native;
+
 namespace SelviTor.Tests
 {
     public unsafe class StringRuntimeTests
@@ -23,11 +25,6 @@ namespace SelviTor.Tests
                 Module1.anya(s)[i] = text[i];
             Module1.anxx(s, (uint)text.Length);
             return s;
-        }
-
-        static sbyte* C(string text)
-        {
-            return (sbyte*)Marshal.StringToHGlobalAnsi(text);
         }
 
         [Fact]
