@@ -32,33 +32,37 @@ static class IniFileCl
         return int.TryParse(Read(fileName, section, key, ""), out value) ? value : defaultValue;
     }
 
-    public static void Write(string fileName, string section, string key, string value)
+    // keys and their values, alternating, into the section: one read and one write of the file
+    public static void Write(string fileName, string section, params string[] keysAndValues)
     {
         List<string> lines = File.Exists(fileName) ? new List<string>(File.ReadAllLines(fileName)) : new List<string>();
+        for (int k = 0; k < keysAndValues.Length; k += 2)
+            SetEntry(lines, section, keysAndValues[k], keysAndValues[k + 1]);
+        File.WriteAllLines(fileName, lines, new UTF8Encoding(false));
+    }
+
+    static void SetEntry(List<string> lines, string section, string key, string value)
+    {
         int sectionLine = lines.FindIndex(l => string.Equals(l.Trim(), "[" + section + "]", StringComparison.OrdinalIgnoreCase));
         if (sectionLine < 0)
         {
             lines.Add("[" + section + "]");
             lines.Add(key + "=" + value);
+            return;
         }
-        else
+        int end = sectionLine + 1;
+        while (end < lines.Count && !lines[end].Trim().StartsWith("["))
         {
-            int end = sectionLine + 1;
-            while (end < lines.Count && !lines[end].Trim().StartsWith("["))
+            string entry = lines[end].Trim();
+            if (entry.IndexOf('=') > 0 && string.Equals(entry.Substring(0, entry.IndexOf('=')).Trim(), key, StringComparison.OrdinalIgnoreCase))
             {
-                string entry = lines[end].Trim();
-                if (entry.IndexOf('=') > 0 && string.Equals(entry.Substring(0, entry.IndexOf('=')).Trim(), key, StringComparison.OrdinalIgnoreCase))
-                {
-                    lines[end] = key + "=" + value;
-                    File.WriteAllLines(fileName, lines, new UTF8Encoding(false));
-                    return;
-                }
-                end++;
+                lines[end] = key + "=" + value;
+                return;
             }
-            while (end > sectionLine + 1 && lines[end - 1].Trim() == "")
-                end--;
-            lines.Insert(end, key + "=" + value);
+            end++;
         }
-        File.WriteAllLines(fileName, lines, new UTF8Encoding(false));
+        while (end > sectionLine + 1 && lines[end - 1].Trim() == "")
+            end--;
+        lines.Insert(end, key + "=" + value);
     }
 }

@@ -98,11 +98,8 @@ namespace SelviTor
         {
             if (!form.IsHandleCreated || form.Owner != null && (form.Owner.Disposing || form.Owner.IsDisposed) || iniFile == null)
                 return;
-            IniFileCl.Write(iniFile, section, "Left", form.Left.ToString());
-            IniFileCl.Write(iniFile, section, "Top", form.Top.ToString());
-            IniFileCl.Write(iniFile, section, "Width", form.Width.ToString());
-            IniFileCl.Write(iniFile, section, "Height", form.Height.ToString());
-            IniFileCl.Write(iniFile, section, "Visible", form.Visible ? "1" : "0");
+            IniFileCl.Write(iniFile, section, "Left", form.Left.ToString(), "Top", form.Top.ToString(),
+                "Width", form.Width.ToString(), "Height", form.Height.ToString(), "Visible", form.Visible ? "1" : "0");
         }
 
         // a window without a place yet comes right of the main window, each a little lower
