@@ -389,59 +389,10 @@ namespace SelviTor
         private void publishTimer_Tick(object sender, EventArgs e) { throw new NotImplementedException(); }
     }
 
-    // J8 Edit the position
-    public partial class FrmMain
-    {
-        void ToggleEditPosition() { throw new NotImplementedException(); }
-        void ToggleEditPositionByMoves() { throw new NotImplementedException(); }
-        private void copyKifuToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void pasteKifuToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void pastePositionToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-    }
-
     // J22 Arrange
     public partial class FrmMain
     {
         private void arrangeToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
     }
 
-    // J4 Save All Positions
-    public partial class FrmMain
-    {
-        private void saveAllPositionsToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-    }
-
-    // J9 Edit the game tree
-    public partial class FrmMain
-    {
-        void DeleteMove() { throw new NotImplementedException(); }
-        void DeleteVariation() { throw new NotImplementedException(); }
-        void AddSilentMove(bool b, bool keepObjectsB) { throw new NotImplementedException(); }
-        private void resignToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void breakToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void jishoogimutualEnteringKingsToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void outOfTimeLossToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void illegalMoveLossToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void sennichitedrawByRepetitionToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void DrawToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void winToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void mateToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void noMateToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void gameEndValueSSSToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void gameEndValueSSToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void gameEndValueSToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void gameEndValueEvenToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void gameEndValueGToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void gameEndValueGGToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void gameEndValueGGGToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void gameEndValueUnclearToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void gameEndValueUnclearOKToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void deletePreviousMovesToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-    }
-
-    // J2 Shogi22680
-    public partial class FrmMain
-    {
-        void NewGameShogi22680() { throw new NotImplementedException(); }
-    }
 }

@@ -270,12 +270,11 @@ internal unsafe partial class Module1
             move->Prevmove->Childmove = move;
     }
 
-    // delete the actual move with the moves after it; its previous move becomes actual
-    internal static void arym(KifuCl* b)
+    // take the move with the moves after it out of the tree; the bookmarks in it are cleared
+    // unless keepBookmarksB
+    static void Unlink(KifuCl* b, MoveCl* move, bool keepBookmarksB)
     {
-        MoveCl* move = b->actualMove, prev = move->Prevmove;
-        if (prev == null)
-            return;
+        MoveCl* prev = move->Prevmove;
         if (move->Nextmove == move)
             prev->Childmove = null;
         else
@@ -287,12 +286,37 @@ internal unsafe partial class Module1
             if (prev->Childmove == move)
                 prev->Childmove = move->Nextmove;
         }
+        move->Nextmove = move;
         for (int i = 0; i < 10; i++)
-            if (b->bookmarks[i] != null && IsInTree(move, b->bookmarks[i]))
+            if (b->bookmarks[i] != null && IsInTree(move, b->bookmarks[i]) != keepBookmarksB)
                 b->bookmarks[i] = null;
+    }
+
+    // delete the actual move with the moves after it; its previous move becomes actual
+    internal static void arym(KifuCl* b)
+    {
+        MoveCl* move = b->actualMove, prev = move->Prevmove;
+        if (prev == null)
+            return;
+        Unlink(b, move, false);
         DeleteMoveTree(move);
         b->changedB = true;
         arzp(b, prev);
+    }
+
+    // the actual position becomes the start of the game: the moves before it and the other
+    // lines are deleted, the moves after it stay
+    internal static void DeletePreviousMoves(KifuCl* b)
+    {
+        MoveCl* move = b->actualMove;
+        if (move == b->firstMove)
+            return;
+        Unlink(b, move, true);
+        DeleteMoveTree(b->firstMove);
+        move->Prevmove = null;
+        alqr(&move->move, GameStartMove);
+        b->firstMove = move;
+        asco(b);
     }
 
     static bool IsInTree(MoveCl* root, MoveCl* move)

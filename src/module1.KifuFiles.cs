@@ -80,6 +80,15 @@ internal unsafe partial class Module1
     internal static bool SaveUSF(KifuCl* b, sbyte* fileCStr)
     {
         myStreamWriterCl writer = new myStreamWriterCl(ToMSStr(fileCStr), new UTF8Encoding(false));
+        WriteUSF(b, writer);
+        writer.Close();
+        b->changedB = false;
+        return true;
+    }
+
+    // the game record as USF into the writer (a file or the clipboard's text)
+    internal static void WriteUSF(KifuCl* b, myStreamWriterCl writer)
+    {
         writer.WriteLine(ToMSStr(USFVersion) + ":" + ToMSStr(USFVersionNumber));
         writer.WriteLine(ToMSStr(USFCharset) + ":" + ToMSStr(USFCharsetVal));
         foreach (KeyValuePair<string, string> tag in KifuTags(b))
@@ -103,9 +112,6 @@ internal unsafe partial class Module1
             if (move->objects.mysize != 0)
                 writer.WriteLine(ToMSStr(USFobjects) + ":" + Escape(ToMSStr(&move->objects)));
         }
-        writer.Close();
-        b->changedB = false;
-        return true;
     }
 
     static bool ReadUSF(KifuCl* b, string text)

@@ -9,13 +9,24 @@ class myStreamWriterCl : IDisposable
     private bool DirectUse;
 
     /////////////////////////////////////////////////////////////////////////////////
-    // Constructor: a file
+    // Constructors: a file, or the clipboard (ToString gives the text)
     /////////////////////////////////////////////////////////////////////////////////
 
     public myStreamWriterCl(string fileName, System.Text.Encoding encoding)
     {
         sw = new StreamWriter(fileName, false, encoding);
         srMSStr = "";
+    }
+
+    public myStreamWriterCl()
+    {
+        ClipBoardUse = true;
+        srMSStr = "";
+    }
+
+    public override string ToString()
+    {
+        return srMSStr;
     }
 
     /////////////////////////////////////////////////////////////////////////////////

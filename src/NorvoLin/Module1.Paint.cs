@@ -124,11 +124,20 @@ internal unsafe partial class Module1
         aspk(b, kifu, globalImageSet, alqs(&b->themeINIFile), 1, langINIFile, lang);
     }
 
-    static Rectangle KomadaiRectangle(ShogiPaintCl* b)
+    // the stand of the hand at the bottom; the other one is turned around the centre
+    static Rectangle KomadaiRectangle(ShogiPaintCl* b, bool bottomB = true)
     {
         int step = (int)(b->pieceWidth * b->komadaiSpacing / 100), rowStep = (int)(b->pieceHeight * b->zoomY / 100);
         int right = b->komadaiX + (int)b->pieceWidth + (step - (int)b->pieceWidth) / 2;
-        return new Rectangle(right - 2 * step, b->komadaiY - 3 * rowStep, 2 * step, 4 * rowStep);
+        Rectangle bottom = new Rectangle(right - 2 * step, b->komadaiY - 3 * rowStep, 2 * step, 4 * rowStep);
+        return bottomB ? bottom : new Rectangle(b->clientw - bottom.Right, b->clienth - bottom.Bottom, bottom.Width, bottom.Height);
+    }
+
+    // the side whose hand's stand is under the pixel: 1 sente, -1 gote, 0 none
+    internal static int PointToKomadai(ShogiPaintCl* b, int x, int y)
+    {
+        int side = KomadaiRectangle(b).Contains(x, y) ? 1 : KomadaiRectangle(b, false).Contains(x, y) ? -1 : 0;
+        return b->reverseDisplay ? -side : side;
     }
 
     static Image Background(ShogiPaintCl* b)
@@ -140,9 +149,8 @@ internal unsafe partial class Module1
         using (Pen line = new Pen(Color.FromArgb(b->lineColor)))
         {
             g.Clear(Color.FromArgb(b->backColor));
-            Rectangle sente = KomadaiRectangle(b);
-            g.FillRectangle(komadai, sente);
-            g.FillRectangle(komadai, b->clientw - sente.Right, b->clienth - sente.Bottom, sente.Width, sente.Height);
+            g.FillRectangle(komadai, KomadaiRectangle(b));
+            g.FillRectangle(komadai, KomadaiRectangle(b, false));
             int width = 9 * b->squareWidth, height = 9 * b->squareHeight;
             g.FillRectangle(board, b->boardLeft, b->boardTop, width, height);
             for (int i = 0; i <= 9; i++)

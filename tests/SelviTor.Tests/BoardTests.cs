@@ -74,5 +74,47 @@ namespace SelviTor.Tests
             Module1.aqnx(b, (std.da*)((byte*)b + 204), C("B*5e"));
             Assert.Equal("lnsgkg1nl/1r5s1/pppppp1pp/6p2/4B4/2P6/PP1PPPPPP/7R1/LNSGKGSNL w b 6", Module1.GetSFEN(b));
         }
+    
+        [Fact]
+        public void AnEditedPositionIsLegalOnlyWithinTheRules()
+        {
+            Assert.True(Module1.IsPositionLegal(Board("4k4/9/9/9/9/9/9/9/9 b 2r2b4g4s4n4l18p 1")));
+            // a pawn or a knight where it can never move, a second pawn on a file
+            Assert.False(Module1.IsPositionLegal(Board("P3k4/9/9/9/9/9/9/9/4K4 b - 1")));
+            Assert.False(Module1.IsPositionLegal(Board("4k4/N8/9/9/9/9/9/9/4K4 b - 1")));
+            Assert.False(Module1.IsPositionLegal(Board("4k4/9/9/4P4/9/9/4P4/9/4K4 b - 1")));
+            // two kings of a side, more pieces than the set has
+            Assert.False(Module1.IsPositionLegal(Board("4k4/9/9/9/9/9/9/9/3KK4 b - 1")));
+            Assert.False(Module1.IsPositionLegal(Board("4k4/9/9/9/9/9/9/9/4K4 b 3R 1")));
+            // the side that has just moved may not stand in check
+            Assert.True(Module1.IsPositionLegal(Board("4k4/9/9/9/9/9/9/9/4K3r b - 1")));
+            Assert.False(Module1.IsPositionLegal(Board("4k4/9/9/9/9/9/9/9/4K3r w - 1")));
+        }
+
+        [Fact]
+        public void OnlyAnSfenIsTakenAsAPosition()
+        {
+            Assert.True(Module1.IsSFEN("4k4/9/9/9/9/9/9/9/4K4 w G 7"));
+            Assert.True(Module1.IsSFEN("4k4/9/9/9/9/9/9/9/4K4 b -"));
+            Assert.False(Module1.IsSFEN("4k4/9/9/9/9/9/9/9 b - 1"));
+            Assert.False(Module1.IsSFEN("4k5/9/9/9/9/9/9/9/4K4 b - 1"));
+            Assert.False(Module1.IsSFEN("4k4/9/9/9/9/9/9/9/4K4 x - 1"));
+            Assert.False(Module1.IsSFEN("7g7f"));
+        }
+
+        [Fact]
+        public void FreeMovesGoAnywhereButOntoTheirOwnSide()
+        {
+            BoardCl* b = Module1.NewBoard();
+            System.Collections.Generic.List<string> rook = Module1.FreeMoves(b, "2h");
+            Assert.Contains("2h2c+", rook);
+            Assert.Contains("2h5e", rook);
+            Assert.DoesNotContain("2h5e+", rook);
+            Assert.DoesNotContain("2h2g", rook);
+            Assert.Contains("8b8g", Module1.FreeMoves(b, "8b"));
+            Assert.Contains("8b8g+", Module1.FreeMoves(b, "8b"));
+            Assert.Empty(Module1.FreeMoves(Board("4k4/9/9/9/9/9/9/9/4K4 b p 1"), "p*"));
+            Assert.DoesNotContain("P*5i", Module1.FreeMoves(Board("4k4/9/9/9/9/9/9/9/4K4 b P 1"), "P*"));
+        }
     }
 }

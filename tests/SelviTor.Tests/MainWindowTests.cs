@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
@@ -36,6 +37,52 @@ namespace SelviTor.Tests
         void Click(string menuItemName)
         {
             Find(((MenuStrip)main.Controls["menuStrip1"]).Items, menuItemName).PerformClick();
+        }
+
+        // the board's mouse events on a square or a hand stack ("B*"), or on a pixel
+        void Mouse(string name, string field, int x = 0, int y = 0)
+        {
+            if (field != null)
+            {
+                x = Module1.aspy(main.ShogiPaint, Native.C(field), 0) + 5;
+                y = Module1.aspz(main.ShogiPaint, Native.C(field), 0, false) + 5;
+            }
+            Control box = main.Controls.Find("PositionBox", true)[0];
+            typeof(Control).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+        }
+
+        void Drag(string from, string to)
+        {
+            Mouse("OnMouseDown", from);
+            Mouse("OnMouseUp", to);
+        }
+
+        // the next message box is answered
+        static void Answer(DialogResult answer)
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form form in Application.OpenForms)
+                    if (form.Modal)
+                    {
+                        timer.Dispose();
+                        form.DialogResult = answer;
+                        return;
+                    }
+            };
+            timer.Start();
+        }
+
+        // a click with these settings, which are set back after
+        void ClickWith(string menuItemName, params string[] keysAndValues)
+        {
+            string[] old = (string[])keysAndValues.Clone();
+            for (int i = 0; i < old.Length; i += 2)
+                old[i + 1] = IniFileCl.Read(main.INIFileStr, "Options", old[i], "");
+            IniFileCl.Write(main.INIFileStr, "Options", keysAndValues);
+            Click(menuItemName);
+            IniFileCl.Write(main.INIFileStr, "Options", old);
         }
 
         static string Game(string name, string text)
@@ -109,6 +156,144 @@ namespace SelviTor.Tests
             Assert.Equal(new[] { "Start", "1. 7g7f", "2. 3c3d +", "    2. 8c8d +", "3. 8h2b+" }, new[] { moves.Items[0], moves.Items[1], moves.Items[2], moves.Items[3], moves.Items[4] });
             moves.SelectedIndex = 3;
             Assert.Equal("lnsgkgsnl/1r5b1/p1ppppppp/1p7/9/2P6/PP1PPPPPP/1B5R1/LNSGKGSNL b - 3", Board());
+        }
+    
+        [Fact]
+        public void MovesAndDropsWithTheMouse()
+        {
+            main.LoadFile(Game(".usf", Usf));
+            Click("goToLastMoveToolStripMenuItem");
+            Drag("3a", "2b");
+            Drag("B*", "5e");
+            Assert.Equal("lnsgkg1nl/1r5s1/pppppp1pp/6p2/4B4/2P6/PP1PPPPPP/7R1/LNSGKGSNL w b 6", Board());
+            Assert.Equal("B*5e", Module1.ToMSStr(&Module1.arys(main.Kifu)->move));
+        }
+
+        [Fact]
+        public void EditsThePositionThatThenStartsTheGame()
+        {
+            Click("editPositionToolStripMenuItem");
+            Drag("7g", "7e");
+            Mouse("OnMouseDown", "3c");
+            Mouse("OnMouseUp", null, -5, -5);
+            int x = 0, y = 0;
+            while (Module1.PointToKomadai(main.ShogiPaint, x, y) != 1)
+                if ((x += 4) > 1000)
+                {
+                    x = 0;
+                    y += 4;
+                }
+            Mouse("OnMouseDown", "2c");
+            Mouse("OnMouseUp", null, x, y);
+            // a click on a piece promotes it, a click on an empty square takes a pawn from the box
+            Mouse("OnMouseDown", "9g");
+            Mouse("OnMouseDown", "9g");
+            Mouse("OnMouseDown", "9e");
+            Assert.Equal(Module1.ToMSStr(Module1.SFEN_Hirate), Module1.ToMSStr(&Module1.arys(main.Kifu)->sfen));
+            Click("editPositionToolStripMenuItem");
+            Assert.Equal("lnsgkgsnl/1r5b1/pppppp2p/9/P1P6/9/+PP1PPPPPP/1B5R1/LNSGKGSNL b P 1", Board());
+            Assert.Equal(Board(), Module1.ToMSStr(&Module1.arng(main.Kifu)->sfen));
+            Drag("7e", "7d");
+            Assert.Equal("7e7d", Module1.ToMSStr(&Module1.arys(main.Kifu)->move));
+
+            // a second sente king: refused, the mode stays on
+            Click("editPositionToolStripMenuItem");
+            Drag("5a", "5b");
+            Mouse("OnMouseDown", "5b");
+            Mouse("OnMouseDown", "5b");
+            Answer(DialogResult.OK);
+            Click("editPositionToolStripMenuItem");
+            Assert.True(((ToolStripMenuItem)Find(((MenuStrip)main.Controls["menuStrip1"]).Items, "editPositionToolStripMenuItem")).Checked);
+            Assert.Equal("lnsgkgsnl/1r5b1/pppppp2p/9/P1P6/9/+PP1PPPPPP/1B5R1/LNSGKGSNL b P 1", Module1.ToMSStr(&Module1.arng(main.Kifu)->sfen));
+        }
+    
+        [Fact]
+        public void PastesAPositionAndRefusesOtherText()
+        {
+            Clipboard.SetText("4k4/9/9/9/9/9/9/9/4K4 w G 7");
+            Click("pastePositionToolStripMenuItem");
+            Assert.Equal("4k4/9/9/9/9/9/9/9/4K4 w G 7", Board());
+            Clipboard.SetText("4k4/9/9/9/9/9/9/9 w G 7");
+            Answer(DialogResult.OK);
+            Click("pastePositionToolStripMenuItem");
+            Assert.Equal("4k4/9/9/9/9/9/9/9/4K4 w G 7", Module1.ToMSStr(&Module1.arng(main.Kifu)->sfen));
+        }
+
+        [Fact]
+        public void CopiesAndPastesTheGameAndAKifText()
+        {
+            main.LoadFile(Game(".usf", Usf));
+            Click("copyKifuToolStripMenuItem");
+            Click("HirateToolStripMenuItem");
+            Click("pasteKifuToolStripMenuItem");
+            Click("goToLastMoveToolStripMenuItem");
+            Assert.Equal("8h2b+", Module1.ToMSStr(&Module1.arys(main.Kifu)->move));
+            main.Kifu->changedB = false;
+            Clipboard.SetText("手合割：平手\n手数----指手---------消費時間--\n   1 ７六歩(77)\n   2 投了\n");
+            Click("pasteKifuToolStripMenuItem");
+            Click("goToLastMoveToolStripMenuItem");
+            Assert.Equal("RESIGN", Module1.ToMSStr(&Module1.arys(main.Kifu)->move));
+            main.Kifu->changedB = false;
+            Clipboard.SetText("no game");
+            Answer(DialogResult.OK);
+            Click("pasteKifuToolStripMenuItem");
+            Assert.Equal("RESIGN", Module1.ToMSStr(&Module1.arys(main.Kifu)->move));
+        }
+
+        [Fact]
+        public void DeletesMovesVariationsAndThePreviousMoves()
+        {
+            main.LoadFile(Game(".usf", Usf));
+            Click("goToNextMoveToolStripMenuItem");
+            Click("goToNextMoveToolStripMenuItem");
+            Click("nextVariationToolStripMenuItem");
+            Answer(DialogResult.No);
+            ClickWith("deleteThisVariationToolStripMenuItem", "ConfirmDeleteVariation", "1");
+            Assert.Equal("8c8d", Module1.ToMSStr(&Module1.arys(main.Kifu)->move));
+            Click("deleteThisVariationToolStripMenuItem");
+            Assert.Equal("7g7f", Module1.ToMSStr(&Module1.arys(main.Kifu)->move));
+            Assert.True(Module1.arys(main.Kifu)->Childmove->Nextmove == Module1.arys(main.Kifu)->Childmove);
+            Click("goToLastMoveToolStripMenuItem");
+            Click("deleteThisMoveToolStripMenuItem");
+            Assert.Equal("3c3d", Module1.ToMSStr(&Module1.arys(main.Kifu)->move));
+            Click("goToPreviousMoveToolStripMenuItem");
+            Click("deletePreviousMovesToolStripMenuItem");
+            Assert.True(Module1.arys(main.Kifu) == Module1.arng(main.Kifu));
+            Assert.Equal("lnsgkgsnl/1r5b1/ppppppppp/9/9/2P6/PP1PPPPPP/1B5R1/LNSGKGSNL w - 2", Board());
+            Click("goToLastMoveToolStripMenuItem");
+            Assert.Equal("3c3d", Module1.ToMSStr(&Module1.arys(main.Kifu)->move));
+            Assert.True(main.Kifu->changedB);
+        }
+
+        [Fact]
+        public void AGameEndMarkIsSavedAndReadBack()
+        {
+            string file = Game(".usf", Usf);
+            main.LoadFile(file);
+            Click("goToLastMoveToolStripMenuItem");
+            Click("DrawToolStripMenuItem");
+            Click("saveToolStripMenuItem");
+            main.LoadFile(file);
+            Click("goToLastMoveToolStripMenuItem");
+            Assert.Equal("DRAW", Module1.ToMSStr(&Module1.arys(main.Kifu)->move));
+        }
+
+        [Fact]
+        public void Shogi22680ByIdGivesTheRowsOfTheId()
+        {
+            ClickWith("shogi22680ToolStripMenuItem", "Shogi22680SR1", "2", "Shogi22680SR1ID", "0", "Shogi22680SR2", "0", "Shogi22680GR1", "4", "Shogi22680GR2", "0");
+            Assert.Equal("llnnsskgg/1r5b1/ppppppppp/9/9/9/PPPPPPPPP/1B5R1/GGKSSNNLL b - 1", Board());
+        }
+
+        [Fact]
+        public void SavesEveryPositionOfTheMainLine()
+        {
+            main.LoadFile(Game(".usf", Usf));
+            string file = Game(".txt", "");
+            main.SaveAllPositions(file);
+            string[] lines = File.ReadAllLines(file);
+            Assert.Equal(4, lines.Length);
+            Assert.Equal("lnsgkgsnl/1r5+B1/pppppp1pp/6p2/9/2P6/PP1PPPPPP/7R1/LNSGKGSNL w B 4", lines[3]);
         }
     }
 }

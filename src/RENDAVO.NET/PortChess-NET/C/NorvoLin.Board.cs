@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.InteropServices;
 using System.Text;
 
 // The rules of standard shogi on BoardCl: positions from and to SFEN, making moves, and the
@@ -359,5 +360,110 @@ internal unsafe partial class Module1
     internal static bool IsLegalMove(BoardCl* b, sbyte* move)
     {
         return LegalMoves(b, false).Contains(ToMSStr(move));
+    }
+
+    // the moves of Edit Position (moves), without the rules of play: the piece on the square
+    // to any square without a piece of its side, promoting in or from its far three ranks; a
+    // piece of the hand of the side to move to any empty square
+    internal static List<string> FreeMoves(BoardCl* b, string field)
+    {
+        List<string> moves = new List<string>();
+        bool drop = field[1] == '*';
+        int piece = drop ? PieceNameToNr(b, (sbyte)field[0]) : GetField(b, (sbyte)(field[0] - '1'), (sbyte)(field[1] - 'a'));
+        int side = piece > 0 ? 1 : -1;
+        if (piece == 0 || drop && side != SideToMove(b))
+            return moves;
+        for (int x = 0; x < BoardSizeX; x++)
+            for (int y = 0; y < BoardSizeY; y++)
+            {
+                int target = GetField(b, (sbyte)x, (sbyte)y);
+                string move = field + FieldName(x, y);
+                if (move.Substring(0, 2) == move.Substring(2) || target * side > 0 || drop && target != 0)
+                    continue;
+                moves.Add(move);
+                if (!drop && PromotedPiece(b, (sbyte)piece) != piece && (side > 0 ? Math.Min(y, field[1] - 'a') : BoardSizeY - 1 - Math.Max(y, field[1] - 'a')) <= 2)
+                    moves.Add(move + "+");
+            }
+        return moves;
+    }
+
+    // Edit Position's click on a square: its piece turns into the next of its kind (promoted,
+    // then gote's), after the last into one of the next kind the box holds; an empty square
+    // takes the first piece the box holds
+    internal static void NextEditPiece(BoardCl* b, int x, int y)
+    {
+        int piece = GetField(b, (sbyte)x, (sbyte)y);
+        SetField(b, x, y, 0);
+        RecountBox(b);
+        List<int> ring = new List<int>();
+        for (sbyte kind = 1; kind <= 8; kind++)
+            if (BoxCount(b, kind) > 0)
+                foreach (int next in new int[] { kind, PromotedPiece(b, kind), -kind, PromotedPiece(b, (sbyte)-kind) })
+                    if (!ring.Contains(next))
+                        ring.Add(next);
+        if (ring.Count > 0)
+            SetField(b, x, y, ring[(ring.IndexOf(piece) + 1) % ring.Count]);
+        RecountBox(b);
+    }
+
+    // Edit Position's move of a piece from a square or a hand ("P*", "p*") to a square, into a
+    // hand (handSide 1 sente, -1 gote; unpromoted, no king), or else back into the box
+    internal static void MoveEditPiece(BoardCl* b, string from, string to, int handSide)
+    {
+        int piece;
+        if (from[1] == '*')
+        {
+            piece = PieceNameToNr(b, (sbyte)from[0]);
+            *((sbyte*)b + 152 + HandIndex(b, (sbyte)piece)) -= 1;
+        }
+        else
+        {
+            piece = GetField(b, (sbyte)(from[0] - '1'), (sbyte)(from[1] - 'a'));
+            SetField(b, from[0] - '1', from[1] - 'a', 0);
+        }
+        int basePiece = Math.Abs(BasePiece(b, (sbyte)piece));
+        if (to != "" && to[1] != '*')
+            SetField(b, to[0] - '1', to[1] - 'a', piece);
+        else if (handSide != 0 && basePiece != 8 && basePiece != 15)
+            *((sbyte*)b + 152 + HandIndex(b, (sbyte)(basePiece * handSide))) += 1;
+        RecountBox(b);
+    }
+
+    // a position that a game can reach: every piece on a square where it may stand (no second
+    // pawn on a file), no more pieces than the set has, at most one king a side, the side that
+    // has just moved not in check
+    internal static bool IsPositionLegal(BoardCl* b)
+    {
+        sbyte* field = stackalloc sbyte[3];
+        field[2] = 0;
+        int senteKings = 0, goteKings = 0;
+        for (int x = 0; x < BoardSizeX; x++)
+            for (int y = 0; y < BoardSizeY; y++)
+            {
+                int piece = GetField(b, (sbyte)x, (sbyte)y);
+                field[0] = (sbyte)('1' + x);
+                field[1] = (sbyte)('a' + y);
+                if (piece != 0 && !IsPlacementLegal(b, field, piece))
+                    return false;
+                senteKings += piece == 8 || piece == 15 ? 1 : 0;
+                goteKings += piece == -8 || piece == -15 ? 1 : 0;
+            }
+        RecountBox(b);
+        for (sbyte piece = 1; piece <= 8; piece++)
+            if (BoxCount(b, piece) < 0)
+                return false;
+        return senteKings <= 1 && goteKings <= 1 && !InCheck(b, -SideToMove(b));
+    }
+
+    // whether the text is an SFEN (the move number may be missing)
+    internal static bool IsSFEN(string text)
+    {
+        BoardCl board = default(BoardCl);
+        IntPtr sfenCStr = Marshal.StringToHGlobalAnsi(text);
+        aqny(&board, (sbyte*)sfenCStr);
+        Marshal.FreeHGlobal(sfenCStr);
+        string sfen = GetSFEN(&board);
+        aqsa(&board, 0);
+        return sfen == text || sfen == text + " 1";
     }
 }

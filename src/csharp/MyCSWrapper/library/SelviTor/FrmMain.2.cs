@@ -297,11 +297,17 @@ namespace SelviTor
             KifuFileNameStr = Module1.ToMSStr(FileNameStr);
             PSNGamesCount = (uint)Kifu->gamesInFile;
             PSNGamesActual = GameToLoad;
+            ShowLoadedKifu();
+            return true;
+        }
+
+        // a game record just read: its king style and arrow mode, the file watched, the start
+        unsafe void ShowLoadedKifu()
+        {
             SetKingStyle(Module1.asai(Kifu), false);
             SetArrowModeToolStripMenuItemMarks();
             SetupAutoReload();
             FirstMove();
-            return true;
         }
 
         private unsafe void loadNextPSNGameToolStripMenuItem_Click(object sender, EventArgs e)
@@ -431,14 +437,18 @@ namespace SelviTor
             AnimateSetupStartposition(Module1.SFEN_Tsume);
         }
 
-        // the actual position as the start of a new game, the other side to move
+        // the actual position as the start of a new game, the other side to move; in Edit
+        // Position the edited position's side to move changes
         private unsafe void toggleSideToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (EditModeI == 1)
+            {
+                *(byte*)Module1.arlh(ShogiPaint) ^= 1;
+                PositionBox.Refresh();
+                return;
+            }
             string sfen = Module1.ToMSStr((da*)((byte*)Module1.arys(Kifu) + 16));
-            sfen = sfen.Contains(" b ") ? sfen.Replace(" b ", " w ") : sfen.Replace(" w ", " b ");
-            IntPtr sfenCStr = Marshal.StringToHGlobalAnsi(sfen);
-            AnimateSetupStartposition((sbyte*)sfenCStr);
-            Marshal.FreeHGlobal(sfenCStr);
+            AnimateSetupStartposition(sfen.Contains(" b ") ? sfen.Replace(" b ", " w ") : sfen.Replace(" w ", " b "));
         }
 
         public unsafe void NextMove()

@@ -9,6 +9,9 @@ namespace SelviTor
     // Moves with the mouse: the left button picks a piece of the side to move, on the board or in
     // its hand, and marks its legal targets; releasing or clicking on a target makes the move (a
     // move that may promote asks). The right button draws a track: a mouse gesture.
+    // In Edit Position (moves) any piece moves without the rules of play. In Edit Position a
+    // picked piece goes where the button is released or clicked next: a square, a hand, or off
+    // the board back into the box; a click on the picked piece or on an empty square changes it.
     public partial class FrmMain
     {
         unsafe void SetPickObject(string name, string field, int type, int size, int a, int r, int g, int b)
@@ -41,8 +44,10 @@ namespace SelviTor
         // the legal moves of the piece on the square, or of the hand piece ("P*")
         unsafe List<string> LegalMovesFrom(string field)
         {
-            if (field == "")
+            if (field == "" || EditModeI == 1)
                 return new List<string>();
+            if (EditModeI == 2)
+                return Module1.FreeMoves(Module1.arlh(ShogiPaint), field);
             return Module1.LegalMoves(Module1.arlh(ShogiPaint), false).FindAll(move => move.StartsWith(field));
         }
 
@@ -79,6 +84,11 @@ namespace SelviTor
                 return;
             string field = Module1.PointToField(ShogiPaint, e.X, e.Y);
             MouseDownWasRaisedB = false;
+            if (EditModeI == 1)
+            {
+                EditPositionMouseDown(field, e.X, e.Y);
+                return;
+            }
             if (MouseDownClickedFieldMSStr != null && MouseDownClickedFieldMSStr != "" && field != MouseDownClickedFieldMSStr && TryMove(MouseDownClickedFieldMSStr, field))
                 return;
             ShowPickedPiece(LegalMovesFrom(field).Count > 0 && field != MouseDownClickedFieldMSStr ? field : "");
@@ -94,8 +104,33 @@ namespace SelviTor
             }
             string field = Module1.PointToField(ShogiPaint, e.X, e.Y);
             MouseDownWasRaisedB = true;
-            if (e.Button == MouseButtons.Left && MouseDownClickedFieldMSStr != null && MouseDownClickedFieldMSStr != "" && field != "" && field != MouseDownClickedFieldMSStr)
+            if (e.Button == MouseButtons.Left && EditModeI == 1 && !string.IsNullOrEmpty(MouseDownClickedFieldMSStr) && field != MouseDownClickedFieldMSStr)
+                PutEditPiece(MouseDownClickedFieldMSStr, field, e.X, e.Y);
+            else if (e.Button == MouseButtons.Left && MouseDownClickedFieldMSStr != null && MouseDownClickedFieldMSStr != "" && field != "" && field != MouseDownClickedFieldMSStr)
                 TryMove(MouseDownClickedFieldMSStr, field);
+        }
+
+        unsafe void EditPositionMouseDown(string field, int x, int y)
+        {
+            string picked = MouseDownClickedFieldMSStr ?? "";
+            if (picked != "" && field != picked)
+                PutEditPiece(picked, field, x, y);
+            else if (picked == "" && field != "" && (field[1] == '*' || Module1.GetField(Module1.arlh(ShogiPaint), (sbyte)(field[0] - '1'), (sbyte)(field[1] - 'a')) != 0))
+                ShowPickedPiece(field);
+            else
+            {
+                if (field != "" && field[1] != '*')
+                    Module1.NextEditPiece(Module1.arlh(ShogiPaint), field[0] - '1', field[1] - 'a');
+                ShowPickedPiece("");
+            }
+        }
+
+        // the picked piece to the square or hand stack under the pixel, the hand's stand, or the box
+        unsafe void PutEditPiece(string from, string field, int x, int y)
+        {
+            int handSide = field != "" && field[1] == '*' ? (char.IsUpper(field[0]) ? 1 : -1) : Module1.PointToKomadai(ShogiPaint, x, y);
+            Module1.MoveEditPiece(Module1.arlh(ShogiPaint), from, field, handSide);
+            ShowPickedPiece("");
         }
 
         private unsafe void PositionBox_MouseMove(object sender, MouseEventArgs e)

@@ -2049,6 +2049,7 @@ namespace SelviTor
                 Module1.alqr((da*)((byte*)Module1.arys(Kifu) + 184),
                 (da*)((byte*)*(MoveCl**)((byte*)Module1.arys(Kifu) + 4) + 184));
 			}
+			Module1.aqny(Module1.arlh(ShogiPaint), Module1.alqs((da*)((byte*)Module1.arys(Kifu) + 16)));
 			ShowNextKifuMove();
 		}
 		private unsafe void BatchStartStep()
