@@ -33,10 +33,28 @@ namespace SelviTor
 
         void LanguageItem_Click(object sender, EventArgs e)
         {
+            SetCommentLanguage((string)((ToolStripMenuItem)sender).Tag);
+        }
+
+        // the comment language; the Control window's language button shows it
+        void SetCommentLanguage(string code)
+        {
+            FrmMain main = (FrmMain)frmMain;
             UpdateComment();
-            ((FrmMain)frmMain).commentLangMSStr = (string)((ToolStripMenuItem)sender).Tag;
-            IniFileCl.Write(((FrmMain)frmMain).INIFileStr, "Options", "CommentLanguage", ((FrmMain)frmMain).commentLangMSStr);
+            main.commentLangMSStr = code;
+            IniFileCl.Write(main.INIFileStr, "Options", "CommentLanguage", code);
+            ((FrmControl)main.frmControl).SetLangBut();
             ShowComment();
+        }
+
+        // the language after the actual one in the language menu
+        public void NextCommentLanguage()
+        {
+            ToolStripItemCollection items = languageToolStripMenuItem.DropDownItems;
+            int actual = 0;
+            while (actual < items.Count && (string)items[actual].Tag != ((FrmMain)frmMain).commentLangMSStr)
+                actual++;
+            SetCommentLanguage((string)items[(actual + 1) % items.Count].Tag);
         }
 
         public void ReadINI()
@@ -57,6 +75,66 @@ namespace SelviTor
             shownMove = Module1.arys(((FrmMain)frmMain).Kifu);
             CommentRTB.Text = Module1.GetCommentText(Module1.ToMSStr(&shownMove->comment), ((FrmMain)frmMain).commentLangMSStr);
             CommentRTB.Modified = false;
+            CommentHTML.DocumentText = "<html><body>" + System.Net.WebUtility.HtmlEncode(CommentRTB.Text).Replace("\n", "<br>") + "</body></html>";
+        }
+
+        // a link of the comment opens in the desktop's browser, the view shows the comment again
+        private void CommentHTML_Navigated(object sender, WebBrowserNavigatedEventArgs e)
+        {
+            if (e.Url.Scheme == "about")
+                return;
+            System.Diagnostics.Process.Start(e.Url.ToString());
+            ShowComment();
+        }
+
+        private void CommentHTML_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
+        {
+            FrmComment_KeyDown(sender, new KeyEventArgs(e.KeyData));
+        }
+
+        // the good/bad mark of the actual move
+        unsafe void SetGoodBad(string mark)
+        {
+            FrmMain main = (FrmMain)frmMain;
+            UpdateComment();
+            Module1.FromMSStr(&Module1.arys(main.Kifu)->goodBad, mark);
+            main.Kifu->changedB = true;
+            main.ShowNextKifuMove();
+        }
+
+        private void goodBadRemoveToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            SetGoodBad("");
+        }
+
+        private unsafe void goodBadGoodToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            SetGoodBad(Module1.ToMSStr(Module1.GBMoveGood));
+        }
+
+        private unsafe void goodBadVeryGoodToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            SetGoodBad(Module1.ToMSStr(Module1.GBMoveVeryGood));
+        }
+
+        private unsafe void goodBadBadToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            SetGoodBad(Module1.ToMSStr(Module1.GBMoveBad));
+        }
+
+        private unsafe void goodBadVeryBadToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            SetGoodBad(Module1.ToMSStr(Module1.GBMoveVeryBad));
+        }
+
+        private unsafe void goodBadInterestingToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            SetGoodBad(Module1.ToMSStr(Module1.GBMoveInteresting));
+        }
+
+        private unsafe void goodBadDubiousToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            SetGoodBad(Module1.ToMSStr(Module1.GBMoveQuestionable));
         }
 
         // an edited comment goes into its move

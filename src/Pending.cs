@@ -46,33 +46,6 @@ public unsafe partial struct ShogiPaintCl
 
 namespace SelviTor
 {
-    // J10 Comments
-    public partial class FrmComment
-    {
-        private void goodBadRemoveToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void goodBadGoodToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void goodBadVeryGoodToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void goodBadBadToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void goodBadVeryBadToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void goodBadInterestingToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void goodBadDubiousToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void CommentHTML_Navigated(object sender, WebBrowserNavigatedEventArgs e) { throw new NotImplementedException(); }
-        private void CommentHTML_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e) { throw new NotImplementedException(); }
-    }
-
-    public partial class FrmControl
-    {
-        private void langBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void KeepCommentsBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-    }
-
-    public partial class FrmMain
-    {
-        unsafe void AddComment(std.hm* addCommentWStr, MoveCl* move) { throw new NotImplementedException(); }
-        void ReformatComment() { throw new NotImplementedException(); }
-        private void reformatAllCommentsToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-    }
-
     // J14 Engines
     public partial class FrmEngine
     {

@@ -385,10 +385,11 @@ internal unsafe partial class Module1
         return end < 0 ? comment.Substring(start) : comment.Substring(start, end - start);
     }
 
-    // the comment with the text of that language replaced
+    // the comment with the text of that language replaced; the first text of an empty comment
+    // gets its language's tag
     internal static string SetCommentText(string comment, string language, string text)
     {
-        if (!comment.Contains("[["))
+        if (comment != "" && !comment.Contains("[["))
             return text;
         string tag = "[[" + language + "]]";
         int start = comment.IndexOf(tag);

@@ -14,6 +14,7 @@ namespace SelviTor
             ReadINI();
             ChangePuzzlePhase(0);
             SetKeepCommentsBut();
+            SetLangBut();
             SetKeepObjectsBut();
             SetAutoUpdateGraphBut();
             SetHintBut(false);
@@ -35,6 +36,23 @@ namespace SelviTor
             toolTip1.SetToolTip(nextDoublePositionBut, main.lang("Next Same Position"));
             foreach (Button bookmark in new Button[] { Bookmark1But, Bookmark2But, Bookmark3But })
                 toolTip1.SetToolTip(bookmark, main.lang("Bookmark") + " " + bookmark.Tag + " (" + main.lang("right click sets it") + ")");
+        }
+
+        // the comment language
+        public void SetLangBut()
+        {
+            langBut.Text = ((FrmMain)frmMain).commentLangMSStr;
+        }
+
+        private void langBut_Click(object sender, EventArgs e)
+        {
+            ((FrmComment)((FrmMain)frmMain).frmComment).NextCommentLanguage();
+        }
+
+        private void KeepCommentsBut_Click(object sender, EventArgs e)
+        {
+            ((FrmMain)frmMain).KeepCommentsB = !((FrmMain)frmMain).KeepCommentsB;
+            SetKeepCommentsBut();
         }
 
         public void ReadINI()

@@ -8,7 +8,7 @@ using std;
 namespace SelviTor
 {
     // Editing: the position (Edit Position, by moves, the clipboard), the game tree (silent
-    // moves, deletions, game ends), the Shogi22680 start and Save All Positions.
+    // moves, deletions, game ends), the comments, the Shogi22680 start and Save All Positions.
     public partial class FrmMain
     {
         // 0 off, 1 Edit Position, 2 Edit Position (moves); the board shows the actual position
@@ -266,6 +266,33 @@ namespace SelviTor
         private unsafe void gameEndValueUnclearOKToolStripMenuItem_Click(object sender, EventArgs e)
         {
             AddGameEnd(Module1.GameEndValueUnclearOK);
+        }
+
+        // the text added to the move's comment in the comment language, on a line of its own
+        public unsafe void AddComment(hm* addCommentWStr, MoveCl* move)
+        {
+            string comment = Module1.ToMSStr(&move->comment), text = Module1.GetCommentText(comment, commentLangMSStr);
+            text += (text == "" ? "" : "\n") + Module1.ToMSStr(addCommentWStr);
+            Module1.FromMSStr(&move->comment, Module1.SetCommentText(comment, commentLangMSStr, text));
+            Kifu->changedB = true;
+        }
+
+        // a comment in one language only loses its language tag
+        unsafe void ReformatComment()
+        {
+            if (!Confirmed("ConfirmReformatComment", "Reformat the comment?"))
+                return;
+            CurPosition_RemoveLanguageTag("");
+            Kifu->changedB = true;
+            ShowNextKifuMove();
+        }
+
+        private unsafe void reformatAllCommentsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (!Confirmed("ConfirmReformatComment", "Reformat all comments?"))
+                return;
+            Kifu->changedB = true;
+            RunEachPositionWithThisFkt(CurPosition_RemoveLanguageTag, "", true);
         }
 
         // Shogi22680: the two back rows of each side as the Options say, the pawns as usual
