@@ -170,34 +170,6 @@ namespace SelviTor
         void Statistic() { throw new NotImplementedException(); }
     }
 
-    // J11 Game data
-    public partial class FrmKifuTags
-    {
-        void SetCRCLab(TextBox country, TextBox city, Label countryLab, Label regionLab, Label cityLab) { throw new NotImplementedException(); }
-        void SetFlags(TextBox nationality, TextBox country, TextBox city, Label countryFlag, Label regionFlag, Label cityFlag) { throw new NotImplementedException(); }
-        bool Check_ISO3166_2(TextBox box, bool reportB) { throw new NotImplementedException(); }
-        bool Check_Nationality(TextBox box, bool reportB) { throw new NotImplementedException(); }
-        bool Check_LOCODE(TextBox box, bool reportB) { throw new NotImplementedException(); }
-        bool Check_Grade(TextBox box, bool reportB) { throw new NotImplementedException(); }
-        bool Check_Rating(TextBox box, bool reportB) { throw new NotImplementedException(); }
-        bool Check_EMail(TextBox box, bool reportB) { throw new NotImplementedException(); }
-        bool Check_Date(TextBox box, bool reportB) { throw new NotImplementedException(); }
-        bool Check_TimeWithDate(TextBox box, bool reportB) { throw new NotImplementedException(); }
-        bool Check_Result(TextBox box, bool reportB) { throw new NotImplementedException(); }
-        bool Check_MoveCount(TextBox box, bool reportB) { throw new NotImplementedException(); }
-        bool Check_Round(TextBox box, bool reportB) { throw new NotImplementedException(); }
-        bool Check_GameTime(TextBox box, bool reportB) { throw new NotImplementedException(); }
-        public void KifuTags2Form(bool b) { throw new NotImplementedException(); }
-        private void CountryCityObj_KeyDown(object sender, KeyEventArgs e) { throw new NotImplementedException(); }
-        private void AuthorNameTxt_TextChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void OkBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void GPlayerNameTxt_TextChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void SPlayerNameTxt_TextChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void GameTimeControlTxt_TextChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void GPlayerGradeTxt_TextChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void SPlayerGradeTxt_TextChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
-    }
-
     // J16 Online play
     public partial class FrmServer
     {

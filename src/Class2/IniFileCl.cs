@@ -26,6 +26,22 @@ static class IniFileCl
         return value;
     }
 
+    // the keys of a section, in the file's order
+    public static List<string> Keys(string fileName, string section)
+    {
+        List<string> keys = new List<string>();
+        string current = null;
+        foreach (string line in File.Exists(fileName) ? File.ReadAllLines(fileName) : new string[0])
+        {
+            string entry = line.Trim();
+            if (entry.StartsWith("[") && entry.EndsWith("]"))
+                current = entry.Substring(1, entry.Length - 2);
+            else if (string.Equals(current, section, StringComparison.OrdinalIgnoreCase) && entry.IndexOf('=') > 0 && !entry.StartsWith(";"))
+                keys.Add(entry.Substring(0, entry.IndexOf('=')).Trim());
+        }
+        return keys;
+    }
+
     public static int ReadInt(string fileName, string section, string key, int defaultValue)
     {
         int value;

@@ -194,6 +194,7 @@ namespace SelviTor
                 InfoSenteNameLab.Text = lang("Sente");
             if (InfoGoteNameLab.Text == "")
                 InfoGoteNameLab.Text = lang("Gote");
+            ((FrmKifuTags)frmKifuTags).KifuTags2Form(true);
             InfoSenteTimeLab.Text = "";
             InfoGoteTimeLab.Text = "";
             PositionBox.Refresh();
