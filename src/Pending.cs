@@ -114,27 +114,6 @@ namespace SelviTor
         private void AutoUpdateGraphBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
     }
 
-    // J12 Objects
-    public partial class FrmControl
-    {
-        private void KeepObjectsBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-    }
-
-    public partial class FrmObjTool
-    {
-        void ObjStr2Objects() { throw new NotImplementedException(); }
-        void UpdateFormatStr() { throw new NotImplementedException(); }
-        private void ObjectSourceTXT_TextChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void objectBox_MouseUp(object sender, MouseEventArgs e) { throw new NotImplementedException(); }
-        private void EdgeColBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void BackColBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void SizeTrk_Scroll(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void BackColorATrk_Scroll(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void EdgeColorATrk_Scroll(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void Par1TXT_TextChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void Par2TXT_TextChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
-    }
-
     // J17 Puzzles
     public partial class FrmControl
     {

@@ -127,7 +127,7 @@ internal static void arhv(DrawObjectCl* b, System.Drawing.Graphics g, System.Dra
         innerGrowX = ((int)(width * b->innerZoom / 100.0d - b->width)) / 2;
         innerGrowY = ((int)(height * b->innerZoom / 100.0d - b->height)) / 2;
         innerLeft = b->left - innerGrowX;
-        innerTop = b->top2 - innerGrowY;
+        innerTop = b->top - innerGrowY;
         int innerRight, innerHeight;
         int innerWidth = b->width + innerGrowX + innerGrowX;
         innerHeight = b->height + innerGrowY + innerGrowY;

@@ -111,6 +111,14 @@ namespace SelviTor
             ((FrmMain)frmMain).GoToMove(Module1.arys(kifu));
         }
 
+        // new moves keep the objects of the move before, or not
+        private void KeepObjectsBut_Click(object sender, EventArgs e)
+        {
+            FrmObjTool objTool = (FrmObjTool)((FrmMain)frmMain).frmObjTool;
+            objTool.KeepObjects(!objTool.KeepObjects());
+            SetKeepObjectsBut();
+        }
+
         private void FrmControl_MouseWheel(object sender, MouseEventArgs e)
         {
             ((FrmMain)frmMain).FrmMain_MouseWheel(sender, e);

@@ -269,25 +269,41 @@ internal unsafe partial class Module1
         argw(&arrow, g, globalImageSet, b->board, b->reverseDisplay, 0, true);
     }
 
-    // the draw objects of a move, one a line: "field,type,size,par1,par2,FCA,FCR,FCG,FCB,LCA,LCR,LCG,LCB"
-    static void SetMoveObjects(ShogiPaintCl* b, MoveCl* move)
+    // the values of a line of draw objects, "field,type,size,par1,par2,FCA,FCR,FCG,FCB,LCA,LCR,LCG,LCB",
+    // the field apart; null for a line of fewer values
+    internal static int[] ObjectValues(string line, out string field)
+    {
+        string[] v = line.Trim().Split(',');
+        field = v[0].Trim();
+        if (v.Length < 13)
+            return null;
+        return Array.ConvertAll(v, s => { int i; int.TryParse(s.Trim(), out i); return i; });
+    }
+
+    // the draw objects of a text, one a line, named prefix and field, in place of those of the prefix
+    internal static void SetTextObjects(ShogiPaintCl* b, string prefix, string text)
     {
         std.da name = default(std.da);
-        FromMSStr(&name, "move:");
+        FromMSStr(&name, prefix);
         arhd(&b->drawObjects, &name);
-        if (move != null)
-            foreach (string line in ToMSStr(&move->objects).Split('\n'))
-            {
-                string[] v = line.Trim().Split(',');
-                if (v.Length < 13)
-                    continue;
-                int[] n = Array.ConvertAll(v, s => { int i; int.TryParse(s.Trim(), out i); return i; });
-                FromMSStr(&name, "move:" + v[0].Trim());
-                sbyte* field = (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(v[0].Trim());
-                SetDrawObject(b, &name, field, (sbyte)n[1], n[2], n[3], n[4], (byte)n[5], (byte)n[6], (byte)n[7], (byte)n[8], (byte)n[9], (byte)n[10], (byte)n[11], (byte)n[12]);
-                System.Runtime.InteropServices.Marshal.FreeHGlobal((IntPtr)field);
-            }
+        foreach (string line in text.Split('\n'))
+        {
+            string fieldStr;
+            int[] n = ObjectValues(line, out fieldStr);
+            if (n == null)
+                continue;
+            FromMSStr(&name, prefix + fieldStr);
+            sbyte* field = (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(fieldStr);
+            SetDrawObject(b, &name, field, (sbyte)n[1], n[2], n[3], n[4], (byte)n[5], (byte)n[6], (byte)n[7], (byte)n[8], (byte)n[9], (byte)n[10], (byte)n[11], (byte)n[12]);
+            System.Runtime.InteropServices.Marshal.FreeHGlobal((IntPtr)field);
+        }
         alqq(&name);
+    }
+
+    // the draw objects of a move
+    static void SetMoveObjects(ShogiPaintCl* b, MoveCl* move)
+    {
+        SetTextObjects(b, "move:", move != null ? ToMSStr(&move->objects) : "");
     }
 
     // paint the board: background, coordinates, last move, objects, pieces, hands, arrows

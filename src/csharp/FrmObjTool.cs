@@ -77,6 +77,7 @@ public partial class FrmObjTool : System.Windows.Forms.Form
   public unsafe void SetObjectSource(std.da* ObjectSourceStr)
   {
     ObjectSourceTXT.Text=Module1.ToMSStr(ObjectSourceStr);
+    ShowMoveObjects();
   }
 
   public void KeepObjects(bool newValB)

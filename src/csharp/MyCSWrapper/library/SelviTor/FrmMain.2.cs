@@ -200,6 +200,7 @@ namespace SelviTor
             PositionBox.Refresh();
             ((FrmKifu)frmKifu).ShowKifu();
             ((FrmComment)frmComment).ShowComment();
+            ((FrmObjTool)frmObjTool).SetObjectSource(&Module1.arys(Kifu)->objects);
             ShowKifuFileName();
         }
 
