@@ -62,6 +62,17 @@ namespace SelviTor
             FrmMain main = (FrmMain)frmMain;
             FrmMain.ReadFormPosition(this, main.INIFileStr, Name);
             main.commentLangMSStr = IniFileCl.Read(main.INIFileStr, "Options", "CommentLanguage", "en");
+            ReadFormat();
+        }
+
+        // the font and colours of the Options (the comment window's tab), and its hidden menu
+        public void ReadFormat()
+        {
+            string ini = ((FrmMain)frmMain).INIFileStr;
+            CommentRTB.Font = FrmOptions.ReadFont(ini, "CommentFont", CommentRTB.Font);
+            CommentRTB.ForeColor = FrmOptions.ReadColor(ini, "CommentForeColor", CommentRTB.ForeColor);
+            CommentRTB.BackColor = FrmOptions.ReadColor(ini, "CommentBackColor", CommentRTB.BackColor);
+            menuStrip1.Visible = IniFileCl.Read(ini, "Options", "commentHideMenu", "0") != "1";
         }
 
         void SavePosition()

@@ -44,6 +44,15 @@ namespace SelviTor
         public void ReadINI()
         {
             FrmMain.ReadFormPosition(this, INIFileStr, engineFrmNameMStr);
+            ReadOptions();
+        }
+
+        // the options of the engine's tab: the diagram and the arrows of its lines
+        public void ReadOptions()
+        {
+            DiagramPB.Visible = IniFileCl.Read(INIFileStr, engineFrmNameMStr, "WithDiagram", "0") == "1";
+            ShowArrowMain = IniFileCl.Read(INIFileStr, engineFrmNameMStr, "ShowMyArrowMain", "0") == "1";
+            ShowArrowNext = IniFileCl.Read(INIFileStr, engineFrmNameMStr, "ShowMyArrowNext", "0") == "1";
         }
 
         void SavePosition()

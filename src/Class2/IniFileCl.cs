@@ -26,6 +26,16 @@ static class IniFileCl
         return value;
     }
 
+    // the sections of a file, in its order
+    public static List<string> Sections(string fileName)
+    {
+        List<string> sections = new List<string>();
+        foreach (string line in File.Exists(fileName) ? File.ReadAllLines(fileName) : new string[0])
+            if (line.Trim().StartsWith("[") && line.Trim().EndsWith("]"))
+                sections.Add(line.Trim().Trim('[', ']'));
+        return sections;
+    }
+
     // the keys of a section, in the file's order
     public static List<string> Keys(string fileName, string section)
     {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace SelviTor
@@ -12,13 +13,20 @@ namespace SelviTor
         public Form frmMain;
         private ListBox MovesLB;
         List<IntPtr> moves = new List<IntPtr>();
+        // the style of each line: gote's move 1, with a comment 2
+        List<int> lineStyles = new List<int>();
         bool fillingB;
+        // the styles of the lines, as the Options' kifu window tab numbers them less one: sente's,
+        // gote's, with a comment, each also selected
+        Font[] fonts = new Font[8];
+        Color[] foreColors = new Color[8], backColors = new Color[8];
 
         public FrmKifu(Form f)
         {
             frmMain = f;
             InitializeComponent();
             SetLanguage();
+            ReadINI();
             ((FrmMain)f).ManageToolWindow(this);
             ((FrmMain)f).AcceptDroppedFiles(MovesLB);
         }
@@ -33,6 +41,8 @@ namespace SelviTor
             this.MovesLB.Dock = System.Windows.Forms.DockStyle.Fill;
             this.MovesLB.IntegralHeight = false;
             this.MovesLB.Name = "MovesLB";
+            this.MovesLB.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
+            this.MovesLB.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.MovesLB_DrawItem);
             this.MovesLB.TabIndex = 0;
             this.MovesLB.SelectedIndexChanged += new System.EventHandler(this.MovesLB_SelectedIndexChanged);
             // 
@@ -56,6 +66,44 @@ namespace SelviTor
             Text = ((FrmMain)frmMain).lang("Kifu");
         }
 
+        // the line styles of the Options
+        public void ReadINI()
+        {
+            string ini = ((FrmMain)frmMain).INIFileStr;
+            int height = 0;
+            for (int i = 0; i < 8; i++)
+            {
+                fonts[i] = FrmOptions.ReadFont(ini, "KifuFont" + (i + 1), MovesLB.Font);
+                foreColors[i] = FrmOptions.ReadColor(ini, "KifuForeColor" + (i + 1), i < 4 ? SystemColors.WindowText : SystemColors.HighlightText);
+                backColors[i] = FrmOptions.ReadColor(ini, "KifuBackColor" + (i + 1), i < 4 ? SystemColors.Window : SystemColors.Highlight);
+                height = Math.Max(height, fonts[i].Height);
+            }
+            MovesLB.ItemHeight = height;
+            MovesLB.Invalidate();
+        }
+
+        // a line and its move
+        unsafe void AddItem(string text, MoveCl* move)
+        {
+            MovesLB.Items.Add(text);
+            moves.Add((IntPtr)move);
+            bool goteB = move->Prevmove != null && Module1.ToMSStr(&move->Prevmove->sfen).Contains(" w ");
+            lineStyles.Add((move->comment.Size != 0 ? 2 : 0) + (goteB ? 1 : 0));
+        }
+
+        void MovesLB_DrawItem(object sender, DrawItemEventArgs e)
+        {
+            if (e.Index < 0 || e.Index >= lineStyles.Count)
+                return;
+            int style = ((e.State & DrawItemState.Selected) != 0 ? 4 : 0) + lineStyles[e.Index];
+            using (SolidBrush back = new SolidBrush(backColors[style]))
+            using (SolidBrush fore = new SolidBrush(foreColors[style]))
+            {
+                e.Graphics.FillRectangle(back, e.Bounds);
+                e.Graphics.DrawString(MovesLB.Items[e.Index].ToString(), fonts[style], fore, e.Bounds.Location);
+            }
+        }
+
         public void myShow()
         {
             if (!Visible)
@@ -73,8 +121,7 @@ namespace SelviTor
                     text += " *";
                 if (move->Nextmove != move)
                     text += " +";
-                MovesLB.Items.Add(new string(' ', 4 * depth) + number + ". " + text);
-                moves.Add((IntPtr)move);
+                AddItem(new string(' ', 4 * depth) + number + ". " + text, move);
                 if (move == first && depth > 0)
                     continue;
                 for (MoveCl* other = move->Nextmove; other != move; other = other->Nextmove)
@@ -91,8 +138,8 @@ namespace SelviTor
             MovesLB.BeginUpdate();
             MovesLB.Items.Clear();
             moves.Clear();
-            MovesLB.Items.Add(((FrmMain)frmMain).lang("Start"));
-            moves.Add((IntPtr)Module1.arng(kifu));
+            lineStyles.Clear();
+            AddItem(((FrmMain)frmMain).lang("Start"), Module1.arng(kifu));
             if (Module1.arng(kifu)->Childmove != null)
                 AddLine(Module1.arng(kifu)->Childmove, 0, 1);
             MovesLB.SelectedIndex = moves.IndexOf((IntPtr)Module1.arys(kifu));

@@ -73,9 +73,9 @@ namespace SelviTor
             ((FrmDebug)frmDebug).ReadINI();
 
             IsRegistered(false);
-            SetLanguage();
             SetKingStyleToolStripMenuItemMarks();
             SetArrowModeToolStripMenuItemMarks();
+            ApplySettings();
             CreateBackgrounds(false);
             Module1.aqny(Module1.arlh(ShogiPaint), Module1.alqs((da*)((byte*)Module1.arys(Kifu) + 16)));
             ShowKifuFileName();
@@ -137,8 +137,65 @@ namespace SelviTor
             KifuArrowModeB = IniFileCl.Read(INIFileStr, "Options", "KifuArrowMode", "0") == "1";
             DebugModeI = (uint)IniFileCl.ReadInt(INIFileStr, "Options", "DebugMode", 0);
             debugInfoToolStripMenuItem.Visible = DebugModeI != 0;
+            ControlArrowModeB = Option("ControlArrowMode");
+            AutoEndGamesB = Option("AutoEndGame");
+            ShowPossibleMovesB = Option("PossibleMoves");
+            ShowFieldAttackI = IniFileCl.ReadInt(INIFileStr, "Options", "ShowFieldAttack", 0);
+            ShowBookMovesB = Option("ShowBookMoves");
+            ShowToDoublePositionsB = Option("ShowToDoublePos");
+            ShowKifuPrevB = Option("ShowKifuLast");
+            ShowKifuMainB = Option("ShowKifuMain");
+            ShowKifuVariationB = Option("ShowKifuMainVariation");
+            ShowKifuNextMainB = Option("ShowKifuNext");
+            ShowKifuNextVariationB = Option("ShowKifuNextVariation");
             if (!StartUpB)
+            {
+                ApplySettings();
                 CreateBackgrounds(true);
+            }
+        }
+
+        bool Option(string key)
+        {
+            return IniFileCl.Read(INIFileStr, "Options", key, "0") == "1";
+        }
+
+        // the settings that live in the painter, the kifu and the other windows
+        unsafe void ApplySettings()
+        {
+            BoardCl* board = Module1.arlh(ShogiPaint);
+            if (Module1.ToMSStr(&ShogiPaint->themeINIFile) != ThemeINIFileStr)
+            {
+                IntPtr themeCStr = Marshal.StringToHGlobalAnsi(ThemeINIFileStr);
+                Module1.LoadPieceSetFromIni(ShogiPaint, ShogiPaintImageSet, (sbyte*)themeCStr);
+                Marshal.FreeHGlobal(themeCStr);
+            }
+            ShogiPaint->arrowFlags = (ShowKifuPrevB ? Module1.ShowLastMove : 0) | (ShowKifuNextMainB ? Module1.ShowNextMainArrow : 0) | (ShowKifuNextVariationB ? Module1.ShowNextVariationArrows : 0);
+            Module1.aryu(Kifu, Option("KifuArrowModeByFile"));
+            Module1.aryv(Kifu, Option("CommentArrowModeByFile"));
+            Module1.aryw(Kifu, KifuArrowModeB);
+            Module1.aryx(Kifu, Option("CommentArrowMode"));
+            // the king style of the settings; without KingStyleByFile the game's own one is ignored
+            int kingStyle = IniFileCl.ReadInt(INIFileStr, "Options", "KingStyle", 0);
+            Module1.SetDefaultKingStyle(board, (sbyte)(Option("KingStyleByFile") ? kingStyle : -kingStyle));
+            Module1.arlg(board, (uint)IniFileCl.ReadInt(INIFileStr, "Options", "NotationStyle", 0));
+            soundObj.ReadINI();
+            SetupAutoReload();
+            ((FrmKifu)frmKifu).ReadINI();
+            ((FrmComment)frmComment).ReadFormat();
+            ((FrmEngine)frmEngine1).ReadOptions();
+            ((FrmEngine)frmEngine2).ReadOptions();
+            SetLanguage();
+            ((FrmControl)frmControl).SetLanguage();
+            ((FrmComment)frmComment).SetLanguage();
+            ((FrmKifu)frmKifu).SetLanguage();
+            ((FrmObjTool)frmObjTool).SetLanguage();
+            ((FrmEngine)frmEngine1).SetLanguage();
+            ((FrmEngine)frmEngine2).SetLanguage();
+            ((FrmKifuTags)frmKifuTags).SetLanguage();
+            ((FrmServer)frmServer).SetLanguage();
+            ((FrmGraph)frmGraph).SetLanguage();
+            ((FrmDebug)frmDebug).SetLanguage();
         }
 
         public void SetLanguage()
@@ -532,12 +589,17 @@ namespace SelviTor
                 NextMove();
         }
 
+        // the commands a short key can have
+        public static readonly string[] ShortKeyCommands = { "NextMove", "PrevMove", "NextMoves", "PrevMoves", "FirstMove", "LastMove", "NextInterestingMove", "PrevInterestingMove", "NextVariation", "NextLastMove", "PreviousLastMove", "GoToMoveNr", "GoToBookmark", "SetBookmark", "TurnBoard", "Load", "Save" };
+
         // the short keys of the settings: [ShortKeys] <keys>=<command>[,<number>]
         public unsafe void FrmMain_KeyDown(object sender, KeyEventArgs e)
         {
             string[] command = IniFileCl.Read(INIFileStr, "ShortKeys", e.KeyData.ToString(), "").Split(',');
-            int number = command.Length > 1 ? int.Parse(command[1].Trim()) : 0;
-            string[] commands = { "NextMove", "PrevMove", "NextMoves", "PrevMoves", "FirstMove", "LastMove", "NextInterestingMove", "PrevInterestingMove", "NextVariation", "NextLastMove", "PreviousLastMove", "GoToMoveNr", "GoToBookmark", "SetBookmark", "TurnBoard", "Load", "Save" };
+            int number = 0;
+            if (command.Length > 1)
+                int.TryParse(command[1].Trim(), out number);
+            string[] commands = ShortKeyCommands;
             int action = Array.IndexOf(commands, command[0].Trim());
             if (action < 0)
                 return;

@@ -35,7 +35,7 @@ namespace SelviTor
             if (field != "")
             {
                 SetPickObject("pick:" + field, field, Module1.ObjSquare, 100, 90, 255, 230, 0);
-                foreach (string move in LegalMovesFrom(field))
+                foreach (string move in ShowPossibleMovesB ? LegalMovesFrom(field) : new List<string>())
                     SetPickObject("pick:" + move.Substring(2, 2), move.Substring(2, 2), Module1.ObjCircle, 30, 150, 0, 150, 0);
             }
             PositionBox.Refresh();
