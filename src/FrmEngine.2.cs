@@ -1,5 +1,9 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
+using std;
 
 namespace SelviTor
 {
@@ -27,7 +31,282 @@ namespace SelviTor
             System.Runtime.InteropServices.Marshal.FreeHGlobal(themeCStr);
             SetLanguage();
             ReadINI();
+            selectedEngine = (uint)IniFileCl.ReadInt(INIFileStr, engineFrmNameMStr, "Engine", 0);
+            FillEngineMenu();
             ((FrmMain)frmMain).AcceptDroppedFiles(this);
+            VisibleChanged += (sender, e) =>
+            {
+                if (Visible && EngineProg->process == IntPtr.Zero && IniFileCl.Read(INIFileStr, engineFrmNameMStr, "AutoStart", "0") == "1")
+                    StartSelectedEngine();
+            };
+        }
+
+        // the move whose position the engine analyses, and that position
+        unsafe MoveCl* analysedMove;
+        string analysedSFENMSStr = "";
+        int searchStartI;
+        // an engine goes through the game for the graph, this long on each move (ms)
+        const int GraphStepI = 1000;
+
+        // the engines of the engine list: [Engines] Count, [Engine<n>] Name, Path, Arguments,
+        // Folder, Level, Options ("name=value;...")
+        unsafe void FillEngineMenu()
+        {
+            string file = ((FrmMain)frmMain).EnginesINIFileStr;
+            engineToolStripMenuItem.DropDownItems.Clear();
+            for (uint nr = 0; nr < IniFileCl.ReadInt(file, "Engines", "Count", 0); nr++)
+            {
+                ToolStripMenuItem item = new ToolStripMenuItem(IniFileCl.Read(file, "Engine" + nr, "Name", "Engine " + nr)) { Tag = nr, Checked = nr == selectedEngine };
+                item.Click += (sender, e) =>
+                {
+                    selectedEngine = (uint)((ToolStripMenuItem)sender).Tag;
+                    IniFileCl.Write(INIFileStr, engineFrmNameMStr, "Engine", selectedEngine.ToString());
+                    FillEngineMenu();
+                };
+                engineToolStripMenuItem.DropDownItems.Add(item);
+            }
+            startToolStripMenuItem.Enabled = EngineProg->process == IntPtr.Zero && engineToolStripMenuItem.DropDownItems.Count > 0;
+            stopToolStripMenuItem.Enabled = EngineProg->process != IntPtr.Zero;
+        }
+
+        // start engine nr of the list: the USI handshake with its options, then the analysis
+        unsafe void StartEngine(uint nr)
+        {
+            FrmMain main = (FrmMain)frmMain;
+            string file = main.EnginesINIFileStr, section = "Engine" + nr;
+            string path = IniFileCl.Read(file, section, "Path", "");
+            if (EngineProg->process != IntPtr.Zero)
+                return;
+            if (!EngineProg->Start(path, IniFileCl.Read(file, section, "Arguments", ""), IniFileCl.Read(file, section, "Folder", Path.GetDirectoryName(path)), IniFileCl.ReadInt(INIFileStr, engineFrmNameMStr, "Priority", 2)))
+            {
+                MessageBox.Show(this, main.lang("The engine could not be started:") + " " + path, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            Module1.FromMSStr(&EngineProg->iniFile, INIFileStr);
+            Module1.FromMSStr(&EngineProg->iniSection, engineFrmNameMStr);
+            EngineProg->level = IniFileCl.ReadInt(file, section, "Level", 1);
+            engineNameMSStr = IniFileCl.Read(file, section, "Name", path);
+            Send("usi");
+            foreach (string option in IniFileCl.Read(file, section, "Options", "").Split(';'))
+                if (option.IndexOf('=') > 0)
+                    Send("setoption name " + option.Substring(0, option.IndexOf('=')).Trim() + " value " + option.Substring(option.IndexOf('=') + 1).Trim());
+            Send("isready");
+            Send("usinewgame");
+            if (!EngineProg->isHintMode())
+                Module1.WMSetMode(EngineProg, Module1.WMAnalyzeMode);
+            FillEngineMenu();
+            timer1.Enabled = true;
+            Analyse();
+        }
+
+        // the engine ends
+        unsafe void QuitEngine()
+        {
+            timer1.Enabled = false;
+            EngineProg->Quit();
+            analysedMove = null;
+            ShowArrows(null);
+            FillEngineMenu();
+        }
+
+        unsafe void Send(string line)
+        {
+            EngineProg->Send(line);
+            AddDebugLine("> " + line);
+        }
+
+        // the actual position to the engine: the position since the last move that USI can't
+        // send (the start, a pass, an edit), and the moves after it; a mate search where the
+        // options say so
+        public unsafe void Analyse()
+        {
+            if (EngineProg->process == IntPtr.Zero)
+                return;
+            analysedMove = Module1.arys(((FrmMain)frmMain).Kifu);
+            analysedSFENMSStr = Module1.ToMSStr(&analysedMove->sfen);
+            List<string> moves = new List<string>();
+            MoveCl* start = analysedMove;
+            for (; start->Prevmove != null; start = start->Prevmove)
+            {
+                string move = Module1.ToMSStr(&start->move);
+                if (Module1.IsSpecialMove(move) || move[1] == Module1.offBoardCh)
+                    break;
+                moves.Insert(0, move);
+            }
+            string position = "position sfen " + Module1.ToMSStr(&start->sfen) + (moves.Count > 0 ? " moves " + string.Join(" ", moves) : "");
+            bool tsumeB = !analysedSFENMSStr.Split(' ')[0].Contains("K");
+            bool mateB = IniFileCl.Read(INIFileStr, engineFrmNameMStr, tsumeB ? "MateSearchForTsume" : "MateSearchForAnalyze", "0") == "1";
+            ShowArrows(null);
+            EngineProg->Go(position, mateB ? "go mate infinite" : "go infinite");
+            AddDebugLine("> " + position);
+            AddDebugLine(mateB ? "> go mate infinite" : "> go infinite");
+            searchStartI = Module1.clock();
+        }
+
+        unsafe void AddDebugLine(da* lineStr)
+        {
+            AddDebugLine("< " + Module1.ToMSStr(lineStr));
+        }
+
+        // a line to or from the engine, in the debug list and the log file
+        void AddDebugLine(string line)
+        {
+            if (line.Contains(" currmove ") && DebugWithoutCurrmoveB)
+                return;
+            DebugLB.Items.Add(line);
+            if (DebugLB.Items.Count > 500)
+                DebugLB.Items.RemoveAt(0);
+            DebugLB.TopIndex = DebugLB.Items.Count - 1;
+            if (!(line.Contains(" currmove ") && LogWithoutCurrmoveB))
+                File.AppendAllText(LogFileStr, line + Environment.NewLine);
+        }
+
+        private void startToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            StartSelectedEngine();
+        }
+
+        private void stopToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            QuitEngine();
+        }
+
+        // the debug console: the line typed goes to the engine
+        private void debugToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            DebugTXT.Visible = !DebugTXT.Visible;
+            debugToolStripMenuItem.Checked = DebugTXT.Visible;
+            if (DebugTXT.Visible)
+                DebugTXT.Focus();
+        }
+
+        private unsafe void DebugTXT_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode != Keys.Enter || EngineProg->process == IntPtr.Zero)
+                return;
+            Send(DebugTXT.Text);
+            DebugTXT.Text = "";
+            e.SuppressKeyPress = true;
+        }
+
+        // the engine's lines; the graph steps on to the next move
+        private unsafe void timer1_Tick(object sender, EventArgs e)
+        {
+            FrmMain main = (FrmMain)frmMain;
+            string line;
+            da lineStr = default(da);
+            bool newLinesB = false;
+            while (EngineProg->ReadLine(out line))
+            {
+                Module1.FromMSStr(&lineStr, line);
+                ReceiveString(&lineStr);
+                newLinesB = true;
+            }
+            Module1.alqq(&lineStr);
+            if (newLinesB)
+                ShowLines();
+            if (autoUpdateGraphB && Module1.clock() - searchStartI > GraphStepI)
+            {
+                if (Module1.arys(main.Kifu)->Childmove != null)
+                    main.NextMove();
+                else
+                {
+                    autoUpdateGraphB = false;
+                    ((FrmControl)main.frmControl).SetAutoUpdateGraphBut();
+                }
+            }
+        }
+
+        // a score of the engine ("cp 35", "mate -3") as a value from the side to move; a mate
+        // counts 30000 less its moves
+        public static int ScoreValue(string score)
+        {
+            string[] parts = score.Split(' ');
+            int n;
+            int.TryParse(parts[1], out n);
+            return parts[0] == "mate" ? Math.Sign(n == 0 ? 1 : n) * (30000 - Math.Abs(n)) : n;
+        }
+
+        // the lines of the search: the text, the value of the analysed move, the diagram after
+        // the best line and the arrows of its moves
+        unsafe void ShowLines()
+        {
+            FrmMain main = (FrmMain)frmMain;
+            List<string> lines = EngineProg->InfoLines();
+            string text = engineNameMSStr + (EngineProg->BestMove() != "" ? "  " + main.lang("best move") + " " + EngineProg->BestMove() : "") + "\n";
+            string[] best = null;
+            int bestDepth = 0;
+            string bestScore = "";
+            for (int i = 0; i < lines.Count && i < 20; i++)
+            {
+                int depth;
+                string score;
+                string[] pv;
+                Prog2Cl.ParseInfo(lines[i], out depth, out score, out pv);
+                if (best == null)
+                {
+                    best = pv;
+                    bestDepth = depth;
+                    bestScore = score;
+                }
+                text += depth + "  " + (score.StartsWith("mate") ? score : ScoreValue(score).ToString("+0;-0;0")) + "  " + string.Join(" ", pv) + "\n";
+            }
+            OutputRTB.Text = text;
+            if (best == null)
+                return;
+            // the value, from sente's side, kept with the move it belongs to
+            if (analysedMove == Module1.arys(main.Kifu))
+            {
+                analysedMove->CommentTime = ScoreValue(bestScore) * (analysedSFENMSStr.Contains(" w ") ? -1 : 1);
+                ((FrmGraph)main.frmGraph).ShowGraph();
+            }
+            if (DiagramPB.Visible)
+            {
+                string sfen = analysedSFENMSStr;
+                foreach (string move in best)
+                    sfen = Module1.PositionAfter(sfen, move);
+                IntPtr sfenCStr = System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(sfen);
+                Module1.aqny(EnginePaint->board, (sbyte*)sfenCStr);
+                System.Runtime.InteropServices.Marshal.FreeHGlobal(sfenCStr);
+                EnginePaint->communicateNewMove(DiagramPB, EnginePaintImageSet, bestDepth, ScoreValue(bestScore), DiagramPreMSStr, DiagramPostMSStr);
+                EnginePaint->fillEnginelines();
+                DiagramPB.Refresh();
+            }
+            ShowArrows(best);
+        }
+
+        // the arrows of the best line's first moves on the main board: the engine's own move, and
+        // the answer after it (options ShowMyArrowMain/Next; the hint shows the first)
+        unsafe void ShowArrows(string[] best)
+        {
+            FrmMain main = (FrmMain)frmMain;
+            da nameStr = default(da);
+            Module1.FromMSStr(&nameStr, engineFrmNameMStr + ":");
+            Module1.RemoveArrow(main.ShogiPaint, &nameStr);
+            for (int i = 0; best != null && i < 2 && i < best.Length; i++)
+                if (i == 0 ? ShowArrowMain || EngineProg->isHintMode() : ShowArrowNext)
+                {
+                    Module1.FromMSStr(&nameStr, engineFrmNameMStr + ":" + i);
+                    IntPtr fieldCStr = System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(best[i]);
+                    Module1.SetDrawObject(main.ShogiPaint, &nameStr, (sbyte*)fieldCStr, (sbyte)Module1.ObjArrow, 100, 0, 0, 150, 0, (byte)(i == 0 ? 120 : 200), (byte)(i == 0 ? 255 : 120), 150, 0, (byte)(i == 0 ? 120 : 200), (byte)(i == 0 ? 255 : 120));
+                    System.Runtime.InteropServices.Marshal.FreeHGlobal(fieldCStr);
+                }
+            Module1.alqq(&nameStr);
+            main.PositionBox.Refresh();
+        }
+
+        // the hint: the engine's best move as an arrow; on starts the engine, off ends the hint
+        public unsafe bool SetHintMode(int mode)
+        {
+            bool onB = !EngineProg->isHintMode();
+            Module1.WMSetMode(EngineProg, onB ? mode : Module1.WMAnalyzeMode);
+            if (onB && EngineProg->process == IntPtr.Zero)
+                StartSelectedEngine();
+            else if (!onB && !Visible)
+                QuitEngine();
+            else
+                ShowLines();
+            return onB;
         }
 
         public void SetLanguage()

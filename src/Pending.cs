@@ -6,58 +6,16 @@ using System.Windows.Forms;
 
 internal unsafe partial class Module1
 {
-    // J14 Engines, J15 Play mode, J16 Online play
-    internal static bool TestDevelopper(Prog2Cl* b) { throw new NotImplementedException(); }
-    internal static void WMReadIni(Prog2Cl* b) { throw new NotImplementedException(); }
+    // J15 Play mode, J16 Online play
     internal static void WMSetNextGameIndex(Prog2Cl* b, sbyte* index) { throw new NotImplementedException(); }
-    internal static bool asju(Prog2Cl* b) { throw new NotImplementedException(); }
-    internal static bool asjv(Prog2Cl* b) { throw new NotImplementedException(); }
     internal static void asja(Prog2Cl* b) { throw new NotImplementedException(); }
 
     // J22 window capture (ScreenKeep)
     internal static object GetFormScreenshot(IntPtr hwnd, bool b) { throw new NotImplementedException(); }
 }
 
-// J14 Engines
-public unsafe partial struct Prog2Cl
-{
-    [System.Runtime.InteropServices.FieldOffset(676)]
-    public EngineMoveCl LastEngineMove;
-    public int GetWorkingMode() { throw new NotImplementedException(); }
-    public bool isHintMode() { throw new NotImplementedException(); }
-    public bool isLevelEqual1() { throw new NotImplementedException(); }
-    public void takebackMove() { throw new NotImplementedException(); }
-    public void setCountMoves(int count) { throw new NotImplementedException(); }
-    public bool isAnalyzingPos() { throw new NotImplementedException(); }
-    public bool stopAndLevelMovetime() { throw new NotImplementedException(); }
-    public void receiveString(std.da* line) { throw new NotImplementedException(); }
-}
-
-public unsafe struct EngineMoveCl
-{
-    public bool SetMove(MoveCl* move) { throw new NotImplementedException(); }
-}
-
-public unsafe partial struct ShogiPaintCl
-{
-    public void communicateNewMove(PictureBox box, Image[] imageSet, int i1, int i2, string pre, string post) { throw new NotImplementedException(); }
-    public void fillEnginelines() { throw new NotImplementedException(); }
-}
-
 namespace SelviTor
 {
-    // J14 Engines
-    public partial class FrmEngine
-    {
-        void StartEngine(uint nr) { throw new NotImplementedException(); }
-        unsafe void AddDebugLine(std.da* lineStr) { throw new NotImplementedException(); }
-        private void startToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void stopToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void debugToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void timer1_Tick(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void DebugTXT_KeyDown(object sender, KeyEventArgs e) { throw new NotImplementedException(); }
-    }
-
     // J15 Play mode
     public partial class FrmControl
     {
@@ -94,7 +52,6 @@ namespace SelviTor
     {
         public bool IsAutoAnalyzeMode() { throw new NotImplementedException(); }
         public void PlayMove() { throw new NotImplementedException(); }
-        public void TurnOnOffFHintEngine(int mode) { throw new NotImplementedException(); }
         public void PlayModeUndo() { throw new NotImplementedException(); }
         public void Resign() { throw new NotImplementedException(); }
         uint MaxTimeForThisMove(bool thisMoveB, uint allOwnMovesTimeI, uint thismovethinkingtimeI, int withByoyomiI) { throw new NotImplementedException(); }
@@ -106,12 +63,6 @@ namespace SelviTor
         unsafe bool loadFromFileForBatch(std.da* FileNameStr, uint GameToLoad, uint mixMode) { throw new NotImplementedException(); }
         private void RealTimeAutoPlayToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
         private void InfoLabTimer_Tick(object sender, EventArgs e) { throw new NotImplementedException(); }
-    }
-
-    // J19 Graph
-    public partial class FrmControl
-    {
-        private void AutoUpdateGraphBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
     }
 
     // J17 Puzzles

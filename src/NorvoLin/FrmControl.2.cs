@@ -49,6 +49,16 @@ namespace SelviTor
             ((FrmComment)((FrmMain)frmMain).frmComment).NextCommentLanguage();
         }
 
+        // the engine goes through the game's moves filling the graph
+        private void AutoUpdateGraphBut_Click(object sender, EventArgs e)
+        {
+            FrmEngine engine = (FrmEngine)((FrmMain)frmMain).frmEngine1;
+            engine.autoUpdateGraphB = !engine.autoUpdateGraphB;
+            if (engine.autoUpdateGraphB)
+                engine.StartSelectedEngine();
+            SetAutoUpdateGraphBut();
+        }
+
         private void KeepCommentsBut_Click(object sender, EventArgs e)
         {
             ((FrmMain)frmMain).KeepCommentsB = !((FrmMain)frmMain).KeepCommentsB;

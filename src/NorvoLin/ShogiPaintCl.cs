@@ -103,6 +103,29 @@ public unsafe partial struct ShogiPaintCl
         return (byte*)board;
     }
 
+    // a new position of the engine's line: the painter takes the box's size, and a new size
+    // its background
+    public void communicateNewMove(System.Windows.Forms.PictureBox box, System.Drawing.Image[] imageSet, int depth, int value, string pre, string post)
+    {
+        fixed (ShogiPaintCl* b = &this)
+        {
+            if (clientw != box.ClientSize.Width || clienth != box.ClientSize.Height || imageSet[0] == null)
+            {
+                Module1.SetPaintSize(b, box.ClientSize.Width, box.ClientSize.Height);
+                Module1.aspj(b, imageSet, null, "", "");
+            }
+        }
+    }
+
+    // the marks of an earlier line go from the diagram
+    public void fillEnginelines()
+    {
+        fixed (ShogiPaintCl* b = &this)
+        {
+            Module1.argy(&b->drawObjects);
+        }
+    }
+
     public void drawDiagram(System.Drawing.Graphics g, System.Drawing.Image[] imageSet)
     {
         fixed (ShogiPaintCl* b = &this)

@@ -1,3 +1,4 @@
+using System;
 // Engine and server programs (Prog2Cl) and the mouse track (MouseTrackCl).
 internal unsafe partial class Module1
 {
@@ -6,10 +7,44 @@ internal unsafe partial class Module1
         return (Prog2Cl*)@new((uint)sizeof(Prog2Cl));
     }
 
-    // Prog2Cl destructor
+    // Prog2Cl destructor: the program ends
     internal static void asiv(Prog2Cl* b)
     {
+        b->Quit();
         alqq((std.da*)((byte*)b + 628));
+        alqq(&b->iniFile);
+        alqq(&b->iniSection);
+    }
+
+    // the developer's machine (UserID 1) skips the working mode's settings
+    internal static bool TestDevelopper(Prog2Cl* b)
+    {
+        return UserID == 1;
+    }
+
+    // the working mode's settings from the program's section: the times (ms), the safety margin
+    // (s), the priority, whether games have an index and need a computer rating
+    internal static void WMReadIni(Prog2Cl* b)
+    {
+        string file = ToMSStr(&b->iniFile), section = ToMSStr(&b->iniSection);
+        *(int*)((byte*)b + 64) = IniFileCl.ReadInt(file, section, "TimeForRound", 0);
+        *(int*)((byte*)b + 72) = IniFileCl.ReadInt(file, section, "TimeForMove", 0);
+        *(int*)((byte*)b + 392) = IniFileCl.ReadInt(file, section, "SafetyMargin", 0);
+        WMSetPriority(b, IniFileCl.ReadInt(file, section, "Priority", 2));
+        *((byte*)b + 422) = (byte)(IniFileCl.Read(file, section, "HaveIndex", "0") == "1" ? 1 : 0);
+        *((byte*)b + 452) = (byte)(IniFileCl.Read(file, section, "NeedComputerRating", "0") == "1" ? 1 : 0);
+        *(int*)((byte*)b + 404) = b->process != IntPtr.Zero ? 1 : 2;
+    }
+
+    // a hint needs the engine running, or its state in order
+    internal static bool asju(Prog2Cl* b)
+    {
+        return b->process != IntPtr.Zero;
+    }
+
+    internal static bool asjv(Prog2Cl* b)
+    {
+        return *(int*)((byte*)b + 404) == 1;
     }
 
     internal static MouseTrackCl* NewMouseTrack()

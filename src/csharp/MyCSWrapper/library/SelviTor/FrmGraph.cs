@@ -1,13 +1,19 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace SelviTor
 {
-    // The evaluation graph window.
+    // The evaluation graph window: the values of the main line's moves (from sente's side, as
+    // the engine gave them), the actual move marked; a click goes to a move.
     public partial class FrmGraph : Form
     {
         public Form frmMain;
         private PictureBox GraphPB;
+        List<IntPtr> moves = new List<IntPtr>();
+        // the values shown reach this far up and down
+        const int RangeI = 2000;
 
         public FrmGraph(Form f)
         {
@@ -26,6 +32,9 @@ namespace SelviTor
             // 
             this.GraphPB.Dock = System.Windows.Forms.DockStyle.Fill;
             this.GraphPB.Name = "GraphPB";
+            this.GraphPB.BackColor = System.Drawing.Color.White;
+            this.GraphPB.Paint += new System.Windows.Forms.PaintEventHandler(this.GraphPB_Paint);
+            this.GraphPB.MouseClick += new System.Windows.Forms.MouseEventHandler(this.GraphPB_MouseClick);
             // 
             // FrmGraph
             // 
@@ -48,6 +57,56 @@ namespace SelviTor
         {
             if (!Visible)
                 Show(frmMain);
+            ShowGraph();
+        }
+
+        // the moves of the main line, the start first
+        public unsafe void ShowGraph()
+        {
+            if (!Visible)
+                return;
+            moves.Clear();
+            for (MoveCl* move = Module1.arng(((FrmMain)frmMain).Kifu); move != null; move = move->Childmove)
+                moves.Add((IntPtr)move);
+            GraphPB.Refresh();
+        }
+
+        int MoveX(int i)
+        {
+            return GraphPB.ClientSize.Width * (2 * i + 1) / (2 * Math.Max(1, moves.Count));
+        }
+
+        int ValueY(int value)
+        {
+            int height = GraphPB.ClientSize.Height;
+            return height / 2 - Math.Max(-RangeI, Math.Min(RangeI, value)) * (height / 2 - 4) / RangeI;
+        }
+
+        unsafe void GraphPB_Paint(object sender, PaintEventArgs e)
+        {
+            MoveCl* actual = Module1.arys(((FrmMain)frmMain).Kifu);
+            e.Graphics.DrawLine(Pens.Gray, 0, ValueY(0), GraphPB.ClientSize.Width, ValueY(0));
+            Point last = Point.Empty;
+            for (int i = 0; i < moves.Count; i++)
+            {
+                MoveCl* move = (MoveCl*)moves[i];
+                if (move == actual)
+                    e.Graphics.DrawLine(Pens.Red, MoveX(i), 0, MoveX(i), GraphPB.ClientSize.Height);
+                if (move->CommentTime == Module1.ValueNotSet)
+                    continue;
+                Point point = new Point(MoveX(i), ValueY(move->CommentTime));
+                if (last != Point.Empty)
+                    e.Graphics.DrawLine(Pens.Blue, last, point);
+                e.Graphics.FillEllipse(Brushes.Blue, point.X - 3, point.Y - 3, 6, 6);
+                last = point;
+            }
+        }
+
+        unsafe void GraphPB_MouseClick(object sender, MouseEventArgs e)
+        {
+            int i = e.X * moves.Count / Math.Max(1, GraphPB.ClientSize.Width);
+            if (i >= 0 && i < moves.Count)
+                ((FrmMain)frmMain).GoToMove((MoveCl*)moves[i]);
         }
     }
 }

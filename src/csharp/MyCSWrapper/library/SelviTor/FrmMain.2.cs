@@ -240,6 +240,14 @@ namespace SelviTor
             nextVariationToolStripMenuItem.Enabled = actualMove->Nextmove != actualMove;
             ((FrmControl)frmControl).NextVariationBut.Enabled = actualMove->Nextmove != actualMove;
             loadNextPSNGameToolStripMenuItem.Enabled = PSNGamesActual + 1 < PSNGamesCount;
+            ((FrmEngine)frmEngine1).Analyse();
+            ((FrmEngine)frmEngine2).Analyse();
+        }
+
+        // the hint of Engine1: its best move as an arrow on the board, on and off
+        public void TurnOnOffFHintEngine(int mode)
+        {
+            ((FrmControl)frmControl).SetHintBut(((FrmEngine)frmEngine1).SetHintMode(mode));
         }
 
         // show the actual move: board, players, kifu window, title
@@ -258,6 +266,7 @@ namespace SelviTor
             ((FrmKifu)frmKifu).ShowKifu();
             ((FrmComment)frmComment).ShowComment();
             ((FrmObjTool)frmObjTool).SetObjectSource(&Module1.arys(Kifu)->objects);
+            ((FrmGraph)frmGraph).ShowGraph();
             ShowKifuFileName();
         }
 

@@ -1,0 +1,72 @@
+using System;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+using static SelviTor.Tests.Native;
+
+namespace SelviTor.Tests
+{
+    // The engine windows against the real USI engine of the engine list (fairy-stockfish).
+    public unsafe class EngineTests : MainWindow
+    {
+        FrmEngine Engine
+        {
+            get { return (FrmEngine)main.frmEngine1; }
+        }
+
+        // the window's timer and the engine run until the condition holds
+        static bool WaitFor(Func<bool> condition)
+        {
+            for (int i = 0; i < 1000 && !condition(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return condition();
+        }
+
+        // the first move of the latest line the window shows
+        string ShownMove()
+        {
+            Match line = Regex.Match(Engine.OutputRTB.Text, @"\n\d+  \S+  (\S+)");
+            return line.Success ? line.Groups[1].Value : "";
+        }
+
+        [Fact]
+        public void ASearchShowsLinesFollowsThePositionAndEndsInALegalBestMove()
+        {
+            main.LoadFile(Game(".usf", Usf));
+            Engine.StartSelectedEngine();
+            Assert.True(WaitFor(() => ShownMove() != ""));
+            Assert.True(Module1.IsLegalMove(Module1.arlh(main.ShogiPaint), C(ShownMove())));
+            Assert.True(WaitFor(() => Module1.arys(main.Kifu)->CommentTime != Module1.ValueNotSet));
+
+            Click("goToNextMoveToolStripMenuItem");
+            Assert.True(WaitFor(() => ShownMove() != "" && Module1.IsLegalMove(Module1.arlh(main.ShogiPaint), C(ShownMove()))));
+            Assert.True(WaitFor(() => Module1.arys(main.Kifu)->CommentTime != Module1.ValueNotSet));
+
+            Engine.ForceMove();
+            Assert.True(WaitFor(() => Engine.OutputRTB.Text.Contains("best move")));
+            string best = Regex.Match(Engine.OutputRTB.Text, @"best move (\S+)").Groups[1].Value;
+            Assert.True(Module1.IsLegalMove(Module1.arlh(main.ShogiPaint), C(best)));
+        }
+
+        [Fact]
+        public void EngineLinesGiveDepthScoreAndPrincipalVariation()
+        {
+            int depth;
+            string score;
+            string[] pv;
+            Assert.True(Prog2Cl.ParseInfo("info depth 12 seldepth 18 multipv 1 score cp -35 nodes 9 nps 9 time 1 pv P*5e 5a4b 8h2b+", out depth, out score, out pv));
+            Assert.Equal(12, depth);
+            Assert.Equal(-35, FrmEngine.ScoreValue(score));
+            Assert.Equal(new[] { "P*5e", "5a4b", "8h2b+" }, pv);
+            Assert.True(Prog2Cl.ParseInfo("info depth 9 score mate -3 pv 1a2a", out depth, out score, out pv));
+            Assert.Equal(-29997, FrmEngine.ScoreValue(score));
+            Assert.False(Prog2Cl.ParseInfo("info depth 9 currmove 7g7f currmovenumber 1", out depth, out score, out pv));
+            Assert.False(Prog2Cl.ParseInfo("bestmove 7g7f ponder 3c3d", out depth, out score, out pv));
+        }
+    }
+}
