@@ -115,6 +115,46 @@ namespace SelviTor
             AddDebugLine("> " + line);
         }
 
+        // the engine of the list that the window runs; a running other one ends
+        public unsafe void UseEngine(uint nr)
+        {
+            if (nr != selectedEngine && EngineProg->process != IntPtr.Zero)
+                QuitEngine();
+            selectedEngine = nr;
+            FillEngineMenu();
+        }
+
+        // play mode: the engine of a side runs in the play mode; after it, it analyses again
+        public unsafe void StartPlaying()
+        {
+            if (!PlayingInPlayMode() && !((FrmMain)frmMain).IsAutoAnalyzeMode())
+                return;
+            leavePlayMoveWhenFinishedThinkingB = false;
+            Module1.WMSetMode(EngineProg, Module1.WMPlayMode);
+            if (EngineProg->process == IntPtr.Zero)
+                StartSelectedEngine();
+        }
+
+        public unsafe void StopPlaying()
+        {
+            PlaySente = PlayGote = currentlyThinkingB = false;
+            if (Module1.WMIsPlayMode(EngineProg))
+                Module1.WMSetMode(EngineProg, Module1.WMAnalyzeMode);
+            EngineProg->Stop();
+        }
+
+        // the first move of the engine's best line, "" without one
+        public unsafe string BestLineMove()
+        {
+            List<string> lines = EngineProg->InfoLines();
+            int depth;
+            string score;
+            string[] pv;
+            if (lines.Count > 0 && Prog2Cl.ParseInfo(lines[0], out depth, out score, out pv))
+                return pv[0];
+            return EngineProg->BestMove();
+        }
+
         // the actual position to the engine: the position since the last move that USI can't
         // send (the start, a pass, an edit), and the moves after it; a mate search where the
         // options say so
@@ -136,10 +176,24 @@ namespace SelviTor
             string position = "position sfen " + Module1.ToMSStr(&start->sfen) + (moves.Count > 0 ? " moves " + string.Join(" ", moves) : "");
             bool tsumeB = !analysedSFENMSStr.Split(' ')[0].Contains("K");
             bool mateB = IniFileCl.Read(INIFileStr, engineFrmNameMStr, tsumeB ? "MateSearchForTsume" : "MateSearchForAnalyze", "0") == "1";
+            string go = mateB ? "go mate infinite" : "go infinite";
+            // in play mode the engine searches its own moves only, with the clocks; in the
+            // auto-analysis it analyses the human's positions
+            if (PlayingInPlayMode() && ((FrmMain)frmMain).IsPlayMode())
+            {
+                currentlyThinkingB = IsItMyMove() && !((FrmMain)frmMain).IsAutoAnalyzeMode();
+                if (!IsItMyMove())
+                {
+                    EngineProg->Stop();
+                    return;
+                }
+                if (currentlyThinkingB)
+                    go = ((FrmMain)frmMain).PlayGoCommand();
+            }
             ShowArrows(null);
-            EngineProg->Go(position, mateB ? "go mate infinite" : "go infinite");
+            EngineProg->Go(position, go);
             AddDebugLine("> " + position);
-            AddDebugLine(mateB ? "> go mate infinite" : "> go infinite");
+            AddDebugLine("> " + go);
             searchStartI = Module1.clock();
         }
 
@@ -205,6 +259,17 @@ namespace SelviTor
             Module1.alqq(&lineStr);
             if (newLinesB)
                 ShowLines();
+            // the engine's move in play mode
+            if (currentlyThinkingB && EngineProg->BestMove() != "")
+            {
+                currentlyThinkingB = false;
+                main.PlayEngineMove(EngineProg->BestMove());
+                if (leavePlayMoveWhenFinishedThinkingB)
+                {
+                    leavePlayMoveWhenFinishedThinkingB = false;
+                    main.EndPlayMode();
+                }
+            }
             if (autoUpdateGraphB && Module1.clock() - searchStartI > GraphStepI)
             {
                 if (Module1.arys(main.Kifu)->Childmove != null)

@@ -30,6 +30,9 @@ public unsafe struct MoveCl
     // the good/bad mark ("!", "??", ...; Module1.GBMove*)
     [FieldOffset(120)]
     public std.da goodBad;
+    // the time the move took (s)
+    [FieldOffset(148)]
+    public int moveTime;
     // the draw objects kept with the move
     [FieldOffset(184)]
     public std.da objects;

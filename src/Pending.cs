@@ -16,55 +16,6 @@ internal unsafe partial class Module1
 
 namespace SelviTor
 {
-    // J15 Play mode
-    public partial class FrmControl
-    {
-        private void LeavePlayModusBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void RTRPauseBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void timeBar_Scroll(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void RTRNextMoveBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void RTRCurrentPositionBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void RTRPrevMoveBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-    }
-
-    public partial class FrmPlayMode
-    {
-        void SetObjectsEnable() { throw new NotImplementedException(); }
-        void WriteSettings() { throw new NotImplementedException(); }
-        void UpdateSentePulldownList() { throw new NotImplementedException(); }
-        void UpdateGotePulldownList() { throw new NotImplementedException(); }
-        void SetShortOrFullMenu() { throw new NotImplementedException(); }
-        void ReadINI() { throw new NotImplementedException(); }
-        private void TournamentGamesToPlayTXT_TextChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void TournamentGamesToPlayTXT_KeyDown(object sender, KeyEventArgs e) { throw new NotImplementedException(); }
-        private void SPTAutoAnalyzeThisPosition_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void SPTAutoAnalyze_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void SPTthisPosition_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void SPTthisFirstNoDelete_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void SPTthisFirstDelete_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void SPT22680Game_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void SPTStandardGame_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void SenteCkbx_SelectedIndexChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void GoteCkbx_SelectedIndexChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
-    }
-
-    public partial class FrmMain
-    {
-        public bool IsAutoAnalyzeMode() { throw new NotImplementedException(); }
-        public void PlayMove() { throw new NotImplementedException(); }
-        public void PlayModeUndo() { throw new NotImplementedException(); }
-        public void Resign() { throw new NotImplementedException(); }
-        uint MaxTimeForThisMove(bool thisMoveB, uint allOwnMovesTimeI, uint thismovethinkingtimeI, int withByoyomiI) { throw new NotImplementedException(); }
-        void SwitchSides() { throw new NotImplementedException(); }
-        bool IsWorkingMode(int mode) { throw new NotImplementedException(); }
-        void PlayModeStartNextGame() { throw new NotImplementedException(); }
-        bool EnterPlayModeWithDialog(bool b1, bool b2) { throw new NotImplementedException(); }
-        void BatchEnd() { throw new NotImplementedException(); }
-        unsafe bool loadFromFileForBatch(std.da* FileNameStr, uint GameToLoad, uint mixMode) { throw new NotImplementedException(); }
-        private void RealTimeAutoPlayToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void InfoLabTimer_Tick(object sender, EventArgs e) { throw new NotImplementedException(); }
-    }
-
     // J17 Puzzles
     public partial class FrmControl
     {

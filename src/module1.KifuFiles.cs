@@ -9,7 +9,7 @@ using System.Text.RegularExpressions;
 //
 // USF: "USF:1.0", then "TAG:value" lines of the game's tags, then the moves depth first, the
 // main line first: "NODE:<depth> <move>" (depth 0 the start), each followed by its own lines
-// SFEN (the start only), COMMENT, VALUE, GOODBAD, OBJECTS. Values escape \, CR and LF.
+// SFEN (the start only), COMMENT, VALUE, MOVETIME, GOODBAD, OBJECTS. Values escape \, CR and LF.
 internal unsafe partial class Module1
 {
     // load a game record, of the format its text shows; gameNr counts the games of a PSN file
@@ -107,6 +107,8 @@ internal unsafe partial class Module1
                 writer.WriteLine(ToMSStr(USFcomment) + ":" + Escape(ToMSStr(&move->comment)));
             if (move->CommentTime != ValueNotSet)
                 writer.WriteLine(ToMSStr(USFposValue) + ":" + move->CommentTime);
+            if (move->moveTime != 0)
+                writer.WriteLine(ToMSStr(USFmoveTimeThis) + ":" + move->moveTime);
             if (move->goodBad.mysize != 0)
                 writer.WriteLine(ToMSStr(USFgoodBad) + ":" + ToMSStr(&move->goodBad));
             if (move->objects.mysize != 0)
@@ -152,6 +154,8 @@ internal unsafe partial class Module1
                 FromMSStr(&move->sfen, value);
             else if (key == ToMSStr(USFcomment))
                 FromMSStr(&move->comment, Unescape(value));
+            else if (key == ToMSStr(USFmoveTimeThis))
+                move->moveTime = int.Parse(value);
             else if (key == ToMSStr(USFposValue))
                 move->CommentTime = int.Parse(value);
             else if (key == ToMSStr(USFgoodBad))
@@ -209,6 +213,10 @@ internal unsafe partial class Module1
                 if (moveText == null)
                     continue;
                 move = NewMove(move, moveText, PositionAfter(ToMSStr(&move->sfen), moveText));
+                // the time of the move, "( 0:10/00:00:10)"
+                Match time = Regex.Match(moveLine.Groups[3].Value, @"\(\s*(\d+):(\d+)/");
+                if (time.Success)
+                    move->moveTime = int.Parse(time.Groups[1].Value) * 60 + int.Parse(time.Groups[2].Value);
                 line.Add((IntPtr)move);
                 lastTo = IsSpecialMove(moveText) ? lastTo : moveText.Substring(2, 2);
                 moves = true;

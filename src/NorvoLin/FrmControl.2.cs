@@ -49,6 +49,47 @@ namespace SelviTor
             ((FrmComment)((FrmMain)frmMain).frmComment).NextCommentLanguage();
         }
 
+        private void LeavePlayModusBut_Click(object sender, EventArgs e)
+        {
+            if (((FrmMain)frmMain).IsPlayMode())
+                ((FrmMain)frmMain).playModeToolStripMenuItem.PerformClick();
+        }
+
+        // the real-time autoplay: its clock, the time till the next move, the bar over the game's time
+        public void SetRealTime(int now, int tillNext, int full)
+        {
+            RealTimeLab.Text = TimeSpan.FromSeconds(now).ToString();
+            TimeTillNextMoveLab.Text = TimeSpan.FromSeconds(tillNext).ToString(@"mm\:ss");
+            timeBar.Maximum = Math.Max(1, full);
+            timeBar.Value = Math.Min(timeBar.Maximum, now);
+        }
+
+        private void RTRPauseBut_Click(object sender, EventArgs e)
+        {
+            ((FrmMain)frmMain).RealTimePause();
+        }
+
+        private void timeBar_Scroll(object sender, EventArgs e)
+        {
+            ((FrmMain)frmMain).RealTimeSeek(timeBar.Value);
+        }
+
+        private void RTRNextMoveBut_Click(object sender, EventArgs e)
+        {
+            ((FrmMain)frmMain).RealTimeMove(true);
+        }
+
+        private void RTRPrevMoveBut_Click(object sender, EventArgs e)
+        {
+            ((FrmMain)frmMain).RealTimeMove(false);
+        }
+
+        // back to the position the replay's time has reached
+        private void RTRCurrentPositionBut_Click(object sender, EventArgs e)
+        {
+            ((FrmMain)frmMain).RealTimeStep();
+        }
+
         // the engine goes through the game's moves filling the graph
         private void AutoUpdateGraphBut_Click(object sender, EventArgs e)
         {

@@ -79,6 +79,7 @@ namespace SelviTor
             CreateBackgrounds(false);
             Module1.aqny(Module1.arlh(ShogiPaint), Module1.alqs((da*)((byte*)Module1.arys(Kifu) + 16)));
             ShowKifuFileName();
+            InfoLabTimer.Enabled = true;
             Shown += FrmMain_Shown;
             PositionBox.Resize += PositionBox_Resize;
         }
@@ -240,6 +241,7 @@ namespace SelviTor
             nextVariationToolStripMenuItem.Enabled = actualMove->Nextmove != actualMove;
             ((FrmControl)frmControl).NextVariationBut.Enabled = actualMove->Nextmove != actualMove;
             loadNextPSNGameToolStripMenuItem.Enabled = PSNGamesActual + 1 < PSNGamesCount;
+            PlayModePositionChanged();
             ((FrmEngine)frmEngine1).Analyse();
             ((FrmEngine)frmEngine2).Analyse();
         }

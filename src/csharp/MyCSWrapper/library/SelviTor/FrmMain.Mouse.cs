@@ -44,7 +44,7 @@ namespace SelviTor
         // the legal moves of the piece on the square, or of the hand piece ("P*")
         unsafe List<string> LegalMovesFrom(string field)
         {
-            if (field == "" || EditModeI == 1)
+            if (field == "" || EditModeI == 1 || IsEngineToMove())
                 return new List<string>();
             if (EditModeI == 2)
                 return Module1.FreeMoves(Module1.arlh(ShogiPaint), field);
@@ -61,14 +61,7 @@ namespace SelviTor
             if (moves.Count > 1)
                 move = MessageBox.Show(this, lang("Promote?"), "SelviTor", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes ? move.TrimEnd('+') + "+" : move.TrimEnd('+');
             ShowPickedPiece("");
-            StopEngine(false);
-            IntPtr moveCStr = Marshal.StringToHGlobalAnsi(move);
-            Module1.aryk(Kifu, (sbyte*)moveCStr, false);
-            Marshal.FreeHGlobal(moveCStr);
-            Module1.aqny(Module1.arlh(ShogiPaint), Module1.alqs((da*)((byte*)Module1.arys(Kifu) + 16)));
-            soundObj.SoundThisMove(Module1.arys(Kifu), EditModeI == 1);
-            ExaminePosition();
-            ShowNextKifuMove();
+            MakeMove(move, false);
             return true;
         }
 

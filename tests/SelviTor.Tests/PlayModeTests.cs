@@ -1,0 +1,100 @@
+using System;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace SelviTor.Tests
+{
+    // Play mode as the Game menu starts it through its dialog, against the real engine.
+    public unsafe class PlayModeTests : MainWindow, IDisposable
+    {
+        readonly string settings;
+
+        public PlayModeTests()
+        {
+            settings = File.ReadAllText(main.INIFileStr);
+        }
+
+        void IDisposable.Dispose()
+        {
+            File.WriteAllText(main.INIFileStr, settings);
+            Dispose();
+        }
+
+        // the dialog with these settings, closed with OK
+        void StartPlayMode(params string[] keysAndValues)
+        {
+            IniFileCl.Write(main.INIFileStr, "Options", "SenteHuman", "0", "SenteEngine1", "0", "GoteHuman", "0", "GoteEngine1", "0", "GoteEngine2", "0", "SPTStandardGame", "0", "SPTthisPosition", "0");
+            IniFileCl.Write(main.INIFileStr, "Options", keysAndValues);
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form form in Application.OpenForms)
+                    if (form is FrmPlayMode && form.Visible)
+                    {
+                        timer.Dispose();
+                        ((Button)form.Controls["OkBut"]).PerformClick();
+                        return;
+                    }
+            };
+            timer.Start();
+            Click("playModeToolStripMenuItem");
+        }
+
+        static bool WaitFor(Func<bool> condition)
+        {
+            for (int i = 0; i < 1500 && !condition(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return condition();
+        }
+
+        int Count(string field)
+        {
+            return (int)typeof(FrmMain).GetField(field, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(main);
+        }
+
+        string Move(MoveCl* move)
+        {
+            return Module1.ToMSStr(&move->move);
+        }
+
+        [Fact]
+        public void TheEngineAnswersAHumanMoveAndTheEnginesTurnIsRefused()
+        {
+            StartPlayMode("SenteHuman", "1", "GoteEngine1", "1", "SPTStandardGame", "1", "Time", "1", "Byoyomi", "1");
+            Assert.True(main.IsPlayMode());
+            Drag("7g", "7f");
+            Drag("3c", "3d");
+            Assert.True(Module1.arng(main.Kifu)->Childmove->Childmove == null);
+            Assert.True(WaitFor(() => Module1.arng(main.Kifu)->Childmove->Childmove != null));
+            Assert.True(Module1.IsLegalMove(Module1.arlh(main.ShogiPaint), Native.C("2g2f")) || Module1.aqrq(Module1.arlh(main.ShogiPaint), false) > 0);
+            Assert.True(WaitFor(() => main.Controls.Find("InfoSenteTimeLab", true)[0].Text.Contains(":")));
+            Click("playModeToolStripMenuItem");
+            Assert.False(main.IsPlayMode());
+        }
+
+        [Fact]
+        public void OutOfTimeEndsTheGame()
+        {
+            StartPlayMode("SenteHuman", "1", "GoteEngine1", "1", "SPTStandardGame", "1", "Time", "0", "Byoyomi", "1");
+            Assert.True(WaitFor(() => !main.IsPlayMode()));
+            Assert.Equal("TIMEOUT", Move(Module1.arys(main.Kifu)));
+        }
+
+        [Fact]
+        public void ATwoGameTournamentCountsTwoResults()
+        {
+            main.LoadFile(Game(".usf", "USF:1.0\nNODE:0 START\nSFEN:8k/9/7G1/9/9/9/9/9/K8 b G 1\n"));
+            StartPlayMode("SenteEngine1", "1", "GoteEngine2", "1", "SPTthisPosition", "1", "Time", "0", "Byoyomi", "2", "TournamentGamesToPlay", "2", "TournamentAutoswitchSide", "1");
+            Answer(DialogResult.OK);
+            Assert.True(WaitFor(() => !main.IsPlayMode()));
+            Assert.Equal(2, Count("AutplayPlayedGames"));
+            Assert.Equal(2, Count("AutplayGamesSenteWon"));
+            Assert.Equal("MATE", Move(Module1.arys(main.Kifu)));
+        }
+    }
+}
