@@ -17,38 +17,9 @@ internal unsafe partial class Module1
 namespace SelviTor
 {
     // J17 Puzzles
-    public partial class FrmControl
-    {
-        private void PuzzleExitBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void PuzzleResetBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void PuzzleCreateBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void PuzzleProofBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void PuzzleShowAgainBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-    }
-
     public partial class FrmMain
     {
-        private void puzzleCreateToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void puzzleProofToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void puzzleShowAgainToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void puzzleResetToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
         private void tsumeSearchTimer_Tick(object sender, EventArgs e) { throw new NotImplementedException(); }
-    }
-
-    // J18 Search
-    public partial class FrmControl
-    {
-        private void RunScriptBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void CaseSensitiveBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void SearchTxt_TextChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void SearchTxt_KeyDown(object sender, KeyEventArgs e) { throw new NotImplementedException(); }
-        private void SearchBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-    }
-
-    public partial class FrmMain
-    {
-        void SearchDB() { throw new NotImplementedException(); }
-        void Statistic() { throw new NotImplementedException(); }
     }
 
     // J16 Online play

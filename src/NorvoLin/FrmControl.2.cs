@@ -18,6 +18,7 @@ namespace SelviTor
             SetKeepObjectsBut();
             SetAutoUpdateGraphBut();
             SetHintBut(false);
+            SearchTxt_TextChanged(this, EventArgs.Empty);
         }
 
         public void SetLanguage()
@@ -36,6 +37,7 @@ namespace SelviTor
             toolTip1.SetToolTip(nextDoublePositionBut, main.lang("Next Same Position"));
             foreach (Button bookmark in new Button[] { Bookmark1But, Bookmark2But, Bookmark3But })
                 toolTip1.SetToolTip(bookmark, main.lang("Bookmark") + " " + bookmark.Tag + " (" + main.lang("right click sets it") + ")");
+            SetPuzzleAndSearchToolTips(main);
         }
 
         // the comment language

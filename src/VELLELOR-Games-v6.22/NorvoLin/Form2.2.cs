@@ -38,7 +38,7 @@ namespace SelviTor
             ReadFormat(CommentFormat, "Comment", "");
             languageBox.SelectedItem = IniFileCl.Read(main.INIFileStr, "Options", "Language", "English");
             KifuThemeCoBx.SelectedItem = Path.GetFileNameWithoutExtension(IniFileCl.Read(main.INIFileStr, "Options", "Theme", "Themes/Default.ini"));
-            PatternNumberCoBx.SelectedIndex = 0;
+            PatternNumberCoBx.SelectedIndex = Math.Max(0, Math.Min(9, IniFileCl.ReadInt(main.INIFileStr, "Options", "PatternNumber", 0)));
             ShowShortKeys();
             tabPage4.Enabled = main.RestrictionEngine2 == 0;
             tabControl1.Enabled = main.RestrictionSettings == 0;
@@ -271,10 +271,12 @@ namespace SelviTor
             IniFileCl.Write(main.INIFileStr, "Options", "Extensions", string.Join(",", types));
         }
 
-        // the pattern slot chosen into its boxes, and the boxes into it
+        // the pattern slot chosen (the pattern search's) into its boxes, and the boxes into it
         private void PatternNumberCoBx_SelectedIndexChanged(object sender, EventArgs e)
         {
             bool allowRefreshB = AllowRefreshB;
+            if (allowRefreshB)
+                IniFileCl.Write(main.INIFileStr, "Options", "PatternNumber", PatternNumberCoBx.SelectedIndex.ToString());
             AllowRefreshB = false;
             string section = "Pattern" + (PatternNumberCoBx.SelectedIndex + 1);
             PatternNameTXT.Text = IniFileCl.Read(main.INIFileStr, section, "Name", "");

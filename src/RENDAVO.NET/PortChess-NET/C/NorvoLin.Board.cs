@@ -466,4 +466,51 @@ internal unsafe partial class Module1
         aqsa(&board, 0);
         return sfen == text || sfen == text + " 1";
     }
+
+    // a piece as the SFEN writes it: "P", "+r", "K"
+    static string PieceText(BoardCl* b, int piece)
+    {
+        sbyte basePiece = BasePiece(b, (sbyte)piece);
+        return (basePiece != piece ? "+" : "") + PieceLetter(basePiece);
+    }
+
+    // the entries of the pattern that the position misses. A pattern (the Options' pattern
+    // slots, a puzzle) is pieces on squares: entries "<piece><square>" apart by spaces, commas or
+    // lines, the piece as the SFEN writes it (sente upper case, gote lower case, "+" promoted),
+    // e.g. "K8h G7h S7g +r2b"
+    internal static List<string> PatternMisses(BoardCl* b, string pattern)
+    {
+        List<string> misses = new List<string>();
+        foreach (string entry in pattern.Split(new char[] { ' ', ',', '\t', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
+        {
+            int piece = entry.Length < 3 ? 0 : GetField(b, (sbyte)(entry[entry.Length - 2] - '1'), (sbyte)(entry[entry.Length - 1] - 'a'));
+            if (piece == 0 || piece == 0x7f || PieceText(b, piece) + entry.Substring(entry.Length - 2) != entry)
+                misses.Add(entry);
+        }
+        return misses;
+    }
+
+    // the pattern of the pieces on the board, on the given squares only if any are given
+    internal static string PositionPattern(BoardCl* b, string onlySquares)
+    {
+        List<string> entries = new List<string>();
+        for (int y = 0; y < BoardSizeY; y++)
+            for (int x = BoardSizeX - 1; x >= 0; x--)
+                if (GetField(b, (sbyte)x, (sbyte)y) != 0 && (onlySquares.Trim() == "" || onlySquares.Contains(FieldName(x, y))))
+                    entries.Add(PieceText(b, GetField(b, (sbyte)x, (sbyte)y)) + FieldName(x, y));
+        return string.Join(" ", entries);
+    }
+
+    // whether a position of the game, in any variation, holds the search pattern; each is set up
+    // on the board
+    internal static bool IsPatternInKifu(SearchPatternCl* b, KifuCl* kifu, BoardCl* board)
+    {
+        foreach (IntPtr move in AllMoves(kifu))
+        {
+            aqny(board, alqs(&((MoveCl*)move)->sfen));
+            if (PatternMisses(board, ToMSStr((std.da*)b)).Count == 0)
+                return true;
+        }
+        return false;
+    }
 }

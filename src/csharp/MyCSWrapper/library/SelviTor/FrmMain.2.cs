@@ -616,7 +616,13 @@ namespace SelviTor
                 return;
             e.Handled = e.SuppressKeyPress = true;
             LastKeyDownAction = (uint)action;
-            switch (commands[action])
+            RunCommand(action, number);
+        }
+
+        // command number action of ShortKeyCommands, with its number (a key's or a script's)
+        public unsafe void RunCommand(int action, int number)
+        {
+            switch (ShortKeyCommands[action])
             {
                 case "NextMove": NextMove(); break;
                 case "PrevMove": PrevMove(); break;
