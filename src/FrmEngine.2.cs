@@ -177,6 +177,7 @@ namespace SelviTor
             bool tsumeB = !analysedSFENMSStr.Split(' ')[0].Contains("K");
             bool mateB = IniFileCl.Read(INIFileStr, engineFrmNameMStr, tsumeB ? "MateSearchForTsume" : "MateSearchForAnalyze", "0") == "1";
             string go = mateB ? "go mate infinite" : "go infinite";
+            ShowArrows(null);
             // in play mode the engine searches its own moves only, with the clocks; in the
             // auto-analysis it analyses the human's positions
             if (PlayingInPlayMode() && ((FrmMain)frmMain).IsPlayMode())
@@ -190,7 +191,6 @@ namespace SelviTor
                 if (currentlyThinkingB)
                     go = ((FrmMain)frmMain).PlayGoCommand();
             }
-            ShowArrows(null);
             EngineProg->Go(position, go);
             AddDebugLine("> " + position);
             AddDebugLine("> " + go);

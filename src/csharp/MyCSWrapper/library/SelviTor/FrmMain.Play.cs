@@ -51,6 +51,8 @@ namespace SelviTor
             dialog.ShowDialog(this);
             bool okB = dialog.retVal == 1;
             dialog.Dispose();
+            // Mono leaves the owner of a dialog that hides (OK, Cancel) disabled
+            Enabled = true;
             if (!okB || UnsavedChanges())
                 return false;
             AutplayGamesToPlay = Math.Max(1, OptionInt("TournamentGamesToPlay", 1));
