@@ -9,9 +9,6 @@ internal unsafe partial class Module1
     // J15 Play mode, J16 Online play
     internal static void WMSetNextGameIndex(Prog2Cl* b, sbyte* index) { throw new NotImplementedException(); }
     internal static void asja(Prog2Cl* b) { throw new NotImplementedException(); }
-
-    // J22 window capture (ScreenKeep)
-    internal static object GetFormScreenshot(IntPtr hwnd, bool b) { throw new NotImplementedException(); }
 }
 
 namespace SelviTor
@@ -44,28 +41,6 @@ namespace SelviTor
         private void WatchersBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
         private void SimulateBut_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
         private void webBrowser2_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e) { throw new NotImplementedException(); }
-    }
-
-    // J20 HTML and web
-    public partial class FrmMain
-    {
-        void ShowAboutBox() { throw new NotImplementedException(); }
-        void publishPosition() { throw new NotImplementedException(); }
-        private void PublishGameToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void PublishPositionToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void shogipediaToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void forumSelviTorToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void forumShogiLToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void guestbookToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void showHTMLPositionToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void homepageToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void publishTimer_Tick(object sender, EventArgs e) { throw new NotImplementedException(); }
-    }
-
-    // J22 Arrange
-    public partial class FrmMain
-    {
-        private void arrangeToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
     }
 
 }

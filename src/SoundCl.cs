@@ -10,6 +10,8 @@ public class SoundCl : IDisposable
     string SoundINIFileStr;
     string INIFileStr;
     bool SoundPieceB;
+    // the sound file last chosen, also where no sound device plays it
+    internal string LastSoundFileStr;
 
     public SoundCl(string soundINIFile, string iniFile)
     {
@@ -26,6 +28,7 @@ public class SoundCl : IDisposable
     void Play(string tag)
     {
         string file = IniFileCl.Read(SoundINIFileStr, "Sounds", tag, "");
+        LastSoundFileStr = file;
         if (file == "")
             return;
         file = Path.Combine(Path.GetDirectoryName(SoundINIFileStr), file);

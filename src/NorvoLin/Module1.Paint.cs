@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.IO;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -462,5 +463,75 @@ internal unsafe partial class Module1
     internal static bool aqqt(BoardCl* b, std.da* moveStr, bool checkLegal)
     {
         return aqpf(b, alqs(moveStr), checkLegal, checkLegal);
+    }
+
+    // a piece for a page: its SFEN letters ("+P", gote lower case), "" for none
+    static string PieceText(BoardCl* b, int piece)
+    {
+        return piece == 0 ? "" : (BasePiece(b, (sbyte)piece) != piece ? "+" : "") + PieceLetter(BasePiece(b, (sbyte)piece));
+    }
+
+    // a side's hand for a page: "R 2P", "-" for none
+    static string HandText(BoardCl* b, int side)
+    {
+        string hand = "";
+        for (int piece = 7; piece >= 1; piece--)
+        {
+            int count = HandCount(b, (sbyte)(piece * side));
+            if (count > 0)
+                hand += (hand == "" ? "" : " ") + (count > 1 ? count.ToString() : "") + PieceLetter(piece * side);
+        }
+        return hand == "" ? "-" : hand;
+    }
+
+    // the position for a page (HTML position, publishing): the board as an XHTML table whose
+    // cells are titled with their squares, and/or as an SVG picture (gote's pieces turned); the
+    // hands of gote (top, ☖) and sente (bottom, ☗)
+    internal static string HTMLPosition(BoardCl* b, bool xhtmlB, bool svgB)
+    {
+        StringBuilder html = new StringBuilder();
+        if (xhtmlB)
+        {
+            html.Append("<p class=\"hand\">☖ ").Append(HandText(b, -1)).Append("</p>\n<table class=\"board\">\n");
+            for (int y = 0; y < BoardSizeY; y++)
+            {
+                html.Append("<tr>");
+                for (int x = BoardSizeX - 1; x >= 0; x--)
+                    html.Append("<td title=\"").Append(x + 1).Append((char)('a' + y)).Append("\">").Append(PieceText(b, GetField(b, (sbyte)x, (sbyte)y))).Append("</td>");
+                html.Append("</tr>\n");
+            }
+            html.Append("</table>\n<p class=\"hand\">☗ ").Append(HandText(b, 1)).Append("</p>\n");
+        }
+        if (svgB)
+        {
+            html.Append("<svg xmlns=\"http://www.w3.org/2000/svg\" width=\"380\" height=\"440\">\n");
+            html.Append("<text x=\"10\" y=\"20\">☖ ").Append(HandText(b, -1)).Append("</text>\n");
+            html.Append("<rect x=\"10\" y=\"30\" width=\"360\" height=\"360\" fill=\"#eec878\" stroke=\"#3c2814\"/>\n");
+            for (int i = 1; i < 9; i++)
+                html.Append("<line x1=\"").Append(10 + 40 * i).Append("\" y1=\"30\" x2=\"").Append(10 + 40 * i).Append("\" y2=\"390\" stroke=\"#3c2814\"/>")
+                    .Append("<line x1=\"10\" y1=\"").Append(30 + 40 * i).Append("\" x2=\"370\" y2=\"").Append(30 + 40 * i).Append("\" stroke=\"#3c2814\"/>\n");
+            for (int y = 0; y < BoardSizeY; y++)
+                for (int x = 0; x < BoardSizeX; x++)
+                {
+                    int piece = GetField(b, (sbyte)x, (sbyte)y), cx = 10 + 40 * (8 - x) + 20, cy = 30 + 40 * y + 20;
+                    if (piece != 0)
+                        html.Append("<text x=\"").Append(cx).Append("\" y=\"").Append(cy + 8).Append("\" text-anchor=\"middle\" font-size=\"22\"")
+                            .Append(piece < 0 ? " transform=\"rotate(180 " + cx + " " + cy + ")\"" : "").Append(">").Append(PieceText(b, piece).ToUpperInvariant()).Append("</text>\n");
+                }
+            html.Append("<text x=\"10\" y=\"420\">☗ ").Append(HandText(b, 1)).Append("</text>\n</svg>\n");
+        }
+        return html.ToString();
+    }
+
+    // a picture of the window as the screen shows it (ScreenKeep); with clientAreaB only its
+    // client area
+    internal static object GetFormScreenshot(IntPtr hwnd, bool clientAreaB)
+    {
+        Control window = Control.FromHandle(hwnd);
+        Rectangle area = clientAreaB ? window.RectangleToScreen(window.ClientRectangle) : window.Bounds;
+        Bitmap picture = new Bitmap(area.Width, area.Height);
+        using (Graphics g = Graphics.FromImage(picture))
+            g.CopyFromScreen(area.Location, Point.Empty, area.Size);
+        return picture;
     }
 }

@@ -30,6 +30,7 @@ namespace SelviTor
             InitializeComponent();
             ProgramPathStr = Path.GetDirectoryName(typeof(FrmMain).Assembly.Location) + Path.DirectorySeparatorChar;
             INIFileStr = ProgramPathStr + "SelviTor.ini";
+            VersionMStr = typeof(FrmMain).Assembly.GetName().Version.ToString();
             SoundINIFileStr = ProgramPathStr + "Sound.ini";
             LangINIFileStr = ProgramPathStr + "Language.ini";
             RegINIFileStr = ProgramPathStr + "Register.ini";
