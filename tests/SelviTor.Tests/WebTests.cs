@@ -147,6 +147,8 @@ namespace SelviTor.Tests
                 if (!receiver.HasExited)
                     receiver.Kill();
                 SetSettings("PublishAddress", old);
+                if (Directory.Exists(folder))
+                    Directory.Delete(folder, true);
             }
         }
 
