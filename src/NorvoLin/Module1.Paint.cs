@@ -465,12 +465,6 @@ internal unsafe partial class Module1
         return aqpf(b, alqs(moveStr), checkLegal, checkLegal);
     }
 
-    // a piece for a page: its SFEN letters ("+P", gote lower case), "" for none
-    static string PieceText(BoardCl* b, int piece)
-    {
-        return piece == 0 ? "" : (BasePiece(b, (sbyte)piece) != piece ? "+" : "") + PieceLetter(BasePiece(b, (sbyte)piece));
-    }
-
     // a side's hand for a page: "R 2P", "-" for none
     static string HandText(BoardCl* b, int side)
     {

@@ -467,11 +467,11 @@ internal unsafe partial class Module1
         return sfen == text || sfen == text + " 1";
     }
 
-    // a piece as the SFEN writes it: "P", "+r", "K"
+    // a piece as the SFEN writes it: "P", "+r", "K"; "" for none
     static string PieceText(BoardCl* b, int piece)
     {
         sbyte basePiece = BasePiece(b, (sbyte)piece);
-        return (basePiece != piece ? "+" : "") + PieceLetter(basePiece);
+        return piece == 0 ? "" : (basePiece != piece ? "+" : "") + PieceLetter(basePiece);
     }
 
     // the entries of the pattern that the position misses. A pattern (the Options' pattern
