@@ -25,6 +25,8 @@ namespace SelviTor
             printDoc = new PrintDocument();
             MeasurementGraph = CreateGraphics();
             KifuMSStr = MonitorMSStr = TranslationsToDoMSStr = SimulateCmdMStr = "";
+            LogFileStr = ((FrmMain)f).ProgramPathStr + serverFrmNameMStr + ".log";
+            ChatFileStr = ((FrmMain)f).ProgramPathStr + serverFrmNameMStr + "Chat.log";
             SetLanguage();
             ReadINI();
             ((FrmMain)frmMain).AcceptDroppedFiles(this);
@@ -46,7 +48,8 @@ namespace SelviTor
             FrmMain.SaveFormPosition(this, ((FrmMain)frmMain).INIFileStr, iniCatMStr);
         }
 
-        // the connection settings of the INI section
+        // the connection settings of the INI section; the X-mode box shows until the login, the
+        // WHO and LIST buttons after an x1 login; which server lines stay out of the log file
         void Init()
         {
             string ini = ((FrmMain)frmMain).INIFileStr;
@@ -54,6 +57,12 @@ namespace SelviTor
             ServerTXT.Text = IniFileCl.Read(ini, iniCatMStr, "Server", "127.0.0.1:4081");
             UserNameTXT.Text = IniFileCl.Read(ini, iniCatMStr, "UserName", "");
             PasswordTXT.Text = IniFileCl.Read(ini, iniCatMStr, "Password", "");
+            x1ModeBut.Checked = IniFileCl.Read(ini, iniCatMStr, "x1Mode", "1") == "1";
+            x1ModeBut.Visible = x1ModeBut.Enabled = !IsConnected();
+            LogWithoutWHOI = IniFileCl.ReadInt(ini, iniCatMStr, "LogWithoutWHO", 0);
+            LogWithoutLISTI = IniFileCl.ReadInt(ini, iniCatMStr, "LogWithoutLIST", 0);
+            LogWithoutSHOWI = IniFileCl.ReadInt(ini, iniCatMStr, "LogWithoutSHOW", 0);
+            LogWithoutMONITORI = IniFileCl.ReadInt(ini, iniCatMStr, "LogWithoutMONITOR", 0);
             NoChangeEvent = false;
         }
 

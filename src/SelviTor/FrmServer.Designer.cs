@@ -340,6 +340,7 @@ namespace SelviTor
                 return;
             }
             this.SetCurGameBoardSFEN();
+            this.PostMove(Module1.ToMSStr(MoveCStr));
         }
         
         public bool LANPlaySente()

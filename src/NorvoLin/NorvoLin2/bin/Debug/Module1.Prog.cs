@@ -33,7 +33,16 @@ internal unsafe partial class Module1
         WMSetPriority(b, IniFileCl.ReadInt(file, section, "Priority", 2));
         *((byte*)b + 422) = (byte)(IniFileCl.Read(file, section, "HaveIndex", "0") == "1" ? 1 : 0);
         *((byte*)b + 452) = (byte)(IniFileCl.Read(file, section, "NeedComputerRating", "0") == "1" ? 1 : 0);
+        FromMSStr((std.da*)((byte*)b + 628), IniFileCl.Read(file, section, "NextGameIndex", ""));
         *(int*)((byte*)b + 404) = b->process != IntPtr.Zero ? 1 : 2;
+    }
+
+    // the index of the program's next game, kept in its section
+    internal static void WMSetNextGameIndex(Prog2Cl* b, sbyte* index)
+    {
+        string indexMStr = ToMSStr(index);
+        FromMSStr((std.da*)((byte*)b + 628), indexMStr);
+        IniFileCl.Write(ToMSStr(&b->iniFile), ToMSStr(&b->iniSection), "NextGameIndex", indexMStr);
     }
 
     // a hint needs the engine running, or its state in order

@@ -459,7 +459,7 @@ namespace SelviTor
         }
 
         // a new game from this start position, asking about unsaved changes first
-        unsafe void AnimateSetupStartposition(sbyte* sfenCStr)
+        internal unsafe void AnimateSetupStartposition(sbyte* sfenCStr)
         {
             if (UnsavedChanges())
                 return;

@@ -168,6 +168,7 @@ namespace SelviTor
         {
             StopEngine(false);
             Module1.aryk(Kifu, moveCStr, false);
+            ((FrmServer)frmServer).MakeMovePost(moveCStr);
             MovePiece(Module1.arys(Kifu));
             ExaminePosition();
             ShowNextKifuMove();

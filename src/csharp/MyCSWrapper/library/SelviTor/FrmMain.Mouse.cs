@@ -44,7 +44,7 @@ namespace SelviTor
         // the legal moves of the piece on the square, or of the hand piece ("P*")
         unsafe List<string> LegalMovesFrom(string field)
         {
-            if (field == "" || EditModeI == 1 || IsEngineToMove())
+            if (field == "" || EditModeI == 1 || IsEngineToMove() || ((FrmServer)frmServer).IsItMyMove())
                 return new List<string>();
             if (EditModeI == 2)
                 return Module1.FreeMoves(Module1.arlh(ShogiPaint), field);

@@ -51,8 +51,9 @@ namespace SelviTor
             dialog.ShowDialog(this);
             bool okB = dialog.retVal == 1;
             dialog.Dispose();
-            // Mono leaves the owner of a dialog that hides (OK, Cancel) disabled
-            Enabled = true;
+            // Mono leaves the windows disabled when a dialog hides (OK, Cancel) instead of closing
+            foreach (Form form in Application.OpenForms)
+                form.Enabled = true;
             if (!okB || UnsavedChanges())
                 return false;
             AutplayGamesToPlay = Math.Max(1, OptionInt("TournamentGamesToPlay", 1));
@@ -153,6 +154,7 @@ namespace SelviTor
             StopEngine(false);
             IntPtr moveCStr = Marshal.StringToHGlobalAnsi(move);
             Module1.aryk(Kifu, (sbyte*)moveCStr, false);
+            ((FrmServer)frmServer).MakeMovePost((sbyte*)moveCStr);
             Marshal.FreeHGlobal(moveCStr);
             if (animateB)
                 MovePiece(Module1.arys(Kifu));

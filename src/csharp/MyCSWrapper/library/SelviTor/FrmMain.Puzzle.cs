@@ -203,5 +203,11 @@ namespace SelviTor
             text.Append("\n" + lang("Pattern Search") + "\n" + lang("Games examined:") + " " + GamesExaminedI + "\n" + lang("Games found:") + " " + GamesExaminedFoundI);
             MessageBox.Show(this, text.ToString(), lang("Statistic"), MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
+
+        // the tsume search's timer: nothing in the program starts it, so a tick only ends it
+        private void tsumeSearchTimer_Tick(object sender, EventArgs e)
+        {
+            tsumeSearchTimer.Stop();
+        }
     }
 }

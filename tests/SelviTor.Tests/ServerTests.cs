@@ -1,0 +1,166 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Net.Sockets;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace SelviTor.Tests
+{
+    // The server window (Windows › Server) logged in as alice to the stand-in CSA shogi server
+    // (stubs/shogi-server), which each test starts on a free port of 127.0.0.1; the other
+    // player, bob, is a plain connection that speaks the protocol.
+    public unsafe class ServerTests : MainWindow, IDisposable
+    {
+        readonly Process server;
+        readonly string settings;
+
+        FrmServer Window
+        {
+            get { return (FrmServer)main.frmServer; }
+        }
+
+        public ServerTests()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "stubs/shogi-server/shogi-server.py")))
+                dir = Path.GetDirectoryName(dir.TrimEnd('/'));
+            server = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(dir, "stubs/shogi-server/shogi-server.py") + "\" --port 0") { UseShellExecute = false, RedirectStandardOutput = true });
+            string port = server.StandardOutput.ReadLine().Split(':')[1];
+            settings = File.ReadAllText(main.INIFileStr);
+            IniFileCl.Write(main.INIFileStr, "Server", "Server", "127.0.0.1:" + port, "UserName", "alice", "Password", "secret", "x1Mode", "1");
+            Click("serverToolStripMenuItem");
+        }
+
+        public new void Dispose()
+        {
+            base.Dispose();
+            File.WriteAllText(main.INIFileStr, settings);
+            if (!server.HasExited)
+                server.Kill();
+            server.Dispose();
+        }
+
+        // bob: his lines as they come
+        class Player
+        {
+            readonly StreamWriter writer;
+            readonly List<string> lines = new List<string>();
+
+            public Player(FrmServer window, string name)
+            {
+                TcpClient client = new TcpClient("127.0.0.1", int.Parse(IniFileCl.Read(((FrmMain)window.frmMain).INIFileStr, "Server", "Server", "").Split(':')[1]));
+                writer = new StreamWriter(client.GetStream()) { AutoFlush = true, NewLine = "\n" };
+                StreamReader reader = new StreamReader(client.GetStream());
+                new Thread(() =>
+                {
+                    try
+                    {
+                        for (string line; (line = reader.ReadLine()) != null;)
+                            lock (lines)
+                                lines.Add(line);
+                    }
+                    catch (IOException)
+                    {
+                    }
+                }) { IsBackground = true }.Start();
+                Send("LOGIN " + name + " pw x1");
+            }
+
+            public void Send(string line)
+            {
+                writer.WriteLine(line);
+            }
+
+            public bool Got(string line)
+            {
+                lock (lines)
+                    return lines.Exists(l => l.StartsWith(line));
+            }
+        }
+
+        // the window's timers run until the condition holds
+        static bool WaitFor(Func<bool> condition)
+        {
+            for (int i = 0; i < 1000 && !condition(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return condition();
+        }
+
+        T Get<T>(string name) where T : Control
+        {
+            return (T)Window.Controls.Find(name, true)[0];
+        }
+
+        bool Shows(string listName, string item)
+        {
+            return Get<ListBox>(listName).Items.Contains(item);
+        }
+
+        void LogIn()
+        {
+            Get<Button>("StartBut").PerformClick();
+            Assert.True(WaitFor(() => Shows("InfoLB", "Logged in as alice")));
+        }
+
+        [Fact]
+        public void WhoListsThePlayersChatGoesToAllOrOnePlayerAndAChallengeToTheChosenOne()
+        {
+            Player bob = new Player(Window, "bob");
+            LogIn();
+            Assert.True(WaitFor(() => Shows("WhoLB", "alice connected") && Shows("WhoLB", "bob connected")));
+
+            bob.Send("%%CHAT hello all");
+            Assert.True(WaitFor(() => Shows("ChatLB", "bob: hello all")));
+            Get<ListBox>("WhoLB").SelectedItem = "bob connected";
+            Get<RadioButton>("chatPrivateRBut").Checked = true;
+            Get<TextBox>("CommandTXT").Text = "just for you";
+            Get<Button>("SendBut").PerformClick();
+            Assert.True(WaitFor(() => bob.Got("##[PRIVATECHAT][alice] just for you")));
+
+            Get<Button>("ChallengeBut").PerformClick();
+            Assert.True(WaitFor(() => bob.Got("##[CHALLENGE][alice]")));
+        }
+
+        [Fact]
+        public void AnAcceptedChallengeIsPlayedOnTheBoardUntilTheOpponentResigns()
+        {
+            Player bob = new Player(Window, "bob");
+            LogIn();
+            Answer(DialogResult.Yes);
+            bob.Send("%%CHALLENGE alice");
+            Assert.True(WaitFor(() => bob.Got("END Game_Summary")));
+            bob.Send("AGREE");
+            Assert.True(WaitFor(() => Window.LANPlaySente()));
+
+            bob.Send("+7776FU");
+            Assert.True(WaitFor(() => Board() == "lnsgkgsnl/1r5b1/ppppppppp/9/9/2P6/PP1PPPPPP/1B5R1/LNSGKGSNL w - 2"));
+            Drag("3c", "3d");
+            Assert.True(WaitFor(() => bob.Got("-3334FU,T")));
+            Assert.Equal("lnsgkgsnl/1r5b1/pppppp1pp/6p2/9/2P6/PP1PPPPPP/1B5R1/LNSGKGSNL b - 3", Board());
+
+            bob.Send("%TORYO");
+            Assert.True(WaitFor(() => !Window.LANPlaySente()));
+            Assert.Equal("RESIGN", Module1.ToMSStr(&Module1.arys(main.Kifu)->move));
+        }
+
+        [Fact]
+        public void ALostConnectionAndANonListeningPortAreReported()
+        {
+            LogIn();
+            server.Kill();
+            Answer(DialogResult.OK);
+            Assert.True(WaitFor(() => !Window.IsConnected() && Shows("InfoLB", "The connection to the server was lost.")));
+
+            Answer(DialogResult.OK);
+            Get<Button>("StartBut").PerformClick();
+            Assert.False(Window.IsConnected());
+            Assert.StartsWith("The server could not be reached:", (string)Get<ListBox>("InfoLB").Items[Get<ListBox>("InfoLB").Items.Count - 1]);
+        }
+    }
+}
