@@ -11,11 +11,19 @@ namespace SelviTor.Tests
     public abstract unsafe class MainWindow : IDisposable
     {
         protected readonly FrmMain main = new FrmMain();
+        // the settings file as the test found it, written back after
+        protected readonly string settings;
+
+        protected MainWindow()
+        {
+            settings = File.ReadAllText(main.INIFileStr);
+        }
 
         public void Dispose()
         {
             main.Kifu->changedB = false;
             main.Dispose();
+            File.WriteAllText(main.INIFileStr, settings);
         }
 
         protected string Board()
@@ -68,6 +76,24 @@ namespace SelviTor.Tests
                     {
                         timer.Dispose();
                         form.DialogResult = answer;
+                        return;
+                    }
+            };
+            timer.Start();
+        }
+
+        // the dialog of this type, used once it is open, then closed with OK
+        protected static void WhenShown<T>(Action<Form> use) where T : Form
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form form in Application.OpenForms)
+                    if (form is T && form.Visible)
+                    {
+                        timer.Dispose();
+                        use(form);
+                        ((Button)form.Controls["OkBut"]).PerformClick();
                         return;
                     }
             };

@@ -8,37 +8,12 @@ namespace SelviTor.Tests
 {
     // The Options dialog as the Windows menu opens it: each setting kept, read back into the main
     // window, and shown again by the next dialog.
-    public unsafe class OptionsTests : MainWindow, IDisposable
+    public unsafe class OptionsTests : MainWindow
     {
-        readonly string settings;
-
-        public OptionsTests()
-        {
-            settings = File.ReadAllText(main.INIFileStr);
-        }
-
-        void IDisposable.Dispose()
-        {
-            File.WriteAllText(main.INIFileStr, settings);
-            Dispose();
-        }
-
         // the dialog used while it is open, then closed with OK
         void WithOptions(Action<Func<string, Control>> use)
         {
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += (sender, e) =>
-            {
-                foreach (Form form in Application.OpenForms)
-                    if (form is FrmOptions && form.Visible)
-                    {
-                        timer.Dispose();
-                        use(name => form.Controls.Find(name, true)[0]);
-                        ((Button)form.Controls["OkBut"]).PerformClick();
-                        return;
-                    }
-            };
-            timer.Start();
+            WhenShown<FrmOptions>(form => use(name => form.Controls.Find(name, true)[0]));
             Click("optionsToolStripMenuItem");
         }
 

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -7,38 +6,14 @@ using Xunit;
 namespace SelviTor.Tests
 {
     // Play mode as the Game menu starts it through its dialog, against the real engine.
-    public unsafe class PlayModeTests : MainWindow, IDisposable
+    public unsafe class PlayModeTests : MainWindow
     {
-        readonly string settings;
-
-        public PlayModeTests()
-        {
-            settings = File.ReadAllText(main.INIFileStr);
-        }
-
-        void IDisposable.Dispose()
-        {
-            File.WriteAllText(main.INIFileStr, settings);
-            Dispose();
-        }
-
         // the dialog with these settings, closed with OK
         void StartPlayMode(params string[] keysAndValues)
         {
             IniFileCl.Write(main.INIFileStr, "Options", "SenteHuman", "0", "SenteEngine1", "0", "GoteHuman", "0", "GoteEngine1", "0", "GoteEngine2", "0", "SPTStandardGame", "0", "SPTthisPosition", "0");
             IniFileCl.Write(main.INIFileStr, "Options", keysAndValues);
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-            timer.Tick += (sender, e) =>
-            {
-                foreach (Form form in Application.OpenForms)
-                    if (form is FrmPlayMode && form.Visible)
-                    {
-                        timer.Dispose();
-                        ((Button)form.Controls["OkBut"]).PerformClick();
-                        return;
-                    }
-            };
-            timer.Start();
+            WhenShown<FrmPlayMode>(form => { });
             Click("playModeToolStripMenuItem");
         }
 

@@ -15,7 +15,6 @@ namespace SelviTor.Tests
     public unsafe class ServerTests : MainWindow, IDisposable
     {
         readonly Process server;
-        readonly string settings;
 
         FrmServer Window
         {
@@ -29,7 +28,6 @@ namespace SelviTor.Tests
                 dir = Path.GetDirectoryName(dir.TrimEnd('/'));
             server = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(dir, "stubs/shogi-server/shogi-server.py") + "\" --port 0") { UseShellExecute = false, RedirectStandardOutput = true });
             string port = server.StandardOutput.ReadLine().Split(':')[1];
-            settings = File.ReadAllText(main.INIFileStr);
             IniFileCl.Write(main.INIFileStr, "Server", "Server", "127.0.0.1:" + port, "UserName", "alice", "Password", "secret", "x1Mode", "1");
             Click("serverToolStripMenuItem");
         }
@@ -37,7 +35,6 @@ namespace SelviTor.Tests
         public new void Dispose()
         {
             base.Dispose();
-            File.WriteAllText(main.INIFileStr, settings);
             if (!server.HasExited)
                 server.Kill();
             server.Dispose();

@@ -155,29 +155,21 @@ namespace SelviTor.Tests
         [Fact]
         public void ArrangePlacesTheToolWindowsBesideTheMainWindow()
         {
-            string settings = File.ReadAllText(main.INIFileStr);
-            try
+            Form[] windows = { main.frmControl, main.frmKifu, main.frmComment };
+            Click("controlToolStripMenuItem");
+            Click("kifuToolStripMenuItem");
+            Click("commentToolStripMenuItem");
+            foreach (Form window in windows)
+                window.Location = main.Location;
+            Click("arrangeToolStripMenuItem");
+            foreach (Form window in windows)
             {
-                Form[] windows = { main.frmControl, main.frmKifu, main.frmComment };
-                Click("controlToolStripMenuItem");
-                Click("kifuToolStripMenuItem");
-                Click("commentToolStripMenuItem");
-                foreach (Form window in windows)
-                    window.Location = main.Location;
-                Click("arrangeToolStripMenuItem");
-                foreach (Form window in windows)
-                {
-                    Assert.True(window.Visible);
-                    Assert.False(window.Bounds.IntersectsWith(main.Bounds));
-                    foreach (Form other in windows)
-                        Assert.True(window == other || !window.Bounds.IntersectsWith(other.Bounds));
-                }
-                Assert.Equal(main.frmKifu.Left.ToString(), IniFileCl.Read(main.INIFileStr, "FrmKifu", "Left", ""));
+                Assert.True(window.Visible);
+                Assert.False(window.Bounds.IntersectsWith(main.Bounds));
+                foreach (Form other in windows)
+                    Assert.True(window == other || !window.Bounds.IntersectsWith(other.Bounds));
             }
-            finally
-            {
-                File.WriteAllText(main.INIFileStr, settings);
-            }
+            Assert.Equal(main.frmKifu.Left.ToString(), IniFileCl.Read(main.INIFileStr, "FrmKifu", "Left", ""));
         }
 
         [Fact]
