@@ -69,9 +69,7 @@ namespace SelviTor
         public void ReadFormat()
         {
             string ini = ((FrmMain)frmMain).INIFileStr;
-            CommentRTB.Font = FrmOptions.ReadFont(ini, "CommentFont", CommentRTB.Font);
-            CommentRTB.ForeColor = FrmOptions.ReadColor(ini, "CommentForeColor", CommentRTB.ForeColor);
-            CommentRTB.BackColor = FrmOptions.ReadColor(ini, "CommentBackColor", CommentRTB.BackColor);
+            FrmOptions.ReadFormat(ini, CommentRTB, "Comment", "");
             menuStrip1.Visible = IniFileCl.Read(ini, "Options", "commentHideMenu", "0") != "1";
         }
 

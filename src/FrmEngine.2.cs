@@ -34,11 +34,6 @@ namespace SelviTor
             selectedEngine = (uint)IniFileCl.ReadInt(INIFileStr, engineFrmNameMStr, "Engine", 0);
             FillEngineMenu();
             ((FrmMain)frmMain).AcceptDroppedFiles(this);
-            VisibleChanged += (sender, e) =>
-            {
-                if (Visible && EngineProg->process == IntPtr.Zero && IniFileCl.Read(INIFileStr, engineFrmNameMStr, "AutoStart", "0") == "1")
-                    StartSelectedEngine();
-            };
         }
 
         // the move whose position the engine analyses, and that position
@@ -52,11 +47,11 @@ namespace SelviTor
         // Folder, Level, Options ("name=value;...")
         unsafe void FillEngineMenu()
         {
-            string file = ((FrmMain)frmMain).EnginesINIFileStr;
+            List<string> names = ((FrmMain)frmMain).EngineNames();
             engineToolStripMenuItem.DropDownItems.Clear();
-            for (uint nr = 0; nr < IniFileCl.ReadInt(file, "Engines", "Count", 0); nr++)
+            for (uint nr = 0; nr < names.Count; nr++)
             {
-                ToolStripMenuItem item = new ToolStripMenuItem(IniFileCl.Read(file, "Engine" + nr, "Name", "Engine " + nr)) { Tag = nr, Checked = nr == selectedEngine };
+                ToolStripMenuItem item = new ToolStripMenuItem(names[(int)nr]) { Tag = nr, Checked = nr == selectedEngine };
                 item.Click += (sender, e) =>
                 {
                     selectedEngine = (uint)((ToolStripMenuItem)sender).Tag;

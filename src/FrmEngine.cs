@@ -510,9 +510,11 @@ namespace SelviTor
     {
     }
 
-    private void FrmEngine_VisibleChanged(object sender, EventArgs e)
+    private unsafe void FrmEngine_VisibleChanged(object sender, EventArgs e)
     {
       SavePosition();
+      if (Visible && EngineProg->process == IntPtr.Zero && IniFileCl.Read(INIFileStr, engineFrmNameMStr, "AutoStart", "0") == "1")
+        StartSelectedEngine();
     }
   }
 

@@ -167,10 +167,10 @@ internal unsafe partial class Module1
     }
 
     // KIF: "手合割" names of the start positions, the end words, the pieces
-    static readonly string[] KIFHandicaps = { "平手", "香落ち", "右香落ち", "角落ち", "飛車落ち", "飛香落ち", "二枚落ち", "三枚落ち", "四枚落ち", "五枚落ち", "左五枚落ち", "六枚落ち", "八枚落ち", "十枚落ち" };
+    internal static readonly string[] KIFHandicaps = { "平手", "香落ち", "右香落ち", "角落ち", "飛車落ち", "飛香落ち", "二枚落ち", "三枚落ち", "四枚落ち", "五枚落ち", "左五枚落ち", "六枚落ち", "八枚落ち", "十枚落ち" };
     const string KIFRanks = "一二三四五六七八九";
 
-    static sbyte* KIFHandicapSFEN(int index)
+    internal static sbyte* KIFHandicapSFEN(int index)
     {
         sbyte*[] sfens = { SFEN_Hirate, SFEN_L, SFEN_rL, SFEN_B, SFEN_R, SFEN_RL, SFEN_2P, SFEN_3P, SFEN_4P, SFEN_5P, SFEN_5PlN, SFEN_6P, SFEN_8P, SFEN_10P };
         return sfens[index];
@@ -348,17 +348,9 @@ internal unsafe partial class Module1
         {
             string from = move.Substring(0, 2);
             if (move.Length == 4 + suffix.Length && move.Substring(2, 2) == m.Groups[5].Value && move[1] != '*'
-                && PieceCode(GetField(&board, (sbyte)(from[0] - '1'), (sbyte)(from[1] - 'a'))) == piece)
+                && PieceText(&board, Math.Abs(GetField(&board, (sbyte)(from[0] - '1'), (sbyte)(from[1] - 'a')))) == piece)
                 return move;
         }
         throw new FormatException(word);
-    }
-
-    // "P", "+P", ... for a piece of either side
-    static string PieceCode(int piece)
-    {
-        BoardCl board = default(BoardCl);
-        sbyte basePiece = BasePiece(&board, (sbyte)Math.Abs(piece));
-        return (basePiece != Math.Abs(piece) ? "+" : "") + PieceLetter(basePiece);
     }
 }

@@ -103,11 +103,11 @@ namespace SelviTor
             char*[] tags = Tags();
             for (int i = 0; i < boxes.Length; i++)
                 boxes[i].Text = Module1.GetKifuTag(main.Kifu, tags[i]);
-            sbyte*[] starts = { Module1.SFEN_Hirate, Module1.SFEN_L, Module1.SFEN_rL, Module1.SFEN_B, Module1.SFEN_R, Module1.SFEN_RL, Module1.SFEN_2P, Module1.SFEN_3P, Module1.SFEN_4P, Module1.SFEN_5P, Module1.SFEN_5PlN, Module1.SFEN_6P, Module1.SFEN_8P, Module1.SFEN_10P };
             string[] names = { "Hirate", "Handicap_L", "Handicap_rL", "Handicap_B", "Handicap_R", "Handicap_RL", "Handicap_2P", "Handicap_3P", "Handicap_4P", "Handicap_5P", "Handicap_5PlN", "Handicap_6P", "Handicap_8P", "Handicap_10P" };
             GameHandicapLab.Text = "";
-            for (int i = 0; i < starts.Length; i++)
-                if (Module1.ToMSStr(starts[i]) == Module1.ToMSStr(&Module1.arng(main.Kifu)->sfen))
+            string start = Module1.ToMSStr(&Module1.arng(main.Kifu)->sfen);
+            for (int i = 0; i < names.Length; i++)
+                if (Module1.ToMSStr(Module1.KIFHandicapSFEN(i)) == start)
                     GameHandicapLab.Text = main.lang(names[i]);
             SPlayerSetCRC();
             GPlayerSetCRC();

@@ -435,7 +435,7 @@ namespace SelviTor
 
         public void LeaveAutomode()
         {
-            AutoStartNextGameB = false;
+            TurnAutoStartNextGameOff();
         }
 
         private void SendBut_Click(object sender, EventArgs e)

@@ -34,8 +34,8 @@ namespace SelviTor
                     ExtensionsCLB.SetItemChecked(Array.IndexOf(Extensions, extension), true);
             TextBox[] samples = KifuFontSamples();
             for (int i = 0; i < samples.Length; i++)
-                ReadFormat(samples[i], "Kifu", (i + 1).ToString());
-            ReadFormat(CommentFormat, "Comment", "");
+                ReadFormat(main.INIFileStr, samples[i], "Kifu", (i + 1).ToString());
+            ReadFormat(main.INIFileStr, CommentFormat, "Comment", "");
             languageBox.SelectedItem = IniFileCl.Read(main.INIFileStr, "Options", "Language", "English");
             KifuThemeCoBx.SelectedItem = Path.GetFileNameWithoutExtension(IniFileCl.Read(main.INIFileStr, "Options", "Theme", "Themes/Default.ini"));
             PatternNumberCoBx.SelectedIndex = Math.Max(0, Math.Min(9, IniFileCl.ReadInt(main.INIFileStr, "Options", "PatternNumber", 0)));
@@ -185,11 +185,11 @@ namespace SelviTor
             return value == "" ? defaultColor : ColorTranslator.FromHtml(value);
         }
 
-        void ReadFormat(TextBoxBase sample, string prefix, string number)
+        public static void ReadFormat(string iniFile, TextBoxBase sample, string prefix, string number)
         {
-            sample.Font = ReadFont(main.INIFileStr, prefix + "Font" + number, sample.Font);
-            sample.ForeColor = ReadColor(main.INIFileStr, prefix + "ForeColor" + number, sample.ForeColor);
-            sample.BackColor = ReadColor(main.INIFileStr, prefix + "BackColor" + number, sample.BackColor);
+            sample.Font = ReadFont(iniFile, prefix + "Font" + number, sample.Font);
+            sample.ForeColor = ReadColor(iniFile, prefix + "ForeColor" + number, sample.ForeColor);
+            sample.BackColor = ReadColor(iniFile, prefix + "BackColor" + number, sample.BackColor);
         }
 
         // the font or a colour of a sample chosen in its dialog and kept

@@ -102,11 +102,9 @@ namespace SelviTor
         // the engines of the engine list for a side that an engine plays
         void FillEngines(ComboBox box)
         {
-            string file = ((FrmMain)frmMain).EnginesINIFileStr;
             int selected = box.SelectedIndex;
             box.Items.Clear();
-            for (int nr = 0; nr < IniFileCl.ReadInt(file, "Engines", "Count", 0); nr++)
-                box.Items.Add(IniFileCl.Read(file, "Engine" + nr, "Name", "Engine " + nr));
+            box.Items.AddRange(((FrmMain)frmMain).EngineNames().ToArray());
             box.SelectedIndex = Math.Max(Math.Min(selected, box.Items.Count - 1), Math.Min(0, box.Items.Count - 1));
         }
 

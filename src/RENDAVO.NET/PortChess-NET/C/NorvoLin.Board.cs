@@ -171,10 +171,7 @@ internal unsafe partial class Module1
                 if (empty != 0)
                     sfen.Append(empty);
                 empty = 0;
-                sbyte basePiece = BasePiece(b, (sbyte)piece);
-                if (basePiece != piece)
-                    sfen.Append('+');
-                sfen.Append(PieceLetter(basePiece));
+                sfen.Append(PieceText(b, piece));
             }
             if (empty != 0)
                 sfen.Append(empty);

@@ -39,7 +39,7 @@ namespace SelviTor
                 SetEditMode(0);
                 return;
             }
-            if (IniFileCl.Read(INIFileStr, "Options", "AllowIllegalPosition", "0") != "1" && !Module1.IsPositionLegal(board))
+            if (!Option("AllowIllegalPosition") && !Module1.IsPositionLegal(board))
             {
                 MessageBox.Show(this, lang("The position is not legal."), "SelviTor", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
@@ -68,9 +68,7 @@ namespace SelviTor
 
         private unsafe void copyKifuToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            myStreamWriterCl writer = new myStreamWriterCl();
-            Module1.WriteUSF(Kifu, writer);
-            clipboardMSStr = writer.ToString();
+            clipboardMSStr = GameUSF();
             Clipboard.SetText(clipboardMSStr);
         }
 
@@ -109,7 +107,7 @@ namespace SelviTor
         // true unless the option asks first and the answer is no
         bool Confirmed(string optionKey, string question)
         {
-            return IniFileCl.Read(INIFileStr, "Options", optionKey, "0") != "1"
+            return !Option(optionKey)
                 || MessageBox.Show(this, lang(question), "SelviTor", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
         }
 

@@ -39,6 +39,16 @@ namespace SelviTor
             get { return (FrmEngine)frmEngine2; }
         }
 
+        // the names of the engine list: [Engines] Count, [Engine<n>] Name
+        public List<string> EngineNames()
+        {
+            List<string> names = new List<string>();
+            int count = IniFileCl.ReadInt(EnginesINIFileStr, "Engines", "Count", 0);
+            for (int nr = 0; nr < count; nr++)
+                names.Add(IniFileCl.Read(EnginesINIFileStr, "Engine" + nr, "Name", "Engine " + nr));
+            return names;
+        }
+
         // the dialog, then the game it sets up; in play mode the mode ends
         unsafe bool EnterPlayModeWithDialog(bool b1, bool b2)
         {
@@ -61,12 +71,11 @@ namespace SelviTor
             AutplayGamesEngine1WonAsSente = AutplayGamesEngine1WonAsGote = AutplayGamesEngine1LostByTimeOut = 0;
             AutplayGamesEngine2WonAsSente = AutplayGamesEngine2WonAsGote = AutplayGamesEngine2LostByTimeOut = 0;
             autoAnalyzeB = Option("SPTAutoAnalyze") || Option("SPTAutoAnalyzeThisPosition");
-            sbyte*[] starts = { Module1.SFEN_Hirate, Module1.SFEN_L, Module1.SFEN_rL, Module1.SFEN_B, Module1.SFEN_R, Module1.SFEN_RL, Module1.SFEN_2P, Module1.SFEN_3P, Module1.SFEN_4P, Module1.SFEN_5P, Module1.SFEN_5PlN, Module1.SFEN_6P, Module1.SFEN_8P, Module1.SFEN_10P };
             int handicap = OptionInt("Handicap", 0);
             if (Option("SPT22680Game"))
                 NewGameShogi22680();
             else if (Option("SPTStandardGame") || Option("SPTAutoAnalyze"))
-                AnimateSetupStartposition(starts[handicap >= 0 && handicap < starts.Length ? handicap : 0]);
+                AnimateSetupStartposition(Module1.KIFHandicapSFEN(handicap >= 0 && handicap < Module1.KIFHandicaps.Length ? handicap : 0));
             else if (Option("SPTthisPosition"))
                 AnimateSetupStartposition(Module1.ToMSStr(&Module1.arys(Kifu)->sfen));
             else if (Option("SPTthisFirstDelete"))

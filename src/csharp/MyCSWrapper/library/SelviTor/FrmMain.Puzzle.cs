@@ -151,7 +151,7 @@ namespace SelviTor
                 return;
             }
             files.Sort(StringComparer.Ordinal);
-            string slot = "Pattern" + (IniFileCl.ReadInt(INIFileStr, "Options", "PatternNumber", 0) + 1);
+            string slot = "Pattern" + (OptionInt("PatternNumber", 0) + 1);
             GamesExaminedI = GamesExaminedFoundI = 0;
             GamesFoundMSStr = "";
             myStreamWriterCl usf = new myStreamWriterCl();
