@@ -193,9 +193,9 @@ namespace SelviTor
                 main.SetObjectSource(&objects);
                 Module1.alqq(&objects);
                 main.Kifu->changedB = true;
+                main.PositionBox.Refresh();
+                objectBox.Refresh();
             }
-            main.PositionBox.Refresh();
-            objectBox.Refresh();
         }
 
         // a click on a square selects its object into the controls, or puts a new object from the controls

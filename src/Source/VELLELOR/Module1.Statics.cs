@@ -204,13 +204,10 @@ internal unsafe partial class Module1
         NotationStyleBWestCountingASCII = 0x200000;
         NotationStyleB2KanjiChu = 0x400000;
 
-        // the guestbook and registration pages of the program's site, for the user IDs 0 (every
-        // user), 1 (the developer's machine) and 4; the site stands in for the real one
+        // the guestbook pages of the program's site, for the user IDs 0 (every user), 1 (the
+        // developer's machine) and 4; the site stands in for the real one
         HTMLGuestbook0CStr = C("https://www.selvitor.example/guestbook/");
         HTMLGuestbook1CStr = C("https://www.selvitor.example/guestbook/?user=1");
         HTMLGuestbook4CStr = C("https://www.selvitor.example/guestbook/?user=4");
-        HTMLRegister0CStr = C("https://www.selvitor.example/register/");
-        HTMLRegister1CStr = C("https://www.selvitor.example/register/?user=1");
-        HTMLRegister4CStr = C("https://www.selvitor.example/register/?user=4");
     }
 }

@@ -26,7 +26,6 @@ namespace SelviTor
         {
             frmMain = f;
             main = (FrmMain)f;
-            SetLanguage();
             FillLists();
             LoadControls(tabControl1);
             foreach (string extension in IniFileCl.Read(main.INIFileStr, "Options", "Extensions", "").Split(','))

@@ -130,13 +130,13 @@ namespace SelviTor
         {
             retVal = 1;
             WriteSettings();
-            this.Hide();
+            this.Close();
         }
 
         private void CancelBut_Click(object sender, System.EventArgs e)
         {
             retVal = 0;
-            this.Hide();
+            this.Close();
         }
 
         private void SenteEngine1But_CheckedChanged(object sender, System.EventArgs e)

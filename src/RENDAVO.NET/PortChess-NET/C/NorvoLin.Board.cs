@@ -502,10 +502,11 @@ internal unsafe partial class Module1
     // on the board
     internal static bool IsPatternInKifu(SearchPatternCl* b, KifuCl* kifu, BoardCl* board)
     {
+        string pattern = ToMSStr((std.da*)b);
         foreach (IntPtr move in AllMoves(kifu))
         {
             aqny(board, alqs(&((MoveCl*)move)->sfen));
-            if (PatternMisses(board, ToMSStr((std.da*)b)).Count == 0)
+            if (PatternMisses(board, pattern).Count == 0)
                 return true;
         }
         return false;

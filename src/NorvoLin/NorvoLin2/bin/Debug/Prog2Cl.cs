@@ -278,12 +278,8 @@ public enum ProtocolEnum
 [StructLayout(LayoutKind.Explicit, Size = 4)]
 public unsafe struct EngineMoveCl
 {
-    [FieldOffset(0)]
-    public bool setB;
-
     public bool SetMove(MoveCl* move)
     {
-        setB = move != null && move->Prevmove != null && !Module1.IsSpecialMove(Module1.ToMSStr(&move->move));
-        return setB;
+        return move != null && move->Prevmove != null && !Module1.IsSpecialMove(Module1.ToMSStr(&move->move));
     }
 }

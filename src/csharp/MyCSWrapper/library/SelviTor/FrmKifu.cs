@@ -26,7 +26,6 @@ namespace SelviTor
             frmMain = f;
             InitializeComponent();
             SetLanguage();
-            ReadINI();
             ((FrmMain)f).ManageToolWindow(this);
             ((FrmMain)f).AcceptDroppedFiles(MovesLB);
         }

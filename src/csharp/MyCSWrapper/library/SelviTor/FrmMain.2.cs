@@ -70,7 +70,6 @@ namespace SelviTor
             frmKifu = new FrmKifu(this);
             frmKifuTags = new FrmKifuTags(this);
             frmControl = new FrmControl(this);
-            ((FrmDebug)frmDebug).SetLanguage();
             ((FrmDebug)frmDebug).ReadINI();
 
             IsRegistered(false);

@@ -14,7 +14,7 @@ namespace SelviTor
         // the clocks: the time left of sente and gote, the byoyomi, the increment (ms); the moves
         // each side made; the move after which the clock of the side to move runs, and since when
         int[] timeLeftI = new int[2], movesMadeI = new int[2];
-        int byoyomiI, incrementI, moveStartI;
+        int byoyomiI, incrementI, moveStartI, timeI, movesToGoI;
         unsafe MoveCl* clockMove;
         bool autoAnalyzeB;
         // the start of a tournament's games
@@ -61,9 +61,6 @@ namespace SelviTor
             dialog.ShowDialog(this);
             bool okB = dialog.retVal == 1;
             dialog.Dispose();
-            // Mono leaves the windows disabled when a dialog hides (OK, Cancel) instead of closing
-            foreach (Form form in Application.OpenForms)
-                form.Enabled = true;
             if (!okB || UnsavedChanges())
                 return false;
             AutplayGamesToPlay = Math.Max(1, OptionInt("TournamentGamesToPlay", 1));
@@ -99,7 +96,9 @@ namespace SelviTor
         // the clocks set, the engines of the game started, the first move asked for
         unsafe void StartPlayModeGame()
         {
-            timeLeftI[0] = timeLeftI[1] = OptionInt("Time", 0) * 60000;
+            timeI = OptionInt("Time", 0) * 60000;
+            movesToGoI = OptionInt("MovesToGo", 0);
+            timeLeftI[0] = timeLeftI[1] = timeI;
             byoyomiI = OptionInt("Byoyomi", 0) * 1000;
             incrementI = OptionInt("Increment", 0) * 1000;
             movesMadeI[0] = movesMadeI[1] = 0;
@@ -197,8 +196,8 @@ namespace SelviTor
             {
                 int mover = Module1.ToMSStr(&clockMove->sfen).Contains(" w ") ? 1 : 0, used = Module1.clock() - moveStartI;
                 timeLeftI[mover] = Math.Max(0, timeLeftI[mover] - used) + incrementI;
-                if (++movesMadeI[mover] % Math.Max(1, OptionInt("MovesToGo", 0)) == 0 && OptionInt("MovesToGo", 0) > 0)
-                    timeLeftI[mover] += OptionInt("Time", 0) * 60000;
+                if (++movesMadeI[mover] % Math.Max(1, movesToGoI) == 0 && movesToGoI > 0)
+                    timeLeftI[mover] += timeI;
                 actual->moveTime = used / 1000;
             }
             clockMove = actual;
@@ -329,7 +328,7 @@ namespace SelviTor
         // the time left of a side for the counter clock
         uint MaxTimeForThisMove(bool thisMoveB, uint allOwnMovesTimeI, uint thismovethinkingtimeI, int withByoyomiI)
         {
-            return (uint)Math.Max(0, (long)OptionInt("Time", 0) * 60000 - allOwnMovesTimeI - (thisMoveB ? thismovethinkingtimeI : 0) + (withByoyomiI != 0 ? byoyomiI : 0));
+            return (uint)Math.Max(0, (long)timeI - allOwnMovesTimeI - (thisMoveB ? thismovethinkingtimeI : 0) + (withByoyomiI != 0 ? byoyomiI : 0));
         }
 
         string ClockText(int side, int used)
@@ -357,7 +356,7 @@ namespace SelviTor
             if (!IsPlayMode())
                 return;
             int side = *ShogiPaint->GetSenteToMove() != 0 ? 0 : 1, used = Module1.clock() - moveStartI;
-            if ((OptionInt("Time", 0) > 0 || byoyomiI > 0) && timeLeftI[side] + byoyomiI - used <= 0)
+            if ((timeI > 0 || byoyomiI > 0) && timeLeftI[side] + byoyomiI - used <= 0)
             {
                 AddGameEnd(Module1.GameEndMoveOutOfTime);
                 return;
@@ -405,7 +404,6 @@ namespace SelviTor
             MoveCl* move = Module1.arng(Kifu);
             for (int i = 0; i < reached; i++)
                 move = move->Childmove;
-            timeMove = move;
             if (move != Module1.arys(Kifu))
                 GoToMove(move);
             ((FrmControl)frmControl).SetRealTime(now, reached + 1 < times.Count ? times[reached + 1] - now : 0, (int)FullGameTime);

@@ -107,10 +107,11 @@ namespace SelviTor
 
         private void publishTimer_Tick(object sender, EventArgs e)
         {
-            string gameMSStr = GameUSF(), positionMSStr = PositionPage(true);
-            if (PublishGameToolStripMenuItem.Checked && gameMSStr != PublishedGameMSStr)
+            string gameMSStr = PublishGameToolStripMenuItem.Checked ? GameUSF() : null;
+            if (gameMSStr != null && gameMSStr != PublishedGameMSStr)
                 PublishGameToolStripMenuItem.Checked = Publish("game.usf", PublishedGameMSStr = gameMSStr);
-            if (PublishPositionToolStripMenuItem.Checked && positionMSStr != PublishedPositionMSStr)
+            string positionMSStr = PublishPositionToolStripMenuItem.Checked ? PositionPage(true) : null;
+            if (positionMSStr != null && positionMSStr != PublishedPositionMSStr)
                 PublishPositionToolStripMenuItem.Checked = Publish("position.html", PublishedPositionMSStr = positionMSStr);
             publishTimer.Enabled = PublishGameToolStripMenuItem.Checked || PublishPositionToolStripMenuItem.Checked;
         }
