@@ -394,7 +394,7 @@ namespace SelviTor
             int piece;
             string from = "00";
             if (move[1] == '*')
-                piece = "PLNSGBRK".IndexOf(move[0]) + 1;
+                piece = "PLNSGBRK".IndexOf(char.ToUpperInvariant(move[0])) + 1;
             else
             {
                 from = move[0] + "" + (move[1] - 'a' + 1);

@@ -125,7 +125,7 @@ namespace SelviTor.Tests
         }
 
         [Fact]
-        public void AnAcceptedChallengeIsPlayedOnTheBoardUntilTheOpponentResigns()
+        public void AnAcceptedChallengeWithDropsIsPlayedOnTheBoardUntilTheOpponentResigns()
         {
             Player bob = new Player(Window, "bob");
             LogIn();
@@ -140,6 +140,16 @@ namespace SelviTor.Tests
             Drag("3c", "3d");
             Assert.True(WaitFor(() => bob.Got("-3334FU,T")));
             Assert.Equal("lnsgkgsnl/1r5b1/pppppp1pp/6p2/9/2P6/PP1PPPPPP/1B5R1/LNSGKGSNL b - 3", Board());
+            // bishops taken, then dropped: bob's drop comes, alice's (gote, "b*5d") goes out
+            bob.Send("+8822UM");
+            Assert.True(WaitFor(() => Board().EndsWith(" w B 4")));
+            Drag("3a", "2b");
+            Assert.True(WaitFor(() => bob.Got("-3122GI,T")));
+            bob.Send("+0055KA");
+            Assert.True(WaitFor(() => Board().EndsWith(" w b 6")));
+            Drag("b*", "5d");
+            Assert.True(WaitFor(() => bob.Got("-0054KA,T")));
+            Assert.Equal("lnsgkg1nl/1r5s1/pppppp1pp/4b1p2/4B4/2P6/PP1PPPPPP/7R1/LNSGKGSNL b - 7", Board());
 
             bob.Send("%TORYO");
             Assert.True(WaitFor(() => !Window.LANPlaySente()));
