@@ -16,17 +16,6 @@ namespace SelviTor.Tests
             get { return (FrmEngine)main.frmEngine1; }
         }
 
-        // the window's timer and the engine run until the condition holds
-        static bool WaitFor(Func<bool> condition)
-        {
-            for (int i = 0; i < 1000 && !condition(); i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            return condition();
-        }
-
         // the first move of the latest line the window shows
         string ShownMove()
         {

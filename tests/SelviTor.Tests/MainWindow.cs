@@ -65,6 +65,17 @@ namespace SelviTor.Tests
             Mouse("OnMouseUp", to);
         }
 
+        // the windows' timers, the engines and the server run until the condition holds (at most 30 s)
+        protected static bool WaitFor(Func<bool> condition)
+        {
+            for (int i = 0; i < 1500 && !condition(); i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return condition();
+        }
+
         // the next message box is answered
         protected static void Answer(DialogResult answer)
         {

@@ -17,16 +17,6 @@ namespace SelviTor.Tests
             Click("playModeToolStripMenuItem");
         }
 
-        static bool WaitFor(Func<bool> condition)
-        {
-            for (int i = 0; i < 1500 && !condition(); i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            return condition();
-        }
-
         int Count(string field)
         {
             return (int)typeof(FrmMain).GetField(field, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(main);

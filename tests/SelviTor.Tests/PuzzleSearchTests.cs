@@ -21,13 +21,6 @@ namespace SelviTor.Tests
             return (int)typeof(FrmMain).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
         }
 
-        // a click on the square in Edit Position: an empty square takes the first piece of the box
-        void Put(string field)
-        {
-            Mouse("OnMouseDown", field);
-            Mouse("OnMouseUp", field);
-        }
-
         [Fact]
         public void APuzzleIsSolvedAndOneIsNot()
         {
@@ -37,8 +30,9 @@ namespace SelviTor.Tests
             Assert.Equal("lnsgkgsnl/1r5b1/ppppppppp/9/9/9/PP1PPPPPP/7R1/LNSGKGSNL b - 1", Board());
             Button proof = Control<Button>("PuzzleProofBut");
             Assert.False(proof.Enabled);
-            Put("7g");
-            Put("8h");
+            // a click on an empty square in Edit Position puts the first piece of the box there
+            Drag("7g", "7g");
+            Drag("8h", "8h");
             Answer(DialogResult.OK);
             proof.PerformClick();
             Assert.Equal(start, Board());
@@ -46,7 +40,7 @@ namespace SelviTor.Tests
             // the next one: a pawn on the bishop's square, the pawn's square left empty
             Answer(DialogResult.OK);
             ClickWith("puzzleCreateToolStripMenuItem", "PuzzleOnlyThisSquares", "7g 8h");
-            Put("8h");
+            Drag("8h", "8h");
             Answer(DialogResult.OK);
             proof.PerformClick();
             Assert.Equal(new[] { 2, 1, 1 }, new[] { Count("PuzzlesDone"), Count("PuzzlesSolved"), Count("PuzzlesNotSolved") });

@@ -78,17 +78,6 @@ namespace SelviTor.Tests
             }
         }
 
-        // the window's timers run until the condition holds
-        static bool WaitFor(Func<bool> condition)
-        {
-            for (int i = 0; i < 1000 && !condition(); i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            return condition();
-        }
-
         T Get<T>(string name) where T : Control
         {
             return (T)Window.Controls.Find(name, true)[0];

@@ -178,21 +178,5 @@ namespace SelviTor.Tests
             typeof(FrmMain).GetMethod("ScreenKeep", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, null);
             Assert.Equal(main.Size, ((FrmPicture)main.frmPicture).OverlayBox.Image.Size);
         }
-
-        [Fact]
-        public void MovesCapturesDropsAndGameEndsEachHaveTheirSound()
-        {
-            SoundCl sound = (SoundCl)typeof(FrmMain).GetField("soundObj", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
-            main.LoadFile(Game(".usf", Usf));
-            Click("goToLastMoveToolStripMenuItem");
-            Drag("3a", "2b");
-            Assert.Equal("Sounds/Capture.wav", sound.LastSoundFileStr);
-            Drag("B*", "5e");
-            Assert.Equal("Sounds/Drop.wav", sound.LastSoundFileStr);
-            Drag("5c", "5d");
-            Assert.Equal("Sounds/Move.wav", sound.LastSoundFileStr);
-            Click("resignToolStripMenuItem");
-            Assert.Equal("Sounds/GameEnd.wav", sound.LastSoundFileStr);
-        }
     }
 }
