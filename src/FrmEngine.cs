@@ -234,6 +234,7 @@ namespace SelviTor
           components.Dispose();
         if (EngineProg != null)
           EngineProg->Dispose(1);
+        EngineProg = null;
       }
       base.Dispose(b);
     }
