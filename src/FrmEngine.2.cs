@@ -174,13 +174,14 @@ namespace SelviTor
             string go = mateB ? "go mate infinite" : "go infinite";
             ShowArrows(null);
             // in play mode the engine searches its own moves only, with the clocks; in the
-            // auto-analysis it analyses the human's positions
+            // auto-analysis and for a hint it analyses the human's positions
             if (PlayingInPlayMode() && ((FrmMain)frmMain).IsPlayMode())
             {
                 currentlyThinkingB = IsItMyMove() && !((FrmMain)frmMain).IsAutoAnalyzeMode();
-                if (!IsItMyMove())
+                if (!IsItMyMove() && !EngineProg->isHintMode())
                 {
                     EngineProg->Stop();
+                    analysedMove = null;
                     return;
                 }
                 if (currentlyThinkingB)
@@ -197,17 +198,33 @@ namespace SelviTor
             AddDebugLine("< " + Module1.ToMSStr(lineStr));
         }
 
-        // a line to or from the engine, in the debug list and the log file
+        // the lines for the debug list since the last tick
+        List<string> debugLines = new List<string>();
+
+        // a line to or from the engine, for the debug list and in the log file
         void AddDebugLine(string line)
         {
             if (line.Contains(" currmove ") && DebugWithoutCurrmoveB)
                 return;
-            DebugLB.Items.Add(line);
-            if (DebugLB.Items.Count > 500)
-                DebugLB.Items.RemoveAt(0);
-            DebugLB.TopIndex = DebugLB.Items.Count - 1;
+            debugLines.Add(line);
             if (!(line.Contains(" currmove ") && LogWithoutCurrmoveB))
                 File.AppendAllText(LogFileStr, line + Environment.NewLine);
+        }
+
+        // the new lines into the debug list (its last 500) at once: the list measures all its
+        // lines at each change
+        void ShowDebugLines()
+        {
+            if (debugLines.Count == 0)
+                return;
+            DebugLB.BeginUpdate();
+            foreach (string line in debugLines)
+                DebugLB.Items.Add(line);
+            while (DebugLB.Items.Count > 500)
+                DebugLB.Items.RemoveAt(0);
+            DebugLB.TopIndex = DebugLB.Items.Count - 1;
+            DebugLB.EndUpdate();
+            debugLines.Clear();
         }
 
         private void startToolStripMenuItem_Click(object sender, EventArgs e)
@@ -251,6 +268,7 @@ namespace SelviTor
                 ReceiveString(&lineStr);
                 newLinesB = true;
             }
+            ShowDebugLines();
             Module1.alqq(&lineStr);
             if (newLinesB)
                 ShowLines();
@@ -312,7 +330,7 @@ namespace SelviTor
                 text += depth + "  " + (score.StartsWith("mate") ? score : ScoreValue(score).ToString("+0;-0;0")) + "  " + string.Join(" ", pv) + "\n";
             }
             OutputRTB.Text = text;
-            if (best == null)
+            if (best == null || analysedMove == null)
                 return;
             // the value, from sente's side, kept with the move it belongs to
             if (analysedMove == Module1.arys(main.Kifu))
@@ -344,7 +362,7 @@ namespace SelviTor
             Module1.FromMSStr(&nameStr, engineFrmNameMStr + ":");
             Module1.RemoveArrow(main.ShogiPaint, &nameStr);
             for (int i = 0; best != null && i < 2 && i < best.Length; i++)
-                if (i == 0 ? ShowArrowMain || EngineProg->isHintMode() : ShowArrowNext)
+                if (i == 0 ? ShowArrowMain || EngineProg->isHintMode() && !currentlyThinkingB : ShowArrowNext)
                 {
                     Module1.FromMSStr(&nameStr, engineFrmNameMStr + ":" + i);
                     IntPtr fieldCStr = System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(best[i]);
@@ -355,17 +373,21 @@ namespace SelviTor
             main.PositionBox.Refresh();
         }
 
-        // the hint: the engine's best move as an arrow; on starts the engine, off ends the hint
+        // the hint: the engine's best move as an arrow; on starts the engine, off ends the hint and
+        // an engine that neither shows nor plays
         public unsafe bool SetHintMode(int mode)
         {
             bool onB = !EngineProg->isHintMode();
             Module1.WMSetMode(EngineProg, onB ? mode : Module1.WMAnalyzeMode);
             if (onB && EngineProg->process == IntPtr.Zero)
                 StartSelectedEngine();
-            else if (!onB && !Visible)
+            else if (!onB && !Visible && !PlayingInPlayMode())
                 QuitEngine();
             else
-                ShowLines();
+            {
+                EngineProg->allowInfoClear();
+                Analyse();
+            }
             return onB;
         }
 

@@ -26,17 +26,44 @@ namespace SelviTor.Tests
             return Module1.ToMSStr(&move->move);
         }
 
-        [Fact]
-        public void TheEngineAnswersAHumanMoveAndTheEnginesTurnIsRefused()
+        // the field of the main board's draw object of that name, "" without one
+        string Arrow(string name)
         {
+            for (DrawObjectsCl* node = main.ShogiPaint->drawObjects.next; node != null; node = node->next)
+                if (Module1.ToMSStr(node->name) == name)
+                    return Module1.ToMSStr(Module1.argo(&node->theDrawObject));
+            return "";
+        }
+
+        [Fact]
+        public void TheEngineAnswersAHumanMoveTheEnginesTurnIsRefusedAndAfterAnUndoTheHintIsAMoveOfTheHuman()
+        {
+            IniFileCl.Write(main.INIFileStr, "Engine1", "ShowMyArrowMain", "0");
+            ((FrmEngine)main.frmEngine1).ReadOptions();
             StartPlayMode("SenteHuman", "1", "GoteEngine1", "1", "SPTStandardGame", "1", "Time", "1", "Byoyomi", "1");
             Assert.True(main.IsPlayMode());
             Drag("7g", "7f");
             Drag("3c", "3d");
             Assert.True(Module1.arng(main.Kifu)->Childmove->Childmove == null);
             Assert.True(WaitFor(() => Module1.arng(main.Kifu)->Childmove->Childmove != null));
-            Assert.True(Module1.IsLegalMove(Module1.arlh(main.ShogiPaint), Native.C("2g2f")) || Module1.aqrq(Module1.arlh(main.ShogiPaint), false) > 0);
+            MoveCl* reply = Module1.arng(main.Kifu)->Childmove->Childmove;
+            BoardCl* answered = Module1.NewBoard();
+            Module1.aqny(answered, Module1.alqs(&reply->Prevmove->sfen));
+            Assert.True(Module1.IsLegalMove(answered, Module1.alqs(&reply->move)));
             Assert.True(WaitFor(() => main.Controls.Find("InfoSenteTimeLab", true)[0].Text.Contains(":")));
+
+            FrmControl control = (FrmControl)main.frmControl;
+            if (!control.Visible)
+                Click("controlToolStripMenuItem");
+            control.UndoBut.PerformClick();
+            Assert.True(Module1.arys(main.Kifu) == Module1.arng(main.Kifu));
+            control.HintBut.PerformClick();
+            Assert.True(WaitFor(() => Arrow("Engine1:0") != ""));
+            Assert.True(Module1.IsLegalMove(Module1.arlh(main.ShogiPaint), Native.C(Arrow("Engine1:0"))));
+            // the hint ends, the engine plays on
+            control.HintBut.PerformClick();
+            Drag("2g", "2f");
+            Assert.True(WaitFor(() => Module1.arng(main.Kifu)->Childmove->Childmove != null));
             Click("playModeToolStripMenuItem");
             Assert.False(main.IsPlayMode());
         }
