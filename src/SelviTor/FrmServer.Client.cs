@@ -327,6 +327,12 @@ namespace SelviTor
             else if (line == "#WIN" || line == "#LOSE" || line == "#DRAW")
             {
                 Info(lang(line == "#WIN" ? "You win." : line == "#LOSE" ? "You lose." : "Draw."));
+                // the user's win: the server played the other side
+                if (line == "#WIN")
+                {
+                    ((FrmMain)frmMain).AutplayGamesLANWonAsSente += PlayGote ? 1 : 0;
+                    ((FrmMain)frmMain).AutplayGamesLANWonAsGote += PlaySente ? 1 : 0;
+                }
                 PlayModeLeave();
             }
             else if (line.StartsWith("#"))

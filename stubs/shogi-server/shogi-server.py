@@ -99,7 +99,7 @@ class Client(socketserver.StreamRequestHandler):
         if self.name is None:
             if words[0] == 'LOGIN' and len(words) >= 3:
                 name, password = words[1], words[2]
-                if name in players or passwords.get(name, password) != password:
+                if not name or name in players or passwords.get(name, password) != password:
                     self.send('LOGIN:incorrect')
                     return True
                 passwords[name], players[name] = password, self

@@ -114,7 +114,7 @@ namespace SelviTor.Tests
         }
 
         [Fact]
-        public void AnAcceptedChallengeWithDropsIsPlayedOnTheBoardUntilTheOpponentResigns()
+        public void AnAcceptedChallengeWithDropsIsPlayedOnTheBoardUntilTheOpponentResignsAndTheWinCounts()
         {
             Player bob = new Player(Window, "bob");
             LogIn();
@@ -143,6 +143,9 @@ namespace SelviTor.Tests
             bob.Send("%TORYO");
             Assert.True(WaitFor(() => !Window.LANPlaySente()));
             Assert.Equal("RESIGN", Module1.ToMSStr(&Module1.arys(main.Kifu)->move));
+            // alice's win as gote counts for the statistic
+            Assert.Equal(1, main.AutplayGamesLANWonAsGote);
+            Assert.Equal(0, main.AutplayGamesLANWonAsSente);
         }
 
         [Fact]

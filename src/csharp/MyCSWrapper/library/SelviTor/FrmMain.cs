@@ -2955,8 +2955,8 @@ namespace SelviTor
         int AutplayGamesEngine2WonAsSente;
         int AutplayGamesEngine2WonAsGote;
         int AutplayGamesEngine2LostByTimeOut;
-        int AutplayGamesLANWonAsSente;
-        int AutplayGamesLANWonAsGote;
+        public int AutplayGamesLANWonAsSente;
+        public int AutplayGamesLANWonAsGote;
         int EditModeI;
 
         int oldHeight;
