@@ -259,6 +259,9 @@ internal unsafe partial class Module1
         for (int i = 0; i < 5; i++)
             field[i] = (sbyte)(i < move.Length && i < 4 ? move[i] : 0);
         field[5] = 0;
+        // a drop is written in upper case for both sides: it comes from the hand of the side to move
+        if (field[1] == '*' && *b->GetSenteToMove() == 0)
+            field[0] = (sbyte)char.ToLowerInvariant((char)field[0]);
         Color c = Color.FromArgb(color);
         DrawObjectCl arrow = default(DrawObjectCl);
         argt(&arrow, (sbyte)ObjArrow, field, aspy(b, field, 0), aspz(b, field, 0, false), aspy(b, field + 2, 0), aspz(b, field + 2, 0, false), b->squareWidth, b->squareHeight, 100, 0, 0, c.A, c.R, c.G, c.B, c.A, c.R, c.G, c.B);

@@ -89,5 +89,20 @@ namespace SelviTor.Tests
             Assert.True(Square(paint, "P*").Right < paint->boardLeft);
             Assert.True(Count(reversed, Square(paint, "P*"), Ink) > 10);
         }
+
+        [Fact]
+        public void TheNextMoveArrowOfADropStartsAtTheHandOfTheSideToMove()
+        {
+            KifuCl* kifu = Module1.NewKifu();
+            Module1.KifuNewGame(kifu, C("4k4/9/9/9/9/9/9/9/4K4 w Pp 1"));
+            Module1.aryk(kifu, C("P*5e"), false);
+            Module1.arzp(kifu, Module1.arys(kifu)->Prevmove);
+            Image[] set = new Image[31];
+            ShogiPaintCl* paint = Painter(kifu, set);
+            Bitmap bitmap = Paint(paint, set);
+            Func<Color, bool> arrow = c => c.R > 180 && c.G < 120 && c.B < 100;
+            Assert.True(Count(bitmap, Square(paint, "p*"), arrow) > 10);
+            Assert.Equal(0, Count(bitmap, Square(paint, "P*"), arrow));
+        }
     }
 }
