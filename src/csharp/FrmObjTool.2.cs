@@ -193,6 +193,7 @@ namespace SelviTor
                 main.SetObjectSource(&objects);
                 Module1.alqq(&objects);
                 main.Kifu->changedB = true;
+                main.ShowKifuFileName();
                 main.PositionBox.Refresh();
                 objectBox.Refresh();
             }

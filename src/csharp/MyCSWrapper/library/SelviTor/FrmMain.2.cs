@@ -220,7 +220,7 @@ namespace SelviTor
             return IniFileCl.Read(LangINIFileStr, LangStr, EWordMSStr, EWordMSStr);
         }
 
-        unsafe void ShowKifuFileName()
+        public unsafe void ShowKifuFileName()
         {
             Text = "SelviTor" + (KifuFileNameStr != "" ? " - " + Path.GetFileName(KifuFileNameStr) : "") + (Kifu->changedB ? " *" : "");
         }
