@@ -132,6 +132,12 @@ internal unsafe partial class Module1
         return !(move.Length >= 4 && (move[0] >= '1' && move[0] <= '9' || move[1] == '*' || move[1] == offBoardCh));
     }
 
+    // an SFEN without its move number: the same position
+    internal static string PositionKey(string sfen)
+    {
+        return sfen.Substring(0, sfen.LastIndexOf(' '));
+    }
+
     // the position after the move: a dummy or silent move passes, the other special moves keep it
     internal static string PositionAfter(string sfen, string move)
     {

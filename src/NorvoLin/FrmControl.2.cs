@@ -153,14 +153,10 @@ namespace SelviTor
         {
             KifuCl* kifu = ((FrmMain)frmMain).Kifu;
             MoveCl* start = Module1.arys(kifu);
-            string position = Module1.ToMSStr(&start->sfen);
-            position = position.Substring(0, position.LastIndexOf(' '));
+            string position = Module1.PositionKey(Module1.ToMSStr(&start->sfen));
             for (Module1.aryz(kifu); Module1.arys(kifu) != start; Module1.aryz(kifu))
-            {
-                string sfen = Module1.ToMSStr(&Module1.arys(kifu)->sfen);
-                if (sfen.Substring(0, sfen.LastIndexOf(' ')) == position)
+                if (Module1.PositionKey(Module1.ToMSStr(&Module1.arys(kifu)->sfen)) == position)
                     break;
-            }
             ((FrmMain)frmMain).GoToMove(Module1.arys(kifu));
         }
 

@@ -12,7 +12,7 @@ using System.Windows.Forms;
 internal unsafe partial class Module1
 {
     // ShogiPaintCl.arrowFlags
-    internal const int ShowLastMove = 1, ShowNextMainArrow = 2, ShowNextVariationArrows = 4;
+    internal const int ShowLastMove = 1, ShowNextMainArrow = 2, ShowNextVariationArrows = 4, ShowMainArrow = 8, ShowMainVariationArrows = 16;
 
     internal static ShogiPaintCl* NewShogiPaint(BoardCl* board)
     {
@@ -253,14 +253,14 @@ internal unsafe partial class Module1
     }
 
     // an arrow for a move ("7g7f", "P*5e") in that colour
-    static void DrawMoveArrow(ShogiPaintCl* b, Graphics g, Image[] globalImageSet, string move, int color)
+    static void DrawMoveArrow(ShogiPaintCl* b, Graphics g, Image[] globalImageSet, string move, int color, bool senteB)
     {
         sbyte* field = stackalloc sbyte[6];
         for (int i = 0; i < 5; i++)
             field[i] = (sbyte)(i < move.Length && i < 4 ? move[i] : 0);
         field[5] = 0;
-        // a drop is written in upper case for both sides: it comes from the hand of the side to move
-        if (field[1] == '*' && *b->GetSenteToMove() == 0)
+        // a drop is written in upper case for both sides: it comes from the hand of the side that moves
+        if (field[1] == '*' && !senteB)
             field[0] = (sbyte)char.ToLowerInvariant((char)field[0]);
         Color c = Color.FromArgb(color);
         DrawObjectCl arrow = default(DrawObjectCl);
@@ -382,15 +382,29 @@ internal unsafe partial class Module1
             float t = (float)b->animationStep / b->animationSteps;
             DrawPiece(b, g, globalImageSet, board->floatingPiece, new RectangleF(from.X + (to.X - from.X) * t, from.Y + (to.Y - from.Y) * t, from.Width, from.Height));
         }
+        else if (board->floatingPiece != 0)
+            DrawPiece(b, g, globalImageSet, board->floatingPiece, new RectangleF(b->grabX - (float)b->pieceWidth / 2, b->grabY - (float)b->pieceHeight / 2, (float)b->pieceWidth, (float)b->pieceHeight));
         argz(&b->drawObjects, g, globalImageSet, board, b->reverseDisplay, board->floatingPiece, true);
+        bool senteB = *b->GetSenteToMove() != 0;
         if (move != null && b->animationStep == 0)
-            for (MoveCl* next = move->Childmove; next != null; next = next->Nextmove == move->Childmove ? null : next->Nextmove)
-            {
-                string nextText = ToMSStr(&next->move);
-                bool main = next == move->Childmove;
-                if (!IsSpecialMove(nextText) && (b->arrowFlags & (main ? ShowNextMainArrow : ShowNextVariationArrows)) != 0)
-                    DrawMoveArrow(b, g, globalImageSet, nextText, main ? b->arrowColor : b->variationArrowColor);
-            }
+        {
+            DrawMoveArrows(b, g, globalImageSet, move, ShowNextMainArrow, ShowNextVariationArrows, senteB);
+            if (move->Prevmove != null)
+                DrawMoveArrows(b, g, globalImageSet, move->Prevmove, ShowMainArrow, ShowMainVariationArrows, !senteB);
+        }
+    }
+
+    // the arrows of the moves after a move: its main line's move and the other moves (their
+    // arrowFlags), made by sente or gote
+    static void DrawMoveArrows(ShogiPaintCl* b, Graphics g, Image[] globalImageSet, MoveCl* move, int mainFlag, int variationFlag, bool senteB)
+    {
+        for (MoveCl* next = move->Childmove; next != null; next = next->Nextmove == move->Childmove ? null : next->Nextmove)
+        {
+            string nextText = ToMSStr(&next->move);
+            bool main = next == move->Childmove;
+            if (!IsSpecialMove(nextText) && (b->arrowFlags & (main ? mainFlag : variationFlag)) != 0)
+                DrawMoveArrow(b, g, globalImageSet, nextText, main ? b->arrowColor : b->variationArrowColor, senteB);
+        }
     }
 
     // animate a move in the picture box; speed is its time in ms. The piece is lifted from the

@@ -55,6 +55,11 @@ public unsafe partial struct ShogiPaintCl
     public int animationSteps;
     [FieldOffset(116)]
     public std.da themeINIFile;
+    // where the picked piece floats under the mouse (the centre)
+    [FieldOffset(144)]
+    public int grabX;
+    [FieldOffset(148)]
+    public int grabY;
     [FieldOffset(256)]
     public int interpolation;
     [FieldOffset(288)]

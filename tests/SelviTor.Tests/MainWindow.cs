@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -48,7 +49,7 @@ namespace SelviTor.Tests
         }
 
         // the board's mouse events on a square or a hand stack ("B*"), or on a pixel
-        protected void Mouse(string name, string field, int x = 0, int y = 0)
+        protected void Mouse(string name, string field, int x = 0, int y = 0, MouseButtons button = MouseButtons.Left)
         {
             if (field != null)
             {
@@ -56,7 +57,18 @@ namespace SelviTor.Tests
                 y = Module1.aspz(main.ShogiPaint, Native.C(field), 0, false) + 5;
             }
             Control box = main.Controls.Find("PositionBox", true)[0];
-            typeof(Control).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+            typeof(Control).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { new MouseEventArgs(button, 1, x, y, 0) });
+        }
+
+        // the main board's draw objects whose names begin with the prefix: the rest of the name,
+        // and the object's field
+        protected Dictionary<string, string> DrawObjects(string prefix)
+        {
+            Dictionary<string, string> objects = new Dictionary<string, string>();
+            for (DrawObjectsCl* node = main.ShogiPaint->drawObjects.next; node != null; node = node->next)
+                if (Module1.ToMSStr(node->name).StartsWith(prefix))
+                    objects[Module1.ToMSStr(node->name).Substring(prefix.Length)] = Module1.ToMSStr(Module1.argo(&node->theDrawObject));
+            return objects;
         }
 
         protected void Drag(string from, string to)

@@ -26,15 +26,6 @@ namespace SelviTor.Tests
             return Module1.ToMSStr(&move->move);
         }
 
-        // the field of the main board's draw object of that name, "" without one
-        string Arrow(string name)
-        {
-            for (DrawObjectsCl* node = main.ShogiPaint->drawObjects.next; node != null; node = node->next)
-                if (Module1.ToMSStr(node->name) == name)
-                    return Module1.ToMSStr(Module1.argo(&node->theDrawObject));
-            return "";
-        }
-
         [Fact]
         public void TheEngineAnswersAHumanMoveTheEnginesTurnIsRefusedAndAfterAnUndoTheHintIsAMoveOfTheHuman()
         {
@@ -58,8 +49,8 @@ namespace SelviTor.Tests
             control.UndoBut.PerformClick();
             Assert.True(Module1.arys(main.Kifu) == Module1.arng(main.Kifu));
             control.HintBut.PerformClick();
-            Assert.True(WaitFor(() => Arrow("Engine1:0") != ""));
-            Assert.True(Module1.IsLegalMove(Module1.arlh(main.ShogiPaint), Native.C(Arrow("Engine1:0"))));
+            Assert.True(WaitFor(() => DrawObjects("Engine1:").ContainsKey("0")));
+            Assert.True(Module1.IsLegalMove(Module1.arlh(main.ShogiPaint), Native.C(DrawObjects("Engine1:")["0"])));
             // the hint ends, the engine plays on
             control.HintBut.PerformClick();
             Drag("2g", "2f");

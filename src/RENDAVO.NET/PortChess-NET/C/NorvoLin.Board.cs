@@ -238,8 +238,9 @@ internal unsafe partial class Module1
         alqr(record, move);
     }
 
-    // the squares the piece on x, y reaches, as x * 16 + y
-    static List<int> Targets(BoardCl* b, int x, int y)
+    // the squares the piece on x, y reaches, as x * 16 + y; withOwnB also those of its side's
+    // pieces that it defends
+    static List<int> Targets(BoardCl* b, int x, int y, bool withOwnB = false)
     {
         List<int> targets = new List<int>();
         int piece = GetField(b, (sbyte)x, (sbyte)y);
@@ -249,14 +250,14 @@ internal unsafe partial class Module1
         {
             int tx = x + steps[i], ty = y + steps[i + 1] * side;
             int target = GetField(b, (sbyte)tx, (sbyte)ty);
-            if (target != 0x7f && target * side <= 0)
+            if (target != 0x7f && (target * side <= 0 || withOwnB))
                 targets.Add(tx * 16 + ty);
         }
         for (int i = 0; slides != null && i < slides.Length; i += 2)
         {
             int tx = x + slides[i], ty = y + slides[i + 1] * side;
             int target = GetField(b, (sbyte)tx, (sbyte)ty);
-            while (target != 0x7f && target * side <= 0)
+            while (target != 0x7f && (target * side <= 0 || withOwnB))
             {
                 targets.Add(tx * 16 + ty);
                 if (target != 0)
@@ -267,6 +268,49 @@ internal unsafe partial class Module1
             }
         }
         return targets;
+    }
+
+    // how often the pieces of a side attack (or defend) each square, by x * 16 + y
+    internal static int[] Attacks(BoardCl* b, int side)
+    {
+        int[] attacks = new int[BoardSizeX * 16];
+        for (int x = 0; x < BoardSizeX; x++)
+            for (int y = 0; y < BoardSizeY; y++)
+                if (GetField(b, (sbyte)x, (sbyte)y) * side > 0)
+                    foreach (int target in Targets(b, x, y, true))
+                        attacks[target]++;
+        return attacks;
+    }
+
+    // a move of the side to move whose piece then attacks a piece of the other side (1), or
+    // defends an own piece that the other side attacks (2), else 0
+    internal static int AttackOrDefence(BoardCl* b, string move)
+    {
+        sbyte* moveCStr = stackalloc sbyte[8];
+        for (int i = 0; i < 8; i++)
+            moveCStr[i] = (sbyte)(i < move.Length ? move[i] : 0);
+        int side = SideToMove(b);
+        BoardCl after = *b;
+        ApplyMove(&after, moveCStr);
+        int[] attacks = Attacks(&after, -side);
+        int result = 0;
+        foreach (int target in Targets(&after, move[2] - '1', move[3] - 'a', true))
+        {
+            int piece = GetField(&after, (sbyte)(target / 16), (sbyte)(target % 16));
+            if (piece * side < 0)
+                return 1;
+            if (piece * side > 0 && attacks[target] > 0)
+                result = 2;
+        }
+        return result;
+    }
+
+    // the legal moves of the side not to move, as if it were to move
+    internal static List<string> OpponentMoves(BoardCl* b)
+    {
+        BoardCl other = *b;
+        *(byte*)&other = (byte)(*(byte*)b != 0 ? 0 : 1);
+        return LegalMoves(&other, false);
     }
 
     // whether the king of that side is attacked (false without a king)

@@ -149,6 +149,15 @@ namespace SelviTor
             ShowKifuVariationB = Option("ShowKifuMainVariation");
             ShowKifuNextMainB = Option("ShowKifuNext");
             ShowKifuNextVariationB = Option("ShowKifuNextVariation");
+            OneClickSourceFieldB = Option("OneClickSourceField");
+            GrabbPieceAnimateB = Option("GrabbPieceAnimate");
+            GrabbPieceAlwaysB = Option("GrabbPieceAlways");
+            ShowThreatenedPiecesB = Option("ShowThreatenedPieces");
+            ShowWeakFieldsB = Option("ShowWeakFields");
+            OpponentMovesB = Option("OpponentMoves");
+            PossibleMovesPreviewB = Option("PossibleMovesPreview");
+            AttackDevenceMovesB = Option("AttackDevenceMoves");
+            MouseGesturePieceMoveI = IniFileCl.ReadInt(INIFileStr, "Options", "MouseGesturePieceMove", 0);
             if (!StartUpB)
             {
                 ApplySettings();
@@ -171,7 +180,9 @@ namespace SelviTor
                 Module1.LoadPieceSetFromIni(ShogiPaint, ShogiPaintImageSet, (sbyte*)themeCStr);
                 Marshal.FreeHGlobal(themeCStr);
             }
-            ShogiPaint->arrowFlags = (ShowKifuPrevB ? Module1.ShowLastMove : 0) | (ShowKifuNextMainB ? Module1.ShowNextMainArrow : 0) | (ShowKifuNextVariationB ? Module1.ShowNextVariationArrows : 0);
+            ShogiPaint->arrowFlags = (ShowKifuPrevB ? Module1.ShowLastMove : 0) | (ShowKifuNextMainB ? Module1.ShowNextMainArrow : 0) | (ShowKifuNextVariationB ? Module1.ShowNextVariationArrows : 0)
+                | (ShowKifuMainB ? Module1.ShowMainArrow : 0) | (ShowKifuVariationB ? Module1.ShowMainVariationArrows : 0);
+            ShowLearningMarks();
             Module1.aryu(Kifu, Option("KifuArrowModeByFile"));
             Module1.aryv(Kifu, Option("CommentArrowModeByFile"));
             Module1.aryw(Kifu, KifuArrowModeB);
@@ -264,6 +275,7 @@ namespace SelviTor
             ((FrmKifuTags)frmKifuTags).KifuTags2Form(true);
             InfoSenteTimeLab.Text = "";
             InfoGoteTimeLab.Text = "";
+            ShowLearningMarks();
             PositionBox.Refresh();
             ((FrmKifu)frmKifu).ShowKifu();
             ((FrmComment)frmComment).ShowComment();
@@ -306,11 +318,19 @@ namespace SelviTor
             return false;
         }
 
-        // save to the game's USF file, or ask for one
+        // save to the game's USF file, or ask for one; with AutoSetMoveCount the move-count tag
+        // gets the main line's moves
         unsafe bool SaveKifu()
         {
             if (KifuFileNameStr == "" || !KifuFileNameStr.EndsWith(".usf", StringComparison.OrdinalIgnoreCase))
                 return saveToFileAs();
+            if (Option("AutoSetMoveCount"))
+            {
+                int count = 0;
+                for (MoveCl* move = Module1.arng(Kifu)->Childmove; move != null; move = move->Childmove)
+                    count += Module1.IsSpecialMove(Module1.ToMSStr(&move->move)) ? 0 : 1;
+                Module1.SetKifuTag(Kifu, Module1.USFGameMoveCount, count.ToString());
+            }
             IntPtr fileCStr = Marshal.StringToHGlobalAnsi(KifuFileNameStr);
             fileSystemWatcher1.EnableRaisingEvents = false;
             bool saved = Module1.SaveUSF(Kifu, (sbyte*)fileCStr);

@@ -14,6 +14,12 @@ namespace SelviTor
     // the board back into the box; a click on the picked piece or on an empty square changes it.
     public partial class FrmMain
     {
+        // the options of moves with the mouse and of the board's learning marks
+        bool OneClickSourceFieldB, GrabbPieceAnimateB, GrabbPieceAlwaysB, ShowThreatenedPiecesB, ShowWeakFieldsB, OpponentMovesB, PossibleMovesPreviewB, AttackDevenceMovesB;
+        int MouseGesturePieceMoveI;
+        // the square whose moves the preview shows
+        string previewFieldMSStr = "";
+
         unsafe void SetPickObject(string name, string field, int type, int size, int a, int r, int g, int b)
         {
             da nameStr = default(da);
@@ -24,21 +30,76 @@ namespace SelviTor
             Module1.alqq(&nameStr);
         }
 
-        // the picked piece and its targets marked, or no marks for ""
-        unsafe void ShowPickedPiece(string field)
+        unsafe void RemoveObjects(string prefix)
         {
             da nameStr = default(da);
-            Module1.FromMSStr(&nameStr, "pick:");
+            Module1.FromMSStr(&nameStr, prefix);
             Module1.RemoveArrow(ShogiPaint, &nameStr);
             Module1.alqq(&nameStr);
+        }
+
+        // the picked piece and its targets marked, or no marks for ""; it floats under the mouse
+        // only while it is being grabbed
+        unsafe void ShowPickedPiece(string field)
+        {
+            Module1.arlh(ShogiPaint)->floatingPiece = 0;
             MouseDownClickedFieldMSStr = field;
+            ShowMoveMarks(field, ShowPossibleMovesB ? LegalMovesFrom(field) : new List<string>(), true);
+        }
+
+        // a piece and the targets of its moves marked, none for "". A target of a piece of the side
+        // to move whose move brings a position of the game's line again (ShowToDoublePos), or whose
+        // piece then attacks one of the other side or defends an own attacked one
+        // (AttackDevenceMoves), has a colour of its own
+        unsafe void ShowMoveMarks(string field, List<string> moves, bool toMoveB)
+        {
+            RemoveObjects("pick:");
             if (field != "")
             {
                 SetPickObject("pick:" + field, field, Module1.ObjSquare, 100, 90, 255, 230, 0);
-                foreach (string move in ShowPossibleMovesB ? LegalMovesFrom(field) : new List<string>())
-                    SetPickObject("pick:" + move.Substring(2, 2), move.Substring(2, 2), Module1.ObjCircle, 30, 150, 0, 150, 0);
+                string sfen = Module1.GetSFEN(Module1.arlh(ShogiPaint));
+                foreach (string move in moves)
+                {
+                    int kind = !toMoveB ? 0 : ShowToDoublePositionsB && TimesInLine(Module1.arys(Kifu), Module1.PositionAfter(sfen, move)) > 0 ? 3
+                        : AttackDevenceMovesB ? Module1.AttackOrDefence(Module1.arlh(ShogiPaint), move) : 0;
+                    SetPickObject("pick:" + move.Substring(2, 2), move.Substring(2, 2), Module1.ObjCircle, 30, 150, kind % 2 == 1 ? 220 : 0, kind == 0 ? 150 : 0, kind >= 2 ? 220 : 0);
+                }
             }
             PositionBox.Refresh();
+        }
+
+        // how often a position (an SFEN, whose move number doesn't count) stands in the game's line
+        // up to the move
+        unsafe int TimesInLine(MoveCl* move, string sfen)
+        {
+            int times = 0;
+            for (; move != null; move = move->Prevmove)
+                times += Module1.PositionKey(Module1.ToMSStr(&move->sfen)) == Module1.PositionKey(sfen) ? 1 : 0;
+            return times;
+        }
+
+        // the learning marks of the position shown: the squares that the side not to move attacks
+        // (ShowFieldAttack), the pieces of the side to move that it can capture
+        // (ShowThreatenedPieces), the squares it attacks more often than the side to move defends
+        // them (ShowWeakFields)
+        unsafe void ShowLearningMarks()
+        {
+            RemoveObjects("learn:");
+            BoardCl* board = Module1.arlh(ShogiPaint);
+            int side = *ShogiPaint->GetSenteToMove() != 0 ? 1 : -1;
+            int[] attacks = Module1.Attacks(board, -side), defences = Module1.Attacks(board, side);
+            for (int x = 0; x < Module1.BoardSizeX; x++)
+                for (int y = 0; y < Module1.BoardSizeY; y++)
+                {
+                    string field = (char)('1' + x) + "" + (char)('a' + y);
+                    int piece = Module1.GetField(board, (sbyte)x, (sbyte)y) * side, square = x * 16 + y;
+                    if (ShowFieldAttackI != 0 && piece >= 0 && attacks[square] > 0)
+                        SetPickObject("learn:attack" + field, field, -Module1.ObjSquare, 100, 70, 255, 0, 0);
+                    if (ShowThreatenedPiecesB && piece > 0 && attacks[square] > 0)
+                        SetPickObject("learn:threatened" + field, field, Module1.ObjCircle, 90, 150, 255, 120, 0);
+                    if (ShowWeakFieldsB && piece >= 0 && attacks[square] > defences[square])
+                        SetPickObject("learn:weak" + field, field, Module1.ObjCross, 40, 150, 150, 0, 200);
+                }
         }
 
         // the legal moves of the piece on the square, or of the hand piece ("P*")
@@ -60,9 +121,34 @@ namespace SelviTor
             string move = moves[0];
             if (moves.Count > 1)
                 move = MessageBox.Show(this, lang("Promote?"), "SelviTor", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes ? move.TrimEnd('+') + "+" : move.TrimEnd('+');
+            MakeBoardMove(move);
+            return true;
+        }
+
+        // a move made on the board; with AutoEndGame a mate or the fourth time of a position
+        // ends the game
+        unsafe void MakeBoardMove(string move)
+        {
             ShowPickedPiece("");
             MakeMove(move, false);
-            return true;
+            MoveCl* actual = Module1.arys(Kifu);
+            if (!AutoEndGamesB || Module1.IsSpecialMove(Module1.ToMSStr(&actual->move)))
+                return;
+            if (Module1.aqrq(Module1.arlh(ShogiPaint), false) == 0)
+                AddGameEnd(Module1.GameEndMoveMate);
+            else if (TimesInLine(actual, Module1.ToMSStr(&actual->sfen)) >= 4)
+                AddGameEnd(Module1.GameEndMoveSennichite);
+        }
+
+        // the picked piece under the mouse (GrabbPieceAnimate, GrabbPieceAlways), or not
+        unsafe void FloatPickedPiece(bool onB, int x, int y)
+        {
+            IntPtr fieldCStr = Marshal.StringToHGlobalAnsi(MouseDownClickedFieldMSStr ?? "");
+            Module1.arlh(ShogiPaint)->floatingPiece = onB && !string.IsNullOrEmpty(MouseDownClickedFieldMSStr) ? Module1.aqnq(Module1.arlh(ShogiPaint), (sbyte*)fieldCStr) : (sbyte)0;
+            Marshal.FreeHGlobal(fieldCStr);
+            ShogiPaint->grabX = x;
+            ShogiPaint->grabY = y;
+            PositionBox.Refresh();
         }
 
         private unsafe void PositionBox_MouseDown(object sender, MouseEventArgs e)
@@ -84,7 +170,27 @@ namespace SelviTor
             }
             if (MouseDownClickedFieldMSStr != null && MouseDownClickedFieldMSStr != "" && field != MouseDownClickedFieldMSStr && TryMove(MouseDownClickedFieldMSStr, field))
                 return;
-            ShowPickedPiece(LegalMovesFrom(field).Count > 0 && field != MouseDownClickedFieldMSStr ? field : "");
+            List<string> moves = LegalMovesFrom(field), opponentMoves = OpponentMovesFrom(field);
+            if (OneClickSourceFieldB && moves.Count == 1 && field != MouseDownClickedFieldMSStr)
+                MakeBoardMove(moves[0]);
+            else if (opponentMoves.Count > 0)
+            {
+                ShowPickedPiece("");
+                ShowMoveMarks(field, opponentMoves, false);
+            }
+            else
+            {
+                ShowPickedPiece(moves.Count > 0 && field != MouseDownClickedFieldMSStr ? field : "");
+                FloatPickedPiece(GrabbPieceAnimateB || GrabbPieceAlwaysB, e.X, e.Y);
+            }
+        }
+
+        // OpponentMoves: the moves of a piece of the side not to move, as if it were to move
+        unsafe List<string> OpponentMovesFrom(string field)
+        {
+            if (!OpponentMovesB || field == "" || EditModeI != 0)
+                return new List<string>();
+            return Module1.OpponentMoves(Module1.arlh(ShogiPaint)).FindAll(move => move.StartsWith(field));
         }
 
         private unsafe void PositionBox_MouseUp(object sender, MouseEventArgs e)
@@ -101,6 +207,8 @@ namespace SelviTor
                 PutEditPiece(MouseDownClickedFieldMSStr, field, e.X, e.Y);
             else if (e.Button == MouseButtons.Left && MouseDownClickedFieldMSStr != null && MouseDownClickedFieldMSStr != "" && field != "" && field != MouseDownClickedFieldMSStr)
                 TryMove(MouseDownClickedFieldMSStr, field);
+            if (e.Button == MouseButtons.Left && !GrabbPieceAlwaysB && Module1.arlh(ShogiPaint)->floatingPiece != 0)
+                FloatPickedPiece(false, e.X, e.Y);
         }
 
         unsafe void EditPositionMouseDown(string field, int x, int y)
@@ -126,11 +234,22 @@ namespace SelviTor
             ShowPickedPiece("");
         }
 
+        // the track of a gesture; the grabbed piece follows the mouse; the preview of the moves of
+        // the piece under the mouse (PossibleMovesPreview)
         private unsafe void PositionBox_MouseMove(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Right)
                 Module1.PutMouseTrackElem(MouseTrack, e.X, e.Y);
-            PositionBox.Cursor = LegalMovesFrom(Module1.PointToField(ShogiPaint, e.X, e.Y)).Count > 0 ? CursorWithoutPiece : Cursors.Default;
+            if (Module1.arlh(ShogiPaint)->floatingPiece != 0 && ShogiPaint->animationStep == 0)
+                FloatPickedPiece(true, e.X, e.Y);
+            string field = Module1.PointToField(ShogiPaint, e.X, e.Y);
+            List<string> moves = LegalMovesFrom(field);
+            PositionBox.Cursor = moves.Count > 0 ? CursorWithoutPiece : Cursors.Default;
+            if (PossibleMovesPreviewB && string.IsNullOrEmpty(MouseDownClickedFieldMSStr) && field != previewFieldMSStr)
+            {
+                previewFieldMSStr = field;
+                ShowMoveMarks(moves.Count > 0 ? field : "", moves, true);
+            }
         }
 
         private void PositionBox_MouseLeave(object sender, EventArgs e)
@@ -138,36 +257,66 @@ namespace SelviTor
             PositionBox.Cursor = Cursors.Default;
         }
 
-        // a gesture of the right button, by the option MouseGestureCommand (0 none, 1 four
-        // directions, 2 eight): right next move, left previous, up first, down last; the diagonals
-        // the previous and next interesting move
+        // a gesture of the right button. A track that starts on a piece of the side to move moves
+        // it by the option MouseGesturePieceMove (1 to the legal target nearest the track's end, 2
+        // and 3 to the nearest one in the track's direction of four or eight); else a command by
+        // the option MouseGestureCommand (0 none, 1 four directions, 2 eight): right next move,
+        // left previous, up first, down last; the diagonals the previous and next interesting move
         unsafe void MouseGesture()
         {
             int mode = IniFileCl.ReadInt(INIFileStr, "Options", "MouseGestureCommand", 1), length = Module1.LenTrack(MouseTrack);
-            if (mode == 0 || length < 1)
+            if (length < 1)
                 return;
-            int dx = Module1.GetTrackX(MouseTrack, length - 1) - Module1.GetTrackX(MouseTrack, 0);
-            int dy = Module1.GetTrackY(MouseTrack, length - 1) - Module1.GetTrackY(MouseTrack, 0);
+            int x0 = Module1.GetTrackX(MouseTrack, 0), y0 = Module1.GetTrackY(MouseTrack, 0);
+            int x1 = Module1.GetTrackX(MouseTrack, length - 1), y1 = Module1.GetTrackY(MouseTrack, length - 1);
+            int dx = x1 - x0, dy = y1 - y0;
             if (Math.Abs(dx) < 30 && Math.Abs(dy) < 30)
                 return;
-            if (mode == 2 && Math.Abs(Math.Abs(dx) - Math.Abs(dy)) < Math.Max(Math.Abs(dx), Math.Abs(dy)) / 2)
+            string from = Module1.PointToField(ShogiPaint, x0, y0);
+            List<string> moves = LegalMovesFrom(from);
+            if (MouseGesturePieceMoveI != 0 && moves.Count > 0)
             {
-                if (dx > 0)
-                    NextInterestingMove();
-                else
-                    PrevInterestingMove();
+                int direction = GestureDirection(dx, dy, MouseGesturePieceMoveI == 3);
+                string to = "";
+                double nearest = double.MaxValue;
+                sbyte* field = stackalloc sbyte[3];
+                field[2] = 0;
+                foreach (string move in moves)
+                {
+                    field[0] = (sbyte)move[2];
+                    field[1] = (sbyte)move[3];
+                    int x = Module1.aspy(ShogiPaint, field, 0) + ShogiPaint->squareWidth / 2, y = Module1.aspz(ShogiPaint, field, 0, false) + ShogiPaint->squareHeight / 2;
+                    double distance = Math.Sqrt((x - x1) * (x - x1) + (y - y1) * (y - y1));
+                    if (distance < nearest && (MouseGesturePieceMoveI == 1 || GestureDirection(x - x0, y - y0, MouseGesturePieceMoveI == 3) == direction))
+                    {
+                        nearest = distance;
+                        to = move.Substring(2, 2);
+                    }
+                }
+                if (to != "")
+                    TryMove(from, to);
+                return;
             }
-            else if (Math.Abs(dx) >= Math.Abs(dy))
+            switch (mode == 0 ? -1 : GestureDirection(dx, dy, mode == 2))
             {
-                if (dx > 0)
-                    NextMove();
-                else
-                    PrevMove();
+                case 0: NextMove(); break;
+                case 4: PrevMove(); break;
+                case 6: FirstMove(); break;
+                case 2: LastMove(); break;
+                case 1: case 7: NextInterestingMove(); break;
+                case 3: case 5: PrevInterestingMove(); break;
             }
-            else if (dy < 0)
-                FirstMove();
-            else
-                LastMove();
+        }
+
+        // the direction of a track: 0 right, 2 down, 4 left, 6 up, with eightB also the diagonals
+        // between (1 right down, 3, 5, 7 right up)
+        static int GestureDirection(int dx, int dy, bool eightB)
+        {
+            if (eightB && Math.Abs(Math.Abs(dx) - Math.Abs(dy)) < Math.Max(Math.Abs(dx), Math.Abs(dy)) / 2)
+                return dx > 0 ? (dy > 0 ? 1 : 7) : (dy > 0 ? 3 : 5);
+            if (Math.Abs(dx) >= Math.Abs(dy))
+                return dx > 0 ? 0 : 4;
+            return dy < 0 ? 6 : 2;
         }
     }
 }
