@@ -174,11 +174,11 @@ namespace SelviTor
             string go = mateB ? "go mate infinite" : "go infinite";
             ShowArrows(null);
             // in play mode the engine searches its own moves only, with the clocks; in the
-            // auto-analysis and for a hint it analyses the human's positions
+            // auto-analysis, for a hint and with PassiveCalculating it analyses the human's positions
             if (PlayingInPlayMode() && ((FrmMain)frmMain).IsPlayMode())
             {
                 currentlyThinkingB = IsItMyMove() && !((FrmMain)frmMain).IsAutoAnalyzeMode();
-                if (!IsItMyMove() && !EngineProg->isHintMode())
+                if (!IsItMyMove() && !EngineProg->isHintMode() && !PassiveCalculatingB)
                 {
                     EngineProg->Stop();
                     analysedMove = null;
@@ -315,12 +315,14 @@ namespace SelviTor
             string[] best = null;
             int bestDepth = 0;
             string bestScore = "";
+            List<string[]> pvs = new List<string[]>();
             for (int i = 0; i < lines.Count && i < 20; i++)
             {
                 int depth;
                 string score;
                 string[] pv;
                 Prog2Cl.ParseInfo(lines[i], out depth, out score, out pv);
+                pvs.Add(pv);
                 if (best == null)
                 {
                     best = pv;
@@ -350,25 +352,30 @@ namespace SelviTor
                 EnginePaint->fillEnginelines();
                 DiagramPB.Refresh();
             }
-            ShowArrows(best);
+            ShowArrows(pvs);
         }
 
-        // the arrows of the best line's first moves on the main board: the engine's own move, and
-        // the answer after it (options ShowMyArrowMain/Next; the hint shows the first)
-        unsafe void ShowArrows(string[] best)
+        // the arrows of the lines' first moves on the main board, each once: the engine's own
+        // move and the answer after it in the best line (options ShowMyArrowMain,
+        // ShowOponentArrowMain; the hint shows the first), and in the other lines, fainter
+        // (ShowMyArrowNext, ShowOponentArrowNext)
+        unsafe void ShowArrows(List<string[]> pvs)
         {
             FrmMain main = (FrmMain)frmMain;
             da nameStr = default(da);
             Module1.FromMSStr(&nameStr, engineFrmNameMStr + ":");
             Module1.RemoveArrow(main.ShogiPaint, &nameStr);
-            for (int i = 0; best != null && i < 2 && i < best.Length; i++)
-                if (i == 0 ? ShowArrowMain || EngineProg->isHintMode() && !currentlyThinkingB : ShowArrowNext)
-                {
-                    Module1.FromMSStr(&nameStr, engineFrmNameMStr + ":" + i);
-                    IntPtr fieldCStr = System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(best[i]);
-                    Module1.SetDrawObject(main.ShogiPaint, &nameStr, (sbyte*)fieldCStr, (sbyte)Module1.ObjArrow, 100, 0, 0, 150, 0, (byte)(i == 0 ? 120 : 200), (byte)(i == 0 ? 255 : 120), 150, 0, (byte)(i == 0 ? 120 : 200), (byte)(i == 0 ? 255 : 120));
-                    System.Runtime.InteropServices.Marshal.FreeHGlobal(fieldCStr);
-                }
+            HashSet<string> shown = new HashSet<string>();
+            for (int line = 0; pvs != null && line < pvs.Count; line++)
+                for (int i = 0; i < 2 && i < pvs[line].Length; i++)
+                    if ((line == 0 ? (i == 0 ? ShowArrowMain || EngineProg->isHintMode() && !currentlyThinkingB : ShowOponentArrowMainB) : (i == 0 ? ShowArrowNext : ShowOponentArrowNextB)) && shown.Add(i + pvs[line][i]))
+                    {
+                        Module1.FromMSStr(&nameStr, engineFrmNameMStr + ":" + (2 * line + i));
+                        IntPtr fieldCStr = System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(pvs[line][i]);
+                        byte alpha = (byte)(line == 0 ? 150 : 70), green = (byte)(i == 0 ? 120 : 200), blue = (byte)(i == 0 ? 255 : 120);
+                        Module1.SetDrawObject(main.ShogiPaint, &nameStr, (sbyte*)fieldCStr, (sbyte)Module1.ObjArrow, 100, 0, 0, alpha, 0, green, blue, alpha, 0, green, blue);
+                        System.Runtime.InteropServices.Marshal.FreeHGlobal(fieldCStr);
+                    }
             Module1.alqq(&nameStr);
             main.PositionBox.Refresh();
         }
@@ -408,12 +415,21 @@ namespace SelviTor
             ReadOptions();
         }
 
-        // the options of the engine's tab: the diagram and the arrows of its lines
-        public void ReadOptions()
+        // the options of the engine's tab: the diagram, the arrows of its lines, the analysis while
+        // the other side is to move in play mode
+        bool ShowOponentArrowMainB, ShowOponentArrowNextB, PassiveCalculatingB;
+
+        public unsafe void ReadOptions()
         {
             DiagramPB.Visible = IniFileCl.Read(INIFileStr, engineFrmNameMStr, "WithDiagram", "0") == "1";
             ShowArrowMain = IniFileCl.Read(INIFileStr, engineFrmNameMStr, "ShowMyArrowMain", "0") == "1";
             ShowArrowNext = IniFileCl.Read(INIFileStr, engineFrmNameMStr, "ShowMyArrowNext", "0") == "1";
+            ShowOponentArrowMainB = IniFileCl.Read(INIFileStr, engineFrmNameMStr, "ShowOponentArrowMain", "0") == "1";
+            ShowOponentArrowNextB = IniFileCl.Read(INIFileStr, engineFrmNameMStr, "ShowOponentArrowNext", "0") == "1";
+            PassiveCalculatingB = IniFileCl.Read(INIFileStr, engineFrmNameMStr, "PassiveCalculating", "0") == "1";
+            // a running analysis takes them at once
+            if (EngineProg->process != IntPtr.Zero && !currentlyThinkingB)
+                Analyse();
         }
 
         void SavePosition()

@@ -23,12 +23,20 @@ namespace SelviTor.Tests
         }
 
         [Fact]
-        public void ASearchShowsLinesFollowsThePositionAndEndsInALegalBestMove()
+        public void ASearchShowsLinesAndTheArrowsOfTheOptionsFollowsThePositionAndEndsInALegalBestMove()
         {
+            IniFileCl.Write(main.INIFileStr, "Engine1", "ShowMyArrowMain", "0", "ShowOponentArrowMain", "1");
+            Engine.ReadOptions();
             main.LoadFile(Game(".usf", Usf));
             Engine.StartSelectedEngine();
             Assert.True(WaitFor(() => ShownMove() != ""));
             Assert.True(Module1.IsLegalMove(Module1.arlh(main.ShogiPaint), C(ShownMove())));
+            // the arrow of the other side's answer in the best line, none of the engine's move
+            Assert.True(WaitFor(() => DrawObjects("Engine1:").ContainsKey("1")));
+            Assert.False(DrawObjects("Engine1:").ContainsKey("0"));
+            BoardCl* after = Module1.NewBoard();
+            Module1.aqny(after, C(Module1.PositionAfter(Module1.GetSFEN(Module1.arlh(main.ShogiPaint)), ShownMove())));
+            Assert.True(Module1.IsLegalMove(after, C(DrawObjects("Engine1:")["1"])));
             Assert.True(WaitFor(() => Module1.arys(main.Kifu)->CommentTime != Module1.ValueNotSet));
 
             Click("goToNextMoveToolStripMenuItem");
