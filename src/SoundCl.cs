@@ -1,17 +1,21 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Media;
 using System.Threading;
 
 // The sounds of moves and events: the sound INI names a file for each tag ([Sounds]), the
-// settings say whether piece sounds are on. Played through System.Media.SoundPlayer.
+// settings say whether piece sounds are on. Played through System.Media.SoundPlayer; with the
+// option SoundSpeech each move is also spoken by espeak-ng.
 public class SoundCl : IDisposable
 {
     string SoundINIFileStr;
     string INIFileStr;
     bool SoundPieceB;
-    // the sound file last chosen, also where no sound device plays it
+    bool SoundSpeechB;
+    // the sound file last chosen and the text last spoken, also where no sound device plays them
     internal string LastSoundFileStr;
+    internal string LastSpokenTextStr;
 
     public SoundCl(string soundINIFile, string iniFile)
     {
@@ -23,6 +27,13 @@ public class SoundCl : IDisposable
     public void ReadINI()
     {
         SoundPieceB = IniFileCl.Read(INIFileStr, "Options", "SoundPiece", "1") == "1";
+        SoundSpeechB = IniFileCl.Read(INIFileStr, "Options", "SoundSpeech", "0") == "1";
+    }
+
+    // on Linux a sound needs a sound device: without one ALSA blocks the player for good
+    static bool HasSoundDevice()
+    {
+        return Environment.OSVersion.Platform != PlatformID.Unix || Directory.Exists("/dev/snd");
     }
 
     void Play(string tag)
@@ -32,10 +43,7 @@ public class SoundCl : IDisposable
         if (file == "")
             return;
         file = Path.Combine(Path.GetDirectoryName(SoundINIFileStr), file);
-        if (!File.Exists(file))
-            return;
-        // on Linux a sound needs a sound device: without one ALSA blocks the player for good
-        if (Environment.OSVersion.Platform == PlatformID.Unix && !Directory.Exists("/dev/snd"))
+        if (!File.Exists(file) || !HasSoundDevice())
             return;
         SoundPlayer player = new SoundPlayer(file);
         Thread thread = new Thread(() => player.PlaySync());
@@ -57,6 +65,8 @@ public class SoundCl : IDisposable
     // the sound of a move: a drop, a capture, a promotion, a move, or the end of the game
     public unsafe void SoundThisMove(MoveCl* move, bool EditModeB)
     {
+        if (SoundSpeechB && !EditModeB && move->Prevmove != null)
+            Speak(Module1.ToMSStr(&move->move));
         if (!SoundPieceB || EditModeB || move->Prevmove == null)
             return;
         string text = Module1.ToMSStr(&move->move);
@@ -92,6 +102,14 @@ public class SoundCl : IDisposable
                     number = 0;
                 }
         return count;
+    }
+
+    // the text read out in the background
+    void Speak(string text)
+    {
+        LastSpokenTextStr = text;
+        if (HasSoundDevice())
+            Process.Start(new ProcessStartInfo("espeak-ng", "\"" + text + "\"") { UseShellExecute = false, CreateNoWindow = true }).Dispose();
     }
 
     public unsafe void SoundReverseMove(MoveCl* move, bool EditModeB)

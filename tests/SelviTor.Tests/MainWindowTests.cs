@@ -74,15 +74,18 @@ namespace SelviTor.Tests
         }
     
         [Fact]
-        public void MovesCapturesDropsAndGameEndsWithTheMouseEachHaveTheirSound()
+        public void MovesCapturesDropsAndGameEndsWithTheMouseEachHaveTheirSoundAndAreSpoken()
         {
             SoundCl sound = (SoundCl)typeof(FrmMain).GetField("soundObj", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+            IniFileCl.Write(main.INIFileStr, "Options", "SoundSpeech", "1");
+            main.ReadINI(false);
             main.LoadFile(Game(".usf", Usf));
             Click("goToLastMoveToolStripMenuItem");
             Drag("3a", "2b");
             Assert.Equal("Sounds/Capture.wav", sound.LastSoundFileStr);
             Drag("B*", "5e");
             Assert.Equal("Sounds/Drop.wav", sound.LastSoundFileStr);
+            Assert.Equal("B*5e", sound.LastSpokenTextStr);
             Assert.Equal("lnsgkg1nl/1r5s1/pppppp1pp/6p2/4B4/2P6/PP1PPPPPP/7R1/LNSGKGSNL w b 6", Board());
             Assert.Equal("B*5e", Module1.ToMSStr(&Module1.arys(main.Kifu)->move));
             Drag("5c", "5d");
