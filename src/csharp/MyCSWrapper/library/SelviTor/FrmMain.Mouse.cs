@@ -85,6 +85,8 @@ namespace SelviTor
         unsafe void ShowLearningMarks()
         {
             RemoveObjects("learn:");
+            if (ShowFieldAttackI == 0 && !ShowThreatenedPiecesB && !ShowWeakFieldsB)
+                return;
             BoardCl* board = Module1.arlh(ShogiPaint);
             int side = *ShogiPaint->GetSenteToMove() != 0 ? 1 : -1;
             int[] attacks = Module1.Attacks(board, -side), defences = Module1.Attacks(board, side);
