@@ -172,10 +172,10 @@ namespace SelviTor
             }
             if (MouseDownClickedFieldMSStr != null && MouseDownClickedFieldMSStr != "" && field != MouseDownClickedFieldMSStr && TryMove(MouseDownClickedFieldMSStr, field))
                 return;
-            List<string> moves = LegalMovesFrom(field), opponentMoves = OpponentMovesFrom(field);
+            List<string> moves = LegalMovesFrom(field), opponentMoves = moves.Count == 0 ? OpponentMovesFrom(field) : moves;
             if (OneClickSourceFieldB && moves.Count == 1 && field != MouseDownClickedFieldMSStr)
                 MakeBoardMove(moves[0]);
-            else if (opponentMoves.Count > 0)
+            else if (moves.Count == 0 && opponentMoves.Count > 0)
             {
                 ShowPickedPiece("");
                 ShowMoveMarks(field, opponentMoves, false);
