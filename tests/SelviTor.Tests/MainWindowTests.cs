@@ -71,6 +71,8 @@ namespace SelviTor.Tests
             Assert.Equal(new[] { "Start", "1. 7g7f", "2. 3c3d +", "    2. 8c8d +", "3. 8h2b+" }, new[] { moves.Items[0], moves.Items[1], moves.Items[2], moves.Items[3], moves.Items[4] });
             moves.SelectedIndex = 3;
             Assert.Equal("lnsgkgsnl/1r5b1/p1ppppppp/1p7/9/2P6/PP1PPPPPP/1B5R1/LNSGKGSNL b - 3", Board());
+            Find(((MenuStrip)main.frmKifu.Controls["menuStrip1"]).Items, "makeMainVarToolStripMenuItem").PerformClick();
+            Assert.Equal("2. 8c8d +", moves.Items[2]);
         }
     
         [Fact]

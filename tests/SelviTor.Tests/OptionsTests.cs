@@ -65,6 +65,21 @@ namespace SelviTor.Tests
         }
 
         [Fact]
+        public void TheHiddenKifuMenuShowsOnlyWhileTheMouseIsNearIt()
+        {
+            Click("kifuToolStripMenuItem");
+            Control menu = main.frmKifu.Controls["menuStrip1"], moves = main.frmKifu.Controls["MovesLB"];
+            Assert.True(menu.Visible);
+            With("KifuHideMenu", "1");
+            Assert.False(menu.Visible);
+            Action<int> mouseAt = y => typeof(Control).GetMethod("OnMouseMove", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(moves, new object[] { new MouseEventArgs(MouseButtons.None, 0, 10, y, 0) });
+            mouseAt(2);
+            Assert.True(menu.Visible);
+            mouseAt(200);
+            Assert.False(menu.Visible);
+        }
+
+        [Fact]
         public void TheMovesPlayedAtTheActualMovesPlaceHaveArrowsOfTheMainLineAndOfTheVariations()
         {
             Func<Color, bool> main = c => c.R > 180 && c.G < 130 && c.B < 100, variation = c => c.B > 140 && c.R < 170;

@@ -12,6 +12,10 @@ namespace SelviTor
     {
         public Form frmMain;
         private ListBox MovesLB;
+        private MenuStrip menuStrip1;
+        private ToolStripMenuItem editToolStripMenuItem;
+        // the option KifuHideMenu
+        bool hideMenuB;
         List<IntPtr> moves = new List<IntPtr>();
         // the style of each line: gote's move 1, with a comment 2
         List<int> lineStyles = new List<int>();
@@ -25,6 +29,12 @@ namespace SelviTor
         {
             frmMain = f;
             InitializeComponent();
+            // the menu: the Game menu's edits of the game tree, made at the selected move
+            foreach (string name in new[] { "addDummyMoveToolStripMenuItem", "addSilentMoveToolStripMenuItem", "makeMainVarToolStripMenuItem", "deleteThisMoveToolStripMenuItem", "deleteThisVariationToolStripMenuItem", "deletePreviousMovesToolStripMenuItem" })
+            {
+                ToolStripItem mainItem = ((ToolStripMenuItem)((FrmMain)f).menuStrip1.Items["gameToolStripMenuItem"]).DropDownItems[name];
+                editToolStripMenuItem.DropDownItems.Add(mainItem.Text, null, delegate { mainItem.PerformClick(); }).Name = name;
+            }
             SetLanguage();
             ((FrmMain)f).ManageToolWindow(this);
             ((FrmMain)f).AcceptDroppedFiles(MovesLB);
@@ -33,6 +43,8 @@ namespace SelviTor
         private void InitializeComponent()
         {
             this.MovesLB = new System.Windows.Forms.ListBox();
+            this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.editToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.SuspendLayout();
             // 
             // MovesLB
@@ -44,11 +56,24 @@ namespace SelviTor
             this.MovesLB.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.MovesLB_DrawItem);
             this.MovesLB.TabIndex = 0;
             this.MovesLB.SelectedIndexChanged += new System.EventHandler(this.MovesLB_SelectedIndexChanged);
+            this.MovesLB.MouseMove += new System.Windows.Forms.MouseEventHandler(this.MovesLB_MouseMove);
+            // 
+            // menuStrip1
+            // 
+            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.editToolStripMenuItem });
+            this.menuStrip1.Name = "menuStrip1";
+            // 
+            // editToolStripMenuItem
+            // 
+            this.editToolStripMenuItem.Name = "editToolStripMenuItem";
+            this.editToolStripMenuItem.Text = "Edit";
             // 
             // FrmKifu
             // 
             this.ClientSize = new System.Drawing.Size(220, 400);
             this.Controls.Add(this.MovesLB);
+            this.Controls.Add(this.menuStrip1);
+            this.MainMenuStrip = this.menuStrip1;
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.SizableToolWindow;
             this.KeyPreview = true;
             this.Name = "FrmKifu";
@@ -57,12 +82,14 @@ namespace SelviTor
             this.Text = "Kifu";
             this.VisibleChanged += new System.EventHandler(this.FrmKifu_VisibleChanged);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FrmKifu_KeyDown);
+            this.Deactivate += new System.EventHandler(this.FrmKifu_Deactivate);
             this.ResumeLayout(false);
         }
 
         public void SetLanguage()
         {
             Text = ((FrmMain)frmMain).lang("Kifu");
+            editToolStripMenuItem.Text = ((FrmMain)frmMain).lang("Edit");
         }
 
         // the line styles of the Options
@@ -79,6 +106,25 @@ namespace SelviTor
             }
             MovesLB.ItemHeight = height;
             MovesLB.Invalidate();
+            hideMenuB = IniFileCl.Read(ini, "Options", "KifuHideMenu", "0") == "1";
+            MenuEnableDissable(int.MaxValue);
+        }
+
+        // with the option KifuHideMenu the menu shows only while the mouse is near it, as in the
+        // engine windows
+        void MenuEnableDissable(int y)
+        {
+            menuStrip1.Visible = !hideMenuB || y < menuStrip1.Height + 4;
+        }
+
+        private void MovesLB_MouseMove(object sender, MouseEventArgs e)
+        {
+            MenuEnableDissable(e.Y);
+        }
+
+        private void FrmKifu_Deactivate(object sender, EventArgs e)
+        {
+            MenuEnableDissable(int.MaxValue);
         }
 
         // a line and its move

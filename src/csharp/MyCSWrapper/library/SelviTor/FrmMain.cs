@@ -16,7 +16,7 @@ namespace SelviTor
 		
 		public PictureBox PositionBox;
 		
-		private MenuStrip menuStrip1;
+		internal MenuStrip menuStrip1;
 		private ToolStripMenuItem dateiToolStripMenuItem;
 		private ToolStripMenuItem quitToolStripMenuItem;
 		private ToolStripMenuItem helpToolStripMenuItem;
