@@ -309,7 +309,7 @@ internal unsafe partial class Module1
     internal static List<string> OpponentMoves(BoardCl* b)
     {
         BoardCl other = *b;
-        *(byte*)&other = (byte)(*(byte*)b != 0 ? 0 : 1);
+        *(byte*)&other ^= 1;
         return LegalMoves(&other, false);
     }
 

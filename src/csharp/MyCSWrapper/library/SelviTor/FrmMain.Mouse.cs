@@ -73,8 +73,9 @@ namespace SelviTor
         unsafe int TimesInLine(MoveCl* move, string sfen)
         {
             int times = 0;
+            string position = Module1.PositionKey(sfen);
             for (; move != null; move = move->Prevmove)
-                times += Module1.PositionKey(Module1.ToMSStr(&move->sfen)) == Module1.PositionKey(sfen) ? 1 : 0;
+                times += Module1.PositionKey(Module1.ToMSStr(&move->sfen)) == position ? 1 : 0;
             return times;
         }
 
