@@ -371,7 +371,8 @@ namespace SelviTor
                     if ((line == 0 ? (i == 0 ? ShowArrowMain || EngineProg->isHintMode() && !currentlyThinkingB : ShowOponentArrowMainB) : (i == 0 ? ShowArrowNext : ShowOponentArrowNextB)) && shown.Add(i + pvs[line][i]))
                     {
                         Module1.FromMSStr(&nameStr, engineFrmNameMStr + ":" + (2 * line + i));
-                        IntPtr fieldCStr = System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(pvs[line][i]);
+                        // the first move is the side to move's, the answer the other side's
+                        IntPtr fieldCStr = System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(Module1.DropOfSide(pvs[line][i], analysedSFENMSStr.Contains(" w ") == (i == 1)));
                         byte alpha = (byte)(line == 0 ? 150 : 70), green = (byte)(i == 0 ? 120 : 200), blue = (byte)(i == 0 ? 255 : 120);
                         Module1.SetDrawObject(main.ShogiPaint, &nameStr, (sbyte*)fieldCStr, (sbyte)Module1.ObjArrow, 100, 0, 0, alpha, 0, green, blue, alpha, 0, green, blue);
                         System.Runtime.InteropServices.Marshal.FreeHGlobal(fieldCStr);

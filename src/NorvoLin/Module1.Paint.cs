@@ -252,16 +252,21 @@ internal unsafe partial class Module1
         return new RectangleF(aspy(b, field, 0) + (b->squareWidth - (float)b->pieceWidth) / 2, aspz(b, field, 0, false) + (b->squareHeight - (float)b->pieceHeight) / 2, (float)b->pieceWidth, (float)b->pieceHeight);
     }
 
+    // a move as the board's fields name it: a drop is written in upper case for both sides, it
+    // comes from the hand of the side that moves
+    internal static string DropOfSide(string move, bool senteB)
+    {
+        return move.Length > 1 && move[1] == '*' && !senteB ? char.ToLowerInvariant(move[0]) + move.Substring(1) : move;
+    }
+
     // an arrow for a move ("7g7f", "P*5e") in that colour
     static void DrawMoveArrow(ShogiPaintCl* b, Graphics g, Image[] globalImageSet, string move, int color, bool senteB)
     {
+        move = DropOfSide(move, senteB);
         sbyte* field = stackalloc sbyte[6];
         for (int i = 0; i < 5; i++)
             field[i] = (sbyte)(i < move.Length && i < 4 ? move[i] : 0);
         field[5] = 0;
-        // a drop is written in upper case for both sides: it comes from the hand of the side that moves
-        if (field[1] == '*' && !senteB)
-            field[0] = (sbyte)char.ToLowerInvariant((char)field[0]);
         Color c = Color.FromArgb(color);
         DrawObjectCl arrow = default(DrawObjectCl);
         argt(&arrow, (sbyte)ObjArrow, field, aspy(b, field, 0), aspz(b, field, 0, false), aspy(b, field + 2, 0), aspz(b, field + 2, 0, false), b->squareWidth, b->squareHeight, 100, 0, 0, c.A, c.R, c.G, c.B, c.A, c.R, c.G, c.B);

@@ -47,6 +47,12 @@ namespace SelviTor.Tests
             Assert.True(WaitFor(() => Engine.OutputRTB.Text.Contains("best move")));
             string best = Regex.Match(Engine.OutputRTB.Text, @"best move (\S+)").Groups[1].Value;
             Assert.True(Module1.IsLegalMove(Module1.arlh(main.ShogiPaint), C(best)));
+
+            // gote's drop that mates: its arrow starts at gote's hand
+            IniFileCl.Write(main.INIFileStr, "Engine1", "ShowMyArrowMain", "1");
+            Engine.ReadOptions();
+            main.LoadFile(Game(".usf", "USF:1.0\nNODE:0 START\nSFEN:4k4/9/9/9/9/9/4p4/9/4K4 w g 1\n"));
+            Assert.True(WaitFor(() => DrawObjects("Engine1:").ContainsValue("g*5h")));
         }
 
         [Fact]

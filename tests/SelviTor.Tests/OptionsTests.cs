@@ -22,7 +22,10 @@ namespace SelviTor.Tests
         [Fact]
         public void ACheckBoxAndAComboBoxAreKeptAndTakeEffect()
         {
-            WithOptions(control => { });
+            // the shipped settings show the gesture option chosen
+            bool withoutB = false;
+            WithOptions(control => withoutB = ((RadioButton)control("MouseGesturePieceMove0")).Checked);
+            Assert.True(withoutB);
             Assert.Equal(settings, File.ReadAllText(main.INIFileStr));
             WithOptions(control =>
             {
@@ -109,6 +112,22 @@ namespace SelviTor.Tests
             Assert.Equal(weak, marked("weak"));
             With("ShowFieldAttack", "0", "ShowThreatenedPieces", "0", "ShowWeakFields", "0");
             Assert.Empty(DrawObjects("learn:"));
+        }
+
+        [Fact]
+        public void ThePreviewOfThePieceUnderThePointerGoesWhenThePointerLeavesAndWhenThePositionChanges()
+        {
+            main.LoadFile(Game(".usf", Usf));
+            Click("goToNextMoveToolStripMenuItem");
+            With("PossibleMovesPreview", "1");
+            Mouse("OnMouseMove", "3c");
+            Assert.True(DrawObjects("pick:").ContainsKey("3d"));
+            Mouse("OnMouseLeave", null);
+            Assert.Empty(DrawObjects("pick:"));
+            Mouse("OnMouseMove", "3c");
+            Assert.True(DrawObjects("pick:").ContainsKey("3d"));
+            Click("goToPreviousMoveToolStripMenuItem");
+            Assert.Empty(DrawObjects("pick:"));
         }
 
         string Actual()

@@ -275,6 +275,7 @@ namespace SelviTor
             ((FrmKifuTags)frmKifuTags).KifuTags2Form(true);
             InfoSenteTimeLab.Text = "";
             InfoGoteTimeLab.Text = "";
+            HidePreview();
             ShowLearningMarks();
             PositionBox.Refresh();
             ((FrmKifu)frmKifu).ShowKifu();

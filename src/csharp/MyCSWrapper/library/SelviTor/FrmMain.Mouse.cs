@@ -258,6 +258,15 @@ namespace SelviTor
         private void PositionBox_MouseLeave(object sender, EventArgs e)
         {
             PositionBox.Cursor = Cursors.Default;
+            HidePreview();
+        }
+
+        // the preview goes when the pointer leaves the board and when the position shown changes
+        void HidePreview()
+        {
+            if (previewFieldMSStr != "" && string.IsNullOrEmpty(MouseDownClickedFieldMSStr))
+                ShowMoveMarks("", null, true);
+            previewFieldMSStr = "";
         }
 
         // a gesture of the right button. A track that starts on a piece of the side to move moves
