@@ -115,7 +115,7 @@ namespace SelviTor.Tests
         }
 
         [Fact]
-        public void ThePreviewOfThePieceUnderThePointerGoesWhenThePointerLeavesAndWhenThePositionChanges()
+        public void ThePreviewGoesWhenThePointerLeavesAndAllMarksOfMovesWhenThePositionChanges()
         {
             main.LoadFile(Game(".usf", Usf));
             Click("goToNextMoveToolStripMenuItem");
@@ -127,6 +127,10 @@ namespace SelviTor.Tests
             Mouse("OnMouseMove", "3c");
             Assert.True(DrawObjects("pick:").ContainsKey("3d"));
             Click("goToPreviousMoveToolStripMenuItem");
+            Assert.Empty(DrawObjects("pick:"));
+            Mouse("OnMouseDown", "2g");
+            Assert.True(DrawObjects("pick:").ContainsKey("2f"));
+            Click("goToNextMoveToolStripMenuItem");
             Assert.Empty(DrawObjects("pick:"));
         }
 

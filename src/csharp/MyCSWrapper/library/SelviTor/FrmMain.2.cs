@@ -275,7 +275,10 @@ namespace SelviTor
             ((FrmKifuTags)frmKifuTags).KifuTags2Form(true);
             InfoSenteTimeLab.Text = "";
             InfoGoteTimeLab.Text = "";
-            HidePreview();
+            // a position shown anew has no picked piece and no marks of moves
+            Module1.arlh(ShogiPaint)->floatingPiece = 0;
+            MouseDownClickedFieldMSStr = previewFieldMSStr = "";
+            RemoveObjects("pick:");
             ShowLearningMarks();
             PositionBox.Refresh();
             ((FrmKifu)frmKifu).ShowKifu();

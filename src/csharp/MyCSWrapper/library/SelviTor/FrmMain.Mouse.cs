@@ -261,7 +261,7 @@ namespace SelviTor
             HidePreview();
         }
 
-        // the preview goes when the pointer leaves the board and when the position shown changes
+        // the preview goes when the pointer leaves the board
         void HidePreview()
         {
             if (previewFieldMSStr != "" && string.IsNullOrEmpty(MouseDownClickedFieldMSStr))
