@@ -275,12 +275,10 @@ namespace SelviTor
             ((FrmKifuTags)frmKifuTags).KifuTags2Form(true);
             InfoSenteTimeLab.Text = "";
             InfoGoteTimeLab.Text = "";
-            // a position shown anew has no picked piece and no marks of moves
-            Module1.arlh(ShogiPaint)->floatingPiece = 0;
-            MouseDownClickedFieldMSStr = previewFieldMSStr = "";
-            RemoveObjects("pick:");
+            // a position shown anew has no picked piece and no marks of moves; this draws the board
+            previewFieldMSStr = "";
             ShowLearningMarks();
-            PositionBox.Refresh();
+            ShowPickedPiece("");
             ((FrmKifu)frmKifu).ShowKifu();
             ((FrmComment)frmComment).ShowComment();
             ((FrmObjTool)frmObjTool).SetObjectSource(&Module1.arys(Kifu)->objects);
