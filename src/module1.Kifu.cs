@@ -378,25 +378,30 @@ internal unsafe partial class Module1
             FromMSStr(comment, text.Substring(end + 2));
     }
 
-    // the comment's text in that language: its part, or all of an untagged comment
+    // the comment's text in that language: the text before the tags and its part, or all of an
+    // untagged comment
     internal static string GetCommentText(string comment, string language)
     {
         if (!comment.Contains("[["))
             return comment;
+        string shared = comment.Substring(0, comment.IndexOf("[["));
         int start = comment.IndexOf("[[" + language + "]]");
         if (start < 0)
-            return "";
+            return shared;
         start += language.Length + 4;
         int end = comment.IndexOf("[[", start);
-        return end < 0 ? comment.Substring(start) : comment.Substring(start, end - start);
+        return shared + (end < 0 ? comment.Substring(start) : comment.Substring(start, end - start));
     }
 
-    // the comment with the text of that language replaced; the first text of an empty comment
-    // gets its language's tag
+    // the comment with the text of that language replaced (less the text before the tags, which
+    // stays); the first text of an empty comment gets its language's tag
     internal static string SetCommentText(string comment, string language, string text)
     {
         if (comment != "" && !comment.Contains("[["))
             return text;
+        string shared = comment.Substring(0, Math.Max(0, comment.IndexOf("[[")));
+        if (text.StartsWith(shared, StringComparison.Ordinal))
+            text = text.Substring(shared.Length);
         string tag = "[[" + language + "]]";
         int start = comment.IndexOf(tag);
         if (start < 0)

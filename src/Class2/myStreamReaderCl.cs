@@ -29,6 +29,8 @@ class myStreamReaderCl : IDisposable
 
     protected virtual void Dispose(bool disposing)
     {
+        if (disposing)
+            Close();
     }
 
     public void Dispose()
@@ -73,7 +75,7 @@ class myStreamReaderCl : IDisposable
         {
             while (srMSStr.Length < length && sr.Peek() >= 0)
             {
-                srMSStr += sr.ReadLine() + "\n";
+                srMSStr += (char)sr.Read();
             }
         }
         if (srMSStr.Length < length)
@@ -96,7 +98,7 @@ class myStreamReaderCl : IDisposable
         {
             while (srMSStr == "" && sr.Peek() >= 0)
             {
-                srMSStr = sr.ReadLine() + "\n";
+                srMSStr = ((char)sr.Read()).ToString();
             }
         }
         if (srMSStr != "")

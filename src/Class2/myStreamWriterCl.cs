@@ -35,6 +35,8 @@ class myStreamWriterCl : IDisposable
 
     protected virtual void Dispose(bool disposing)
     {
+        if (disposing)
+            Close();
     }
 
     public void Dispose()

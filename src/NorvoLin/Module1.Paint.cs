@@ -377,7 +377,7 @@ internal unsafe partial class Module1
         }
         if (b->animationStep != 0 && board->floatingPiece != 0)
         {
-            string animated = ToMSStr(&b->animationMove);
+            string animated = DropOfSide(ToMSStr(&b->animationMove), board->floatingPiece > 0);
             field[0] = (sbyte)animated[0];
             field[1] = (sbyte)animated[1];
             RectangleF from = FieldRectangle(b, field);

@@ -24,6 +24,7 @@ internal partial class Module1
 		Rectangle dest = new Rectangle(0, 0, target.Width, target.Height);
 		Rectangle src = new Rectangle(x * *(int*)((IntPtr)(void*)self + 416), y * *(int*)((IntPtr)(void*)self + 420), *(int*)((IntPtr)(void*)self + 416), *(int*)((IntPtr)(void*)self + 420));
 		g.DrawImage(PieceSetImg, dest, src, GraphicsUnit.Pixel);
+		g.Dispose();
 	}
 
 	internal unsafe static void LoadPieceSetFromIni(ShogiPaintCl* self, Image[] globalImageSet, sbyte* INIFileCStr)
@@ -398,7 +399,7 @@ internal partial class Module1
 	internal unsafe static bool ExecuteMove(ShogiPaintCl* self, sbyte* MoveCStr, bool checkForForcedPromotion)
 	{
 		PauseAnimation(self, pauseB: true);
-		bool result = aqpf(arlh(self), MoveCStr, true, true);
+		bool result = aqpf(arlh(self), MoveCStr, true, checkForForcedPromotion);
 		PauseAnimation(self, pauseB: false);
 		return result;
 	}
@@ -701,7 +702,7 @@ internal partial class Module1
 		while (position != dcd)
 		{
 			StringReplace(mainStr, position, aqsb(searchStr), replaceStr);
-			position = aqsc(mainStr, searchStr, position);
+			position = aqsc(mainStr, searchStr, position + aqsb(replaceStr));
 		}
 	}
 
@@ -711,7 +712,7 @@ internal partial class Module1
 		while (position != dcd)
 		{
 			arfm(mainStr, position, aqse(searchStr), replaceStr);
-			position = aqsf(mainStr, searchStr, position);
+			position = aqsf(mainStr, searchStr, position + aqse(replaceStr));
 		}
 	}
 

@@ -101,8 +101,14 @@ class ScreenRecognitionCl : IDisposable
 		{
 			LineArrayB=null;
 			ColumbArrayB = null;
+			if (ScreenGraphics != null)
+				ScreenGraphics.Dispose();
 			if (ScreenBitmap != null)
 				ScreenBitmap.Dispose();
+			if (PiecesImageSet != null)
+				foreach (Image piece in PiecesImageSet)
+					if (piece != null)
+						piece.Dispose();
 			PiecesImageSet = null;
 			if (myDrawPen != null)
 				myDrawPen.Dispose();
@@ -569,6 +575,7 @@ FRAME_END:
 		g = Graphics.FromImage(b);
 		g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.High;
 		g.DrawImage(PieceSetImg,-(int)(x*(int)w),-(y*(int)h),PieceSetImg.Width,PieceSetImg.Height);
+		g.Dispose();
 	}
 	unsafe void Image2ImageSet(System.Drawing.Image []globalImageSet, sbyte *GraphicFileCStr){
 		Image i = null;

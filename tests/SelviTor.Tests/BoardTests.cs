@@ -86,6 +86,11 @@ namespace SelviTor.Tests
             // two kings of a side, more pieces than the set has
             Assert.False(Module1.IsPositionLegal(Board("4k4/9/9/9/9/9/9/9/3KK4 b - 1")));
             Assert.False(Module1.IsPositionLegal(Board("4k4/9/9/9/9/9/9/9/4K4 b 3R 1")));
+            // the box holds one pawn, asked for by either side's pawn
+            BoardCl* box = Board("4k4/9/9/9/9/9/9/9/4K4 b 2r2b4g4s4n4l17p 1");
+            Assert.True(Module1.IsPositionLegal(box));
+            Assert.Equal(1, Module1.BoxCount(box, 1));
+            Assert.Equal(1, Module1.BoxCount(box, -1));
             // the side that has just moved may not stand in check
             Assert.True(Module1.IsPositionLegal(Board("4k4/9/9/9/9/9/9/9/4K3r b - 1")));
             Assert.False(Module1.IsPositionLegal(Board("4k4/9/9/9/9/9/9/9/4K3r w - 1")));

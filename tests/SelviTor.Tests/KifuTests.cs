@@ -70,6 +70,11 @@ namespace SelviTor.Tests
             string saved = TempFile(".usf", "", Encoding.ASCII);
             Assert.True(Module1.SaveUSF(kifu, C(saved)));
             Assert.Equal(Usf.Replace("\n", "\r\n").Replace("\\r\\n", "\\n"), File.ReadAllText(saved).Replace(System.Environment.NewLine, "\r\n"));
+            // a writer in a using block is closed by its Dispose
+            string written = TempFile(".usf", "", Encoding.ASCII);
+            using (myStreamWriterCl writer = new myStreamWriterCl(written, new UTF8Encoding(false)))
+                Module1.WriteUSF(kifu, writer);
+            Assert.Equal(File.ReadAllText(saved), File.ReadAllText(written));
             KifuCl* again = Module1.NewKifu();
             Assert.True(Module1.arzz(again, C(saved), 0, 0, 0));
             Module1.arzb(again);

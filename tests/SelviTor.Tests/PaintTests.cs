@@ -103,6 +103,12 @@ namespace SelviTor.Tests
             Func<Color, bool> arrow = c => c.R > 180 && c.G < 120 && c.B < 100;
             Assert.True(Count(bitmap, Square(paint, "p*"), arrow) > 10);
             Assert.Equal(0, Count(bitmap, Square(paint, "P*"), arrow));
+            // gote's drop animated: the piece leaves gote's hand
+            Module1.alqr(&paint->animationMove, C("P*5e"));
+            Module1.aqqd(paint->board, C("P*5e"));
+            paint->animationStep = 1;
+            paint->animationSteps = 100;
+            Assert.True(Count(Paint(paint, set), Square(paint, "p*"), Ink) > 10);
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -33,6 +34,16 @@ namespace SelviTor.Tests
             ((FrmEngine)main.frmEngine1).ReadOptions();
             StartPlayMode("SenteHuman", "1", "GoteEngine1", "1", "SPTStandardGame", "1", "Time", "1", "Byoyomi", "1");
             Assert.True(main.IsPlayMode());
+            FrmControl control = (FrmControl)main.frmControl;
+            if (!control.Visible)
+                Click("controlToolStripMenuItem");
+            // an undo while the engine searches: the best move of that search is forgotten
+            Drag("7g", "7f");
+            control.UndoBut.PerformClick();
+            ListBox debug = (ListBox)main.frmEngine1.Controls.Find("DebugLB", true)[0];
+            Assert.True(WaitFor(() => debug.Items.Cast<string>().Any(line => line.StartsWith("< bestmove"))));
+            Assert.DoesNotContain("best move", ((FrmEngine)main.frmEngine1).OutputRTB.Text);
+
             Drag("7g", "7f");
             Drag("3c", "3d");
             Assert.True(Module1.arng(main.Kifu)->Childmove->Childmove == null);
@@ -43,9 +54,6 @@ namespace SelviTor.Tests
             Assert.True(Module1.IsLegalMove(answered, Module1.alqs(&reply->move)));
             Assert.True(WaitFor(() => main.Controls.Find("InfoSenteTimeLab", true)[0].Text.Contains(":")));
 
-            FrmControl control = (FrmControl)main.frmControl;
-            if (!control.Visible)
-                Click("controlToolStripMenuItem");
             control.UndoBut.PerformClick();
             Assert.True(Module1.arys(main.Kifu) == Module1.arng(main.Kifu));
             control.HintBut.PerformClick();

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using System.Threading.Tasks;
 using Xunit;
 
 using static SelviTor.Tests.Native;
@@ -75,6 +76,10 @@ namespace SelviTor.Tests
             Assert.Equal("lnsgkgsnl/1r5b1/9/9/9/9/PPPPPPPPP/1B5R1/LNSGKGSNL b - 1", Module1.ToMSStr(sfen));
             Module1.ReplaceSubString(sfen, Str("9/"), Str(""));
             Assert.Equal("lnsgkgsnl/1r5b1/PPPPPPPPP/1B5R1/LNSGKGSNL b - 1", Module1.ToMSStr(sfen));
+            // a replacement that holds the text searched for
+            IntPtr moves = (IntPtr)Str("7g7f 3c3d");
+            Assert.True(Task.Run(() => Module1.ReplaceSubString((std.da*)moves, Str(" "), Str(" , "))).Wait(5000));
+            Assert.Equal("7g7f , 3c3d", Module1.ToMSStr((std.da*)moves));
 
             std.da* line = Str("a,b,,c");
             Assert.Equal(4u, Module1.StringRFind(line, C(","), Module1.dcd, 1));
@@ -92,6 +97,9 @@ namespace SelviTor.Tests
             Assert.Equal("[en]Good move, 7g7f.[ja]好手、７六歩。", Module1.ToMSStr(comment));
             Module1.ReplaceSubString(comment, WStr("[en]"), WStr("[english comment follows]"));
             Assert.Equal("[english comment follows]Good move, 7g7f.[ja]好手、７六歩。", Module1.ToMSStr(comment));
+            IntPtr tagged = (IntPtr)WStr("[de]gut gespielt");
+            Assert.True(Task.Run(() => Module1.ReplaceSubString((std.hm*)tagged, WStr("[de]"), WStr("[de][de]"))).Wait(5000));
+            Assert.Equal("[de][de]gut gespielt", Module1.ToMSStr((std.hm*)tagged));
             fixed (char* tag = "[ja]")
             {
                 Assert.Equal(41u, Module1.WStringRFind(comment, tag, Module1.dcc, 4));

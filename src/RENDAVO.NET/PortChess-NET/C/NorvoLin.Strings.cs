@@ -326,10 +326,11 @@ internal partial class Module1
         StrEos(b, _Newsize, 2);
     }
 
-    // char_traits _Move_s, _Copy_s (memmove_s, memcpy_s)
+    // char_traits _Move_s, _Copy_s (memmove_s, memcpy_s): the C runtime's memmove, which keeps
+    // overlapping source bytes (Mono's Buffer.MemoryCopy copies them forwards)
     internal static unsafe sbyte* alyd(sbyte* _First1, uint _Size, sbyte* _First2, uint _Count)
     {
-        Buffer.MemoryCopy(_First2, _First1, _Size, _Count);
+        memmove(_First1, _First2, _Count);
         return _First1;
     }
 
@@ -340,7 +341,7 @@ internal partial class Module1
 
     internal static unsafe char* aodp(char* _First1, uint _Size, char* _First2, uint _Count)
     {
-        Buffer.MemoryCopy(_First2, _First1, 2L * _Size, 2L * _Count);
+        memmove(_First1, _First2, 2 * _Count);
         return _First1;
     }
 

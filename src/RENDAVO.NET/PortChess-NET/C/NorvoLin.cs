@@ -296,7 +296,7 @@
 
 		internal static unsafe sbyte BoxCount (BoardCl *b, sbyte pieceNr)
 		{
-			return *(sbyte*)((byte*)b + 166 + (int)BasePiece (b, pieceNr) - 1);
+			return *(sbyte*)((byte*)b + 166 + abs (BasePiece (b, pieceNr)) - 1);
 		}
 
 

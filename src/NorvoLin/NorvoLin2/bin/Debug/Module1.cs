@@ -189,7 +189,7 @@ internal partial class Module1
 			t = (float)(t + (double)ahpe);
 		}
 		arr[40] = newP(ptB3.X, ptB3.Y);
-		grfx.DrawPolygon(myDrawPen, arr);
+		grfx.DrawLines(myDrawPen, arr);
 		arr = null;
 	}
 
@@ -214,7 +214,7 @@ internal partial class Module1
 			t = (float)(t + (double)ahpe);
 		}
 		arr[40] = newPF(ptB3.X, ptB3.Y);
-		grfx.DrawPolygon(myDrawPen, arr);
+		grfx.DrawLines(myDrawPen, arr);
 		arr = null;
 	}
 

@@ -241,7 +241,10 @@ public unsafe partial struct Prog2Cl
     // the engine's last move is taken back: its search and best move are forgotten
     public void takebackMove()
     {
+        if (searchingB)
+            ignoreBestmoves++;
         Stop();
+        searchingB = false;
         if (process != System.IntPtr.Zero)
             Link.bestMove = "";
     }
