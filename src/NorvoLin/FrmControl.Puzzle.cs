@@ -75,6 +75,8 @@ namespace SelviTor
         private void CaseSensitiveBut_Click(object sender, EventArgs e)
         {
             CaseSensitiveBut.Tag = (string)CaseSensitiveBut.Tag == "1" ? "0" : "1";
+            if (CaseSensitiveBut.Image != null)
+                CaseSensitiveBut.Image.Dispose();
             CaseSensitiveBut.Image = Image.FromFile(ButtonsDirMSStr + "CaseSensitive" + CaseSensitiveBut.Tag + ".png");
         }
 

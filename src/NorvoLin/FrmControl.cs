@@ -25,6 +25,8 @@ namespace SelviTor
         }
         public void SetKeepCommentsBut()
         {
+            if (KeepCommentsBut.Image != null)
+                KeepCommentsBut.Image.Dispose();
             if (((FrmMain)frmMain).KeepCommentsB)
             {
                 KeepCommentsBut.Image = Image.FromFile(ButtonsDirMSStr + @"KeepComments1.png");
@@ -36,6 +38,8 @@ namespace SelviTor
         }
         public void SetKeepObjectsBut()
         {
+            if (KeepObjectsBut.Image != null)
+                KeepObjectsBut.Image.Dispose();
             if (((FrmObjTool)((FrmMain)frmMain).frmObjTool).KeepObjects())
             {
                 KeepObjectsBut.Image = Image.FromFile(ButtonsDirMSStr + @"KeepObjects1.png");
@@ -64,6 +68,8 @@ namespace SelviTor
         }
         public void SetHintBut(bool HintOnB)
         {
+            if (HintBut.Image != null)
+                HintBut.Image.Dispose();
             if (HintOnB)
             {
                 HintBut.Image = Image.FromFile(ButtonsDirMSStr + @"Hint1.png");

@@ -1984,6 +1984,17 @@ namespace SelviTor
 		  {
 		    flag = false;
 		  }
+      flag1 = Check_Grade(AuthorGradeTxt, true) & Check_Rating(AuthorRatingTxt, true)
+        & Check_Grade(GameGradeTxt, true) & Check_Rating(GameRatingTxt, true);
+
+		  if ((flag) && (flag1))
+		  {
+		    flag = true;
+		  }
+		  else
+		  {
+		    flag = false;
+		  }
       flag1 = Check_EMail(AuthorEMailTxt, true);
 
 		  if ((flag) && (flag1))

@@ -507,8 +507,11 @@ namespace SelviTor
             Send("%%WHO");
         }
 
+        // show the chosen game; a game monitored is no longer followed on the board
         private void ShowBut_Click(object sender, EventArgs e)
         {
+            if (GamesLB.SelectedItem != null && observeModeB)
+                MonitorBut_Click(sender, e);
             if (GamesLB.SelectedItem != null)
                 Send("%%SHOW " + GamesLB.SelectedItem);
         }

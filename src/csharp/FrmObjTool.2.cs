@@ -221,7 +221,7 @@ namespace SelviTor
                 ObjectTypeCoBx.SelectedIndex = Math.Max(0, Array.IndexOf(ObjectTypes(), type > 64 ? type - 64 : type));
                 SizeTrk.Value = Math.Max(SizeTrk.Minimum, Math.Min(SizeTrk.Maximum, n[2]));
                 reverseCkBx.Checked = n[3] < 0;
-                Par1TXT.Text = type == Module1.ObjLetter ? ((char)Math.Abs(n[3])).ToString() : Math.Abs(n[3]).ToString();
+                Par1TXT.Text = (type > 64 ? type - 64 : type) == Module1.ObjLetter ? ((char)Math.Abs(n[3])).ToString() : Math.Abs(n[3]).ToString();
                 Par2TXT.Text = n[4].ToString();
                 BackColorATrk.Value = (byte)n[5];
                 BackColBut.BackColor = Color.FromArgb((byte)n[6], (byte)n[7], (byte)n[8]);

@@ -149,6 +149,33 @@ namespace SelviTor.Tests
         }
 
         [Fact]
+        public void AGameShownWhileAnotherIsMonitoredEndsTheMonitoring()
+        {
+            Player bob = new Player(Window, "bob"), carol = new Player(Window, "carol"), dave = new Player(Window, "dave"), erin = new Player(Window, "erin");
+            LogIn();
+            bob.Send("%%CHALLENGE carol");
+            dave.Send("%%CHALLENGE erin");
+            Assert.True(WaitFor(() => carol.Got("##[CHALLENGE][bob]") && erin.Got("##[CHALLENGE][dave]")));
+            carol.Send("%%ACCEPT bob");
+            erin.Send("%%ACCEPT dave");
+            Assert.True(WaitFor(() => bob.Got("END Game_Summary") && dave.Got("END Game_Summary")));
+            ListBox games = Get<ListBox>("GamesLB");
+            Get<Button>("ListBut").PerformClick();
+            Assert.True(WaitFor(() => games.Items.Count == 2));
+            string monitored = (string)games.Items[0];
+
+            games.SelectedIndex = 0;
+            Get<Button>("MonitorBut").PerformClick();
+            Assert.True(WaitFor(() => Module1.GetKifuTag(main.Kifu, Module1.USFSPlayerName) == "bob"));
+            games.SelectedIndex = 1;
+            Get<Button>("ShowBut").PerformClick();
+            Assert.True(WaitFor(() => Module1.GetKifuTag(main.Kifu, Module1.USFSPlayerName) == "dave"));
+            bob.Send("%%WATCHERS " + monitored);
+            Assert.True(WaitFor(() => bob.Got("##[WATCHERS] +OK")));
+            Assert.False(bob.Got("##[WATCHERS][" + monitored + "] alice"));
+        }
+
+        [Fact]
         public void ALostConnectionAndANonListeningPortAreReported()
         {
             LogIn();

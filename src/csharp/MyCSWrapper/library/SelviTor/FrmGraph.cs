@@ -35,6 +35,7 @@ namespace SelviTor
             this.GraphPB.BackColor = System.Drawing.Color.White;
             this.GraphPB.Paint += new System.Windows.Forms.PaintEventHandler(this.GraphPB_Paint);
             this.GraphPB.MouseClick += new System.Windows.Forms.MouseEventHandler(this.GraphPB_MouseClick);
+            this.GraphPB.Resize += delegate { this.GraphPB.Invalidate(); };
             // 
             // FrmGraph
             // 

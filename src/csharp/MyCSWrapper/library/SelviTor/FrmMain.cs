@@ -2824,6 +2824,10 @@ namespace SelviTor
 				((FrmKifuTags)frmKifuTags).Dispose();
 				frmKifuTags=null;
 			}
+			if (frmKifu != null) {
+				((FrmKifu)frmKifu).Dispose();
+				frmKifu=null;
+			}
 			if (CursorWithPiece!=Cursors.Hand) {
 				if (CursorWithPiece!=null) CursorWithPiece.Dispose();
 				CursorWithPiece=Cursors.Hand;
