@@ -193,7 +193,7 @@ namespace SelviTor
             searchStartI = Module1.clock();
         }
 
-        unsafe void AddDebugLine(da* lineStr)
+        unsafe void AddDebugLine(@string* lineStr)
         {
             AddDebugLine("< " + Module1.ToMSStr(lineStr));
         }
@@ -260,7 +260,7 @@ namespace SelviTor
         {
             FrmMain main = (FrmMain)frmMain;
             string line;
-            da lineStr = default(da);
+            @string lineStr = default(@string);
             bool newLinesB = false;
             while (EngineProg->ReadLine(out line))
             {
@@ -269,7 +269,7 @@ namespace SelviTor
                 newLinesB = true;
             }
             ShowDebugLines();
-            Module1.alqq(&lineStr);
+            Module1.StringDestroy(&lineStr);
             if (newLinesB)
                 ShowLines();
             // the engine's move in play mode
@@ -362,7 +362,7 @@ namespace SelviTor
         unsafe void ShowArrows(List<string[]> pvs)
         {
             FrmMain main = (FrmMain)frmMain;
-            da nameStr = default(da);
+            @string nameStr = default(@string);
             Module1.FromMSStr(&nameStr, engineFrmNameMStr + ":");
             Module1.RemoveArrow(main.ShogiPaint, &nameStr);
             HashSet<string> shown = new HashSet<string>();
@@ -377,7 +377,7 @@ namespace SelviTor
                         Module1.SetDrawObject(main.ShogiPaint, &nameStr, (sbyte*)fieldCStr, (sbyte)Module1.ObjArrow, 100, 0, 0, alpha, 0, green, blue, alpha, 0, green, blue);
                         System.Runtime.InteropServices.Marshal.FreeHGlobal(fieldCStr);
                     }
-            Module1.alqq(&nameStr);
+            Module1.StringDestroy(&nameStr);
             main.PositionBox.Refresh();
         }
 

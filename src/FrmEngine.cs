@@ -215,7 +215,7 @@ namespace SelviTor
       MoveNowB = EngineProg->stopAndLevelMovetime();
     }
 
-    unsafe void ReceiveString(std.da* retStr)
+    unsafe void ReceiveString(std.@string* retStr)
     {
       EngineProg->receiveString(retStr);
       AddDebugLine(retStr);

@@ -42,7 +42,7 @@ public unsafe struct KifuCl
     [FieldOffset(112)]
     public int storedValueI;
     [FieldOffset(116)]
-    public std.da txtFormat;
+    public std.@string txtFormat;
     [FieldOffset(144)]
     public int commentValue1;
     [FieldOffset(148)]

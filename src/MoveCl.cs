@@ -12,13 +12,13 @@ public unsafe struct MoveCl
     public MoveCl* Prevmove;
     // the position after the move
     [FieldOffset(16)]
-    public std.da sfen;
+    public std.@string sfen;
     // the comment, texts per language
     [FieldOffset(44)]
-    public std.hm comment;
+    public std.wstring comment;
     // the move text ("7g7f", "P*5e", "8h2b+" or a special move)
     [FieldOffset(72)]
-    public std.da move;
+    public std.@string move;
     // the evaluation value (ValueNotSet when none)
     [FieldOffset(100)]
     public int CommentTime;
@@ -29,11 +29,11 @@ public unsafe struct MoveCl
     public MoveCl* Childmove;
     // the good/bad mark ("!", "??", ...; Module1.GBMove*)
     [FieldOffset(120)]
-    public std.da goodBad;
+    public std.@string goodBad;
     // the time the move took (s)
     [FieldOffset(148)]
     public int moveTime;
     // the draw objects kept with the move
     [FieldOffset(184)]
-    public std.da objects;
+    public std.@string objects;
 }

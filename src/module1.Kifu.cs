@@ -10,11 +10,11 @@ internal unsafe partial class Module1
     // MoveCl destructor
     internal static void arxp(MoveCl* b)
     {
-        alqq(&b->sfen);
+        StringDestroy(&b->sfen);
         StrTidy(&b->comment, 2);
-        alqq(&b->move);
-        alqq(&b->goodBad);
-        alqq(&b->objects);
+        StringDestroy(&b->move);
+        StringDestroy(&b->goodBad);
+        StringDestroy(&b->objects);
     }
 
     // delete a move with every move after it
@@ -36,21 +36,21 @@ internal unsafe partial class Module1
         if (b->firstMove != null)
             DeleteMoveTree(b->firstMove);
         b->firstMove = b->lastMove = b->actualMove = null;
-        alqq(&b->txtFormat);
+        StringDestroy(&b->txtFormat);
         if (b->tags != IntPtr.Zero)
             GCHandle.FromIntPtr(b->tags).Free();
         b->tags = IntPtr.Zero;
     }
 
     // a managed string into a native one
-    internal static void FromMSStr(std.da* str, string text)
+    internal static void FromMSStr(std.@string* str, string text)
     {
         IntPtr cStr = Marshal.StringToHGlobalAnsi(text);
-        alqr(str, (sbyte*)cStr);
+        StringAssign(str, (sbyte*)cStr);
         Marshal.FreeHGlobal(cStr);
     }
 
-    internal static void FromMSStr(std.hm* str, string text)
+    internal static void FromMSStr(std.wstring* str, string text)
     {
         fixed (char* p = text)
         {
@@ -145,7 +145,7 @@ internal unsafe partial class Module1
         IntPtr sfenCStr = Marshal.StringToHGlobalAnsi(sfen), moveCStr = Marshal.StringToHGlobalAnsi(move);
         aqny(&board, (sbyte*)sfenCStr);
         if (!IsSpecialMove(move))
-            aqnx(&board, (std.da*)((byte*)&board + 204), (sbyte*)moveCStr);
+            aqnx(&board, (std.@string*)((byte*)&board + 204), (sbyte*)moveCStr);
         else if (move == ToMSStr(GameDummyMove) || move == ToMSStr(GameSilentMove))
         {
             *(byte*)&board = (byte)(*(byte*)&board == 0 ? 1 : 0);
@@ -320,7 +320,7 @@ internal unsafe partial class Module1
         Unlink(b, move, true);
         DeleteMoveTree(b->firstMove);
         move->Prevmove = null;
-        alqr(&move->move, GameStartMove);
+        StringAssign(&move->move, GameStartMove);
         b->firstMove = move;
         asco(b);
     }
@@ -341,13 +341,13 @@ internal unsafe partial class Module1
     }
 
     // the arrow and comment modes for every game, or for this one only; def the text format
-    internal static void arzk(KifuCl* b, bool all, bool arrow, bool comment, std.da* def)
+    internal static void arzk(KifuCl* b, bool all, bool arrow, bool comment, std.@string* def)
     {
         aryw(b, arrow);
         aryx(b, comment);
         if (all)
             b->fileArrowMode = 0;
-        alqr(&b->txtFormat, def);
+        StringAssign(&b->txtFormat, def);
     }
 
     // mark a move good or bad by the change of the value it brought for its side: from
@@ -364,13 +364,13 @@ internal unsafe partial class Module1
         sbyte* mark = gain <= -veryBad ? GBMoveVeryBad : gain <= -bad ? GBMoveBad : gain >= veryGood ? GBMoveVeryGood : gain >= good ? GBMoveGood : null;
         if (mark == null)
             return false;
-        alqr(&move->goodBad, mark);
+        StringAssign(&move->goodBad, mark);
         return true;
     }
 
     // the comment's texts per language, each after its tag "[[en]]"; text before any tag
     // belongs to every language
-    internal static void RemoveLanguageTagIfPossible(std.hm* comment)
+    internal static void RemoveLanguageTagIfPossible(std.wstring* comment)
     {
         string text = ToMSStr(comment);
         int end;

@@ -109,9 +109,9 @@ internal unsafe partial class Module1
                 writer.WriteLine(ToMSStr(USFposValue) + ":" + move->CommentTime);
             if (move->moveTime != 0)
                 writer.WriteLine(ToMSStr(USFmoveTimeThis) + ":" + move->moveTime);
-            if (move->goodBad.mysize != 0)
+            if (move->goodBad.Size != 0)
                 writer.WriteLine(ToMSStr(USFgoodBad) + ":" + ToMSStr(&move->goodBad));
-            if (move->objects.mysize != 0)
+            if (move->objects.Size != 0)
                 writer.WriteLine(ToMSStr(USFobjects) + ":" + Escape(ToMSStr(&move->objects)));
         }
     }

@@ -156,74 +156,74 @@ internal static void arhw(DrawObjectCl* b, System.Drawing.Graphics g, System.Dra
 {
 }
 
-internal static void arik()
+internal static void InitSaYes6()
 {
-    irf = vc_attributes.YesNoMaybe.Yes;
+    SaYes6 = vc_attributes.YesNoMaybe.Yes;
 }
 
-internal static void aril()
+internal static void InitSaNo6()
 {
-    ird = vc_attributes.YesNoMaybe.No;
+    SaNo6 = vc_attributes.YesNoMaybe.No;
 }
 
-internal static void arim()
+internal static void InitSaMaybe6()
 {
-    irb = vc_attributes.YesNoMaybe.Maybe;
+    SaMaybe6 = vc_attributes.YesNoMaybe.Maybe;
 }
 
-internal static void arin()
+internal static void InitSaNoAccess6()
 {
-    iqz = vc_attributes.AccessType.NoAccess;
+    SaNoAccess6 = vc_attributes.AccessType.NoAccess;
 }
 
-internal static void ario()
+internal static void InitSaRead6()
 {
-    iqx = vc_attributes.AccessType.Read;
+    SaRead6 = vc_attributes.AccessType.Read;
 }
 
-internal static void arip()
+internal static void InitSaWrite6()
 {
-    iqv = vc_attributes.AccessType.Write;
+    SaWrite6 = vc_attributes.AccessType.Write;
 }
 
-internal static void ariq()
+internal static void InitSaReadWrite6()
 {
-    iqt = vc_attributes.AccessType.ReadWrite;
+    SaReadWrite6 = vc_attributes.AccessType.ReadWrite;
 }
 
-internal static void arjf()
+internal static void InitSaYes7()
 {
-    ixg = vc_attributes.YesNoMaybe.Yes;
+    SaYes7 = vc_attributes.YesNoMaybe.Yes;
 }
 
-internal static void arjg()
+internal static void InitSaNo7()
 {
-    ixe = vc_attributes.YesNoMaybe.No;
+    SaNo7 = vc_attributes.YesNoMaybe.No;
 }
 
-internal static void arjh()
+internal static void InitSaMaybe7()
 {
-    ixc = vc_attributes.YesNoMaybe.Maybe;
+    SaMaybe7 = vc_attributes.YesNoMaybe.Maybe;
 }
 
-internal static void arji()
+internal static void InitSaNoAccess7()
 {
-    ixa = vc_attributes.AccessType.NoAccess;
+    SaNoAccess7 = vc_attributes.AccessType.NoAccess;
 }
 
-internal static void arjj()
+internal static void InitSaRead7()
 {
-    iwy = vc_attributes.AccessType.Read;
+    SaRead7 = vc_attributes.AccessType.Read;
 }
 
-internal static void arjk()
+internal static void InitSaWrite7()
 {
-    iww = vc_attributes.AccessType.Write;
+    SaWrite7 = vc_attributes.AccessType.Write;
 }
 
-internal static void arjl()
+internal static void InitSaReadWrite7()
 {
-    iwu = vc_attributes.AccessType.ReadWrite;
+    SaReadWrite7 = vc_attributes.AccessType.ReadWrite;
 }
 
 internal static unsafe void* arjn(Prog2Cl* b, uint c)
@@ -238,17 +238,17 @@ internal static unsafe void* arjn(Prog2Cl* b, uint c)
 }
 
 [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-internal static unsafe bool arjo(std.da* _Left, std.da* _Right)
+internal static unsafe bool arjo(std.@string* _Left, std.@string* _Right)
 {
     bool result = arjp(_Right, _Left);
     return result;
 }
 
 [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-internal static unsafe bool arjp(std.da* _Left, std.da* _Right)
+internal static unsafe bool arjp(std.@string* _Left, std.@string* _Right)
 {
     int num;
-    if (aqcx(_Left, _Right) < 0)
+    if (CompareString(_Left, _Right) < 0)
     {
         num = 1;
     }
@@ -260,74 +260,74 @@ internal static unsafe bool arjp(std.da* _Left, std.da* _Right)
     return result;
 }
 
-internal static void arkd()
+internal static void InitSaYes8()
 {
-    izn = vc_attributes.YesNoMaybe.Yes;
+    SaYes8 = vc_attributes.YesNoMaybe.Yes;
 }
 
-internal static void arke()
+internal static void InitSaNo8()
 {
-    izl = vc_attributes.YesNoMaybe.No;
+    SaNo8 = vc_attributes.YesNoMaybe.No;
 }
 
-internal static void arkf()
+internal static void InitSaMaybe8()
 {
-    izj = vc_attributes.YesNoMaybe.Maybe;
+    SaMaybe8 = vc_attributes.YesNoMaybe.Maybe;
 }
 
-internal static void arkg()
+internal static void InitSaNoAccess8()
 {
-    izh = vc_attributes.AccessType.NoAccess;
+    SaNoAccess8 = vc_attributes.AccessType.NoAccess;
 }
 
-internal static void arkh()
+internal static void InitSaRead8()
 {
-    izf = vc_attributes.AccessType.Read;
+    SaRead8 = vc_attributes.AccessType.Read;
 }
 
-internal static void arki()
+internal static void InitSaWrite8()
 {
-    izd = vc_attributes.AccessType.Write;
+    SaWrite8 = vc_attributes.AccessType.Write;
 }
 
-internal static void arkj()
+internal static void InitSaReadWrite8()
 {
-    izb = vc_attributes.AccessType.ReadWrite;
+    SaReadWrite8 = vc_attributes.AccessType.ReadWrite;
 }
 
-internal static void arky()
+internal static void InitSaYes9()
 {
-    jqq = vc_attributes.YesNoMaybe.Yes;
+    SaYes9 = vc_attributes.YesNoMaybe.Yes;
 }
 
-internal static void arkz()
+internal static void InitSaNo9()
 {
-    jqo = vc_attributes.YesNoMaybe.No;
+    SaNo9 = vc_attributes.YesNoMaybe.No;
 }
 
-internal static void arla()
+internal static void InitSaMaybe9()
 {
-    jqm = vc_attributes.YesNoMaybe.Maybe;
+    SaMaybe9 = vc_attributes.YesNoMaybe.Maybe;
 }
 
-internal static void arlb()
+internal static void InitSaNoAccess9()
 {
-    jqk = vc_attributes.AccessType.NoAccess;
+    SaNoAccess9 = vc_attributes.AccessType.NoAccess;
 }
 
-internal static void arlc()
+internal static void InitSaRead9()
 {
-    jqi = vc_attributes.AccessType.Read;
+    SaRead9 = vc_attributes.AccessType.Read;
 }
 
-internal static void arld()
+internal static void InitSaWrite9()
 {
-    jqg = vc_attributes.AccessType.Write;
+    SaWrite9 = vc_attributes.AccessType.Write;
 }
 
-internal static void arle()
+internal static void InitSaReadWrite9()
 {
-    jqe = vc_attributes.AccessType.ReadWrite;
+    SaReadWrite9 = vc_attributes.AccessType.ReadWrite;
 }
 
 internal static unsafe void arlg(BoardCl* b, uint cNotationStyle)
@@ -341,74 +341,74 @@ internal static unsafe BoardCl* arlh(ShogiPaintCl* b)
     return result;
 }
 
-internal static void armd()
+internal static void InitSaYes10()
 {
-    jta = vc_attributes.YesNoMaybe.Yes;
+    SaYes10 = vc_attributes.YesNoMaybe.Yes;
 }
 
-internal static void arme()
+internal static void InitSaNo10()
 {
-    jsy = vc_attributes.YesNoMaybe.No;
+    SaNo10 = vc_attributes.YesNoMaybe.No;
 }
 
-internal static void armf()
+internal static void InitSaMaybe10()
 {
-    jsw = vc_attributes.YesNoMaybe.Maybe;
+    SaMaybe10 = vc_attributes.YesNoMaybe.Maybe;
 }
 
-internal static void armg()
+internal static void InitSaNoAccess10()
 {
-    jsu = vc_attributes.AccessType.NoAccess;
+    SaNoAccess10 = vc_attributes.AccessType.NoAccess;
 }
 
-internal static void armh()
+internal static void InitSaRead10()
 {
-    jss = vc_attributes.AccessType.Read;
+    SaRead10 = vc_attributes.AccessType.Read;
 }
 
-internal static void armi()
+internal static void InitSaWrite10()
 {
-    jsq = vc_attributes.AccessType.Write;
+    SaWrite10 = vc_attributes.AccessType.Write;
 }
 
-internal static void armj()
+internal static void InitSaReadWrite10()
 {
-    jso = vc_attributes.AccessType.ReadWrite;
+    SaReadWrite10 = vc_attributes.AccessType.ReadWrite;
 }
 
-internal static void army()
+internal static void InitSaYes11()
 {
-    jzv = vc_attributes.YesNoMaybe.Yes;
+    SaYes11 = vc_attributes.YesNoMaybe.Yes;
 }
 
-internal static void armz()
+internal static void InitSaNo11()
 {
-    jzt = vc_attributes.YesNoMaybe.No;
+    SaNo11 = vc_attributes.YesNoMaybe.No;
 }
 
-internal static void arna()
+internal static void InitSaMaybe11()
 {
-    jzr = vc_attributes.YesNoMaybe.Maybe;
+    SaMaybe11 = vc_attributes.YesNoMaybe.Maybe;
 }
 
-internal static void arnb()
+internal static void InitSaNoAccess11()
 {
-    jzp = vc_attributes.AccessType.NoAccess;
+    SaNoAccess11 = vc_attributes.AccessType.NoAccess;
 }
 
-internal static void arnc()
+internal static void InitSaRead11()
 {
-    jzn = vc_attributes.AccessType.Read;
+    SaRead11 = vc_attributes.AccessType.Read;
 }
 
-internal static void arnd()
+internal static void InitSaWrite11()
 {
-    jzl = vc_attributes.AccessType.Write;
+    SaWrite11 = vc_attributes.AccessType.Write;
 }
 
-internal static void arne()
+internal static void InitSaReadWrite11()
 {
-    jzj = vc_attributes.AccessType.ReadWrite;
+    SaReadWrite11 = vc_attributes.AccessType.ReadWrite;
 }
 
 internal static unsafe MoveCl* arng(KifuCl* b)
@@ -417,94 +417,94 @@ internal static unsafe MoveCl* arng(KifuCl* b)
     return result;
 }
 
-internal static void arnu()
+internal static void InitSaYes12()
 {
-    kew = vc_attributes.YesNoMaybe.Yes;
+    SaYes12 = vc_attributes.YesNoMaybe.Yes;
 }
 
-internal static void arnv()
+internal static void InitSaNo12()
 {
-    keu = vc_attributes.YesNoMaybe.No;
+    SaNo12 = vc_attributes.YesNoMaybe.No;
 }
 
-internal static void arnw()
+internal static void InitSaMaybe12()
 {
-    kes = vc_attributes.YesNoMaybe.Maybe;
+    SaMaybe12 = vc_attributes.YesNoMaybe.Maybe;
 }
 
-internal static void arnx()
+internal static void InitSaNoAccess12()
 {
-    keq = vc_attributes.AccessType.NoAccess;
+    SaNoAccess12 = vc_attributes.AccessType.NoAccess;
 }
 
-internal static void arny()
+internal static void InitSaRead12()
 {
-    keo = vc_attributes.AccessType.Read;
+    SaRead12 = vc_attributes.AccessType.Read;
 }
 
-internal static void arnz()
+internal static void InitSaWrite12()
 {
-    kem = vc_attributes.AccessType.Write;
+    SaWrite12 = vc_attributes.AccessType.Write;
 }
 
-internal static void aroa()
+internal static void InitSaReadWrite12()
 {
-    kek = vc_attributes.AccessType.ReadWrite;
+    SaReadWrite12 = vc_attributes.AccessType.ReadWrite;
 }
 
-internal static void arop()
+internal static void InitSaYes13()
 {
-    kub = vc_attributes.YesNoMaybe.Yes;
+    SaYes13 = vc_attributes.YesNoMaybe.Yes;
 }
 
-internal static void aroq()
+internal static void InitSaNo13()
 {
-    ktz = vc_attributes.YesNoMaybe.No;
+    SaNo13 = vc_attributes.YesNoMaybe.No;
 }
 
-internal static void aror()
+internal static void InitSaMaybe13()
 {
-    ktx = vc_attributes.YesNoMaybe.Maybe;
+    SaMaybe13 = vc_attributes.YesNoMaybe.Maybe;
 }
 
-internal static void aros()
+internal static void InitSaNoAccess13()
 {
-    ktv = vc_attributes.AccessType.NoAccess;
+    SaNoAccess13 = vc_attributes.AccessType.NoAccess;
 }
 
-internal static void arot()
+internal static void InitSaRead13()
 {
-    ktt = vc_attributes.AccessType.Read;
+    SaRead13 = vc_attributes.AccessType.Read;
 }
 
-internal static void arou()
+internal static void InitSaWrite13()
 {
-    ktr = vc_attributes.AccessType.Write;
+    SaWrite13 = vc_attributes.AccessType.Write;
 }
 
-internal static void arov()
+internal static void InitSaReadWrite13()
 {
-    ktp = vc_attributes.AccessType.ReadWrite;
+    SaReadWrite13 = vc_attributes.AccessType.ReadWrite;
 }
 
-internal static unsafe uint arox(std.da* b, sbyte* _Ptr, uint _Off)
+internal static unsafe uint arox(std.@string* b, sbyte* _Ptr, uint _Off)
 {
-    uint result = arox(b, _Ptr, _Off, aljv(_Ptr));
+    uint result = arox(b, _Ptr, _Off, NarrowTraitsLength(_Ptr));
     return result;
 }
 
-internal static unsafe uint arox(std.da* b, sbyte* _Ptr, uint _Off, 
+internal static unsafe uint arox(std.@string* b, sbyte* _Ptr, uint _Off, 
 uint _Count)
 {
-    uint num = dcd;
-    if (_Off < b->mysize)
+    uint num = npos;
+    if (_Off < b->Size)
     {
-        sbyte* endPos = alur(b) + b->mysize;
-        for (sbyte* _Pos = alur(b) + _Off; _Pos < endPos; _Pos++)
+        sbyte* endPos = StringCStr(b) + b->Size;
+        for (sbyte* _Pos = StringCStr(b) + _Off; _Pos < endPos; _Pos++)
         {
-            if (aqna(_Ptr, _Count, _Pos) == null)
+            if (NarrowTraitsFind(_Ptr, _Count, _Pos) == null)
             {
-                num = (uint)(_Pos - alur(b));
+                num = (uint)(_Pos - StringCStr(b));
                 break;
             }
         }
@@ -512,39 +512,39 @@ uint _Count)
     return num;
 }
 
-internal static void arpl()
+internal static void InitSaYes14()
 {
-    vdm = vc_attributes.YesNoMaybe.Yes;
+    SaYes14 = vc_attributes.YesNoMaybe.Yes;
 }
 
-internal static void arpm()
+internal static void InitSaNo14()
 {
-    vdk = vc_attributes.YesNoMaybe.No;
+    SaNo14 = vc_attributes.YesNoMaybe.No;
 }
 
-internal static void arpn()
+internal static void InitSaMaybe14()
 {
-    vdi = vc_attributes.YesNoMaybe.Maybe;
+    SaMaybe14 = vc_attributes.YesNoMaybe.Maybe;
 }
 
-internal static void arpo()
+internal static void InitSaNoAccess14()
 {
-    vdg = vc_attributes.AccessType.NoAccess;
+    SaNoAccess14 = vc_attributes.AccessType.NoAccess;
 }
 
-internal static void arpp()
+internal static void InitSaRead14()
 {
-    vde = vc_attributes.AccessType.Read;
+    SaRead14 = vc_attributes.AccessType.Read;
 }
 
-internal static void arpq()
+internal static void InitSaWrite14()
 {
-    vdc = vc_attributes.AccessType.Write;
+    SaWrite14 = vc_attributes.AccessType.Write;
 }
 
-internal static void arpr()
+internal static void InitSaReadWrite14()
 {
-    vda = vc_attributes.AccessType.ReadWrite;
+    SaReadWrite14 = vc_attributes.AccessType.ReadWrite;
 }
 
 internal static unsafe int GetClassName(HWND__* hWnd, char* lpClassName, int nMaxCount)
@@ -599,10 +599,10 @@ internal static unsafe void* arpx(MouseTrackCl* b, uint c)
 }
 
 [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-internal static unsafe bool arjp(std.da* _Left, sbyte* _Right)
+internal static unsafe bool arjp(std.@string* _Left, sbyte* _Right)
 {
     int num;
-    if (aqcx(_Left, _Right) < 0)
+    if (CompareString(_Left, _Right) < 0)
     {
         num = 1;
     }
@@ -614,39 +614,39 @@ internal static unsafe bool arjp(std.da* _Left, sbyte* _Right)
     return result;
 }
 
-internal static void arqp()
+internal static void InitSaYes15()
 {
-    vnl = vc_attributes.YesNoMaybe.Yes;
+    SaYes15 = vc_attributes.YesNoMaybe.Yes;
 }
 
-internal static void arqq()
+internal static void InitSaNo15()
 {
-    vnj = vc_attributes.YesNoMaybe.No;
+    SaNo15 = vc_attributes.YesNoMaybe.No;
 }
 
-internal static void arqr()
+internal static void InitSaMaybe15()
 {
-    vnh = vc_attributes.YesNoMaybe.Maybe;
+    SaMaybe15 = vc_attributes.YesNoMaybe.Maybe;
 }
 
-internal static void arqs()
+internal static void InitSaNoAccess15()
 {
-    vnf = vc_attributes.AccessType.NoAccess;
+    SaNoAccess15 = vc_attributes.AccessType.NoAccess;
 }
 
-internal static void arqt()
+internal static void InitSaRead15()
 {
-    vnd = vc_attributes.AccessType.Read;
+    SaRead15 = vc_attributes.AccessType.Read;
 }
 
-internal static void arqu()
+internal static void InitSaWrite15()
 {
-    vnb = vc_attributes.AccessType.Write;
+    SaWrite15 = vc_attributes.AccessType.Write;
 }
 
-internal static void arqv()
+internal static void InitSaReadWrite15()
 {
-    vmz = vc_attributes.AccessType.ReadWrite;
+    SaReadWrite15 = vc_attributes.AccessType.ReadWrite;
 }
 
 internal static unsafe uint arqx(ShogiPaintCl* b)
@@ -661,113 +661,113 @@ internal static unsafe uint arqy(ShogiPaintCl* b)
     return result;
 }
 
-internal static void arrm()
+internal static void InitSaYes16()
 {
-    wte = vc_attributes.YesNoMaybe.Yes;
+    SaYes16 = vc_attributes.YesNoMaybe.Yes;
 }
 
-internal static void arrn()
+internal static void InitSaNo16()
 {
-    wtc = vc_attributes.YesNoMaybe.No;
+    SaNo16 = vc_attributes.YesNoMaybe.No;
 }
 
-internal static void arro()
+internal static void InitSaMaybe16()
 {
-    wta = vc_attributes.YesNoMaybe.Maybe;
+    SaMaybe16 = vc_attributes.YesNoMaybe.Maybe;
 }
 
-internal static void arrp()
+internal static void InitSaNoAccess16()
 {
-    wsy = vc_attributes.AccessType.NoAccess;
+    SaNoAccess16 = vc_attributes.AccessType.NoAccess;
 }
 
-internal static void arrq()
+internal static void InitSaRead16()
 {
-    wsw = vc_attributes.AccessType.Read;
+    SaRead16 = vc_attributes.AccessType.Read;
 }
 
-internal static void arrr()
+internal static void InitSaWrite16()
 {
-    wsu = vc_attributes.AccessType.Write;
+    SaWrite16 = vc_attributes.AccessType.Write;
 }
 
-internal static void arrs()
+internal static void InitSaReadWrite16()
 {
-    wss = vc_attributes.AccessType.ReadWrite;
+    SaReadWrite16 = vc_attributes.AccessType.ReadWrite;
 }
 
-internal static void arsh()
+internal static void InitSaYes17()
 {
-    xfp = vc_attributes.YesNoMaybe.Yes;
+    SaYes17 = vc_attributes.YesNoMaybe.Yes;
 }
 
-internal static void arsi()
+internal static void InitSaNo17()
 {
-    xfn = vc_attributes.YesNoMaybe.No;
+    SaNo17 = vc_attributes.YesNoMaybe.No;
 }
 
-internal static void arsj()
+internal static void InitSaMaybe17()
 {
-    xfl = vc_attributes.YesNoMaybe.Maybe;
+    SaMaybe17 = vc_attributes.YesNoMaybe.Maybe;
 }
 
-internal static void arsk()
+internal static void InitSaNoAccess17()
 {
-    xfj = vc_attributes.AccessType.NoAccess;
+    SaNoAccess17 = vc_attributes.AccessType.NoAccess;
 }
 
-internal static void arsl()
+internal static void InitSaRead17()
 {
-    xfh = vc_attributes.AccessType.Read;
+    SaRead17 = vc_attributes.AccessType.Read;
 }
 
-internal static void arsm()
+internal static void InitSaWrite17()
 {
-    xff = vc_attributes.AccessType.Write;
+    SaWrite17 = vc_attributes.AccessType.Write;
 }
 
-internal static void arsn()
+internal static void InitSaReadWrite17()
 {
-    xfd = vc_attributes.AccessType.ReadWrite;
+    SaReadWrite17 = vc_attributes.AccessType.ReadWrite;
 }
 
-internal static void artc()
+internal static void InitSaYes18()
 {
-    xja = vc_attributes.YesNoMaybe.Yes;
+    SaYes18 = vc_attributes.YesNoMaybe.Yes;
 }
 
-internal static void artd()
+internal static void InitSaNo18()
 {
-    xiy = vc_attributes.YesNoMaybe.No;
+    SaNo18 = vc_attributes.YesNoMaybe.No;
 }
 
-internal static void arte()
+internal static void InitSaMaybe18()
 {
-    xiw = vc_attributes.YesNoMaybe.Maybe;
+    SaMaybe18 = vc_attributes.YesNoMaybe.Maybe;
 }
 
-internal static void artf()
+internal static void InitSaNoAccess18()
 {
-    xiu = vc_attributes.AccessType.NoAccess;
+    SaNoAccess18 = vc_attributes.AccessType.NoAccess;
 }
 
-internal static void artg()
+internal static void InitSaRead18()
 {
-    xis = vc_attributes.AccessType.Read;
+    SaRead18 = vc_attributes.AccessType.Read;
 }
 
-internal static void arth()
+internal static void InitSaWrite18()
 {
-    xiq = vc_attributes.AccessType.Write;
+    SaWrite18 = vc_attributes.AccessType.Write;
 }
 
-internal static void arti()
+internal static void InitSaReadWrite18()
 {
-    xio = vc_attributes.AccessType.ReadWrite;
+    SaReadWrite18 = vc_attributes.AccessType.ReadWrite;
 }
 
 [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-internal static unsafe bool artk(std.da* _Left, std.da* _Right)
+internal static unsafe bool artk(std.@string* _Left, std.@string* _Right)
 {
     int num;
     if (!arjp(_Left, _Right))
@@ -782,63 +782,63 @@ internal static unsafe bool artk(std.da* _Left, std.da* _Right)
     return result;
 }
 
-internal static void arty()
+internal static void InitSaYes19()
 {
-    adtp = vc_attributes.YesNoMaybe.Yes;
+    SaYes19 = vc_attributes.YesNoMaybe.Yes;
 }
 
-internal static void artz()
+internal static void InitSaNo19()
 {
-    adtn = vc_attributes.YesNoMaybe.No;
+    SaNo19 = vc_attributes.YesNoMaybe.No;
 }
 
-internal static void arua()
+internal static void InitSaMaybe19()
 {
-    adtl = vc_attributes.YesNoMaybe.Maybe;
+    SaMaybe19 = vc_attributes.YesNoMaybe.Maybe;
 }
 
-internal static void arub()
+internal static void InitSaNoAccess19()
 {
-    adtj = vc_attributes.AccessType.NoAccess;
+    SaNoAccess19 = vc_attributes.AccessType.NoAccess;
 }
 
-internal static void aruc()
+internal static void InitSaRead19()
 {
-    adth = vc_attributes.AccessType.Read;
+    SaRead19 = vc_attributes.AccessType.Read;
 }
 
-internal static void arud()
+internal static void InitSaWrite19()
 {
-    adtf = vc_attributes.AccessType.Write;
+    SaWrite19 = vc_attributes.AccessType.Write;
 }
 
-internal static void arue()
+internal static void InitSaReadWrite19()
 {
-    adtd = vc_attributes.AccessType.ReadWrite;
+    SaReadWrite19 = vc_attributes.AccessType.ReadWrite;
 }
 
-internal static void arug()
+internal static void InitInfinity1()
 {
-    adsz = double.PositiveInfinity;
+    Infinity1 = double.PositiveInfinity;
 }
 
-internal static void aruh()
+internal static void InitInfinityCopy1()
 {
-    adsx = adsz;
+    InfinityCopy1 = Infinity1;
 }
 
 [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-internal static unsafe bool arup(std.hm* _Left, std.hm* _Right)
+internal static unsafe bool arup(std.wstring* _Left, std.wstring* _Right)
 {
     bool result = aruq(_Right, _Left);
     return result;
 }
 
 [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-internal static unsafe bool aruq(std.hm* _Left, std.hm* _Right)
+internal static unsafe bool aruq(std.wstring* _Left, std.wstring* _Right)
 {
     int num;
-    if (aqdo(_Left, _Right) < 0)
+    if (CompareWideString(_Left, _Right) < 0)
     {
         num = 1;
     }
@@ -850,114 +850,114 @@ internal static unsafe bool aruq(std.hm* _Left, std.hm* _Right)
     return result;
 }
 
-internal static void arve()
+internal static void InitSaYes20()
 {
-    adxm = vc_attributes.YesNoMaybe.Yes;
+    SaYes20 = vc_attributes.YesNoMaybe.Yes;
 }
 
-internal static void arvf()
+internal static void InitSaNo20()
 {
-    adxk = vc_attributes.YesNoMaybe.No;
+    SaNo20 = vc_attributes.YesNoMaybe.No;
 }
 
-internal static void arvg()
+internal static void InitSaMaybe20()
 {
-    adxi = vc_attributes.YesNoMaybe.Maybe;
+    SaMaybe20 = vc_attributes.YesNoMaybe.Maybe;
 }
 
-internal static void arvh()
+internal static void InitSaNoAccess20()
 {
-    adxg = vc_attributes.AccessType.NoAccess;
+    SaNoAccess20 = vc_attributes.AccessType.NoAccess;
 }
 
-internal static void arvi()
+internal static void InitSaRead20()
 {
-    adxe = vc_attributes.AccessType.Read;
+    SaRead20 = vc_attributes.AccessType.Read;
 }
 
-internal static void arvj()
+internal static void InitSaWrite20()
 {
-    adxc = vc_attributes.AccessType.Write;
+    SaWrite20 = vc_attributes.AccessType.Write;
 }
 
-internal static void arvk()
+internal static void InitSaReadWrite20()
 {
-    adxa = vc_attributes.AccessType.ReadWrite;
+    SaReadWrite20 = vc_attributes.AccessType.ReadWrite;
 }
 
-internal static unsafe void DeletePrivateProfileSection(std.hm* AppName, std.hm* filename)
+internal static unsafe void DeletePrivateProfileSection(std.wstring* AppName, std.wstring* filename)
 {
-    WritePrivateProfileStructW(anuy(AppName), null, null, 0u, anuy(filename));
+    WritePrivateProfileStructW(WStringCStr(AppName), null, null, 0u, WStringCStr(filename));
 }
 
-internal static void arvz()
+internal static void InitSaYes21()
 {
-    aemz = vc_attributes.YesNoMaybe.Yes;
+    SaYes21 = vc_attributes.YesNoMaybe.Yes;
 }
 
-internal static void arwa()
+internal static void InitSaNo21()
 {
-    aemx = vc_attributes.YesNoMaybe.No;
+    SaNo21 = vc_attributes.YesNoMaybe.No;
 }
 
-internal static void arwb()
+internal static void InitSaMaybe21()
 {
-    aemv = vc_attributes.YesNoMaybe.Maybe;
+    SaMaybe21 = vc_attributes.YesNoMaybe.Maybe;
 }
 
-internal static void arwc()
+internal static void InitSaNoAccess21()
 {
-    aemt = vc_attributes.AccessType.NoAccess;
+    SaNoAccess21 = vc_attributes.AccessType.NoAccess;
 }
 
-internal static void arwd()
+internal static void InitSaRead21()
 {
-    aemr = vc_attributes.AccessType.Read;
+    SaRead21 = vc_attributes.AccessType.Read;
 }
 
-internal static void arwe()
+internal static void InitSaWrite21()
 {
-    aemp = vc_attributes.AccessType.Write;
+    SaWrite21 = vc_attributes.AccessType.Write;
 }
 
-internal static void arwf()
+internal static void InitSaReadWrite21()
 {
-    aemn = vc_attributes.AccessType.ReadWrite;
+    SaReadWrite21 = vc_attributes.AccessType.ReadWrite;
 }
 
-internal static void arxg()
+internal static void InitSaYes22()
 {
-    ahek = vc_attributes.YesNoMaybe.Yes;
+    SaYes22 = vc_attributes.YesNoMaybe.Yes;
 }
 
-internal static void arxh()
+internal static void InitSaNo22()
 {
-    ahei = vc_attributes.YesNoMaybe.No;
+    SaNo22 = vc_attributes.YesNoMaybe.No;
 }
 
-internal static void arxi()
+internal static void InitSaMaybe22()
 {
-    aheg = vc_attributes.YesNoMaybe.Maybe;
+    SaMaybe22 = vc_attributes.YesNoMaybe.Maybe;
 }
 
-internal static void arxj()
+internal static void InitSaNoAccess22()
 {
-    ahee = vc_attributes.AccessType.NoAccess;
+    SaNoAccess22 = vc_attributes.AccessType.NoAccess;
 }
 
-internal static void arxk()
+internal static void InitSaRead22()
 {
-    ahec = vc_attributes.AccessType.Read;
+    SaRead22 = vc_attributes.AccessType.Read;
 }
 
-internal static void arxl()
+internal static void InitSaWrite22()
 {
-    ahea = vc_attributes.AccessType.Write;
+    SaWrite22 = vc_attributes.AccessType.Write;
 }
 
-internal static void arxm()
+internal static void InitSaReadWrite22()
 {
-    ahdy = vc_attributes.AccessType.ReadWrite;
+    SaReadWrite22 = vc_attributes.AccessType.ReadWrite;
 }
 
 internal static unsafe void* arxq(MoveCl* b, uint c)
@@ -1045,12 +1045,12 @@ internal static unsafe void arzb(KifuCl* b)
     }
 }
 
-internal static unsafe void arzl(KifuCl* b, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool KifuArrowModeB, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool CommentModeB, std.da* defStr)
+internal static unsafe void arzl(KifuCl* b, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool KifuArrowModeB, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool CommentModeB, std.@string* defStr)
 {
     arzk(b, true, KifuArrowModeB, CommentModeB, defStr);
 }
 
-internal static unsafe void arzm(KifuCl* b, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool KifuArrowModeB, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool CommentModeB, std.da* defStr)
+internal static unsafe void arzm(KifuCl* b, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool KifuArrowModeB, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool CommentModeB, std.@string* defStr)
 {
     arzk(b, false, KifuArrowModeB, CommentModeB, defStr);
 }
@@ -1129,7 +1129,7 @@ internal static unsafe bool asal(KifuCl* b)
 
 internal static unsafe void asbj(KifuCl* b, sbyte* newTXTFormat)
 {
-    alqr(&b->txtFormat, newTXTFormat);
+    StringAssign(&b->txtFormat, newTXTFormat);
 }
 
 internal static unsafe void ascc(KifuCl* b)
@@ -1216,76 +1216,76 @@ internal static unsafe bool ascl(KifuCl* b, int Nr)
     return result;
 }
 
-internal static unsafe std.da* alqr(std.da* b, sbyte _Ch)
+internal static unsafe std.@string* StringAssign(std.@string* b, sbyte _Ch)
 {
-    std.da* result = alup(b, 1, _Ch);
+    std.@string* result = StringAssign(b, 1, _Ch);
     return result;
 }
 
-internal static void asdz()
+internal static void InitSaYes23()
 {
-    ahhd = vc_attributes.YesNoMaybe.Yes;
+    SaYes23 = vc_attributes.YesNoMaybe.Yes;
 }
 
-internal static void asea()
+internal static void InitSaNo23()
 {
-    ahhb = vc_attributes.YesNoMaybe.No;
+    SaNo23 = vc_attributes.YesNoMaybe.No;
 }
 
-internal static void aseb()
+internal static void InitSaMaybe23()
 {
-    ahgz = vc_attributes.YesNoMaybe.Maybe;
+    SaMaybe23 = vc_attributes.YesNoMaybe.Maybe;
 }
 
-internal static void asec()
+internal static void InitSaNoAccess23()
 {
-    ahgx = vc_attributes.AccessType.NoAccess;
+    SaNoAccess23 = vc_attributes.AccessType.NoAccess;
 }
 
-internal static void ased()
+internal static void InitSaRead23()
 {
-    ahgv = vc_attributes.AccessType.Read;
+    SaRead23 = vc_attributes.AccessType.Read;
 }
 
-internal static void asee()
+internal static void InitSaWrite23()
 {
-    ahgt = vc_attributes.AccessType.Write;
+    SaWrite23 = vc_attributes.AccessType.Write;
 }
 
-internal static void asef()
+internal static void InitSaReadWrite23()
 {
-    ahgr = vc_attributes.AccessType.ReadWrite;
+    SaReadWrite23 = vc_attributes.AccessType.ReadWrite;
 }
 
-internal static unsafe uint aseh(std.da* b, sbyte* _Ptr, uint _Off)
+internal static unsafe uint aseh(std.@string* b, sbyte* _Ptr, uint _Off)
 {
-    uint result = aseh(b, _Ptr, _Off, aljv(_Ptr));
+    uint result = aseh(b, _Ptr, _Off, NarrowTraitsLength(_Ptr));
     return result;
 }
 
-internal static unsafe uint aseh(std.da* b, sbyte* _Ptr, uint _Off, 
+internal static unsafe uint aseh(std.@string* b, sbyte* _Ptr, uint _Off, 
 uint _Count)
 {
-    uint num = dcd;
-    if (0 < _Count && 0 < b->mysize)
+    uint num = npos;
+    if (0 < _Count && 0 < b->Size)
     {
         uint _Idx2;
-        if (_Off < b->mysize)
+        if (_Off < b->Size)
         {
             _Idx2 = _Off;
         }
         else
         {
-            _Idx2 = b->mysize - 1;
+            _Idx2 = b->Size - 1;
         }
-        for (sbyte* _Pos = alur(b) + _Idx2; ; _Pos--)
+        for (sbyte* _Pos = StringCStr(b) + _Idx2; ; _Pos--)
         {
-            if (aqna(_Ptr, _Count, _Pos) != null)
+            if (NarrowTraitsFind(_Ptr, _Count, _Pos) != null)
             {
-                num = (uint)(_Pos - alur(b));
+                num = (uint)(_Pos - StringCStr(b));
                 break;
             }
-            if (_Pos == alur(b))
+            if (_Pos == StringCStr(b))
             {
                 break;
             }
@@ -1294,9 +1294,9 @@ uint _Count)
     return num;
 }
 
-internal static void asev()
+internal static void InitSaYes24()
 {
-    ahmt = vc_attributes.YesNoMaybe.Yes;
+    SaYes24 = vc_attributes.YesNoMaybe.Yes;
 }
 
 }

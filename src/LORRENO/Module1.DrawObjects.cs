@@ -8,7 +8,7 @@ internal unsafe partial class Module1
     // DrawObjectCl::Set: the shape, its squares and their pixel places, size, parameters, colours
     internal static void argt(DrawObjectCl* b, sbyte type, sbyte* field, int p1x, int p1y, int p2x, int p2y, int pw, int ph, int size, int par1, int par2, int fca, int fcr, int fcg, int fcb, int lca, int lcr, int lcg, int lcb)
     {
-        argm(b);
+        ConstructDrawObject(b);
         b->ObjectType = type;
         sbyte* text = &b->ObjectText;
         for (int i = 0; i < 8; i++)
@@ -35,19 +35,19 @@ internal unsafe partial class Module1
         b->CardPieceX = field != null && field[0] != 0 ? field[1] : 0;
         b->CardPiece2 = field != null && field[0] != 0 && field[2] != 0 ? field[2] : b->CardPiece;
         b->CardPieceX2 = field != null && field[0] != 0 && field[2] != 0 ? field[3] : b->CardPieceX;
-        argq(b);
+        ShowDrawObject(b);
     }
 
-    static bool NameStartsWith(DrawObjectsCl* node, std.da* name, bool whole)
+    static bool NameStartsWith(DrawObjectsCl* node, std.@string* name, bool whole)
     {
         if (node->name == null)
             return false;
-        uint length = aljv(node->name);
-        return (whole ? length == name->mysize : length >= name->mysize) && aqbx(node->name, alqs(name), name->mysize) == 0;
+        uint length = NarrowTraitsLength(node->name);
+        return (whole ? length == name->Size : length >= name->Size) && NarrowTraitsCompare(node->name, StringCStr(name), name->Size) == 0;
     }
 
     // find the object of that name, or add it
-    internal static DrawObjectCl* arha(DrawObjectsCl* b, std.da* name)
+    internal static DrawObjectCl* arha(DrawObjectsCl* b, std.@string* name)
     {
         DrawObjectsCl* node = b;
         while (node->next != null)
@@ -58,14 +58,14 @@ internal unsafe partial class Module1
         }
         node->next = (DrawObjectsCl*)@new((uint)sizeof(DrawObjectsCl));
         node = node->next;
-        node->name = (sbyte*)@new(name->mysize + 1);
-        Buffer.MemoryCopy(alqs(name), node->name, name->mysize + 1, name->mysize);
-        argm(&node->theDrawObject);
+        node->name = (sbyte*)@new(name->Size + 1);
+        Buffer.MemoryCopy(StringCStr(name), node->name, name->Size + 1, name->Size);
+        ConstructDrawObject(&node->theDrawObject);
         return &node->theDrawObject;
     }
 
     // remove the objects of that name, or whose names begin with it
-    static void RemoveDrawObjects(DrawObjectsCl* b, std.da* name, bool whole)
+    static void RemoveDrawObjects(DrawObjectsCl* b, std.@string* name, bool whole)
     {
         DrawObjectsCl* node = b;
         while (node->next != null)
@@ -82,23 +82,23 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void arhb(DrawObjectsCl* b, std.da* name)
+    internal static void arhb(DrawObjectsCl* b, std.@string* name)
     {
         RemoveDrawObjects(b, name, true);
     }
 
     // an arrow: every object whose name begins with the arrow's name
-    internal static void arhd(DrawObjectsCl* b, std.da* name)
+    internal static void arhd(DrawObjectsCl* b, std.@string* name)
     {
         RemoveDrawObjects(b, name, false);
     }
 
     // hide them
-    internal static void arhe(DrawObjectsCl* b, std.da* name)
+    internal static void arhe(DrawObjectsCl* b, std.@string* name)
     {
         for (DrawObjectsCl* node = b->next; node != null; node = node->next)
             if (NameStartsWith(node, name, false))
-                argp(&node->theDrawObject);
+                HideDrawObject(&node->theDrawObject);
     }
 
     // a letter: par1 is its character
@@ -128,7 +128,7 @@ internal unsafe partial class Module1
     // segments for DrawFillBezierF: bent when curved, with a head at both ends when doubleHead
     static PointF[] ArrowOutline(DrawObjectCl* b, bool curved, bool doubleHead)
     {
-        PointF from = argu(b, b->ObjectX1, b->ObjectY1), to = argu(b, b->ObjectX2, b->ObjectY2);
+        PointF from = DrawObjectCentre(b, b->ObjectX1, b->ObjectY1), to = DrawObjectCentre(b, b->ObjectX2, b->ObjectY2);
         double dx = to.X - from.X, dy = to.Y - from.Y, length = Math.Sqrt(dx * dx + dy * dy);
         if (length < 1)
             return null;

@@ -243,7 +243,7 @@ namespace SelviTor
         // the file of the country names
         unsafe string CountryINI()
         {
-            fixed (da* file = &Module1.countryINIFileStr)
+            fixed (@string* file = &Module1.countryINIFileStr)
             {
                 return Module1.ToMSStr(file);
             }

@@ -48,10 +48,10 @@ internal unsafe partial class Module1
     // ShogiPaintCl destructor
     internal static void aspf(ShogiPaintCl* b)
     {
-        alqq(&b->animationMove);
-        alqq(&b->themeINIFile);
+        StringDestroy(&b->animationMove);
+        StringDestroy(&b->themeINIFile);
         argy(&b->drawObjects);
-        alqq(&b->imageMap);
+        StringDestroy(&b->imageMap);
     }
 
     static int ThemeColor(string ini, string key, string defaultValue)
@@ -66,8 +66,8 @@ internal unsafe partial class Module1
     internal static void aspk(ShogiPaintCl* b, KifuCl* kifu, Image[] globalImageSet, sbyte* INIFileCStr, int withBackgrounds, string langINIFile, string lang)
     {
         string ini = ToMSStr(INIFileCStr);
-        if (INIFileCStr != alqs(&b->themeINIFile))
-            alqr(&b->themeINIFile, INIFileCStr);
+        if (INIFileCStr != StringCStr(&b->themeINIFile))
+            StringAssign(&b->themeINIFile, INIFileCStr);
         if (kifu != null)
             b->kifu = kifu;
         b->backColor = ThemeColor(ini, "BackColor", "240,240,240");
@@ -122,7 +122,7 @@ internal unsafe partial class Module1
     // the backgrounds for the client size, the theme and the kifu
     internal static void aspj(ShogiPaintCl* b, Image[] globalImageSet, KifuCl* kifu, string langINIFile, string lang)
     {
-        aspk(b, kifu, globalImageSet, alqs(&b->themeINIFile), 1, langINIFile, lang);
+        aspk(b, kifu, globalImageSet, StringCStr(&b->themeINIFile), 1, langINIFile, lang);
     }
 
     // the stand of the hand at the bottom; the other one is turned around the centre
@@ -275,7 +275,7 @@ internal unsafe partial class Module1
             arrow.ObjectX1 += ((int)b->pieceWidth - b->squareWidth) / 2;
             arrow.ObjectY1 += ((int)b->pieceHeight - b->squareHeight) / 2;
         }
-        argw(&arrow, g, globalImageSet, b->board, b->reverseDisplay, 0, true);
+        DrawObject(&arrow, g, globalImageSet, b->board, b->reverseDisplay, 0, true);
     }
 
     // the values of a line of draw objects, "field,type,size,par1,par2,FCA,FCR,FCG,FCB,LCA,LCR,LCG,LCB",
@@ -292,7 +292,7 @@ internal unsafe partial class Module1
     // the draw objects of a text, one a line, named prefix and field, in place of those of the prefix
     internal static void SetTextObjects(ShogiPaintCl* b, string prefix, string text)
     {
-        std.da name = default(std.da);
+        std.@string name = default(std.@string);
         FromMSStr(&name, prefix);
         arhd(&b->drawObjects, &name);
         foreach (string line in text.Split('\n'))
@@ -306,7 +306,7 @@ internal unsafe partial class Module1
             SetDrawObject(b, &name, field, (sbyte)n[1], n[2], n[3], n[4], (byte)n[5], (byte)n[6], (byte)n[7], (byte)n[8], (byte)n[9], (byte)n[10], (byte)n[11], (byte)n[12]);
             System.Runtime.InteropServices.Marshal.FreeHGlobal((IntPtr)field);
         }
-        alqq(&name);
+        StringDestroy(&name);
     }
 
     // the draw objects of a move
@@ -348,7 +348,7 @@ internal unsafe partial class Module1
             }
         }
         SetMoveObjects(b, move);
-        argz(&b->drawObjects, g, globalImageSet, board, b->reverseDisplay, board->floatingPiece, false);
+        DrawObjects(&b->drawObjects, g, globalImageSet, board, b->reverseDisplay, board->floatingPiece, false);
         for (int x = 0; x < BoardSizeX; x++)
             for (int y = 0; y < BoardSizeY; y++)
             {
@@ -389,7 +389,7 @@ internal unsafe partial class Module1
         }
         else if (board->floatingPiece != 0)
             DrawPiece(b, g, globalImageSet, board->floatingPiece, new RectangleF(b->grabX - (float)b->pieceWidth / 2, b->grabY - (float)b->pieceHeight / 2, (float)b->pieceWidth, (float)b->pieceHeight));
-        argz(&b->drawObjects, g, globalImageSet, board, b->reverseDisplay, board->floatingPiece, true);
+        DrawObjects(&b->drawObjects, g, globalImageSet, board, b->reverseDisplay, board->floatingPiece, true);
         bool senteB = *b->GetSenteToMove() != 0;
         if (move != null && b->animationStep == 0)
         {
@@ -418,7 +418,7 @@ internal unsafe partial class Module1
     {
         if (IsSpecialMove(ToMSStr(move)) || speed == 0)
             return;
-        alqr(&b->animationMove, move);
+        StringAssign(&b->animationMove, move);
         b->animationSteps = Math.Max(1, (int)speed / 20);
         aqqd(b->board, move);
         b->animationStep = 1;
@@ -477,14 +477,14 @@ internal unsafe partial class Module1
         if (checkLegal && !legal.Contains(text))
             return false;
         IntPtr moveCStr = System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(text);
-        aqnx(b, (std.da*)((byte*)b + 204), (sbyte*)moveCStr);
+        aqnx(b, (std.@string*)((byte*)b + 204), (sbyte*)moveCStr);
         System.Runtime.InteropServices.Marshal.FreeHGlobal(moveCStr);
         return true;
     }
 
-    internal static bool aqqt(BoardCl* b, std.da* moveStr, bool checkLegal)
+    internal static bool aqqt(BoardCl* b, std.@string* moveStr, bool checkLegal)
     {
-        return aqpf(b, alqs(moveStr), checkLegal, checkLegal);
+        return aqpf(b, StringCStr(moveStr), checkLegal, checkLegal);
     }
 
     // a side's hand for a page: "R 2P", "-" for none

@@ -13,7 +13,7 @@ internal partial class Module1
 {
 	internal static void InitCopiedConstant()
 	{
-		akdi = akdk;
+		CopiedConstant = CopiedConstantSource;
 	}
 
 	internal unsafe static void DrawPieceTile(ShogiPaintCl* self, Image target, Image PieceSetImg, int x, int y)
@@ -78,7 +78,7 @@ internal partial class Module1
 
 	internal unsafe static void AnimateMoveWithSound(ShogiPaintCl* self, SoundCl soundObj, bool EditModeB, PictureBox pictureBox, MoveCl* actualMove, uint cspeed)
 	{
-		aspq(self, pictureBox, alqs((da*)((IntPtr)(void*)actualMove + 72)), cspeed);
+		aspq(self, pictureBox, StringCStr((@string*)((IntPtr)(void*)actualMove + 72)), cspeed);
 		soundObj.SoundThisMove(actualMove, EditModeB);
 	}
 
@@ -331,7 +331,7 @@ internal partial class Module1
 		*(bool*)((IntPtr)(void*)self + 552) = newReverseDisplay;
 	}
 
-	internal unsafe static void SetDrawObject(ShogiPaintCl* self, da* callObjectNameStr, sbyte* fieldCStr, sbyte cobjectType, int csize, int cpar1, int cpar2, byte FCA, byte FCR, byte FCG, byte FCB, byte LCA, byte LCR, byte LCG, byte LCB)
+	internal unsafe static void SetDrawObject(ShogiPaintCl* self, @string* callObjectNameStr, sbyte* fieldCStr, sbyte cobjectType, int csize, int cpar1, int cpar2, byte FCA, byte FCR, byte FCG, byte FCB, byte LCA, byte LCR, byte LCG, byte LCB)
 	{
 		DrawObjectCl* drawObject = arha((DrawObjectsCl*)((IntPtr)(void*)self + 460), callObjectNameStr);
 		argt(drawObject, cobjectType, fieldCStr, aspy(self, fieldCStr, 0), aspz(self, fieldCStr, 0, false), aspy(self, fieldCStr + 2, 0), aspz(self, fieldCStr + 2, 0, false), *(int*)((IntPtr)(void*)self + 304), *(int*)((IntPtr)(void*)self + 308), csize, cpar1, cpar2, FCA, FCR, FCG, FCB, LCA, LCR, LCG, LCB);
@@ -344,28 +344,28 @@ internal partial class Module1
 		{
 			node = *(DrawObjectsCl**)node;
 			DrawObjectCl* drawObject = &node->theDrawObject;
-			argr(drawObject, argo(drawObject), aspy(self, argo(drawObject), 0), aspz(self, argo(drawObject), 0, false), aspy(self, argo(drawObject) + 2, 0), aspz(self, argo(drawObject) + 2, 0, false), *(int*)((IntPtr)(void*)self + 304), *(int*)((IntPtr)(void*)self + 308));
+			UpdateDrawObjectPosition(drawObject, GetObjectText(drawObject), aspy(self, GetObjectText(drawObject), 0), aspz(self, GetObjectText(drawObject), 0, false), aspy(self, GetObjectText(drawObject) + 2, 0), aspz(self, GetObjectText(drawObject) + 2, 0, false), *(int*)((IntPtr)(void*)self + 304), *(int*)((IntPtr)(void*)self + 308));
 		}
 	}
 
-	internal unsafe static DrawObjectCl* GetDrawObject(ShogiPaintCl* self, da* callObjectNameStr)
+	internal unsafe static DrawObjectCl* GetDrawObject(ShogiPaintCl* self, @string* callObjectNameStr)
 	{
 		DrawObjectCl* result = arha((DrawObjectsCl*)((IntPtr)(void*)self + 460), callObjectNameStr);
-		argq(result);
+		ShowDrawObject(result);
 		return result;
 	}
 
-	internal unsafe static void RemoveDrawObject(ShogiPaintCl* self, da* callObjectNameStr)
+	internal unsafe static void RemoveDrawObject(ShogiPaintCl* self, @string* callObjectNameStr)
 	{
 		arhb((DrawObjectsCl*)((IntPtr)(void*)self + 460), callObjectNameStr);
 	}
 
-	internal unsafe static void RemoveArrow(ShogiPaintCl* self, da* callArrowNameStr)
+	internal unsafe static void RemoveArrow(ShogiPaintCl* self, @string* callArrowNameStr)
 	{
 		arhd((DrawObjectsCl*)((IntPtr)(void*)self + 460), callArrowNameStr);
 	}
 
-	internal unsafe static void ResetArrow(ShogiPaintCl* self, da* callArrowNameStr)
+	internal unsafe static void ResetArrow(ShogiPaintCl* self, @string* callArrowNameStr)
 	{
 		arhe((DrawObjectsCl*)((IntPtr)(void*)self + 460), callArrowNameStr);
 	}
@@ -376,11 +376,11 @@ internal partial class Module1
 		{
 			if (pauseB)
 			{
-				aqqc(arlh(self), alqs((da*)((IntPtr)(void*)self + 12)), *(int*)self);
+				aqqc(arlh(self), StringCStr((@string*)((IntPtr)(void*)self + 12)), *(int*)self);
 			}
 			else
 			{
-				aqqd(arlh(self), alqs((da*)((IntPtr)(void*)self + 12)));
+				aqqd(arlh(self), StringCStr((@string*)((IntPtr)(void*)self + 12)));
 			}
 		}
 	}
@@ -389,7 +389,7 @@ internal partial class Module1
 	{
 		if (*(int*)self != 0)
 		{
-			aqqc(arlh(self), alqs((da*)((IntPtr)(void*)self + 12)), *(int*)self);
+			aqqc(arlh(self), StringCStr((@string*)((IntPtr)(void*)self + 12)), *(int*)self);
 			*(int*)self = 0;
 			return true;
 		}
@@ -404,7 +404,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static bool ExecuteMoveString(ShogiPaintCl* self, da* moveStr)
+	internal unsafe static bool ExecuteMoveString(ShogiPaintCl* self, @string* moveStr)
 	{
 		PauseAnimation(self, pauseB: true);
 		bool result = aqqt(arlh(self), moveStr, true);
@@ -429,7 +429,7 @@ internal partial class Module1
 			{
 				value = -value + 21;
 			}
-			value = *alwk((da*)((IntPtr)(void*)self + 704), (uint)(value - 1));
+			value = *StringAt((@string*)((IntPtr)(void*)self + 704), (uint)(value - 1));
 			if (value == 32 || value == 45)
 			{
 				return false;
@@ -456,7 +456,7 @@ internal partial class Module1
 				value = -value + 21;
 			}
 			value += 14;
-			value = *alwk((da*)((IntPtr)(void*)self + 704), (uint)(value - 1));
+			value = *StringAt((@string*)((IntPtr)(void*)self + 704), (uint)(value - 1));
 			if (value == 32 || value == 45)
 			{
 				return false;
@@ -465,7 +465,7 @@ internal partial class Module1
 		return true;
 	}
 
-	internal unsafe static uint StringRFind(da* str, sbyte* _Ptr, uint _Off, uint _Count)
+	internal unsafe static uint StringRFind(@string* str, sbyte* _Ptr, uint _Off, uint _Count)
 	{
 		if (_Count == 0u)
 		{
@@ -475,101 +475,101 @@ internal partial class Module1
 		if (_Count <= (uint)(*(int*)((IntPtr)(void*)str + 20)))
 		{
 			uint start = ((_Off >= (uint)(*(int*)((IntPtr)(void*)str + 20)) - _Count) ? ((uint)(*(int*)((IntPtr)(void*)str + 20)) - _Count) : _Off);
-			sbyte* ptr = alur(str) + start;
+			sbyte* ptr = StringCStr(str) + start;
 			while (true)
 			{
-				if (asop(ptr, _Ptr) && aqbx(ptr, _Ptr, _Count) == 0)
+				if (CharsEqual(ptr, _Ptr) && NarrowTraitsCompare(ptr, _Ptr, _Count) == 0)
 				{
-					return (uint)(ptr - alur(str));
+					return (uint)(ptr - StringCStr(str));
 				}
-				if (ptr == alur(str))
+				if (ptr == StringCStr(str))
 				{
 					break;
 				}
 				ptr--;
 			}
 		}
-		return dcd;
+		return npos;
 	}
 
 	internal static void InitSaYes1()
 	{
-		akhm = YesNoMaybe.Yes;
+		SaYes1 = YesNoMaybe.Yes;
 	}
 
 	internal static void InitSaNo1()
 	{
-		akhk = YesNoMaybe.No;
+		SaNo1 = YesNoMaybe.No;
 	}
 
 	internal static void InitSaMaybe1()
 	{
-		akhi = YesNoMaybe.Maybe;
+		SaMaybe1 = YesNoMaybe.Maybe;
 	}
 
 	internal static void InitSaNoAccess1()
 	{
-		akhg = AccessType.NoAccess;
+		SaNoAccess1 = AccessType.NoAccess;
 	}
 
 	internal static void InitSaRead1()
 	{
-		akhe = AccessType.Read;
+		SaRead1 = AccessType.Read;
 	}
 
 	internal static void InitSaWrite1()
 	{
-		akhc = AccessType.Write;
+		SaWrite1 = AccessType.Write;
 	}
 
 	internal static void InitSaReadWrite1()
 	{
-		akha = AccessType.ReadWrite;
+		SaReadWrite1 = AccessType.ReadWrite;
 	}
 
 	internal static void InitSaYes2()
 	{
-		akkm = YesNoMaybe.Yes;
+		SaYes2 = YesNoMaybe.Yes;
 	}
 
 	internal static void InitSaNo2()
 	{
-		akkk = YesNoMaybe.No;
+		SaNo2 = YesNoMaybe.No;
 	}
 
 	internal static void InitSaMaybe2()
 	{
-		akki = YesNoMaybe.Maybe;
+		SaMaybe2 = YesNoMaybe.Maybe;
 	}
 
 	internal static void InitSaNoAccess2()
 	{
-		akkg = AccessType.NoAccess;
+		SaNoAccess2 = AccessType.NoAccess;
 	}
 
 	internal static void InitSaRead2()
 	{
-		akke = AccessType.Read;
+		SaRead2 = AccessType.Read;
 	}
 
 	internal static void InitSaWrite2()
 	{
-		akkc = AccessType.Write;
+		SaWrite2 = AccessType.Write;
 	}
 
 	internal static void InitSaReadWrite2()
 	{
-		akka = AccessType.ReadWrite;
+		SaReadWrite2 = AccessType.ReadWrite;
 	}
 
-	internal unsafe static string ToMSStr(hm* tmpwStr)
+	internal unsafe static string ToMSStr(wstring* tmpwStr)
 	{
-		return Marshal.PtrToStringUni((IntPtr)(void*)anuy(tmpwStr));
+		return Marshal.PtrToStringUni((IntPtr)(void*)WStringCStr(tmpwStr));
 	}
 
-	internal unsafe static string ToMSStr(da* tmpStr)
+	internal unsafe static string ToMSStr(@string* tmpStr)
 	{
-		return new string(alqs(tmpStr));
+		return new string(StringCStr(tmpStr));
 	}
 
 	internal unsafe static string ToMSStr(sbyte* tmpCStr)
@@ -579,116 +579,116 @@ internal partial class Module1
 
 	internal static void InitSaYes3()
 	{
-		akzr = YesNoMaybe.Yes;
+		SaYes3 = YesNoMaybe.Yes;
 	}
 
 	internal static void InitSaNo3()
 	{
-		akzp = YesNoMaybe.No;
+		SaNo3 = YesNoMaybe.No;
 	}
 
 	internal static void InitSaMaybe3()
 	{
-		akzn = YesNoMaybe.Maybe;
+		SaMaybe3 = YesNoMaybe.Maybe;
 	}
 
 	internal static void InitSaNoAccess3()
 	{
-		akzl = AccessType.NoAccess;
+		SaNoAccess3 = AccessType.NoAccess;
 	}
 
 	internal static void InitSaRead3()
 	{
-		akzj = AccessType.Read;
+		SaRead3 = AccessType.Read;
 	}
 
 	internal static void InitSaWrite3()
 	{
-		akzh = AccessType.Write;
+		SaWrite3 = AccessType.Write;
 	}
 
 	internal static void InitSaReadWrite3()
 	{
-		akzf = AccessType.ReadWrite;
+		SaReadWrite3 = AccessType.ReadWrite;
 	}
 
 	internal unsafe static void SetSvgFileName(SVGShogiCl* self, sbyte* FileNameCStr)
 	{
-		if (aqde((da*)((IntPtr)(void*)self + 1192), FileNameCStr))
+		if (StringNotEqual((@string*)((IntPtr)(void*)self + 1192), FileNameCStr))
 		{
 			*(sbyte*)((IntPtr)(void*)self + 320) = 0;
-			alqr((da*)((IntPtr)(void*)self + 1192), FileNameCStr);
+			StringAssign((@string*)((IntPtr)(void*)self + 1192), FileNameCStr);
 		}
 	}
 
 	internal static void InitSaYes4()
 	{
-		albt = YesNoMaybe.Yes;
+		SaYes4 = YesNoMaybe.Yes;
 	}
 
 	internal static void InitSaNo4()
 	{
-		albr = YesNoMaybe.No;
+		SaNo4 = YesNoMaybe.No;
 	}
 
 	internal static void InitSaMaybe4()
 	{
-		albp = YesNoMaybe.Maybe;
+		SaMaybe4 = YesNoMaybe.Maybe;
 	}
 
 	internal static void InitSaNoAccess4()
 	{
-		albn = AccessType.NoAccess;
+		SaNoAccess4 = AccessType.NoAccess;
 	}
 
 	internal static void InitSaRead4()
 	{
-		albl = AccessType.Read;
+		SaRead4 = AccessType.Read;
 	}
 
 	internal static void InitSaWrite4()
 	{
-		albj = AccessType.Write;
+		SaWrite4 = AccessType.Write;
 	}
 
 	internal static void InitSaReadWrite4()
 	{
-		albh = AccessType.ReadWrite;
+		SaReadWrite4 = AccessType.ReadWrite;
 	}
 
 	internal static void InitSaYes5()
 	{
-		aleh = YesNoMaybe.Yes;
+		SaYes5 = YesNoMaybe.Yes;
 	}
 
 	internal static void InitSaNo5()
 	{
-		alef = YesNoMaybe.No;
+		SaNo5 = YesNoMaybe.No;
 	}
 
 	internal static void InitSaMaybe5()
 	{
-		aled = YesNoMaybe.Maybe;
+		SaMaybe5 = YesNoMaybe.Maybe;
 	}
 
 	internal static void InitSaNoAccess5()
 	{
-		aleb = AccessType.NoAccess;
+		SaNoAccess5 = AccessType.NoAccess;
 	}
 
 	internal static void InitSaRead5()
 	{
-		aldz = AccessType.Read;
+		SaRead5 = AccessType.Read;
 	}
 
 	internal static void InitSaWrite5()
 	{
-		aldx = AccessType.Write;
+		SaWrite5 = AccessType.Write;
 	}
 
 	internal static void InitSaReadWrite5()
 	{
-		aldv = AccessType.ReadWrite;
+		SaReadWrite5 = AccessType.ReadWrite;
 	}
 
 	internal unsafe static bool CharEquals(char* _Left, char* _Right)
@@ -696,23 +696,23 @@ internal partial class Module1
 		return *(ushort*)_Left == *(ushort*)_Right;
 	}
 
-	internal unsafe static void ReplaceSubString(da* mainStr, da* searchStr, da* replaceStr)
+	internal unsafe static void ReplaceSubString(@string* mainStr, @string* searchStr, @string* replaceStr)
 	{
-		uint position = aqsc(mainStr, searchStr, 0u);
-		while (position != dcd)
+		uint position = StringFind(mainStr, searchStr, 0u);
+		while (position != npos)
 		{
-			StringReplace(mainStr, position, aqsb(searchStr), replaceStr);
-			position = aqsc(mainStr, searchStr, position + aqsb(replaceStr));
+			StringReplace(mainStr, position, StringSize(searchStr), replaceStr);
+			position = StringFind(mainStr, searchStr, position + StringSize(replaceStr));
 		}
 	}
 
-	internal unsafe static void ReplaceSubString(hm* mainStr, hm* searchStr, hm* replaceStr)
+	internal unsafe static void ReplaceSubString(wstring* mainStr, wstring* searchStr, wstring* replaceStr)
 	{
-		uint position = aqsf(mainStr, searchStr, 0u);
-		while (position != dcd)
+		uint position = WStringFind(mainStr, searchStr, 0u);
+		while (position != npos)
 		{
-			arfm(mainStr, position, aqse(searchStr), replaceStr);
-			position = aqsf(mainStr, searchStr, position + aqse(replaceStr));
+			WStringReplace(mainStr, position, WStringSize(searchStr), replaceStr);
+			position = WStringFind(mainStr, searchStr, position + WStringSize(replaceStr));
 		}
 	}
 
@@ -726,104 +726,104 @@ internal partial class Module1
 		return (float)f;
 	}
 
-	internal unsafe static da* StringReplace(da* str, uint _Off, uint _N0, da* _Right)
+	internal unsafe static @string* StringReplace(@string* str, uint _Off, uint _N0, @string* _Right)
 	{
-		return StringReplace(str, _Off, _N0, _Right, 0u, dcd);
+		return StringReplace(str, _Off, _N0, _Right, 0u, npos);
 	}
 
-	internal unsafe static uint StringFindLastNotOf(da* str, sbyte* _Ptr, uint _Off)
+	internal unsafe static uint StringFindLastNotOf(@string* str, sbyte* _Ptr, uint _Off)
 	{
-		return StringFindLastNotOf(str, _Ptr, _Off, aljv(_Ptr));
+		return StringFindLastNotOf(str, _Ptr, _Off, NarrowTraitsLength(_Ptr));
 	}
 
-	internal unsafe static uint WStringFindFirstNotOf(hm* str, hm* _Right, uint _Off)
+	internal unsafe static uint WStringFindFirstNotOf(wstring* str, wstring* _Right, uint _Off)
 	{
-		return WStringFindFirstNotOf(str, aszh(_Right), _Off, anuz(_Right));
+		return WStringFindFirstNotOf(str, WStringCStr(_Right), _Off, WStringSize(_Right));
 	}
 
-	internal unsafe static uint WStringFindLastNotOf(hm* str, hm* _Right, uint _Off)
+	internal unsafe static uint WStringFindLastNotOf(wstring* str, wstring* _Right, uint _Off)
 	{
-		return WStringFindLastNotOf(str, aszh(_Right), _Off, anuz(_Right));
+		return WStringFindLastNotOf(str, WStringCStr(_Right), _Off, WStringSize(_Right));
 	}
 
-	internal unsafe static da* StringReplace(da* str, uint _Off, uint _N0, da* _Right, uint _Roff, uint _Count)
+	internal unsafe static @string* StringReplace(@string* str, uint _Off, uint _N0, @string* _Right, uint _Roff, uint _Count)
 	{
-		if ((uint)(*(int*)((IntPtr)(void*)str + 20)) < _Off || alqt(_Right) < _Roff)
+		if ((uint)(*(int*)((IntPtr)(void*)str + 20)) < _Off || StringSize(_Right) < _Roff)
 		{
-			alll();
+			ThrowOutOfRange();
 		}
 		if ((uint)(*(int*)((IntPtr)(void*)str + 20)) - _Off < _N0)
 		{
 			_N0 = (uint)(*(int*)((IntPtr)(void*)str + 20)) - _Off;
 		}
-		uint available = alqt(_Right) - _Roff;
+		uint available = StringSize(_Right) - _Roff;
 		if (available < _Count)
 		{
 			_Count = available;
 		}
-		if (dcd - _Count <= (uint)(*(int*)((IntPtr)(void*)str + 20)) - _N0)
+		if (npos - _Count <= (uint)(*(int*)((IntPtr)(void*)str + 20)) - _N0)
 		{
-			allc();
+			ThrowLengthError();
 		}
 		uint tailLength = (uint)(*(int*)((IntPtr)(void*)str + 20)) - _N0 - _Off;
 		uint newSize = (uint)(*(int*)((IntPtr)(void*)str + 20)) + _Count - _N0;
 		if ((uint)(*(int*)((IntPtr)(void*)str + 20)) < newSize)
 		{
-			alwm(str, newSize, false);
+			StringGrow(str, newSize, false);
 		}
 		if (str != _Right)
 		{
-			alyd(asyx(str) + (int)_Off + (int)_Count, (uint)(*(int*)((IntPtr)(void*)str + 24)) - _Off - _Count, asyx(str) + (int)_Off + (int)_N0, tailLength);
-			alxu(asyx(str) + (int)_Off, (uint)(*(int*)((IntPtr)(void*)str + 24)) - _Off, alur(_Right) + (int)_Roff, _Count);
+			NarrowTraitsMove(StringCStr(str) + (int)_Off + (int)_Count, (uint)(*(int*)((IntPtr)(void*)str + 24)) - _Off - _Count, StringCStr(str) + (int)_Off + (int)_N0, tailLength);
+			NarrowTraitsCopy(StringCStr(str) + (int)_Off, (uint)(*(int*)((IntPtr)(void*)str + 24)) - _Off, StringCStr(_Right) + (int)_Roff, _Count);
 		}
 		else if (_Count <= _N0)
 		{
-			alyd(asyx(str) + (int)_Off, (uint)(*(int*)((IntPtr)(void*)str + 24)) - _Off, asyx(str) + (int)_Roff, _Count);
-			alyd(asyx(str) + (int)_Off + (int)_Count, (uint)(*(int*)((IntPtr)(void*)str + 24)) - _Off - _Count, asyx(str) + (int)_Off + (int)_N0, tailLength);
+			NarrowTraitsMove(StringCStr(str) + (int)_Off, (uint)(*(int*)((IntPtr)(void*)str + 24)) - _Off, StringCStr(str) + (int)_Roff, _Count);
+			NarrowTraitsMove(StringCStr(str) + (int)_Off + (int)_Count, (uint)(*(int*)((IntPtr)(void*)str + 24)) - _Off - _Count, StringCStr(str) + (int)_Off + (int)_N0, tailLength);
 		}
 		else if (_Roff <= _Off)
 		{
-			alyd(asyx(str) + (int)_Off + (int)_Count, (uint)(*(int*)((IntPtr)(void*)str + 24)) - _Off - _Count, asyx(str) + (int)_Off + (int)_N0, tailLength);
-			alyd(asyx(str) + (int)_Off, (uint)(*(int*)((IntPtr)(void*)str + 24)) - _Off, asyx(str) + (int)_Roff, _Count);
+			NarrowTraitsMove(StringCStr(str) + (int)_Off + (int)_Count, (uint)(*(int*)((IntPtr)(void*)str + 24)) - _Off - _Count, StringCStr(str) + (int)_Off + (int)_N0, tailLength);
+			NarrowTraitsMove(StringCStr(str) + (int)_Off, (uint)(*(int*)((IntPtr)(void*)str + 24)) - _Off, StringCStr(str) + (int)_Roff, _Count);
 		}
 		else if (_Off + _N0 <= _Roff)
 		{
-			alyd(asyx(str) + (int)_Off + (int)_Count, (uint)(*(int*)((IntPtr)(void*)str + 24)) - _Off - _Count, asyx(str) + (int)_Off + (int)_N0, tailLength);
-			alyd(asyx(str) + (int)_Off, (uint)(*(int*)((IntPtr)(void*)str + 24)) - _Off, asyx(str) + (int)_Roff + (int)_Count - (int)_N0, _Count);
+			NarrowTraitsMove(StringCStr(str) + (int)_Off + (int)_Count, (uint)(*(int*)((IntPtr)(void*)str + 24)) - _Off - _Count, StringCStr(str) + (int)_Off + (int)_N0, tailLength);
+			NarrowTraitsMove(StringCStr(str) + (int)_Off, (uint)(*(int*)((IntPtr)(void*)str + 24)) - _Off, StringCStr(str) + (int)_Roff + (int)_Count - (int)_N0, _Count);
 		}
 		else
 		{
-			alyd(asyx(str) + (int)_Off, (uint)(*(int*)((IntPtr)(void*)str + 24)) - _Off, asyx(str) + (int)_Roff, _N0);
-			alyd(asyx(str) + (int)_Off + (int)_Count, (uint)(*(int*)((IntPtr)(void*)str + 24)) - _Off - _Count, asyx(str) + (int)_Off + (int)_N0, tailLength);
-			alyd(asyx(str) + (int)_Off + (int)_N0, (uint)(*(int*)((IntPtr)(void*)str + 24)) - _Off - _N0, asyx(str) + (int)_Roff + (int)_Count, _Count - _N0);
+			NarrowTraitsMove(StringCStr(str) + (int)_Off, (uint)(*(int*)((IntPtr)(void*)str + 24)) - _Off, StringCStr(str) + (int)_Roff, _N0);
+			NarrowTraitsMove(StringCStr(str) + (int)_Off + (int)_Count, (uint)(*(int*)((IntPtr)(void*)str + 24)) - _Off - _Count, StringCStr(str) + (int)_Off + (int)_N0, tailLength);
+			NarrowTraitsMove(StringCStr(str) + (int)_Off + (int)_N0, (uint)(*(int*)((IntPtr)(void*)str + 24)) - _Off - _N0, StringCStr(str) + (int)_Roff + (int)_Count, _Count - _N0);
 		}
-		alwl(str, newSize);
-		da* result = str;
+		StringEos(str, newSize);
+		@string* result = str;
 		return result;
 	}
 
-	internal unsafe static uint StringFindLastNotOf(da* str, sbyte* _Ptr, uint _Off, uint _Count)
+	internal unsafe static uint StringFindLastNotOf(@string* str, sbyte* _Ptr, uint _Off, uint _Count)
 	{
 		if (0u < (uint)(*(int*)((IntPtr)(void*)str + 20)))
 		{
-			sbyte* ptr = alur(str) + ((_Off >= (uint)(*(int*)((IntPtr)(void*)str + 20))) ? ((uint)(*(int*)((IntPtr)(void*)str + 20)) - 1) : _Off);
+			sbyte* ptr = StringCStr(str) + ((_Off >= (uint)(*(int*)((IntPtr)(void*)str + 20))) ? ((uint)(*(int*)((IntPtr)(void*)str + 20)) - 1) : _Off);
 			while (true)
 			{
-				if (aqna(_Ptr, _Count, ptr) == null)
+				if (NarrowTraitsFind(_Ptr, _Count, ptr) == null)
 				{
-					return (uint)(ptr - alur(str));
+					return (uint)(ptr - StringCStr(str));
 				}
-				if (ptr == alur(str))
+				if (ptr == StringCStr(str))
 				{
 					break;
 				}
 				ptr--;
 			}
 		}
-		return dcd;
+		return npos;
 	}
 
-	internal unsafe static uint WStringRFind(hm* str, char* _Ptr, uint _Off, uint _Count)
+	internal unsafe static uint WStringRFind(wstring* str, char* _Ptr, uint _Off, uint _Count)
 	{
 		if (_Count == 0u)
 		{
@@ -833,60 +833,60 @@ internal partial class Module1
 		if (_Count <= (uint)(*(int*)((IntPtr)(void*)str + 20)))
 		{
 			uint start = ((_Off >= (uint)(*(int*)((IntPtr)(void*)str + 20)) - _Count) ? ((uint)(*(int*)((IntPtr)(void*)str + 20)) - _Count) : _Off);
-			char* ptr = aszh(str) + start;
+			char* ptr = WStringCStr(str) + start;
 			while (true)
 			{
-				if (CharEquals(ptr, _Ptr) && aqbw(ptr, _Ptr, _Count) == 0)
+				if (CharEquals(ptr, _Ptr) && WideTraitsCompare(ptr, _Ptr, _Count) == 0)
 				{
-					return (uint)(ptr - aszh(str));
+					return (uint)(ptr - WStringCStr(str));
 				}
-				if (ptr == aszh(str))
+				if (ptr == WStringCStr(str))
 				{
 					break;
 				}
 				ptr = (char*)((IntPtr)(void*)ptr - 2);
 			}
 		}
-		return dcc;
+		return npos;
 	}
 
-	internal unsafe static uint WStringFindFirstNotOf(hm* str, char* _Ptr, uint _Off, uint _Count)
+	internal unsafe static uint WStringFindFirstNotOf(wstring* str, char* _Ptr, uint _Off, uint _Count)
 	{
 		if (_Off < (uint)(*(int*)((IntPtr)(void*)str + 20)))
 		{
-			char* end = aszh(str) + *(int*)((IntPtr)(void*)str + 20);
-			char* ptr = aszh(str) + _Off;
+			char* end = WStringCStr(str) + *(int*)((IntPtr)(void*)str + 20);
+			char* ptr = WStringCStr(str) + _Off;
 			while (ptr < end)
 			{
-				if (aqmz(_Ptr, _Count, ptr) == null)
+				if (WideTraitsFind(_Ptr, _Count, ptr) == null)
 				{
-					return (uint)(ptr - aszh(str));
+					return (uint)(ptr - WStringCStr(str));
 				}
 				ptr = (char*)((IntPtr)(void*)ptr + 2);
 			}
 		}
-		return dcc;
+		return npos;
 	}
 
-	internal unsafe static uint WStringFindLastNotOf(hm* str, char* _Ptr, uint _Off, uint _Count)
+	internal unsafe static uint WStringFindLastNotOf(wstring* str, char* _Ptr, uint _Off, uint _Count)
 	{
 		if (0u < (uint)(*(int*)((IntPtr)(void*)str + 20)))
 		{
-			char* ptr = aszh(str) + ((_Off >= (uint)(*(int*)((IntPtr)(void*)str + 20))) ? ((uint)(*(int*)((IntPtr)(void*)str + 20)) - 1) : _Off);
+			char* ptr = WStringCStr(str) + ((_Off >= (uint)(*(int*)((IntPtr)(void*)str + 20))) ? ((uint)(*(int*)((IntPtr)(void*)str + 20)) - 1) : _Off);
 			while (true)
 			{
-				if (aqmz(_Ptr, _Count, ptr) == null)
+				if (WideTraitsFind(_Ptr, _Count, ptr) == null)
 				{
-					return (uint)(ptr - aszh(str));
+					return (uint)(ptr - WStringCStr(str));
 				}
-				if (ptr == aszh(str))
+				if (ptr == WStringCStr(str))
 				{
 					break;
 				}
 				ptr = (char*)((IntPtr)(void*)ptr - 2);
 			}
 		}
-		return dcc;
+		return npos;
 	}
 }
 namespace std
@@ -899,15 +899,15 @@ namespace std
 	public struct StdString
 	{
 		[SpecialName]
-		public unsafe static void MarshalCopy(da* target, da* source)
+		public unsafe static void MarshalCopy(@string* target, @string* source)
 		{
-			Module1.alqp(target, source);
+			Module1.StringCopyConstruct(target, source);
 		}
 
 		[SpecialName]
-		public unsafe static void MarshalDestroy(da* target)
+		public unsafe static void MarshalDestroy(@string* target)
 		{
-			Module1.alqq(target);
+			Module1.StringDestroy(target);
 		}
 	}
 }

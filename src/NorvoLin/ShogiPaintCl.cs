@@ -15,7 +15,7 @@ public unsafe partial struct ShogiPaintCl
     [FieldOffset(0)]
     public int animationStep;
     [FieldOffset(12)]
-    public std.da animationMove;
+    public std.@string animationMove;
     [FieldOffset(40)]
     public BoardCl* board;
     [FieldOffset(48)]
@@ -54,7 +54,7 @@ public unsafe partial struct ShogiPaintCl
     [FieldOffset(112)]
     public int animationSteps;
     [FieldOffset(116)]
-    public std.da themeINIFile;
+    public std.@string themeINIFile;
     // where the picked piece floats under the mouse (the centre)
     [FieldOffset(144)]
     public int grabX;
@@ -95,7 +95,7 @@ public unsafe partial struct ShogiPaintCl
     [FieldOffset(700)]
     public int fixedHandY;
     [FieldOffset(704)]
-    public std.da imageMap;
+    public std.@string imageMap;
 
     public void setReverseDisplay(bool newReverseDisplay)
     {

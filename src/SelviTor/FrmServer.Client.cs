@@ -484,7 +484,7 @@ namespace SelviTor
         // "Receive": the typed line is handled as if the server had sent it
         private unsafe void SimulateBut_Click(object sender, EventArgs e)
         {
-            hm simStr = default(hm);
+            wstring simStr = default(wstring);
             Module1.FromMSStr(&simStr, CommandTXT.Text);
             SimulateString(&simStr);
             if (simStr.Res > 7)

@@ -264,7 +264,7 @@ namespace SelviTor
             return this.LastGameMove;
         }
         
-        private unsafe void SimulateString(hm* simStr)
+        private unsafe void SimulateString(wstring* simStr)
         {
             if ((this.SimulateCmdMStr != ""))
             {
@@ -387,7 +387,7 @@ namespace SelviTor
             {
                 ptr = Module1.arys(((FrmMain)(this.frmMain)).Kifu);
             }
-            Module1.aqny(this.curGameBoard, Module1.alqs((da*)((byte*)ptr + 16)));
+            Module1.aqny(this.curGameBoard, Module1.StringCStr((@string*)((byte*)ptr + 16)));
         }
         
         public void InitializeComponent()

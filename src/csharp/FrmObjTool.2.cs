@@ -73,7 +73,7 @@ namespace SelviTor
         // the actual position on the object board and the preview
         unsafe void ShowPosition()
         {
-            sbyte* sfen = Module1.alqs(&Module1.arys(((FrmMain)frmMain).Kifu)->sfen);
+            sbyte* sfen = Module1.StringCStr(&Module1.arys(((FrmMain)frmMain).Kifu)->sfen);
             Module1.aqny(objectsPaint->board, sfen);
             Module1.aqny(previewPaint->board, sfen);
             objectBox.Refresh();
@@ -188,10 +188,10 @@ namespace SelviTor
             FrmMain main = (FrmMain)frmMain;
             if (Module1.ToMSStr(&Module1.arys(main.Kifu)->objects).Replace("\r", "") != ObjectSourceTXT.Text.Replace("\r", ""))
             {
-                std.da objects = default(std.da);
+                std.@string objects = default(std.@string);
                 Module1.FromMSStr(&objects, ObjectSourceTXT.Text);
                 main.SetObjectSource(&objects);
-                Module1.alqq(&objects);
+                Module1.StringDestroy(&objects);
                 main.Kifu->changedB = true;
                 main.ShowKifuFileName();
                 main.PositionBox.Refresh();

@@ -74,7 +74,7 @@ public partial class FrmObjTool : System.Windows.Forms.Form
           }
   }
 
-  public unsafe void SetObjectSource(std.da* ObjectSourceStr)
+  public unsafe void SetObjectSource(std.@string* ObjectSourceStr)
   {
     ObjectSourceTXT.Text=Module1.ToMSStr(ObjectSourceStr);
     ShowMoveObjects();

@@ -14,8 +14,8 @@ namespace std
     internal struct ios_base { }
 
     // basic_istream<char>, basic_istream<wchar_t>, basic_ostream<char>, basic_ostream<wchar_t>
-    internal struct dg { }
-    internal struct dh { }
-    internal struct dj { }
-    internal struct dm { }
+    internal struct istream { }
+    internal struct wistream { }
+    internal struct ostream { }
+    internal struct wostream { }
 }

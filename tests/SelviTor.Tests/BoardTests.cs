@@ -67,11 +67,11 @@ namespace SelviTor.Tests
         public void ACaptureGoesToTheHandAndDropsFromIt()
         {
             BoardCl* b = Board("lnsgkgsnl/1r5b1/pppppp1pp/6p2/9/2P6/PP1PPPPPP/1B5R1/LNSGKGSNL b - 3");
-            Module1.aqnx(b, (std.da*)((byte*)b + 204), C("8h2b+"));
+            Module1.aqnx(b, (std.@string*)((byte*)b + 204), C("8h2b+"));
             Assert.Equal("lnsgkgsnl/1r5+B1/pppppp1pp/6p2/9/2P6/PP1PPPPPP/7R1/LNSGKGSNL w B 4", Module1.GetSFEN(b));
-            Assert.Equal("8h2b+", Module1.ToMSStr((std.da*)((byte*)b + 204)));
-            Module1.aqnx(b, (std.da*)((byte*)b + 204), C("3a2b"));
-            Module1.aqnx(b, (std.da*)((byte*)b + 204), C("B*5e"));
+            Assert.Equal("8h2b+", Module1.ToMSStr((std.@string*)((byte*)b + 204)));
+            Module1.aqnx(b, (std.@string*)((byte*)b + 204), C("3a2b"));
+            Module1.aqnx(b, (std.@string*)((byte*)b + 204), C("B*5e"));
             Assert.Equal("lnsgkg1nl/1r5s1/pppppp1pp/6p2/4B4/2P6/PP1PPPPPP/7R1/LNSGKGSNL w b 6", Module1.GetSFEN(b));
         }
     

@@ -67,7 +67,7 @@ namespace SelviTor.Tests
             Dictionary<string, string> objects = new Dictionary<string, string>();
             for (DrawObjectsCl* node = main.ShogiPaint->drawObjects.next; node != null; node = node->next)
                 if (Module1.ToMSStr(node->name).StartsWith(prefix))
-                    objects[Module1.ToMSStr(node->name).Substring(prefix.Length)] = Module1.ToMSStr(Module1.argo(&node->theDrawObject));
+                    objects[Module1.ToMSStr(node->name).Substring(prefix.Length)] = Module1.ToMSStr(Module1.GetObjectText(&node->theDrawObject));
             return objects;
         }
 

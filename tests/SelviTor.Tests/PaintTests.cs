@@ -18,7 +18,7 @@ namespace SelviTor.Tests
             Module1.SetPaintSize(paint, 560, 400);
             Module1.LoadPieceSetFromIni(paint, set, C(Theme));
             Module1.aspj(paint, set, kifu, "", "");
-            Module1.aqny(paint->board, Module1.alqs(&Module1.arys(kifu)->sfen));
+            Module1.aqny(paint->board, Module1.StringCStr(&Module1.arys(kifu)->sfen));
             return paint;
         }
 
@@ -104,7 +104,7 @@ namespace SelviTor.Tests
             Assert.True(Count(bitmap, Square(paint, "p*"), arrow) > 10);
             Assert.Equal(0, Count(bitmap, Square(paint, "P*"), arrow));
             // gote's drop animated: the piece leaves gote's hand
-            Module1.alqr(&paint->animationMove, C("P*5e"));
+            Module1.StringAssign(&paint->animationMove, C("P*5e"));
             Module1.aqqd(paint->board, C("P*5e"));
             paint->animationStep = 1;
             paint->animationSteps = 100;

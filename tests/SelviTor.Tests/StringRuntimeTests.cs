@@ -9,43 +9,43 @@ namespace SelviTor.Tests
 {
     public unsafe class StringRuntimeTests
     {
-        static std.da* Str(string text)
+        static std.@string* Str(string text)
         {
-            std.da* s = (std.da*)Module1.@new(28);
+            std.@string* s = (std.@string*)Module1.@new(28);
             IntPtr c = Marshal.StringToHGlobalAnsi(text);
-            Module1.alqr(s, (sbyte*)c);
+            Module1.StringAssign(s, (sbyte*)c);
             Marshal.FreeHGlobal(c);
             return s;
         }
 
-        static std.hm* WStr(string text)
+        static std.wstring* WStr(string text)
         {
-            std.hm* s = (std.hm*)Module1.@new(28);
-            Module1.anxy(s, (uint)text.Length, false);
+            std.wstring* s = (std.wstring*)Module1.@new(28);
+            Module1.WStringGrow(s, (uint)text.Length, false);
             for (int i = 0; i < text.Length; i++)
-                Module1.anya(s)[i] = text[i];
-            Module1.anxx(s, (uint)text.Length);
+                Module1.WStringCStr(s)[i] = text[i];
+            Module1.WStringEos(s, (uint)text.Length);
             return s;
         }
 
         [Fact]
         public void StringsBelowAndAboveTheInlineSizeReadBack()
         {
-            std.da* shortStr = Str("7g7f");
-            std.da* longStr = Str("lnsgkgsnl/1r5b1/ppppppppp/9/9/9/PPPPPPPPP/1B5R1/LNSGKGSNL b - 1");
+            std.@string* shortStr = Str("7g7f");
+            std.@string* longStr = Str("lnsgkgsnl/1r5b1/ppppppppp/9/9/9/PPPPPPPPP/1B5R1/LNSGKGSNL b - 1");
             Assert.Equal("7g7f", Module1.ToMSStr(shortStr));
-            Assert.Equal(4u, Module1.alqt(shortStr));
+            Assert.Equal(4u, Module1.StringSize(shortStr));
             Assert.Equal("lnsgkgsnl/1r5b1/ppppppppp/9/9/9/PPPPPPPPP/1B5R1/LNSGKGSNL b - 1", Module1.ToMSStr(longStr));
-            Assert.True(longStr->myres >= 16);
+            Assert.True(longStr->Res >= 16);
 
-            std.da* copy = (std.da*)Module1.@new(28);
-            Module1.alqp(copy, longStr);
-            Module1.alqr(longStr, shortStr);
+            std.@string* copy = (std.@string*)Module1.@new(28);
+            Module1.StringCopyConstruct(copy, longStr);
+            Module1.StringAssign(longStr, shortStr);
             Assert.Equal("7g7f", Module1.ToMSStr(longStr));
             Assert.StartsWith("lnsgkgsnl/", Module1.ToMSStr(copy));
-            Module1.alqr(shortStr, (sbyte)'x');
+            Module1.StringAssign(shortStr, (sbyte)'x');
             Assert.Equal("x", Module1.ToMSStr(shortStr));
-            Module1.alqq(copy);
+            Module1.StringDestroy(copy);
             Assert.Equal("", Module1.ToMSStr(copy));
         }
 
@@ -58,55 +58,55 @@ namespace SelviTor.Tests
             Assert.True(Module1.CompareString(Str("7g"), Str("7g7f")) < 0);
             Assert.True(Module1.arjp(Str("7g"), Str("7g7f")));
             Assert.True(Module1.artk(Str("8h"), Str("7g7f")));
-            Assert.True(Module1.aqde(Str("7g7f"), C("7g7e")));
-            Assert.False(Module1.aqde(Str("7g7f"), C("7g7f")));
+            Assert.True(Module1.StringNotEqual(Str("7g7f"), C("7g7e")));
+            Assert.False(Module1.StringNotEqual(Str("7g7f"), C("7g7f")));
         }
 
         [Fact]
         public void FindAndReplaceWorkAcrossTheInlineSize()
         {
-            std.da* move = Str("7g7f");
+            std.@string* move = Str("7g7f");
             Module1.StringReplace(move, 2, 2, Str(" to the square seventy-six"));
             Assert.Equal("7g to the square seventy-six", Module1.ToMSStr(move));
             Module1.StringReplace(move, 2, 26, Str("7f"));
             Assert.Equal("7g7f", Module1.ToMSStr(move));
 
-            std.da* sfen = Str("lnsgkgsnl/1r5b1/ppppppppp/9/9/9/PPPPPPPPP/1B5R1/LNSGKGSNL b - 1");
+            std.@string* sfen = Str("lnsgkgsnl/1r5b1/ppppppppp/9/9/9/PPPPPPPPP/1B5R1/LNSGKGSNL b - 1");
             Module1.ReplaceSubString(sfen, Str("ppppppppp"), Str("9"));
             Assert.Equal("lnsgkgsnl/1r5b1/9/9/9/9/PPPPPPPPP/1B5R1/LNSGKGSNL b - 1", Module1.ToMSStr(sfen));
             Module1.ReplaceSubString(sfen, Str("9/"), Str(""));
             Assert.Equal("lnsgkgsnl/1r5b1/PPPPPPPPP/1B5R1/LNSGKGSNL b - 1", Module1.ToMSStr(sfen));
             // a replacement that holds the text searched for
             IntPtr moves = (IntPtr)Str("7g7f 3c3d");
-            Assert.True(Task.Run(() => Module1.ReplaceSubString((std.da*)moves, Str(" "), Str(" , "))).Wait(5000));
-            Assert.Equal("7g7f , 3c3d", Module1.ToMSStr((std.da*)moves));
+            Assert.True(Task.Run(() => Module1.ReplaceSubString((std.@string*)moves, Str(" "), Str(" , "))).Wait(5000));
+            Assert.Equal("7g7f , 3c3d", Module1.ToMSStr((std.@string*)moves));
 
-            std.da* line = Str("a,b,,c");
-            Assert.Equal(4u, Module1.StringRFind(line, C(","), Module1.dcd, 1));
-            Assert.Equal(5u, Module1.StringFindLastNotOf(line, C(","), Module1.dcd));
+            std.@string* line = Str("a,b,,c");
+            Assert.Equal(4u, Module1.StringRFind(line, C(","), Module1.npos, 1));
+            Assert.Equal(5u, Module1.StringFindLastNotOf(line, C(","), Module1.npos));
             Assert.Equal(1u, Module1.arox(line, C("a"), 0));
-            Assert.Equal(4u, Module1.aseh(line, C(",b"), Module1.dcd));
-            Assert.Equal(Module1.dcd, Module1.aqsc(line, Str("x"), 0));
-            Assert.Equal(2u, Module1.aqsc(line, Str("b"), 0));
+            Assert.Equal(4u, Module1.aseh(line, C(",b"), Module1.npos));
+            Assert.Equal(Module1.npos, Module1.StringFind(line, Str("x"), 0));
+            Assert.Equal(2u, Module1.StringFind(line, Str("b"), 0));
         }
 
         [Fact]
         public void WideCommentTextIsReplacedAndFound()
         {
-            std.hm* comment = WStr("[en]Good move, 7g7f.[ja]好手、７六歩。");
+            std.wstring* comment = WStr("[en]Good move, 7g7f.[ja]好手、７六歩。");
             Assert.Equal("[en]Good move, 7g7f.[ja]好手、７六歩。", Module1.ToMSStr(comment));
             Module1.ReplaceSubString(comment, WStr("[en]"), WStr("[english comment follows]"));
             Assert.Equal("[english comment follows]Good move, 7g7f.[ja]好手、７六歩。", Module1.ToMSStr(comment));
             IntPtr tagged = (IntPtr)WStr("[de]gut gespielt");
-            Assert.True(Task.Run(() => Module1.ReplaceSubString((std.hm*)tagged, WStr("[de]"), WStr("[de][de]"))).Wait(5000));
-            Assert.Equal("[de][de]gut gespielt", Module1.ToMSStr((std.hm*)tagged));
+            Assert.True(Task.Run(() => Module1.ReplaceSubString((std.wstring*)tagged, WStr("[de]"), WStr("[de][de]"))).Wait(5000));
+            Assert.Equal("[de][de]gut gespielt", Module1.ToMSStr((std.wstring*)tagged));
             fixed (char* tag = "[ja]")
             {
-                Assert.Equal(41u, Module1.WStringRFind(comment, tag, Module1.dcc, 4));
+                Assert.Equal(41u, Module1.WStringRFind(comment, tag, Module1.npos, 4));
                 Assert.Equal(0, Module1.CompareWideString(WStr("[ja]"), tag));
             }
             Assert.True(Module1.aruq(WStr("[de]"), WStr("[en]")));
-            Assert.Equal(Module1.dcc, Module1.aqsf(comment, WStr("[fr]"), 0));
+            Assert.Equal(Module1.npos, Module1.WStringFind(comment, WStr("[fr]"), 0));
         }
     }
 }

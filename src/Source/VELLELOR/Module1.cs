@@ -15,23 +15,23 @@ internal unsafe partial class Module1
     [FixedAddressValueType]
     internal static double ScreenGrabOpacity;
     [FixedAddressValueType]
-    internal static std.hm GroupName_News;
+    internal static std.wstring GroupName_News;
     [FixedAddressValueType]
-    internal static std.hm GroupCMD_ShortChat2All;
+    internal static std.wstring GroupCMD_ShortChat2All;
     [FixedAddressValueType]
-    internal static std.hm GroupCMD_ShortChat2Game;
+    internal static std.wstring GroupCMD_ShortChat2Game;
     [FixedAddressValueType]
-    internal static std.hm GroupCMD_ShortChat2Lobby;
+    internal static std.wstring GroupCMD_ShortChat2Lobby;
     [FixedAddressValueType]
-    internal static std.hm GroupCMD_ShortChat2NotPlaying;
+    internal static std.wstring GroupCMD_ShortChat2NotPlaying;
     [FixedAddressValueType]
-    internal static std.hm GroupCMD_Chat2All;
+    internal static std.wstring GroupCMD_Chat2All;
     [FixedAddressValueType]
-    internal static std.hm GroupCMD_Chat2Game;
+    internal static std.wstring GroupCMD_Chat2Game;
     [FixedAddressValueType]
-    internal static std.hm GroupCMD_Chat2Lobby;
+    internal static std.wstring GroupCMD_Chat2Lobby;
     [FixedAddressValueType]
-    internal static std.hm GroupCMD_Chat2NotPlaying;
+    internal static std.wstring GroupCMD_Chat2NotPlaying;
     [FixedAddressValueType]
     internal static sbyte* SpecialUsernameCStr;
     [FixedAddressValueType]
@@ -443,13 +443,13 @@ internal unsafe partial class Module1
     [FixedAddressValueType]
     internal static int ExtraChuImages;
     [FixedAddressValueType]
-    internal static std.da countryINIFileStr;
+    internal static std.@string countryINIFileStr;
     [FixedAddressValueType]
-    internal static a.pt ISO8859Tab;
+    internal static ISO8859TabCl ISO8859Tab;
     [FixedAddressValueType]
-    internal static std.da goteStr;
+    internal static std.@string goteStr;
     [FixedAddressValueType]
-    internal static std.da senteStr;
+    internal static std.@string senteStr;
     [FixedAddressValueType]
     internal static bool withoutMsgBoxB;
     [FixedAddressValueType]
@@ -463,7 +463,7 @@ internal unsafe partial class Module1
     [FixedAddressValueType]
     internal static int AsianRules;
     [FixedAddressValueType]
-    internal static std.da ProgNameStr;
+    internal static std.@string ProgNameStr;
     [FixedAddressValueType]
     internal static int EXETypeI;
     [FixedAddressValueType]
@@ -475,33 +475,33 @@ internal unsafe partial class Module1
     [FixedAddressValueType]
     internal static int DPIScreenI;
     [FixedAddressValueType]
-    internal static std.da LogFileNameStr;
+    internal static std.@string LogFileNameStr;
     [FixedAddressValueType]
     internal static long ProgramStartTimeTime_t;
     [FixedAddressValueType]
     internal static int UserID;
     [FixedAddressValueType]
-    internal static std.da DrawObjectClObjectFontNameStr;
+    internal static std.@string DrawObjectClObjectFontNameStr;
     [FixedAddressValueType]
-    internal static a.xd graphWStr;
+    internal static GraphWStrCl graphWStr;
     [FixedAddressValueType]
-    internal static std.da GlobalDoneChatsStr;
+    internal static std.@string GlobalDoneChatsStr;
     [FixedAddressValueType]
     internal static chatInfoCl chatInfo;
     [FixedAddressValueType]
-    internal static std.hm NotationStyle400WStr;
+    internal static std.wstring NotationStyle400WStr;
     [FixedAddressValueType]
-    internal static std.hm NotationStyle300WStr;
+    internal static std.wstring NotationStyle300WStr;
     [FixedAddressValueType]
-    internal static std.hm NotationStyle11WStr;
+    internal static std.wstring NotationStyle11WStr;
     [FixedAddressValueType]
-    internal static std.hm NotationStyle10SideWStr;
+    internal static std.wstring NotationStyle10SideWStr;
     [FixedAddressValueType]
-    internal static std.hm NotationStyle10TopWStr;
+    internal static std.wstring NotationStyle10TopWStr;
     [FixedAddressValueType]
-    internal static std.hm NotationStyle10WStr;
+    internal static std.wstring NotationStyle10WStr;
     [FixedAddressValueType]
-    internal static std.da MouseGestureStr;
+    internal static std.@string MouseGestureStr;
     [FixedAddressValueType]
     internal static SVGShogiCl SVGShogi;
 
@@ -732,7 +732,7 @@ internal unsafe partial class Module1
     [DllImport("msvcm90.dll", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl,
         EntryPoint="?_Locinfo_ctor@_Locinfo@std@@SAXPAV12@ABV?$basic_string@DU?$char_traits@D@std@@V?$allocator@D@2@@2@@Z", CharSet = CharSet.Ansi, SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern void Locinfo_ctor(std._Locinfo* p0, std.da* p1);
+    public static extern void Locinfo_ctor(std._Locinfo* p0, std.@string* p1);
 
     [DllImport("msvcm90.dll", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl,
         EntryPoint="?_Locinfo_ctor@_Locinfo@std@@SAXPAV12@PBD@Z", CharSet = CharSet.Ansi, SetLastError=true)]
@@ -890,12 +890,12 @@ internal unsafe partial class Module1
     [DllImport("msvcm90.dll", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl,
         EntryPoint="?_Cin_func@std@@YAAAV?$basic_istream@DU?$char_traits@D@std@@@1@XZ", CharSet = CharSet.Ansi, SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern std.dg* Cin_func();
+    public static extern std.istream* Cin_func();
 
     [DllImport("msvcm90.dll", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl,
         EntryPoint="?_Wclog_func@std@@YAAAV?$basic_ostream@_WU?$char_traits@_W@std@@@1@XZ", CharSet = CharSet.Ansi, SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern std.dm* Wclog_func();
+    public static extern std.wostream* Wclog_func();
 
     [DllImport("msvcm90.dll", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl,
         EntryPoint="?_Id_func@?$codecvt@_WDH@std@@SAAAVid@locale@2@XZ", CharSet = CharSet.Ansi, SetLastError=true)]
@@ -910,7 +910,7 @@ internal unsafe partial class Module1
     [DllImport("msvcm90.dll", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl,
         EntryPoint="?_Wcerr_func@std@@YAAAV?$basic_ostream@_WU?$char_traits@_W@std@@@1@XZ", CharSet = CharSet.Ansi, SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern std.dm* Wcerr_func();
+    public static extern std.wostream* Wcerr_func();
 
     [DllImport("msvcm90.dll", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl,
         EntryPoint="?_Id_func@?$ctype@G@std@@SAAAVid@locale@2@XZ", CharSet = CharSet.Ansi, SetLastError=true)]
@@ -920,7 +920,7 @@ internal unsafe partial class Module1
     [DllImport("msvcm90.dll", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl,
         EntryPoint="?_Cout_func@std@@YAAAV?$basic_ostream@DU?$char_traits@D@std@@@1@XZ", CharSet = CharSet.Ansi, SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern std.dj* Cout_func();
+    public static extern std.ostream* Cout_func();
 
     [DllImport("msvcm90.dll", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl,
         EntryPoint="?_Id_func@?$ctype@_W@std@@SAAAVid@locale@2@XZ", CharSet = CharSet.Ansi, SetLastError=true)]
@@ -935,7 +935,7 @@ internal unsafe partial class Module1
     [DllImport("msvcm90.dll", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl,
         EntryPoint="?_Clog_func@std@@YAAAV?$basic_ostream@DU?$char_traits@D@std@@@1@XZ", CharSet = CharSet.Ansi, SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern std.dj* Clog_func();
+    public static extern std.ostream* Clog_func();
 
     [DllImport("msvcm90.dll", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl,
         EntryPoint="?_Id_func@?$codecvt@GDH@std@@SAAAVid@locale@2@XZ", CharSet = CharSet.Ansi, SetLastError=true)]
@@ -945,12 +945,12 @@ internal unsafe partial class Module1
     [DllImport("msvcm90.dll", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl,
         EntryPoint="?_Cerr_func@std@@YAAAV?$basic_ostream@DU?$char_traits@D@std@@@1@XZ", CharSet = CharSet.Ansi, SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern std.dj* Cerr_func();
+    public static extern std.ostream* Cerr_func();
 
     [DllImport("msvcm90.dll", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl,
         EntryPoint="?_Wcin_func@std@@YAAAV?$basic_istream@_WU?$char_traits@_W@std@@@1@XZ", CharSet = CharSet.Ansi, SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern std.dh* Wcin_func();
+    public static extern std.wistream* Wcin_func();
 
     [DllImport("msvcm90.dll", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl,
         EntryPoint="?_Id_func@?$ctype@D@std@@SAAAVid@locale@2@XZ", CharSet = CharSet.Ansi, SetLastError=true)]
@@ -960,7 +960,7 @@ internal unsafe partial class Module1
     [DllImport("msvcm90.dll", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl,
         EntryPoint="?_Wcout_func@std@@YAAAV?$basic_ostream@_WU?$char_traits@_W@std@@@1@XZ", CharSet = CharSet.Ansi, SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern std.dm* Wcout_func();
+    public static extern std.wostream* Wcout_func();
 
     [DllImport("KERNEL32.dll", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall,
         EntryPoint="DeleteCriticalSection", CharSet = CharSet.Ansi, SetLastError=true)]

@@ -48,7 +48,7 @@ internal unsafe partial class Module1
     // BoardCl deleting destructor
     internal static void* aqsa(BoardCl* b, uint c)
     {
-        alqq((std.da*)((byte*)b + 204));
+        StringDestroy((std.@string*)((byte*)b + 204));
         if ((c & 1) != 0)
         {
             delete(b);
@@ -232,10 +232,10 @@ internal unsafe partial class Module1
     }
 
     // DoMove: make the move and record it
-    internal static void aqnx(BoardCl* b, std.da* record, sbyte* move)
+    internal static void aqnx(BoardCl* b, std.@string* record, sbyte* move)
     {
         ApplyMove(b, move);
-        alqr(record, move);
+        StringAssign(record, move);
     }
 
     // the squares the piece on x, y reaches, as x * 16 + y; withOwnB also those of its side's
@@ -546,10 +546,10 @@ internal unsafe partial class Module1
     // on the board
     internal static bool IsPatternInKifu(SearchPatternCl* b, KifuCl* kifu, BoardCl* board)
     {
-        string pattern = ToMSStr((std.da*)b);
+        string pattern = ToMSStr((std.@string*)b);
         foreach (IntPtr move in AllMoves(kifu))
         {
-            aqny(board, alqs(&((MoveCl*)move)->sfen));
+            aqny(board, StringCStr(&((MoveCl*)move)->sfen));
             if (PatternMisses(board, pattern).Count == 0)
                 return true;
         }

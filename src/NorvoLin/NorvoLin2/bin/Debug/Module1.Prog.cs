@@ -11,9 +11,9 @@ internal unsafe partial class Module1
     internal static void asiv(Prog2Cl* b)
     {
         b->Quit();
-        alqq((std.da*)((byte*)b + 628));
-        alqq(&b->iniFile);
-        alqq(&b->iniSection);
+        StringDestroy((std.@string*)((byte*)b + 628));
+        StringDestroy(&b->iniFile);
+        StringDestroy(&b->iniSection);
     }
 
     // the developer's machine (UserID 1) skips the working mode's settings
@@ -33,7 +33,7 @@ internal unsafe partial class Module1
         WMSetPriority(b, IniFileCl.ReadInt(file, section, "Priority", 2));
         *((byte*)b + 422) = (byte)(IniFileCl.Read(file, section, "HaveIndex", "0") == "1" ? 1 : 0);
         *((byte*)b + 452) = (byte)(IniFileCl.Read(file, section, "NeedComputerRating", "0") == "1" ? 1 : 0);
-        FromMSStr((std.da*)((byte*)b + 628), IniFileCl.Read(file, section, "NextGameIndex", ""));
+        FromMSStr((std.@string*)((byte*)b + 628), IniFileCl.Read(file, section, "NextGameIndex", ""));
         *(int*)((byte*)b + 404) = b->process != IntPtr.Zero ? 1 : 2;
     }
 
@@ -41,7 +41,7 @@ internal unsafe partial class Module1
     internal static void WMSetNextGameIndex(Prog2Cl* b, sbyte* index)
     {
         string indexMStr = ToMSStr(index);
-        FromMSStr((std.da*)((byte*)b + 628), indexMStr);
+        FromMSStr((std.@string*)((byte*)b + 628), indexMStr);
         IniFileCl.Write(ToMSStr(&b->iniFile), ToMSStr(&b->iniSection), "NextGameIndex", indexMStr);
     }
 

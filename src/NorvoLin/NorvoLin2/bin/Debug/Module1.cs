@@ -144,12 +144,12 @@ internal partial class Module1
 
 	internal static void InitBezierSteps()
 	{
-		ahpg = 40;
+		BezierSteps = 40;
 	}
 
 	internal static void InitBezierStepWidth()
 	{
-		ahpe = 0.025f;
+		BezierStepWidth = 0.025f;
 	}
 
 	internal static Point newP(double X, double Y)
@@ -174,7 +174,7 @@ internal partial class Module1
 		arr = new Point[41];
 		arr[0] = newP(ptB0.X, ptB0.Y);
 		int idx = 1;
-		float t = ahpe;
+		float t = BezierStepWidth;
 		for (int step = 1; step < 40; step++)
 		{
 			float u = (float)(1.0 - t);
@@ -186,7 +186,7 @@ internal partial class Module1
 			float y = (float)(b0 * (double)ptB0.Y + b1 * (double)ptB1.Y + b2 * (double)ptB2.Y + b3 * (double)ptB3.Y);
 			arr[idx] = newP(x, y);
 			idx++;
-			t = (float)(t + (double)ahpe);
+			t = (float)(t + (double)BezierStepWidth);
 		}
 		arr[40] = newP(ptB3.X, ptB3.Y);
 		grfx.DrawLines(myDrawPen, arr);
@@ -199,7 +199,7 @@ internal partial class Module1
 		arr = new PointF[41];
 		arr[0] = newPF(ptB0.X, ptB0.Y);
 		int idx = 1;
-		float t = ahpe;
+		float t = BezierStepWidth;
 		for (int step = 1; step < 40; step++)
 		{
 			float u = (float)(1.0 - t);
@@ -211,7 +211,7 @@ internal partial class Module1
 			float y = (float)(b0 * (double)ptB0.Y + b1 * (double)ptB1.Y + b2 * (double)ptB2.Y + b3 * (double)ptB3.Y);
 			arr[idx] = newPF(x, y);
 			idx++;
-			t = (float)(t + (double)ahpe);
+			t = (float)(t + (double)BezierStepWidth);
 		}
 		arr[40] = newPF(ptB3.X, ptB3.Y);
 		grfx.DrawLines(myDrawPen, arr);
@@ -238,7 +238,7 @@ internal partial class Module1
 			{
 				endPoint = points[0];
 			}
-			float t = ahpe;
+			float t = BezierStepWidth;
 			for (int step = 1; step < 40; step++)
 			{
 				float u = (float)(1.0 - t);
@@ -250,7 +250,7 @@ internal partial class Module1
 				float y = (float)(b0 * (double)(float)points[seg].Y + b1 * (double)(float)points[seg + 1].Y + b2 * (double)(float)points[seg + 2].Y + b3 * (double)(float)endPoint.Y);
 				arr[idx] = newP(x, y);
 				idx++;
-				t = (float)(t + (double)ahpe);
+				t = (float)(t + (double)BezierStepWidth);
 			}
 			seg += 3;
 		}
@@ -279,7 +279,7 @@ internal partial class Module1
 			{
 				endPoint = points[0];
 			}
-			float t = ahpe;
+			float t = BezierStepWidth;
 			for (int step = 1; step < 40; step++)
 			{
 				float u = (float)(1.0 - t);
@@ -291,7 +291,7 @@ internal partial class Module1
 				float y = (float)(b0 * (double)(float)points[seg].Y + b1 * (double)(float)points[seg + 1].Y + b2 * (double)(float)points[seg + 2].Y + b3 * (double)(float)endPoint.Y);
 				arr[idx] = newPF(x, y);
 				idx++;
-				t = (float)(t + (double)ahpe);
+				t = (float)(t + (double)BezierStepWidth);
 			}
 			seg += 3;
 		}
@@ -320,7 +320,7 @@ internal partial class Module1
 			{
 				endPoint = pointsF[0];
 			}
-			float t = ahpe;
+			float t = BezierStepWidth;
 			for (int step = 1; step < 40; step++)
 			{
 				float u = (float)(1.0 - t);
@@ -332,7 +332,7 @@ internal partial class Module1
 				float y = (float)(b0 * (double)pointsF[seg].Y + b1 * (double)pointsF[seg + 1].Y + b2 * (double)pointsF[seg + 2].Y + b3 * (double)endPoint.Y);
 				arr[idx] = newPF(x, y);
 				idx++;
-				t = (float)(t + (double)ahpe);
+				t = (float)(t + (double)BezierStepWidth);
 			}
 			seg += 3;
 		}
@@ -341,56 +341,56 @@ internal partial class Module1
 		arr = null;
 	}
 
-	internal unsafe static sbyte PiceName2Nr(std.da* PiceNameStr)
+	internal unsafe static sbyte PiceName2Nr(std.@string* PiceNameStr)
 	{
 		sbyte result;
-		if( *asyy( PiceNameStr, 0) == 43)
+		if( *StringAt( PiceNameStr, 0) == 43)
 		{
-			if( *asyy( PiceNameStr, 1) == 80)
+			if( *StringAt( PiceNameStr, 1) == 80)
 			{
 				result = 9;
 			}
-			else if( *asyy( PiceNameStr, 1) == 76)
+			else if( *StringAt( PiceNameStr, 1) == 76)
 			{
 				result = 10;
 			}
-			else if( *asyy( PiceNameStr, 1) == 78)
+			else if( *StringAt( PiceNameStr, 1) == 78)
 			{
 				result = 11;
 			}
-			else if( *asyy( PiceNameStr, 1) == 83)
+			else if( *StringAt( PiceNameStr, 1) == 83)
 			{
 				result = 12;
 			}
-			else if( *asyy( PiceNameStr, 1) == 66)
+			else if( *StringAt( PiceNameStr, 1) == 66)
 			{
 				result = 13;
 			}
-			else if( *asyy( PiceNameStr, 1) == 82)
+			else if( *StringAt( PiceNameStr, 1) == 82)
 			{
 				result = 14;
 			}
-			else if( *asyy( PiceNameStr, 1) == 112)
+			else if( *StringAt( PiceNameStr, 1) == 112)
 			{
 				result = -9;
 			}
-			else if( *asyy( PiceNameStr, 1) == 108)
+			else if( *StringAt( PiceNameStr, 1) == 108)
 			{
 				result = -10;
 			}
-			else if( *asyy( PiceNameStr, 1) == 110)
+			else if( *StringAt( PiceNameStr, 1) == 110)
 			{
 				result = -11;
 			}
-			else if( *asyy( PiceNameStr, 1) == 115)
+			else if( *StringAt( PiceNameStr, 1) == 115)
 			{
 				result = -12;
 			}
-			else if( *asyy( PiceNameStr, 1) == 98)
+			else if( *StringAt( PiceNameStr, 1) == 98)
 			{
 				result = -13;
 			}
-			else if( *asyy( PiceNameStr, 1) == 114)
+			else if( *StringAt( PiceNameStr, 1) == 114)
 			{
 				result = -14;
 			}
@@ -399,67 +399,67 @@ internal partial class Module1
 				result = 0;
 			}
 		}
-		else if( *asyy( PiceNameStr, 0) == 80)
+		else if( *StringAt( PiceNameStr, 0) == 80)
 		{
 			result = 1;
 		}
-		else if( *asyy( PiceNameStr, 0) == 76)
+		else if( *StringAt( PiceNameStr, 0) == 76)
 		{
 			result = 2;
 		}
-		else if( *asyy( PiceNameStr, 0) == 78)
+		else if( *StringAt( PiceNameStr, 0) == 78)
 		{
 			result = 3;
 		}
-		else if( *asyy( PiceNameStr, 0) == 83)
+		else if( *StringAt( PiceNameStr, 0) == 83)
 		{
 			result = 4;
 		}
-		else if( *asyy( PiceNameStr, 0) == 71)
+		else if( *StringAt( PiceNameStr, 0) == 71)
 		{
 			result = 5;
 		}
-		else if( *asyy( PiceNameStr, 0) == 66)
+		else if( *StringAt( PiceNameStr, 0) == 66)
 		{
 			result = 6;
 		}
-		else if( *asyy( PiceNameStr, 0) == 82)
+		else if( *StringAt( PiceNameStr, 0) == 82)
 		{
 			result = 7;
 		}
-		else if( *asyy( PiceNameStr, 0) == 75)
+		else if( *StringAt( PiceNameStr, 0) == 75)
 		{
 			result = 8;
 		}
-		else if( *asyy( PiceNameStr, 0) == 112)
+		else if( *StringAt( PiceNameStr, 0) == 112)
 		{
 			result = -1;
 		}
-		else if( *asyy( PiceNameStr, 0) == 108)
+		else if( *StringAt( PiceNameStr, 0) == 108)
 		{
 			result = -2;
 		}
-		else if( *asyy( PiceNameStr, 0) == 110)
+		else if( *StringAt( PiceNameStr, 0) == 110)
 		{
 			result = -3;
 		}
-		else if( *asyy( PiceNameStr, 0) == 115)
+		else if( *StringAt( PiceNameStr, 0) == 115)
 		{
 			result = -4;
 		}
-		else if( *asyy( PiceNameStr, 0) == 103)
+		else if( *StringAt( PiceNameStr, 0) == 103)
 		{
 			result = -5;
 		}
-		else if( *asyy( PiceNameStr, 0) == 98)
+		else if( *StringAt( PiceNameStr, 0) == 98)
 		{
 			result = -6;
 		}
-		else if( *asyy( PiceNameStr, 0) == 114)
+		else if( *StringAt( PiceNameStr, 0) == 114)
 		{
 			result = -7;
 		}
-		else if( *asyy( PiceNameStr, 0) == 107)
+		else if( *StringAt( PiceNameStr, 0) == 107)
 		{
 			result = -8;
 		}
@@ -606,7 +606,7 @@ internal partial class Module1
 	{
 		if (WMHaveIndex(Form))
 		{
-			WMSetNextGameIndex(Form, alqs((std.da*)((byte*)Form + 628)));
+			WMSetNextGameIndex(Form, StringCStr((std.@string*)((byte*)Form + 628)));
 		}
 	}
 

@@ -23,9 +23,9 @@ public unsafe partial struct Prog2Cl
     public int ignoreBestmoves;
     // the settings file and section of the program
     [FieldOffset(76)]
-    public std.da iniFile;
+    public std.@string iniFile;
     [FieldOffset(104)]
-    public std.da iniSection;
+    public std.@string iniSection;
     // the program's process: a GCHandle of its Prog2Process, none while it doesn't run
     [FieldOffset(664)]
     public System.IntPtr process;
@@ -137,7 +137,7 @@ public unsafe partial struct Prog2Cl
     }
 
     // one line of the engine: an info with a principal variation is kept, bestmove ends the search
-    public void receiveString(std.da* line)
+    public void receiveString(std.@string* line)
     {
         string text = Module1.ToMSStr(line);
         int depth;

@@ -36,7 +36,7 @@ namespace SelviTor
             RegINIFileStr = ProgramPathStr + "Register.ini";
             EnginesINIFileStr = ProgramPathStr + "Engines.ini";
             BookINIDirStr = ProgramPathStr + "Books" + Path.DirectorySeparatorChar;
-            fixed (da* countryINIFile = &Module1.countryINIFileStr)
+            fixed (@string* countryINIFile = &Module1.countryINIFileStr)
             {
                 Module1.FromMSStr(countryINIFile, ProgramPathStr + "Country.ini");
             }
@@ -77,7 +77,7 @@ namespace SelviTor
             SetArrowModeToolStripMenuItemMarks();
             ApplySettings();
             CreateBackgrounds(false);
-            Module1.aqny(Module1.arlh(ShogiPaint), Module1.alqs((da*)((byte*)Module1.arys(Kifu) + 16)));
+            Module1.aqny(Module1.arlh(ShogiPaint), Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
             ShowKifuFileName();
             InfoLabTimer.Enabled = true;
             Shown += FrmMain_Shown;
@@ -369,18 +369,18 @@ namespace SelviTor
 
         public unsafe bool LoadFile(string fileName)
         {
-            da fileStr = default(da);
+            @string fileStr = default(@string);
             Module1.FromMSStr(&fileStr, fileName);
             bool loaded = loadFromFile(&fileStr, 0, 0, false);
-            Module1.alqq(&fileStr);
+            Module1.StringDestroy(&fileStr);
             return loaded;
         }
 
         // load game GameToLoad of the file
-        public unsafe bool loadFromFile(da* FileNameStr, uint GameToLoad, uint mixMode)
+        public unsafe bool loadFromFile(@string* FileNameStr, uint GameToLoad, uint mixMode)
         {
             StopEngine(false);
-            if (!Module1.arzz(Kifu, Module1.alqs(FileNameStr), (int)GameToLoad, (int)mixMode, 0))
+            if (!Module1.arzz(Kifu, Module1.StringCStr(FileNameStr), (int)GameToLoad, (int)mixMode, 0))
             {
                 MessageBox.Show(this, lang("The file could not be read:") + " " + Module1.ToMSStr(FileNameStr), "SelviTor", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 ShowNextKifuMove();
@@ -406,10 +406,10 @@ namespace SelviTor
         {
             if (UnsavedChanges() || PSNGamesActual + 1 >= PSNGamesCount)
                 return;
-            da fileStr = default(da);
+            @string fileStr = default(@string);
             Module1.FromMSStr(&fileStr, KifuFileNameStr);
             loadFromFile(&fileStr, PSNGamesActual + 1, 0, false);
-            Module1.alqq(&fileStr);
+            Module1.StringDestroy(&fileStr);
         }
 
         // a tool window: it hides when closed, keeps its place in the settings and loads the
@@ -467,7 +467,7 @@ namespace SelviTor
             uint moveNr = 0;
             for (MoveCl* move = Module1.arys(Kifu); move != Module1.arng(Kifu); move = move->Prevmove)
                 moveNr++;
-            da fileStr = default(da);
+            @string fileStr = default(@string);
             Module1.FromMSStr(&fileStr, KifuFileNameStr);
             if (loadFromFile(&fileStr, PSNGamesActual, 0, false))
             {
@@ -476,7 +476,7 @@ namespace SelviTor
                 else
                     GoToMoveNr((int)moveNr);
             }
-            Module1.alqq(&fileStr);
+            Module1.StringDestroy(&fileStr);
         }
 
         // a new game from this start position, asking about unsaved changes first
@@ -539,7 +539,7 @@ namespace SelviTor
                 PositionBox.Refresh();
                 return;
             }
-            string sfen = Module1.ToMSStr((da*)((byte*)Module1.arys(Kifu) + 16));
+            string sfen = Module1.ToMSStr((@string*)((byte*)Module1.arys(Kifu) + 16));
             AnimateSetupStartposition(sfen.Contains(" b ") ? sfen.Replace(" b ", " w ") : sfen.Replace(" w ", " b "));
         }
 
@@ -549,7 +549,7 @@ namespace SelviTor
             if (Module1.arzf(Kifu, false))
             {
                 MovePiece(Module1.arys(Kifu));
-                Module1.aqny(Module1.arlh(ShogiPaint), Module1.alqs((da*)((byte*)Module1.arys(Kifu) + 16)));
+                Module1.aqny(Module1.arlh(ShogiPaint), Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
             }
             ExaminePosition();
             ShowNextKifuMove();
@@ -570,7 +570,7 @@ namespace SelviTor
             {
                 move = forwardB ? move->Childmove : move->Prevmove;
                 count++;
-                if (move->comment.Size != 0 || move->goodBad.mysize != 0 || move->Nextmove != move)
+                if (move->comment.Size != 0 || move->goodBad.Size != 0 || move->Nextmove != move)
                     break;
             }
             return count;
@@ -594,7 +594,7 @@ namespace SelviTor
         {
             StopEngine(false);
             Module1.arzp(Kifu, Module1.arys(Kifu)->Nextmove);
-            Module1.aqny(Module1.arlh(ShogiPaint), Module1.alqs((da*)((byte*)Module1.arys(Kifu) + 16)));
+            Module1.aqny(Module1.arlh(ShogiPaint), Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
             ExaminePosition();
             ShowNextKifuMove();
         }
@@ -670,7 +670,7 @@ namespace SelviTor
         {
             StopEngine(false);
             Module1.arzp(Kifu, move);
-            Module1.aqny(Module1.arlh(ShogiPaint), Module1.alqs((da*)((byte*)Module1.arys(Kifu) + 16)));
+            Module1.aqny(Module1.arlh(ShogiPaint), Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
             soundObj.SoundThisMove(Module1.arys(Kifu), EditModeI == 1);
             ExaminePosition();
             ShowNextKifuMove();
@@ -681,7 +681,7 @@ namespace SelviTor
             StopEngine(false);
             if (Module1.asck(Kifu, nr))
             {
-                Module1.aqny(Module1.arlh(ShogiPaint), Module1.alqs((da*)((byte*)Module1.arys(Kifu) + 16)));
+                Module1.aqny(Module1.arlh(ShogiPaint), Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
                 ExaminePosition();
                 ShowNextKifuMove();
             }

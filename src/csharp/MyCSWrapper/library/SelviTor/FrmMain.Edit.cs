@@ -19,7 +19,7 @@ namespace SelviTor
             EditModeI = mode;
             editPositionToolStripMenuItem.Checked = mode == 1;
             editPositionmovesToolStripMenuItem.Checked = mode == 2;
-            Module1.aqny(Module1.arlh(ShogiPaint), Module1.alqs((da*)((byte*)Module1.arys(Kifu) + 16)));
+            Module1.aqny(Module1.arlh(ShogiPaint), Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
             ShowPickedPiece("");
         }
 
@@ -34,7 +34,7 @@ namespace SelviTor
                 return;
             }
             BoardCl* board = Module1.arlh(ShogiPaint);
-            if (Module1.GetSFEN(board) == Module1.ToMSStr((da*)((byte*)Module1.arys(Kifu) + 16)))
+            if (Module1.GetSFEN(board) == Module1.ToMSStr((@string*)((byte*)Module1.arys(Kifu) + 16)))
             {
                 SetEditMode(0);
                 return;
@@ -114,7 +114,7 @@ namespace SelviTor
         // after the game tree changed: the board, the kifu and the Control window
         unsafe void ShowChangedKifu()
         {
-            Module1.aqny(Module1.arlh(ShogiPaint), Module1.alqs((da*)((byte*)Module1.arys(Kifu) + 16)));
+            Module1.aqny(Module1.arlh(ShogiPaint), Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
             ExaminePosition();
             ShowNextKifuMove();
         }
@@ -156,7 +156,7 @@ namespace SelviTor
             StopEngine(false);
             Module1.aryk(Kifu, Module1.GameSilentMove, false);
             if (keepObjectsB)
-                Module1.alqr(&Module1.arys(Kifu)->objects, &Module1.arys(Kifu)->Prevmove->objects);
+                Module1.StringAssign(&Module1.arys(Kifu)->objects, &Module1.arys(Kifu)->Prevmove->objects);
             if (WithRefreshB)
                 ShowChangedKifu();
         }
@@ -268,7 +268,7 @@ namespace SelviTor
         }
 
         // the text added to the move's comment in the comment language, on a line of its own
-        public unsafe void AddComment(hm* addCommentWStr, MoveCl* move)
+        public unsafe void AddComment(wstring* addCommentWStr, MoveCl* move)
         {
             string comment = Module1.ToMSStr(&move->comment), text = Module1.GetCommentText(comment, commentLangMSStr);
             text += (text == "" ? "" : "\n") + Module1.ToMSStr(addCommentWStr);

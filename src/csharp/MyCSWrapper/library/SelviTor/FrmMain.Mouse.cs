@@ -22,20 +22,20 @@ namespace SelviTor
 
         unsafe void SetPickObject(string name, string field, int type, int size, int a, int r, int g, int b)
         {
-            da nameStr = default(da);
+            @string nameStr = default(@string);
             Module1.FromMSStr(&nameStr, name);
             IntPtr fieldCStr = Marshal.StringToHGlobalAnsi(field);
             Module1.SetDrawObject(ShogiPaint, &nameStr, (sbyte*)fieldCStr, (sbyte)type, size, 0, 0, (byte)a, (byte)r, (byte)g, (byte)b, (byte)a, (byte)r, (byte)g, (byte)b);
             Marshal.FreeHGlobal(fieldCStr);
-            Module1.alqq(&nameStr);
+            Module1.StringDestroy(&nameStr);
         }
 
         unsafe void RemoveObjects(string prefix)
         {
-            da nameStr = default(da);
+            @string nameStr = default(@string);
             Module1.FromMSStr(&nameStr, prefix);
             Module1.RemoveArrow(ShogiPaint, &nameStr);
-            Module1.alqq(&nameStr);
+            Module1.StringDestroy(&nameStr);
         }
 
         // the picked piece and its targets marked, or no marks for ""; it floats under the mouse

@@ -168,7 +168,7 @@ namespace SelviTor
                 MovePiece(Module1.arys(Kifu));
             else
                 soundObj.SoundThisMove(Module1.arys(Kifu), EditModeI == 1);
-            Module1.aqny(Module1.arlh(ShogiPaint), Module1.alqs((da*)((byte*)Module1.arys(Kifu) + 16)));
+            Module1.aqny(Module1.arlh(ShogiPaint), Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
             ExaminePosition();
             ShowNextKifuMove();
         }
@@ -265,13 +265,13 @@ namespace SelviTor
         }
 
         // the next game of a folder of games, without the window's messages
-        unsafe bool loadFromFileForBatch(da* FileNameStr, uint GameToLoad, uint mixMode)
+        unsafe bool loadFromFileForBatch(@string* FileNameStr, uint GameToLoad, uint mixMode)
         {
-            if (!Module1.arzz(Kifu, Module1.alqs(FileNameStr), (int)GameToLoad, (int)mixMode, 0))
+            if (!Module1.arzz(Kifu, Module1.StringCStr(FileNameStr), (int)GameToLoad, (int)mixMode, 0))
                 return false;
             KifuFileNameStr = Module1.ToMSStr(FileNameStr);
             Module1.arzb(Kifu);
-            Module1.aqny(Module1.arlh(ShogiPaint), Module1.alqs((da*)((byte*)Module1.arys(Kifu) + 16)));
+            Module1.aqny(Module1.arlh(ShogiPaint), Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
             return true;
         }
 
@@ -316,7 +316,7 @@ namespace SelviTor
 
         unsafe bool IsEngineToMoveAfterUndo()
         {
-            Module1.aqny(Module1.arlh(ShogiPaint), Module1.alqs((da*)((byte*)Module1.arys(Kifu) + 16)));
+            Module1.aqny(Module1.arlh(ShogiPaint), Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
             return Engine1.IsItMyMove() || Engine2.IsItMyMove();
         }
 

@@ -160,7 +160,7 @@ namespace SelviTor
             Cursor = Cursors.WaitCursor;
             fixed (SearchPatternCl* pattern = &Module1.searchPattern)
             {
-                Module1.FromMSStr((da*)pattern, IniFileCl.Read(INIFileStr, slot, "Pattern", "").Replace("\\n", "\n"));
+                Module1.FromMSStr((@string*)pattern, IniFileCl.Read(INIFileStr, slot, "Pattern", "").Replace("\\n", "\n"));
                 foreach (string file in files)
                 {
                     IntPtr fileCStr = Marshal.StringToHGlobalAnsi(file);

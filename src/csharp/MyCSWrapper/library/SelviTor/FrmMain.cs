@@ -1698,7 +1698,7 @@ namespace SelviTor
 			return playModeToolStripMenuItem.CheckState == CheckState.Checked;
 		}
 
-		public unsafe bool loadFromFile(da* FileNameStr, uint GameToLoad, uint mixMode, [MarshalAs(UnmanagedType.I1)] bool batchB)
+		public unsafe bool loadFromFile(@string* FileNameStr, uint GameToLoad, uint mixMode, [MarshalAs(UnmanagedType.I1)] bool batchB)
 		{
 			if (batchB) {
                 return loadFromFileForBatch(FileNameStr, GameToLoad, mixMode);
@@ -1770,7 +1770,7 @@ namespace SelviTor
 			StopEngine(false);
 			Module1.arza(Kifu);
 			Module1.aqny(Module1.arlh(ShogiPaint),
-			     Module1.alqs((da*)((byte*)Module1.arys(Kifu) + 16)));
+			     Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
 			soundObj.SoundThisMove(Module1.arys(Kifu), EditModeI==1);
 			ExaminePosition();
 			ShowNextKifuMove();
@@ -1781,7 +1781,7 @@ namespace SelviTor
 			StopEngine(false);
 			Module1.arzb(Kifu);
 			Module1.aqny(Module1.arlh(ShogiPaint),
-			     Module1.alqs((da*)((byte*)Module1.arys(Kifu) + 16)));
+			     Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
 			soundObj.SoundThisMove(Module1.arys(Kifu), EditModeI==1);
 			ExaminePosition();
 			ShowNextKifuMove();
@@ -1791,7 +1791,7 @@ namespace SelviTor
 			StopEngine(false);
 			Module1.arzd(Kifu);
 			Module1.aqny(Module1.arlh(ShogiPaint),
-			     Module1.alqs((da*)((byte*)Module1.arys(Kifu) + 16)));
+			     Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
 			soundObj.SoundThisMove(Module1.arys(Kifu), EditModeI==1);
 			ExaminePosition();
 			ShowNextKifuMove();
@@ -1802,7 +1802,7 @@ namespace SelviTor
 			StopEngine(false);
 			Module1.arzc(Kifu);
 			Module1.aqny(Module1.arlh(ShogiPaint),
-			     Module1.alqs((da*)((byte*)Module1.arys(Kifu) + 16)));
+			     Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
 			soundObj.SoundThisMove(Module1.arys(Kifu), EditModeI==1);
 			ExaminePosition();
 			ShowNextKifuMove();
@@ -1822,7 +1822,7 @@ namespace SelviTor
 				i++;
 			}
 			Module1.aqny(Module1.arlh(ShogiPaint),
-			     Module1.alqs((da*)((byte*)Module1.arys(Kifu) + 16)));
+			     Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
 			soundObj.SoundThisMove(Module1.arys(Kifu), EditModeI==1);
 			ExaminePosition();
             ShowNextKifuMove();
@@ -1845,7 +1845,7 @@ namespace SelviTor
 				i++;
 			}
 			Module1.aqny(Module1.arlh(ShogiPaint),
-			     Module1.alqs((da*)((byte*)Module1.arys(Kifu) + 16)));
+			     Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
 			soundObj.SoundReverseMove(OldActualMove, EditModeI==1);
 			ShowNextKifuMove();
 			ExaminePosition();
@@ -1855,7 +1855,7 @@ namespace SelviTor
 			StopEngine(false);
 			Module1.arzq(Kifu, (uint)MoveNr, true);
 			Module1.aqny(Module1.arlh(ShogiPaint),
-			     Module1.alqs((da*)((byte*)Module1.arys(Kifu) + 16)));
+			     Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
 			soundObj.SoundThisMove(Module1.arys(Kifu), EditModeI==1);
 			ExaminePosition();
             ShowNextKifuMove();
@@ -1875,7 +1875,7 @@ namespace SelviTor
 				}
 			}
 			Module1.aqny(Module1.arlh(ShogiPaint),
-			     Module1.alqs((da*)((byte*)Module1.arys(Kifu) + 16)));
+			     Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
 			if (toMoveNr>0) {
 				soundObj.SoundThisMove(Module1.arys(Kifu), EditModeI==1);
 			} else if (toMoveNr<0) {
@@ -1897,7 +1897,7 @@ namespace SelviTor
 				}
 			}
 			Module1.aqny(Module1.arlh(ShogiPaint),
-			     Module1.alqs((da*)((byte*)Module1.arys(Kifu) + 16)));
+			     Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
 		}
 
 		public unsafe void MakeMainVar()
@@ -1924,12 +1924,12 @@ namespace SelviTor
             return allOwnMovesTimeI;
         }
 
-        public unsafe string lang(da* EWordStr)
+        public unsafe string lang(@string* EWordStr)
         {
-            return lang(Module1.alqs(EWordStr));
+            return lang(Module1.StringCStr(EWordStr));
         }
 
-        public unsafe void AddComment(hm* addCommentWStr)
+        public unsafe void AddComment(wstring* addCommentWStr)
 		{
             AddComment(addCommentWStr, Module1.arys(Kifu));
         }
@@ -1967,21 +1967,21 @@ namespace SelviTor
             MoveCl* OldActualMove = Module1.arys(Kifu);
             Module1.arza(Kifu);
 			Module1.aqny(Module1.arlh(ShogiPaint),
-			     Module1.alqs((da*)((byte*)Module1.arys(Kifu) + 16)));
+			     Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
 			if (KifuArrowModeB) {
 				Module1.arzf(Kifu, false);
 				Module1.aqny(Module1.arlh(ShogiPaint),
-				     Module1.alqs((da*)((byte*)Module1.arys(Kifu) + 16)));
+				     Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
 			}
 			do {
 				CurPositionFkt(paramMSStr);
 				Module1.aryz(Kifu);
 				Module1.aqny(Module1.arlh(ShogiPaint),
-				     Module1.alqs((da*)((byte*)Module1.arys(Kifu) + 16)));
+				     Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
 			} while(Module1.arys(Kifu)!=Module1.arng(Kifu));
 			Module1.arzp(Kifu, OldActualMove);
 			Module1.aqny(Module1.arlh(ShogiPaint),
-			     Module1.alqs((da*)((byte*)Module1.arys(Kifu) + 16)));
+			     Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
 			if (WithEngineRestartB) {
 				ExaminePosition();
 				ShowNextKifuMove();
@@ -1992,7 +1992,7 @@ namespace SelviTor
 		{
 			if (((FrmServer)frmServer).MakeHurryMoves())
 			    Module1.aspq(ShogiPaint, PositionBox,
-                        Module1.alqs((da*)((byte*)actualMove + 72)),
+                        Module1.StringCStr((@string*)((byte*)actualMove + 72)),
                         cspeed);
             else
                 Module1.aspq(ShogiPaint, soundObj, EditModeB, PositionBox,
@@ -2006,7 +2006,7 @@ namespace SelviTor
 		private unsafe void CurPosition_RemoveLanguageTag(string paramMSStr)
 		{
             MoveCl* actualMove = Module1.arys(Kifu);
-			Module1.RemoveLanguageTagIfPossible((hm*)((byte*)actualMove + 44));
+			Module1.RemoveLanguageTagIfPossible((wstring*)((byte*)actualMove + 44));
 		}
 
         private void SetOpacity(double newVal)
@@ -2046,10 +2046,10 @@ namespace SelviTor
 			Module1.aryk(Kifu, Module1.GameDummyMove, false);
 			MovePiece(Module1.arys(Kifu));
 			if (((FrmObjTool)frmObjTool).KeepObjects()) {
-                Module1.alqr((da*)((byte*)Module1.arys(Kifu) + 184),
-                (da*)((byte*)*(MoveCl**)((byte*)Module1.arys(Kifu) + 4) + 184));
+                Module1.StringAssign((@string*)((byte*)Module1.arys(Kifu) + 184),
+                (@string*)((byte*)*(MoveCl**)((byte*)Module1.arys(Kifu) + 4) + 184));
 			}
-			Module1.aqny(Module1.arlh(ShogiPaint), Module1.alqs((da*)((byte*)Module1.arys(Kifu) + 16)));
+			Module1.aqny(Module1.arlh(ShogiPaint), Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
 			ShowNextKifuMove();
 		}
 		private unsafe void BatchStartStep()
@@ -2262,7 +2262,7 @@ namespace SelviTor
             Module1.aqpu(Module1.arlh(ShogiPaint),
 			     unchecked((sbyte)Module1.asai(Kifu)));
 			Module1.aqny(Module1.arlh(ShogiPaint),
-			     Module1.alqs((da*)((byte*)Module1.arys(Kifu) + 16)));
+			     Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
 			SetKingStyleToolStripMenuItemMarks();
 			if (WithRefreshB) ShowNextKifuMove();
         }
@@ -2352,7 +2352,7 @@ namespace SelviTor
         {
 			publishPosition();
         }
-		public unsafe void TestFkt3(hm* parWStr)
+		public unsafe void TestFkt3(wstring* parWStr)
 		{int AnzI=0;
 			
 			Random rnd = new Random();
@@ -2367,9 +2367,9 @@ namespace SelviTor
 			AnzI++;AnzI--;
 		}
 		
-		unsafe public void SetObjectSource(da* ObjectSourceStr)
+		unsafe public void SetObjectSource(@string* ObjectSourceStr)
 		{
-            Module1.alqr((da*)((byte*)Module1.arys(Kifu) + 184), ObjectSourceStr);
+            Module1.StringAssign((@string*)((byte*)Module1.arys(Kifu) + 184), ObjectSourceStr);
 		}
 
         private void debugInfoToolStripMenuItem_Click(object sender, EventArgs e)
@@ -2703,7 +2703,7 @@ namespace SelviTor
         unsafe private void copyPositionToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			Clipboard.SetText("<Wrong Settings for SFEN>");
-			LastCopiedSFENMSStr = Module1.ToMSStr((da*)((byte*)Module1.arys(Kifu) + 16));
+			LastCopiedSFENMSStr = Module1.ToMSStr((@string*)((byte*)Module1.arys(Kifu) + 16));
             Clipboard.SetText(LastCopiedSFENMSStr);
 		}
 

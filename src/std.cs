@@ -8,23 +8,23 @@ namespace std
     [StructLayout(LayoutKind.Explicit, Size = 28)]
     [NativeCppClass]
     [UnsafeValueType]
-    public unsafe struct da
+    public unsafe struct @string
     {
         [FieldOffset(4)]
         public fixed sbyte buf[16];
         [FieldOffset(4)]
         public sbyte* ptr;
         [FieldOffset(20)]
-        public uint mysize;
+        public uint Size;
         [FieldOffset(24)]
-        public uint myres;
+        public uint Res;
     }
 
     // std::wstring, the same layout with 8 inline wide chars
     [StructLayout(LayoutKind.Explicit, Size = 28)]
     [NativeCppClass]
     [UnsafeValueType]
-    public unsafe struct hm
+    public unsafe struct wstring
     {
         [FieldOffset(4)]
         public fixed char buf[8];

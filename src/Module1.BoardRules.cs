@@ -31,115 +31,115 @@
 		}
 
 
-		internal static unsafe int CompareString (std.da *_Left, std.da *_Right)
+		internal static unsafe int CompareString (std.@string *_Left, std.@string *_Right)
 		{
-			return CompareString (_Left, + 0U, *(uint*)((byte*)_Left + 20), alur (_Right), alqt (_Right));
+			return CompareString (_Left, + 0U, _Left->Size, StringCStr (_Right), StringSize (_Right));
 		}
 
 
-		internal static unsafe int CompareString (std.da *_Left, sbyte *_Ptr)
+		internal static unsafe int CompareString (std.@string *_Left, sbyte *_Ptr)
 		{
-			return CompareString (_Left, + 0U, *(uint*)((byte*)_Left + 20), _Ptr, aljv (_Ptr));
+			return CompareString (_Left, + 0U, _Left->Size, _Ptr, NarrowTraitsLength (_Ptr));
 		}
 
 
-		internal static unsafe int CompareString (std.da *_Left, uint _Off, uint _N0, sbyte *_Ptr, uint _Count)
+		internal static unsafe int CompareString (std.@string *_Left, uint _Off, uint _N0, sbyte *_Ptr, uint _Count)
 		{
 			int _Ans;
 			uint _Count0;
-			if (*(uint*)((byte*)_Left + 20) < _Off)
-				alll ();
-			if (*(uint*)((byte*)_Left + 20) - _Off < _N0)
-				_N0 = *(uint*)((byte*)_Left + 20) - _Off;
+			if (_Left->Size < _Off)
+				ThrowOutOfRange ();
+			if (_Left->Size - _Off < _N0)
+				_N0 = _Left->Size - _Off;
 			_Count0 = (_N0 < _Count) ? _N0 : _Count;
-			if (0U != (_Ans = NarrowTraitsCompare ((sbyte*) ((byte*)alur (_Left) + _Off), _Ptr, _Count0)))
+			if (0U != (_Ans = NarrowTraitsCompare ((sbyte*) ((byte*)StringCStr (_Left) + _Off), _Ptr, _Count0)))
 				return _Ans;
 			return (_N0 < _Count) ? - 1 : (_N0 == _Count) ? + 0 : + 1;
 		}
 
 
-		internal static unsafe std.da *CopyToResult (std.da *_Left, std.da *_Result)
+		internal static unsafe std.@string *CopyToResult (std.@string *_Left, std.@string *_Result)
 		{
-			alut (_Result, (std.da*)_Left);
+			StringCopyConstruct (_Result, (std.@string*)_Left);
 			return _Result;
 		}
 
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal static unsafe bool StringNotEqual (std.da *_Left, sbyte *_Right)
+		internal static unsafe bool StringNotEqual (std.@string *_Left, sbyte *_Right)
 		{
 			return (!StringEqual (_Left, _Right));
 		}
 
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal static unsafe bool StringEqual (std.da *_Left, sbyte *_Right)
+		internal static unsafe bool StringEqual (std.@string *_Left, sbyte *_Right)
 		{
 			return (CompareString (_Left, _Right) == 0);
 		}
 
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal static unsafe bool StringEqual (std.da *_Left, std.da *_Right)
+		internal static unsafe bool StringEqual (std.@string *_Left, std.@string *_Right)
 		{
 			return (CompareString (_Left, _Right) == 0);
 		}
 
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal static unsafe bool WideStringNotEqual (std.hm *_Left, char *_Right)
+		internal static unsafe bool WideStringNotEqual (std.wstring *_Left, char *_Right)
 		{
 			return (!WideStringEqual (_Left, _Right));
 		}
 
 
-		internal static unsafe std.da *AssignOperator (std.da *_This, sbyte *_Ptr)
+		internal static unsafe std.@string *AssignOperator (std.@string *_This, sbyte *_Ptr)
 		{
 			return AssignCString (_This, _Ptr);
 		}
 
 
-		internal static unsafe std.da *AssignCString (std.da *_This, sbyte *_Ptr)
+		internal static unsafe std.@string *AssignCString (std.@string *_This, sbyte *_Ptr)
 		{
-			return alwh (_This, _Ptr, aljv (_Ptr));
+			return StringAssign (_This, _Ptr, NarrowTraitsLength (_Ptr));
 		}
 
 
 		internal static unsafe void ResetValueA ()
 		{
-			axz = 0;
+			ValueA = 0;
 		}
 
 
 		internal static unsafe void ResetValueB ()
 		{
-			ark = 0;
+			ValueB = 0;
 		}
 
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal static unsafe bool WideStringEqual (std.hm *_Left, char *_Right)
+		internal static unsafe bool WideStringEqual (std.wstring *_Left, char *_Right)
 		{
 			return (CompareWideString (_Left, _Right) == 0);
 		}
 
 
-		internal static unsafe int CompareWideString (std.hm *_Left, char *_Ptr)
+		internal static unsafe int CompareWideString (std.wstring *_Left, char *_Ptr)
 		{
-			return CompareWideString (_Left, + 0U, *(uint*)((byte*)_Left + 20), _Ptr, anky (_Ptr));
+			return CompareWideString (_Left, + 0U, _Left->Size, _Ptr, WideTraitsLength (_Ptr));
 		}
 
 
-		internal static unsafe int CompareWideString (std.hm *_Left, uint _Off, uint _N0, char *_Ptr, uint _Count)
+		internal static unsafe int CompareWideString (std.wstring *_Left, uint _Off, uint _N0, char *_Ptr, uint _Count)
 		{
 			int _Ans;
 			uint _Count0;
-			if (*(uint*)((byte*)_Left + 20) < _Off)
-				alll ();
-			if (*(uint*)((byte*)_Left + 20) - _Off < _N0)
-				_N0 = *(uint*)((byte*)_Left + 20) - _Off;
+			if (_Left->Size < _Off)
+				ThrowOutOfRange ();
+			if (_Left->Size - _Off < _N0)
+				_N0 = _Left->Size - _Off;
 			_Count0 = (_N0 < _Count) ? _N0 : _Count;
-			if (0U != (_Ans = WideTraitsCompare ((char*) ((byte*)aszh (_Left) + 2 * _Off), _Ptr, _Count0)))
+			if (0U != (_Ans = WideTraitsCompare ((char*) ((byte*)WStringCStr (_Left) + 2 * _Off), _Ptr, _Count0)))
 				return _Ans;
 			return (_N0 < _Count) ? - 1 : (_N0 == _Count) ? + 0 : + 1;
 		}
@@ -147,85 +147,85 @@
 
 		internal static void InitYesA ()
 		{
-			dfb = vc_attributes.YesNoMaybe.Yes;
+			SaYesA = vc_attributes.YesNoMaybe.Yes;
 		}
 
 
 		internal static void InitNoA ()
 		{
-			dez = vc_attributes.YesNoMaybe.No;
+			SaNoA = vc_attributes.YesNoMaybe.No;
 		}
 
 
 		internal static void InitMaybeA ()
 		{
-			dex = vc_attributes.YesNoMaybe.Maybe;
+			SaMaybeA = vc_attributes.YesNoMaybe.Maybe;
 		}
 
 
 		internal static void InitNoAccessA ()
 		{
-			dev = vc_attributes.AccessType.NoAccess;
+			SaNoAccessA = vc_attributes.AccessType.NoAccess;
 		}
 
 
 		internal static void InitReadA ()
 		{
-			det = vc_attributes.AccessType.Read;
+			SaReadA = vc_attributes.AccessType.Read;
 		}
 
 
 		internal static void InitWriteA ()
 		{
-			der = vc_attributes.AccessType.Write;
+			SaWriteA = vc_attributes.AccessType.Write;
 		}
 
 
 		internal static void InitReadWriteA ()
 		{
-			dep = vc_attributes.AccessType.ReadWrite;
+			SaReadWriteA = vc_attributes.AccessType.ReadWrite;
 		}
 
 
 		internal static void InitYesB ()
 		{
-			fdh = vc_attributes.YesNoMaybe.Yes;
+			SaYesB = vc_attributes.YesNoMaybe.Yes;
 		}
 
 
 		internal static void InitNoB ()
 		{
-			fdf = vc_attributes.YesNoMaybe.No;
+			SaNoB = vc_attributes.YesNoMaybe.No;
 		}
 
 
 		internal static void InitMaybeB ()
 		{
-			fdd = vc_attributes.YesNoMaybe.Maybe;
+			SaMaybeB = vc_attributes.YesNoMaybe.Maybe;
 		}
 
 
 		internal static void InitNoAccessB ()
 		{
-			fdb = vc_attributes.AccessType.NoAccess;
+			SaNoAccessB = vc_attributes.AccessType.NoAccess;
 		}
 
 
 		internal static void InitReadB ()
 		{
-			fcz = vc_attributes.AccessType.Read;
+			SaReadB = vc_attributes.AccessType.Read;
 		}
 
 
 		internal static void InitWriteB ()
 		{
-			fcx = vc_attributes.AccessType.Write;
+			SaWriteB = vc_attributes.AccessType.Write;
 		}
 
 
 		internal static void InitReadWriteB ()
 		{
-			fcv = vc_attributes.AccessType.ReadWrite;
+			SaReadWriteB = vc_attributes.AccessType.ReadWrite;
 		}
 
 
@@ -275,9 +275,9 @@
 		}
 
 
-		internal static unsafe sbyte PieceNameToNr (BoardCl *_This, sbyte PiceName2Nr)
+		internal static unsafe sbyte PieceNameToNr (BoardCl *_This, sbyte pieceName)
 		{
-			return PiceName2Nr == (sbyte) 80 ? (sbyte) 1 : PiceName2Nr == (sbyte) 76 ? (sbyte) 2 : PiceName2Nr == (sbyte) 78 ? (sbyte) 3 : PiceName2Nr == (sbyte) 83 ? (sbyte) 4 : PiceName2Nr == (sbyte) 71 ? (sbyte) 5 : PiceName2Nr == (sbyte) 66 ? (sbyte) 6 : PiceName2Nr == (sbyte) 82 ? (sbyte) 7 : PiceName2Nr == (sbyte) 75 ? (sbyte) 8 : PiceName2Nr == (sbyte) 112 ? (sbyte) - 1 : PiceName2Nr == (sbyte) 108 ? (sbyte) - 2 : PiceName2Nr == (sbyte) 110 ? (sbyte) - 3 : PiceName2Nr == (sbyte) 115 ? (sbyte) - 4 : PiceName2Nr == (sbyte) 103 ? (sbyte) - 5 : PiceName2Nr == (sbyte) 98 ? (sbyte) - 6 : PiceName2Nr == (sbyte) 114 ? (sbyte) - 7 : PiceName2Nr == (sbyte) 107 ? (sbyte) - 8 : PiceName2Nr == (sbyte) 70 ? (sbyte) 17 : PiceName2Nr == (sbyte) 73 ? (sbyte) 18 : PiceName2Nr == (sbyte) 65 ? (sbyte) 19 : PiceName2Nr == (sbyte) 67 ? (sbyte) 20 : PiceName2Nr == (sbyte) 68 ? (sbyte) 21 : PiceName2Nr == (sbyte) 69 ? (sbyte) 22 : PiceName2Nr == (sbyte) 77 ? (sbyte) 23 : PiceName2Nr == (sbyte) 81 ? (sbyte) 24 : PiceName2Nr == (sbyte) 84 ? (sbyte) 25 : PiceName2Nr == (sbyte) 86 ? (sbyte) 26 : PiceName2Nr == (sbyte) 87 ? (sbyte) 27 : PiceName2Nr == (sbyte) 88 ? (sbyte) 28 : PiceName2Nr == (sbyte) 89 ? (sbyte) 29 : PiceName2Nr == (sbyte) 102 ? (sbyte) - 17 : PiceName2Nr == (sbyte) 105 ? (sbyte) - 18 : PiceName2Nr == (sbyte) 97 ? (sbyte) - 19 : PiceName2Nr == (sbyte) 99 ? (sbyte) - 20 : PiceName2Nr == (sbyte) 100 ? (sbyte) - 21 : PiceName2Nr == (sbyte) 101 ? (sbyte) - 22 : PiceName2Nr == (sbyte) 109 ? (sbyte) - 23 : PiceName2Nr == (sbyte) 113 ? (sbyte) - 24 : PiceName2Nr == (sbyte) 116 ? (sbyte) - 25 : PiceName2Nr == (sbyte) 118 ? (sbyte) - 26 : PiceName2Nr == (sbyte) 119 ? (sbyte) - 27 : PiceName2Nr == (sbyte) 120 ? (sbyte) - 28 : PiceName2Nr == (sbyte) 121 ? (sbyte) - 29 : (sbyte) 0;
+			return pieceName == (sbyte) 80 ? (sbyte) 1 : pieceName == (sbyte) 76 ? (sbyte) 2 : pieceName == (sbyte) 78 ? (sbyte) 3 : pieceName == (sbyte) 83 ? (sbyte) 4 : pieceName == (sbyte) 71 ? (sbyte) 5 : pieceName == (sbyte) 66 ? (sbyte) 6 : pieceName == (sbyte) 82 ? (sbyte) 7 : pieceName == (sbyte) 75 ? (sbyte) 8 : pieceName == (sbyte) 112 ? (sbyte) - 1 : pieceName == (sbyte) 108 ? (sbyte) - 2 : pieceName == (sbyte) 110 ? (sbyte) - 3 : pieceName == (sbyte) 115 ? (sbyte) - 4 : pieceName == (sbyte) 103 ? (sbyte) - 5 : pieceName == (sbyte) 98 ? (sbyte) - 6 : pieceName == (sbyte) 114 ? (sbyte) - 7 : pieceName == (sbyte) 107 ? (sbyte) - 8 : pieceName == (sbyte) 70 ? (sbyte) 17 : pieceName == (sbyte) 73 ? (sbyte) 18 : pieceName == (sbyte) 65 ? (sbyte) 19 : pieceName == (sbyte) 67 ? (sbyte) 20 : pieceName == (sbyte) 68 ? (sbyte) 21 : pieceName == (sbyte) 69 ? (sbyte) 22 : pieceName == (sbyte) 77 ? (sbyte) 23 : pieceName == (sbyte) 81 ? (sbyte) 24 : pieceName == (sbyte) 84 ? (sbyte) 25 : pieceName == (sbyte) 86 ? (sbyte) 26 : pieceName == (sbyte) 87 ? (sbyte) 27 : pieceName == (sbyte) 88 ? (sbyte) 28 : pieceName == (sbyte) 89 ? (sbyte) 29 : pieceName == (sbyte) 102 ? (sbyte) - 17 : pieceName == (sbyte) 105 ? (sbyte) - 18 : pieceName == (sbyte) 97 ? (sbyte) - 19 : pieceName == (sbyte) 99 ? (sbyte) - 20 : pieceName == (sbyte) 100 ? (sbyte) - 21 : pieceName == (sbyte) 101 ? (sbyte) - 22 : pieceName == (sbyte) 109 ? (sbyte) - 23 : pieceName == (sbyte) 113 ? (sbyte) - 24 : pieceName == (sbyte) 116 ? (sbyte) - 25 : pieceName == (sbyte) 118 ? (sbyte) - 26 : pieceName == (sbyte) 119 ? (sbyte) - 27 : pieceName == (sbyte) 120 ? (sbyte) - 28 : pieceName == (sbyte) 121 ? (sbyte) - 29 : (sbyte) 0;
 		}
 
 
@@ -328,7 +328,7 @@
 
 		internal static unsafe void DoMove (BoardCl *b, sbyte *moveCStr)
 		{
-			aqnx (b, (std.da*)((byte*)b + 204), moveCStr);
+			aqnx (b, (std.@string*)((byte*)b + 204), moveCStr);
 		}
 
 
@@ -358,26 +358,26 @@
 		{
 			int x;
 			int y;
-			bool mickyMouse;
+			bool isMate;
 			sbyte pieceNr;
-			mickyMouse = false;
+			isMate = false;
 			if (*(MoveCStr + 1) == (sbyte) 42 && abs (GetMovingPiece (b, MoveCStr)) == 1)
 			{
 				x = *(MoveCStr + 2) - 49;
 				y = *(MoveCStr + 3) - 97;
 				if (GetField (b, (sbyte) x, (sbyte) y) != 0)
-					return mickyMouse;
+					return isMate;
 				pieceNr = GetMovingPiece (b, MoveCStr);
 				if (GetField (b, (sbyte) x, (sbyte) (y - pieceNr)) != - pieceNr * 8 && GetField (b, (sbyte) x, (sbyte) (y - pieceNr)) != - pieceNr * 15)
-					return mickyMouse;
+					return isMate;
 				SetField (b, x, y, GetMovingPiece (b, MoveCStr));
 				*(byte*)(b + 0) = *(byte*)(b + 0) == 0 ? (byte) 1 : (byte) 0;
 				if (aqrq (b, true) == 0U)
-					mickyMouse = true;
+					isMate = true;
 				SetField (b, x, y, 0);
 				*(byte*)(b + 0) = *(byte*)(b + 0) == 0 ? (byte) 1 : (byte) 0;
 			}
-			return mickyMouse;
+			return isMate;
 		}
 
 
@@ -405,16 +405,16 @@
 		internal static unsafe bool HasAtMostOneKing (BoardCl *b)
 		{
 			sbyte x;
-			int countMagicPieces;
+			int kingCount;
 			int y;
-			countMagicPieces = 0;
+			kingCount = 0;
 			for (y = 0; y < BoardSizeY; ++y)
 				for (x = (sbyte) (BoardSizeX - 1); 0 <= x; --x)
 					if (abs (GetField (b, x, (sbyte) y)) == 8 || abs (GetField (b, x, (sbyte) y)) == 15)
 					{
-						if (0 != countMagicPieces)
+						if (0 != kingCount)
 							return false;
-						countMagicPieces = countMagicPieces + 1;
+						kingCount = kingCount + 1;
 					}
 			return true;
 		}
@@ -426,9 +426,9 @@
 			int x;
 			int y;
 			int pieceNr;
-			int a;
+			int absPieceNr;
 			pieceNr = cPieceNr != 0 ? cPieceNr : GetField (b, Field);
-			a = abs (pieceNr);
+			absPieceNr = abs (pieceNr);
 			x = *Field - (sbyte) 49;
 			y = *(Field + 1) - (sbyte) 97;
 			if (GameCategory () == 1)
@@ -438,13 +438,13 @@
 					x = BoardSizeX - 1 - x;
 					y = BoardSizeY - 1 - y;
 				}
-				if (a == 8 || a == 15)
+				if (absPieceNr == 8 || absPieceNr == 15)
 				{
 					if (y < 7 || x < 3 || x > 5)
 						return false;
 				}
 				else
-					if (a == 4)
+					if (absPieceNr == 4)
 					{
 						if (y < 7 || x < 3 || x > 5)
 							return false;
@@ -452,7 +452,7 @@
 							return false;
 					}
 					else
-						if (a == 6)
+						if (absPieceNr == 6)
 						{
 							if (! (y == 5 || y == 7 || y == 9))
 								return false;
@@ -460,7 +460,7 @@
 								return false;
 						}
 						else
-							if (a == 1)
+							if (absPieceNr == 1)
 							{
 								if (y < 5)
 									return true;
@@ -477,7 +477,7 @@
 			}
 			if (GameCategory () == 4)
 			{
-				if (a == 1)
+				if (absPieceNr == 1)
 					if (y == 0 || y == BoardSizeY - 1)
 						return false;
 			}
@@ -495,7 +495,7 @@
 				if (pieceNr == - 3)
 					if (*(Field + 1) - (sbyte) 97 > BoardSizeY - 1 - 2)
 						return false;
-				if (a == 1)
+				if (absPieceNr == 1)
 				{
 					{
 						int j;
@@ -645,7 +645,7 @@
 
 		internal static unsafe void ReleaseSearchPattern (SearchPatternCl *_This)
 		{
-			alqq ((std.da*)_This);
+			StringDestroy ((std.@string*)_This);
 		}
 
 
@@ -662,12 +662,12 @@
 
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal static unsafe bool IsFieldPlacementLegal (BoardCl *b, std.da *fieldStr)
+		internal static unsafe bool IsFieldPlacementLegal (BoardCl *b, std.@string *fieldStr)
 		{
-			int pieceNr = GetField (b, alqs (fieldStr));
-			aqpn (b, alqs (fieldStr), 0);
-			bool ret = IsPlacementLegal (b, alqs (fieldStr), pieceNr);
-			aqpn (b, alqs (fieldStr), pieceNr);
+			int pieceNr = GetField (b, StringCStr (fieldStr));
+			aqpn (b, StringCStr (fieldStr), 0);
+			bool ret = IsPlacementLegal (b, StringCStr (fieldStr), pieceNr);
+			aqpn (b, StringCStr (fieldStr), pieceNr);
 			return ret;
 		}
 
@@ -676,35 +676,35 @@
 		{
 			sbyte x;
 			int y;
-			int fieldNr;
-			int legalPromo;
-			bool hasFigure;
-			bool oppFigure;
+			int pieceNr;
+			int missing;
+			bool goteKing;
+			bool senteKing;
 
-			legalPromo = 0;
-			oppFigure = false;
-			hasFigure = false;
+			missing = 0;
+			senteKing = false;
+			goteKing = false;
 			for (y = 0; y < BoardSizeY; ++y)
 				for (x = (sbyte) (BoardSizeX - 1); 0 <= x; --x)
 				{
-					fieldNr = GetField (b, x, (sbyte) y);
-					switch (fieldNr)
+					pieceNr = GetField (b, x, (sbyte) y);
+					switch (pieceNr)
 					{
 					case 8:
 					case 15:
 					case 33:
-						oppFigure = true;
-						if (hasFigure)
+						senteKing = true;
+						if (goteKing)
 						{
 							x = (sbyte) 0;
 							y = BoardSizeY;
 						}
 						break;
 					default:
-						if (fieldNr == - 8 || fieldNr == - 15 || fieldNr == - 33)
+						if (pieceNr == - 8 || pieceNr == - 15 || pieceNr == - 33)
 						{
-							hasFigure = true;
-							if (oppFigure)
+							goteKing = true;
+							if (senteKing)
 							{
 								x = (sbyte) 0;
 								y = BoardSizeY;
@@ -713,10 +713,10 @@
 						break;
 					}
 				}
-			if (! oppFigure)
-				legalPromo = legalPromo + 1;
-			if (! hasFigure)
-				legalPromo = legalPromo + 2;
-			return legalPromo;
+			if (! senteKing)
+				missing = missing + 1;
+			if (! goteKing)
+				missing = missing + 2;
+			return missing;
 		}
 	}
