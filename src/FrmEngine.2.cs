@@ -337,7 +337,7 @@ namespace SelviTor
             // the value, from sente's side, kept with the move it belongs to
             if (analysedMove == Module1.arys(main.Kifu))
             {
-                analysedMove->CommentTime = ScoreValue(bestScore) * (analysedSFENMSStr.Contains(" w ") ? -1 : 1);
+                analysedMove->posValue = ScoreValue(bestScore) * (analysedSFENMSStr.Contains(" w ") ? -1 : 1);
                 ((FrmGraph)main.frmGraph).ShowGraph();
             }
             if (DiagramPB.Visible)
@@ -346,7 +346,7 @@ namespace SelviTor
                 foreach (string move in best)
                     sfen = Module1.PositionAfter(sfen, move);
                 IntPtr sfenCStr = System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(sfen);
-                Module1.aqny(EnginePaint->board, (sbyte*)sfenCStr);
+                Module1.SetSFEN(EnginePaint->board, (sbyte*)sfenCStr);
                 System.Runtime.InteropServices.Marshal.FreeHGlobal(sfenCStr);
                 EnginePaint->communicateNewMove(DiagramPB, EnginePaintImageSet, bestDepth, ScoreValue(bestScore), DiagramPreMSStr, DiagramPostMSStr);
                 EnginePaint->fillEnginelines();

@@ -40,17 +40,17 @@ public unsafe struct KifuCl
     public sbyte fileArrowMode;
     // the kifu king style
     [FieldOffset(112)]
-    public int storedValueI;
+    public int kingStyleI;
     [FieldOffset(116)]
     public std.@string txtFormat;
     [FieldOffset(144)]
-    public int commentValue1;
+    public int goodValue;
     [FieldOffset(148)]
-    public int commentValue2;
+    public int veryGoodValue;
     [FieldOffset(152)]
-    public int commentValue3;
+    public int badValue;
     [FieldOffset(156)]
-    public int commentValue4;
+    public int veryBadValue;
     // the game's tags: a GCHandle of a Dictionary<string, string>, tag name to value
     [FieldOffset(160)]
     public System.IntPtr tags;

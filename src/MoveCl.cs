@@ -21,7 +21,7 @@ public unsafe struct MoveCl
     public std.@string move;
     // the evaluation value (ValueNotSet when none)
     [FieldOffset(100)]
-    public int CommentTime;
+    public int posValue;
     [FieldOffset(104)]
     public MoveCl* Nextmove;
     // the first of the moves after it (the main line first)

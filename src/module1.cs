@@ -24,7 +24,7 @@ internal static void arhp(DrawObjectCl* b, System.Drawing.Graphics g, System.Dra
     }
     else
     {
-        piece = aqnq(locBoard, &b->square);
+        piece = GetMovingPiece(locBoard, &b->square);
     }
     int imageNr;
     System.IDisposable disposable;
@@ -578,7 +578,7 @@ internal static unsafe void* arpv(ShogiPaintCl* b, uint c)
 
 internal static unsafe void* arpw(KifuCl* b, uint c)
 {
-    aryf(b);
+    ReleaseKifu(b);
     if ((c & 1) != 0)
     {
         delete(b);
@@ -962,7 +962,7 @@ internal static void InitSaReadWrite22()
 
 internal static unsafe void* arxq(MoveCl* b, uint c)
 {
-    arxp(b);
+    ReleaseMove(b);
     if ((c & 1) != 0)
     {
         delete(b);
@@ -974,13 +974,13 @@ internal static unsafe void* arxq(MoveCl* b, uint c)
 internal static unsafe int arxt(MoveCl* b)
 {
     int num;
-    if (b->CommentTime == ValueNotSet)
+    if (b->posValue == ValueNotSet)
     {
         num = 0;
     }
     else
     {
-        num = b->CommentTime;
+        num = b->posValue;
     }
     int result = num;
     return result;
@@ -992,12 +992,12 @@ internal static unsafe void aryl(KifuCl* b)
     {
         if (b->lastMove != null)
         {
-            arxr(b->lastMove);
+            MakeMainLine(b->lastMove);
         }
     }
     else
     {
-        arxr(b->actualMove);
+        MakeMainLine(b->actualMove);
     }
 }
 
@@ -1035,30 +1035,30 @@ internal static unsafe void aryx(KifuCl* b, [System.Runtime.InteropServices.Mars
 
 internal static unsafe void arza(KifuCl* b)
 {
-    arzq(b, 0, true);
+    KifuGoToMoveNr(b, 0, true);
 }
 
 internal static unsafe void arzb(KifuCl* b)
 {
-    while (arzf(b, false))
+    while (KifuNextMove(b, false))
     {
     }
 }
 
 internal static unsafe void arzl(KifuCl* b, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool KifuArrowModeB, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool CommentModeB, std.@string* defStr)
 {
-    arzk(b, true, KifuArrowModeB, CommentModeB, defStr);
+    KifuSetModes(b, true, KifuArrowModeB, CommentModeB, defStr);
 }
 
 internal static unsafe void arzm(KifuCl* b, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool KifuArrowModeB, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool CommentModeB, std.@string* defStr)
 {
-    arzk(b, false, KifuArrowModeB, CommentModeB, defStr);
+    KifuSetModes(b, false, KifuArrowModeB, CommentModeB, defStr);
 }
 
 internal static unsafe void arzp(KifuCl* b, MoveCl* newActualMove)
 {
     b->actualMove = newActualMove;
-    arzn(b);
+    UpdateLastMove(b);
 }
 
 internal static unsafe int asag(KifuCl* b)
@@ -1074,13 +1074,13 @@ internal static unsafe void asah(KifuCl* b, int newValI)
 
 internal static unsafe int asai(KifuCl* b)
 {
-    int num = b->storedValueI;
+    int num = b->kingStyleI;
     return num;
 }
 
 internal static unsafe void asaj(KifuCl* b, int newValI)
 {
-    b->storedValueI = newValI;
+    b->kingStyleI = newValI;
 }
 
 [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -1142,20 +1142,20 @@ internal static unsafe void ascc(KifuCl* b)
         b->actualMove = move->Nextmove;
         while (!(b->actualMove == move))
         {
-            arym(b);
+            KifuDeleteMove(b);
             b->actualMove = move->Nextmove;
         }
         b->actualMove = move->Prevmove;
     }
     b->actualMove = oldActualMove;
-    arzn(b);
-    asco(b);
+    UpdateLastMove(b);
+    KifuTreeChanged(b);
 }
 
 [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 internal static unsafe bool ascd(KifuCl* b, int cValueI, int useLastMoveValue, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool markPrevMoveB)
 {
-    arys(b)->CommentTime = cValueI;
+    arys(b)->posValue = cValueI;
     bool num;
     if (!b->autoCommentB)
     {
@@ -1163,7 +1163,7 @@ internal static unsafe bool ascd(KifuCl* b, int cValueI, int useLastMoveValue, [
     }
     else
     {
-        num = asce(b, useLastMoveValue, b->commentValue4, b->commentValue3, b->commentValue1, b->commentValue2, markPrevMoveB);
+        num = AutoMarkGoodBad(b, useLastMoveValue, b->veryBadValue, b->badValue, b->goodValue, b->veryGoodValue, markPrevMoveB);
     }
     return num;
 }
@@ -1191,7 +1191,7 @@ internal static unsafe bool asck(KifuCl* b, int Nr)
     if (Nr >= 0 && Nr < 10 && b->bookmarks[Nr] != null)
     {
         b->actualMove = b->bookmarks[Nr];
-        arzn(b);
+        UpdateLastMove(b);
         result = true;
     }
     else

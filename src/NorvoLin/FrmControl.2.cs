@@ -154,7 +154,7 @@ namespace SelviTor
             KifuCl* kifu = ((FrmMain)frmMain).Kifu;
             MoveCl* start = Module1.arys(kifu);
             string position = Module1.PositionKey(Module1.ToMSStr(&start->sfen));
-            for (Module1.aryz(kifu); Module1.arys(kifu) != start; Module1.aryz(kifu))
+            for (Module1.KifuNextInTree(kifu); Module1.arys(kifu) != start; Module1.KifuNextInTree(kifu))
                 if (Module1.PositionKey(Module1.ToMSStr(&Module1.arys(kifu)->sfen)) == position)
                     break;
             ((FrmMain)frmMain).GoToMove(Module1.arys(kifu));

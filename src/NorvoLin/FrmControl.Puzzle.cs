@@ -66,7 +66,7 @@ namespace SelviTor
             KifuCl* kifu = ((FrmMain)frmMain).Kifu;
             MoveCl* start = Module1.arys(kifu);
             StringComparison comparison = (string)CaseSensitiveBut.Tag == "1" ? StringComparison.Ordinal : StringComparison.OrdinalIgnoreCase;
-            for (Module1.aryz(kifu); Module1.arys(kifu) != start; Module1.aryz(kifu))
+            for (Module1.KifuNextInTree(kifu); Module1.arys(kifu) != start; Module1.KifuNextInTree(kifu))
                 if (Module1.ToMSStr(&Module1.arys(kifu)->move).IndexOf(SearchTxt.Text, comparison) >= 0 || Module1.ToMSStr(&Module1.arys(kifu)->comment).IndexOf(SearchTxt.Text, comparison) >= 0)
                     break;
             ((FrmMain)frmMain).GoToMove(Module1.arys(kifu));

@@ -477,7 +477,7 @@ internal unsafe partial class Module1
         if (checkLegal && !legal.Contains(text))
             return false;
         IntPtr moveCStr = System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(text);
-        aqnx(b, (std.@string*)((byte*)b + 204), (sbyte*)moveCStr);
+        DoMove(b, (std.@string*)((byte*)b + 204), (sbyte*)moveCStr);
         System.Runtime.InteropServices.Marshal.FreeHGlobal(moveCStr);
         return true;
     }

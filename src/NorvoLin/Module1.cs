@@ -89,8 +89,8 @@ internal partial class Module1
 
 	internal unsafe static bool IsPointOnPieceStack(ShogiPaintCl* self, sbyte* moveStr, uint X, uint Y)
 	{
-		sbyte piece = aqnm(self->board, *moveStr);
-		int count = aqno(self->board, piece);
+		sbyte piece = PieceNameToNr(self->board, *moveStr);
+		int count = HandCount(self->board, piece);
 		if (count < 0 || count > 20)
 		{
 			return false;
@@ -118,7 +118,7 @@ internal partial class Module1
 	{
 		uint left = (uint)aspy(self, moveStr, 0);
 		uint top = (uint)aspz(self, moveStr, 0, false);
-		if (X >= left && X <= left + *(double*)((IntPtr)(void*)self + 288) && Y >= top && Y <= top + *(double*)((IntPtr)(void*)self + 296) && aqnp(self->board, aqnm(self->board, *moveStr)) != 0)
+		if (X >= left && X <= left + *(double*)((IntPtr)(void*)self + 288) && Y >= top && Y <= top + *(double*)((IntPtr)(void*)self + 296) && HandOrBoxCount(self->board, PieceNameToNr(self->board, *moveStr)) != 0)
 		{
 			return true;
 		}
@@ -135,8 +135,8 @@ internal partial class Module1
 			{
 				return *(int*)((IntPtr)(void*)self + 696);
 			}
-			int piece = aqnm(self->board, fieldChar);
-			if (aqnp(self->board, (sbyte)piece) == 0)
+			int piece = PieceNameToNr(self->board, fieldChar);
+			if (HandOrBoxCount(self->board, (sbyte)piece) == 0)
 			{
 				return *(int*)((IntPtr)(void*)self + 696);
 			}
@@ -144,41 +144,41 @@ internal partial class Module1
 		int offset = 0;
 		if (letter != 75)
 		{
-			if (aqnp(self->board, (sbyte)(fieldChar == letter ? 8 : -8)) != 0)
+			if (HandOrBoxCount(self->board, (sbyte)(fieldChar == letter ? 8 : -8)) != 0)
 			{
 				offset++;
 			}
 			if (letter != 82)
 			{
-				if (aqnp(self->board, (sbyte)(fieldChar == letter ? 7 : -7)) != 0)
+				if (HandOrBoxCount(self->board, (sbyte)(fieldChar == letter ? 7 : -7)) != 0)
 				{
 					offset++;
 				}
 				if (letter != 66)
 				{
-					if (aqnp(self->board, (sbyte)(fieldChar == letter ? 6 : -6)) != 0)
+					if (HandOrBoxCount(self->board, (sbyte)(fieldChar == letter ? 6 : -6)) != 0)
 					{
 						offset++;
 					}
 					if (letter != 71)
 					{
-						if (aqnp(self->board, (sbyte)(fieldChar == letter ? 5 : -5)) != 0)
+						if (HandOrBoxCount(self->board, (sbyte)(fieldChar == letter ? 5 : -5)) != 0)
 						{
 							offset++;
 						}
 						if (letter != 83)
 						{
-							if (aqnp(self->board, (sbyte)(fieldChar == letter ? 4 : -4)) != 0)
+							if (HandOrBoxCount(self->board, (sbyte)(fieldChar == letter ? 4 : -4)) != 0)
 							{
 								offset++;
 							}
 							if (letter != 78)
 							{
-								if (aqnp(self->board, (sbyte)(fieldChar == letter ? 3 : -3)) != 0)
+								if (HandOrBoxCount(self->board, (sbyte)(fieldChar == letter ? 3 : -3)) != 0)
 								{
 									offset++;
 								}
-								if (letter != 76 && aqnp(self->board, (sbyte)(fieldChar == letter ? 2 : -2)) != 0)
+								if (letter != 76 && HandOrBoxCount(self->board, (sbyte)(fieldChar == letter ? 2 : -2)) != 0)
 								{
 									offset++;
 								}
@@ -204,7 +204,7 @@ internal partial class Module1
 			break;
 		case 4:
 		{
-			int rank = abs((int)aqnq(self->board, Field));
+			int rank = abs((int)GetMovingPiece(self->board, Field));
 			offset = (7 - rank) % 2;
 			break;
 		}
@@ -222,8 +222,8 @@ internal partial class Module1
 			{
 				return *(int*)((IntPtr)(void*)self + 700);
 			}
-			int piece = aqnm(self->board, fieldChar);
-			if (aqnp(self->board, (sbyte)piece) == 0)
+			int piece = PieceNameToNr(self->board, fieldChar);
+			if (HandOrBoxCount(self->board, (sbyte)piece) == 0)
 			{
 				return *(int*)((IntPtr)(void*)self + 700);
 			}
@@ -231,41 +231,41 @@ internal partial class Module1
 		int offset = 0;
 		if (letter != 75)
 		{
-			if (aqnp(self->board, (sbyte)(fieldChar == letter ? 8 : -8)) != 0)
+			if (HandOrBoxCount(self->board, (sbyte)(fieldChar == letter ? 8 : -8)) != 0)
 			{
 				offset++;
 			}
 			if (letter != 82)
 			{
-				if (aqnp(self->board, (sbyte)(fieldChar == letter ? 7 : -7)) != 0)
+				if (HandOrBoxCount(self->board, (sbyte)(fieldChar == letter ? 7 : -7)) != 0)
 				{
 					offset++;
 				}
 				if (letter != 66)
 				{
-					if (aqnp(self->board, (sbyte)(fieldChar == letter ? 6 : -6)) != 0)
+					if (HandOrBoxCount(self->board, (sbyte)(fieldChar == letter ? 6 : -6)) != 0)
 					{
 						offset++;
 					}
 					if (letter != 71)
 					{
-						if (aqnp(self->board, (sbyte)(fieldChar == letter ? 5 : -5)) != 0)
+						if (HandOrBoxCount(self->board, (sbyte)(fieldChar == letter ? 5 : -5)) != 0)
 						{
 							offset++;
 						}
 						if (letter != 83)
 						{
-							if (aqnp(self->board, (sbyte)(fieldChar == letter ? 4 : -4)) != 0)
+							if (HandOrBoxCount(self->board, (sbyte)(fieldChar == letter ? 4 : -4)) != 0)
 							{
 								offset++;
 							}
 							if (letter != 78)
 							{
-								if (aqnp(self->board, (sbyte)(fieldChar == letter ? 3 : -3)) != 0)
+								if (HandOrBoxCount(self->board, (sbyte)(fieldChar == letter ? 3 : -3)) != 0)
 								{
 									offset++;
 								}
-								if (letter != 76 && aqnp(self->board, (sbyte)(fieldChar == letter ? 2 : -2)) != 0)
+								if (letter != 76 && HandOrBoxCount(self->board, (sbyte)(fieldChar == letter ? 2 : -2)) != 0)
 								{
 									offset++;
 								}
@@ -282,7 +282,7 @@ internal partial class Module1
 			break;
 		case 2:
 		{
-			int rank = abs((int)aqnq(self->board, Field));
+			int rank = abs((int)GetMovingPiece(self->board, Field));
 			if (GameTypeI == 2)
 			{
 				if (rank == 2 || rank == 3)
@@ -309,11 +309,11 @@ internal partial class Module1
 			break;
 		}
 		case 3:
-			offset = abs((int)aqnq(self->board, Field)) - 1;
+			offset = abs((int)GetMovingPiece(self->board, Field)) - 1;
 			break;
 		case 4:
 		{
-			int rank = abs((int)aqnq(self->board, Field));
+			int rank = abs((int)GetMovingPiece(self->board, Field));
 			offset /= 2;
 			break;
 		}

@@ -372,7 +372,7 @@ namespace SelviTor
             if (Module1.arys(main.Kifu) != last)
                 main.GoToMove(last);
             IntPtr moveCStr = Marshal.StringToHGlobalAnsi(move);
-            Module1.aryk(main.Kifu, (sbyte*)moveCStr, false);
+            Module1.KifuAddMove(main.Kifu, (sbyte*)moveCStr, false);
             Marshal.FreeHGlobal(moveCStr);
             LastGameMove = Module1.arys(main.Kifu);
             Module1.arzp(main.Kifu, last);

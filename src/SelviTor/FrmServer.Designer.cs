@@ -202,7 +202,7 @@ namespace SelviTor
                 boardPtr = this.curGameBoard;
                 if ((boardPtr != null))
                 {
-                    Module1.aqsa(boardPtr, 1);
+                    Module1.DeleteBoardCl(boardPtr, 1);
                 }
                 this.curGameBoard = null;
             }
@@ -253,7 +253,7 @@ namespace SelviTor
             bool result;
             bool num = Module1.withoutMsgBoxB;
             Module1.withoutMsgBoxB = true;
-            bool result2 = Module1.arzz(Kifu, FileNameCStr, 0, 0, 0);
+            bool result2 = Module1.LoadKifu(Kifu, FileNameCStr, 0, 0, 0);
             Module1.withoutMsgBoxB = num;
             result = result2;
             return result;
@@ -387,7 +387,7 @@ namespace SelviTor
             {
                 ptr = Module1.arys(((FrmMain)(this.frmMain)).Kifu);
             }
-            Module1.aqny(this.curGameBoard, Module1.StringCStr((@string*)((byte*)ptr + 16)));
+            Module1.SetSFEN(this.curGameBoard, Module1.StringCStr((@string*)((byte*)ptr + 16)));
         }
         
         public void InitializeComponent()

@@ -74,8 +74,8 @@ namespace SelviTor
         unsafe void ShowPosition()
         {
             sbyte* sfen = Module1.StringCStr(&Module1.arys(((FrmMain)frmMain).Kifu)->sfen);
-            Module1.aqny(objectsPaint->board, sfen);
-            Module1.aqny(previewPaint->board, sfen);
+            Module1.SetSFEN(objectsPaint->board, sfen);
+            Module1.SetSFEN(previewPaint->board, sfen);
             objectBox.Refresh();
             previewBox.Refresh();
         }

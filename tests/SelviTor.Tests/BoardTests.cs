@@ -9,7 +9,7 @@ namespace SelviTor.Tests
         static BoardCl* Board(string sfen)
         {
             BoardCl* b = Module1.NewBoard();
-            Module1.aqny(b, C(sfen));
+            Module1.SetSFEN(b, C(sfen));
             return b;
         }
 
@@ -25,7 +25,7 @@ namespace SelviTor.Tests
             foreach (sbyte* sfen in starts)
             {
                 BoardCl* b = Module1.NewBoard();
-                Module1.aqny(b, sfen);
+                Module1.SetSFEN(b, sfen);
                 Assert.Equal(Module1.ToMSStr(sfen), Module1.GetSFEN(b));
             }
             Assert.Equal("9/9/9/9/9/9/9/9/9 w 2r2b4g4s4n4l18p 12",
@@ -35,9 +35,9 @@ namespace SelviTor.Tests
         [Fact]
         public void LegalMovesFollowTheRules()
         {
-            Assert.Equal(30u, Module1.aqrq(Module1.NewBoard(), false));
+            Assert.Equal(30u, Module1.CountLegalMoves(Module1.NewBoard(), false));
             // gote's king on 1a is mated by the gold on 1b, protected by the silver on 2c
-            Assert.Equal(0u, Module1.aqrq(Board("8k/8G/7S1/9/9/9/9/9/K8 w - 1"), false));
+            Assert.Equal(0u, Module1.CountLegalMoves(Board("8k/8G/7S1/9/9/9/9/9/K8 w - 1"), false));
 
             // a pawn drop on 1b would mate: illegal, the other drops stay legal
             BoardCl* b = Board("7nk/9/7G1/9/9/9/9/9/K8 b P 1");
@@ -67,11 +67,11 @@ namespace SelviTor.Tests
         public void ACaptureGoesToTheHandAndDropsFromIt()
         {
             BoardCl* b = Board("lnsgkgsnl/1r5b1/pppppp1pp/6p2/9/2P6/PP1PPPPPP/1B5R1/LNSGKGSNL b - 3");
-            Module1.aqnx(b, (std.@string*)((byte*)b + 204), C("8h2b+"));
+            Module1.DoMove(b, (std.@string*)((byte*)b + 204), C("8h2b+"));
             Assert.Equal("lnsgkgsnl/1r5+B1/pppppp1pp/6p2/9/2P6/PP1PPPPPP/7R1/LNSGKGSNL w B 4", Module1.GetSFEN(b));
             Assert.Equal("8h2b+", Module1.ToMSStr((std.@string*)((byte*)b + 204)));
-            Module1.aqnx(b, (std.@string*)((byte*)b + 204), C("3a2b"));
-            Module1.aqnx(b, (std.@string*)((byte*)b + 204), C("B*5e"));
+            Module1.DoMove(b, (std.@string*)((byte*)b + 204), C("3a2b"));
+            Module1.DoMove(b, (std.@string*)((byte*)b + 204), C("B*5e"));
             Assert.Equal("lnsgkg1nl/1r5s1/pppppp1pp/6p2/4B4/2P6/PP1PPPPPP/7R1/LNSGKGSNL w b 6", Module1.GetSFEN(b));
         }
     

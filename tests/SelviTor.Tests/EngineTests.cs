@@ -35,13 +35,13 @@ namespace SelviTor.Tests
             Assert.True(WaitFor(() => DrawObjects("Engine1:").ContainsKey("1")));
             Assert.False(DrawObjects("Engine1:").ContainsKey("0"));
             BoardCl* after = Module1.NewBoard();
-            Module1.aqny(after, C(Module1.PositionAfter(Module1.GetSFEN(Module1.arlh(main.ShogiPaint)), ShownMove())));
+            Module1.SetSFEN(after, C(Module1.PositionAfter(Module1.GetSFEN(Module1.arlh(main.ShogiPaint)), ShownMove())));
             Assert.True(Module1.IsLegalMove(after, C(DrawObjects("Engine1:")["1"])));
-            Assert.True(WaitFor(() => Module1.arys(main.Kifu)->CommentTime != Module1.ValueNotSet));
+            Assert.True(WaitFor(() => Module1.arys(main.Kifu)->posValue != Module1.ValueNotSet));
 
             Click("goToNextMoveToolStripMenuItem");
             Assert.True(WaitFor(() => ShownMove() != "" && Module1.IsLegalMove(Module1.arlh(main.ShogiPaint), C(ShownMove()))));
-            Assert.True(WaitFor(() => Module1.arys(main.Kifu)->CommentTime != Module1.ValueNotSet));
+            Assert.True(WaitFor(() => Module1.arys(main.Kifu)->posValue != Module1.ValueNotSet));
 
             Engine.ForceMove();
             Assert.True(WaitFor(() => Engine.OutputRTB.Text.Contains("best move")));

@@ -43,21 +43,21 @@ namespace SelviTor.Tests
         public void UsfLoadsNavigatesAndSavesTheSameTree()
         {
             KifuCl* kifu = Module1.NewKifu();
-            Assert.True(Module1.arzz(kifu, C(TempFile(".usf", Usf, new UTF8Encoding(false))), 0, 0, 0));
+            Assert.True(Module1.LoadKifu(kifu, C(TempFile(".usf", Usf, new UTF8Encoding(false))), 0, 0, 0));
             Module1.arza(kifu);
             Assert.Equal("lnsgkgsnl/1r5b1/ppppppppp/9/9/9/PPPPPPPPP/1B5R1/LNSGKGSNL b - 1", Sfen(kifu));
-            Assert.True(Module1.arzf(kifu, false));
+            Assert.True(Module1.KifuNextMove(kifu, false));
             Assert.Equal("lnsgkgsnl/1r5b1/ppppppppp/9/9/2P6/PP1PPPPPP/1B5R1/LNSGKGSNL w - 2", Sfen(kifu));
             Assert.Equal("[[en]]The usual start.\n[[de]]Der übliche Anfang.", Module1.ToMSStr(&Module1.arys(kifu)->comment));
             Assert.Equal(30, Module1.arxt(Module1.arys(kifu)));
-            Module1.arzf(kifu, false);
-            Module1.arzf(kifu, false);
+            Module1.KifuNextMove(kifu, false);
+            Module1.KifuNextMove(kifu, false);
             Assert.Equal("lnsgkgsnl/1r5b1/pppppp1pp/6p2/9/2P6/PP1PPPPPP/1B5R1/LNSGKGSNL w - 4", Sfen(kifu));
             Module1.arzb(kifu);
             Assert.Equal("RESIGN", Module1.ToMSStr(&Module1.arys(kifu)->move));
             Assert.Equal("lnsgkgsnl/1r5b1/pppppp1pp/6p2/9/2P6/PP1PPPPPP/1B5R1/LNSGKGSNL w - 4", Sfen(kifu));
 
-            Module1.arzq(kifu, 2, true);
+            Module1.KifuGoToMoveNr(kifu, 2, true);
             Module1.arzp(kifu, Module1.arys(kifu)->Nextmove);
             Assert.Equal("8c8d", Module1.ToMSStr(&Module1.arys(kifu)->move));
             Module1.arzb(kifu);
@@ -76,7 +76,7 @@ namespace SelviTor.Tests
                 Module1.WriteUSF(kifu, writer);
             Assert.Equal(File.ReadAllText(saved), File.ReadAllText(written));
             KifuCl* again = Module1.NewKifu();
-            Assert.True(Module1.arzz(again, C(saved), 0, 0, 0));
+            Assert.True(Module1.LoadKifu(again, C(saved), 0, 0, 0));
             Module1.arzb(again);
             Assert.Equal("RESIGN", Module1.ToMSStr(&Module1.arys(again)->move));
         }
@@ -97,13 +97,13 @@ namespace SelviTor.Tests
                 "   3 ２六歩(27)   ( 0:00/00:00:00)\r\n" +
                 "   4 ８四歩(83)   ( 0:00/00:00:00)\r\n";
             KifuCl* kifu = Module1.NewKifu();
-            Assert.True(Module1.arzz(kifu, C(TempFile(".kif", kif, Encoding.GetEncoding(932))), 0, 0, 0));
+            Assert.True(Module1.LoadKifu(kifu, C(TempFile(".kif", kif, Encoding.GetEncoding(932))), 0, 0, 0));
             Module1.arzb(kifu);
             Assert.Equal("RESIGN", Module1.ToMSStr(&Module1.arys(kifu)->move));
             Assert.Equal("lnsgkg1nl/1r5s1/pppppp1pp/6p2/5B3/2P6/PP1PPPPPP/7R1/LNSGKGSNL w b 6", Sfen(kifu));
-            Module1.arzq(kifu, 1, true);
+            Module1.KifuGoToMoveNr(kifu, 1, true);
             Assert.Equal("角道を開ける", Module1.ToMSStr(&Module1.arys(kifu)->comment));
-            Module1.arzq(kifu, 3, true);
+            Module1.KifuGoToMoveNr(kifu, 3, true);
             Module1.arzp(kifu, Module1.arys(kifu)->Nextmove);
             Module1.arzb(kifu);
             Assert.Equal("lnsgkgsnl/1r5b1/p1pppp1pp/1p4p2/9/2P4P1/PP1PPPP1P/1B5R1/LNSGKGSNL b - 5", Sfen(kifu));
@@ -117,11 +117,11 @@ namespace SelviTor.Tests
                 "[Sente \"C\"]\n[Gote \"D\"]\n[SFEN \"lnsgkgsn1/1r5b1/ppppppppp/9/9/9/PPPPPPPPP/1B5R1/LNSGKGSNL w - 1\"]\n\n" +
                 "1.P3c-3d P7g-7f 2.Bx8h+ (2.P8c-8d) Sx8h\n";
             KifuCl* kifu = Module1.NewKifu();
-            Assert.True(Module1.arzz(kifu, C(TempFile(".psn", psn, new UTF8Encoding(false))), 1, 0, 0));
+            Assert.True(Module1.LoadKifu(kifu, C(TempFile(".psn", psn, new UTF8Encoding(false))), 1, 0, 0));
             Assert.Equal(2, kifu->gamesInFile);
             Module1.arzb(kifu);
             Assert.Equal("lnsgkgsn1/1r7/pppppp1pp/6p2/9/2P6/PP1PPPPPP/1S5R1/LN1GKGSNL w Bb 5", Sfen(kifu));
-            Module1.arzg(kifu, false);
+            Module1.KifuPrevMove(kifu, false);
             Assert.Equal("P8c8d", "P" + Module1.ToMSStr(&Module1.arys(kifu)->Nextmove->move));
         }
 
@@ -129,10 +129,10 @@ namespace SelviTor.Tests
         public void MovesOpenVariationsWhichCanBecomeMainOrBeDeleted()
         {
             KifuCl* kifu = Module1.NewKifu();
-            Module1.aryk(kifu, C("7g7f"), false);
-            Module1.aryk(kifu, C("3c3d"), false);
-            Module1.arzg(kifu, false);
-            Module1.aryk(kifu, C("8c8d"), false);
+            Module1.KifuAddMove(kifu, C("7g7f"), false);
+            Module1.KifuAddMove(kifu, C("3c3d"), false);
+            Module1.KifuPrevMove(kifu, false);
+            Module1.KifuAddMove(kifu, C("8c8d"), false);
             Assert.Equal("8c8d", Module1.ToMSStr(&Module1.arys(kifu)->move));
             Module1.arza(kifu);
             Module1.arzb(kifu);
@@ -146,15 +146,15 @@ namespace SelviTor.Tests
 
             Module1.arzp(kifu, Module1.arys(kifu)->Nextmove);
             Assert.Equal("3c3d", Module1.ToMSStr(&Module1.arys(kifu)->move));
-            Module1.arym(kifu);
+            Module1.KifuDeleteMove(kifu);
             Assert.Equal("7g7f", Module1.ToMSStr(&Module1.arys(kifu)->move));
-            Module1.arzf(kifu, false);
+            Module1.KifuNextMove(kifu, false);
             Assert.True(Module1.arys(kifu)->Nextmove == Module1.arys(kifu));
 
-            Assert.False(Module1.arzf(kifu, false));
+            Assert.False(Module1.KifuNextMove(kifu, false));
             Assert.Equal("8c8d", Module1.ToMSStr(&Module1.arys(kifu)->move));
             Module1.arza(kifu);
-            Assert.False(Module1.arzg(kifu, false));
+            Assert.False(Module1.KifuPrevMove(kifu, false));
             Assert.True(Module1.arys(kifu) == Module1.arng(kifu));
         }
     }

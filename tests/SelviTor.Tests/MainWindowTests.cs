@@ -52,7 +52,7 @@ namespace SelviTor.Tests
         {
             string file = Game(".usf", Usf);
             main.LoadFile(file);
-            Module1.aryk(main.Kifu, (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi("2g2f"), false);
+            Module1.KifuAddMove(main.Kifu, (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi("2g2f"), false);
             Click("saveToolStripMenuItem");
             Assert.False(main.Kifu->changedB);
             Click("HirateToolStripMenuItem");

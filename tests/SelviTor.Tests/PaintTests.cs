@@ -18,7 +18,7 @@ namespace SelviTor.Tests
             Module1.SetPaintSize(paint, 560, 400);
             Module1.LoadPieceSetFromIni(paint, set, C(Theme));
             Module1.aspj(paint, set, kifu, "", "");
-            Module1.aqny(paint->board, Module1.StringCStr(&Module1.arys(kifu)->sfen));
+            Module1.SetSFEN(paint->board, Module1.StringCStr(&Module1.arys(kifu)->sfen));
             return paint;
         }
 
@@ -95,7 +95,7 @@ namespace SelviTor.Tests
         {
             KifuCl* kifu = Module1.NewKifu();
             Module1.KifuNewGame(kifu, C("4k4/9/9/9/9/9/9/9/4K4 w Pp 1"));
-            Module1.aryk(kifu, C("P*5e"), false);
+            Module1.KifuAddMove(kifu, C("P*5e"), false);
             Module1.arzp(kifu, Module1.arys(kifu)->Prevmove);
             Image[] set = new Image[31];
             ShogiPaintCl* paint = Painter(kifu, set);

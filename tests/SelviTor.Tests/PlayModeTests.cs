@@ -50,7 +50,7 @@ namespace SelviTor.Tests
             Assert.True(WaitFor(() => Module1.arng(main.Kifu)->Childmove->Childmove != null));
             MoveCl* reply = Module1.arng(main.Kifu)->Childmove->Childmove;
             BoardCl* answered = Module1.NewBoard();
-            Module1.aqny(answered, Module1.StringCStr(&reply->Prevmove->sfen));
+            Module1.SetSFEN(answered, Module1.StringCStr(&reply->Prevmove->sfen));
             Assert.True(Module1.IsLegalMove(answered, Module1.StringCStr(&reply->move)));
             Assert.True(WaitFor(() => main.Controls.Find("InfoSenteTimeLab", true)[0].Text.Contains(":")));
 

@@ -82,7 +82,7 @@ namespace SelviTor.Tests
         public void APatternIsPiecesOnSquares()
         {
             BoardCl board = default(BoardCl);
-            Module1.aqny(&board, Module1.SFEN_Hirate);
+            Module1.SetSFEN(&board, Module1.SFEN_Hirate);
             Assert.Equal(new[] { "+B8h", "k5i", "x9z", "7g" }, Module1.PatternMisses(&board, "K5i,k5a +B8h B8h\nP7g k5i x9z 7g").ToArray());
             Assert.Equal("S7i K5i", Module1.PositionPattern(&board, "5i 7i 5e"));
         }

@@ -93,9 +93,9 @@ namespace SelviTor
                 MoveCl* move = (MoveCl*)moves[i];
                 if (move == actual)
                     e.Graphics.DrawLine(Pens.Red, MoveX(i), 0, MoveX(i), GraphPB.ClientSize.Height);
-                if (move->CommentTime == Module1.ValueNotSet)
+                if (move->posValue == Module1.ValueNotSet)
                     continue;
-                Point point = new Point(MoveX(i), ValueY(move->CommentTime));
+                Point point = new Point(MoveX(i), ValueY(move->posValue));
                 if (last != Point.Empty)
                     e.Graphics.DrawLine(Pens.Blue, last, point);
                 e.Graphics.FillEllipse(Brushes.Blue, point.X - 3, point.Y - 3, 6, 6);

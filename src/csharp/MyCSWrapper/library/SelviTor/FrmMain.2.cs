@@ -77,7 +77,7 @@ namespace SelviTor
             SetArrowModeToolStripMenuItemMarks();
             ApplySettings();
             CreateBackgrounds(false);
-            Module1.aqny(Module1.arlh(ShogiPaint), Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
+            Module1.SetSFEN(Module1.arlh(ShogiPaint), Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
             ShowKifuFileName();
             InfoLabTimer.Enabled = true;
             Shown += FrmMain_Shown;
@@ -380,7 +380,7 @@ namespace SelviTor
         public unsafe bool loadFromFile(@string* FileNameStr, uint GameToLoad, uint mixMode)
         {
             StopEngine(false);
-            if (!Module1.arzz(Kifu, Module1.StringCStr(FileNameStr), (int)GameToLoad, (int)mixMode, 0))
+            if (!Module1.LoadKifu(Kifu, Module1.StringCStr(FileNameStr), (int)GameToLoad, (int)mixMode, 0))
             {
                 MessageBox.Show(this, lang("The file could not be read:") + " " + Module1.ToMSStr(FileNameStr), "SelviTor", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 ShowNextKifuMove();
@@ -491,7 +491,7 @@ namespace SelviTor
             fileSystemWatcher1.EnableRaisingEvents = false;
             SetKingStyle(0, false);
             SetArrowModeToolStripMenuItemMarks();
-            Module1.aqny(Module1.arlh(ShogiPaint), sfenCStr);
+            Module1.SetSFEN(Module1.arlh(ShogiPaint), sfenCStr);
             ExaminePosition();
             ShowNextKifuMove();
         }
@@ -546,10 +546,10 @@ namespace SelviTor
         public unsafe void NextMove()
         {
             StopEngine(false);
-            if (Module1.arzf(Kifu, false))
+            if (Module1.KifuNextMove(Kifu, false))
             {
                 MovePiece(Module1.arys(Kifu));
-                Module1.aqny(Module1.arlh(ShogiPaint), Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
+                Module1.SetSFEN(Module1.arlh(ShogiPaint), Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
             }
             ExaminePosition();
             ShowNextKifuMove();
@@ -594,7 +594,7 @@ namespace SelviTor
         {
             StopEngine(false);
             Module1.arzp(Kifu, Module1.arys(Kifu)->Nextmove);
-            Module1.aqny(Module1.arlh(ShogiPaint), Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
+            Module1.SetSFEN(Module1.arlh(ShogiPaint), Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
             ExaminePosition();
             ShowNextKifuMove();
         }
@@ -670,7 +670,7 @@ namespace SelviTor
         {
             StopEngine(false);
             Module1.arzp(Kifu, move);
-            Module1.aqny(Module1.arlh(ShogiPaint), Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
+            Module1.SetSFEN(Module1.arlh(ShogiPaint), Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
             soundObj.SoundThisMove(Module1.arys(Kifu), EditModeI == 1);
             ExaminePosition();
             ShowNextKifuMove();
@@ -681,7 +681,7 @@ namespace SelviTor
             StopEngine(false);
             if (Module1.asck(Kifu, nr))
             {
-                Module1.aqny(Module1.arlh(ShogiPaint), Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
+                Module1.SetSFEN(Module1.arlh(ShogiPaint), Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
                 ExaminePosition();
                 ShowNextKifuMove();
             }

@@ -19,7 +19,7 @@ namespace SelviTor
             EditModeI = mode;
             editPositionToolStripMenuItem.Checked = mode == 1;
             editPositionmovesToolStripMenuItem.Checked = mode == 2;
-            Module1.aqny(Module1.arlh(ShogiPaint), Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
+            Module1.SetSFEN(Module1.arlh(ShogiPaint), Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
             ShowPickedPiece("");
         }
 
@@ -114,7 +114,7 @@ namespace SelviTor
         // after the game tree changed: the board, the kifu and the Control window
         unsafe void ShowChangedKifu()
         {
-            Module1.aqny(Module1.arlh(ShogiPaint), Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
+            Module1.SetSFEN(Module1.arlh(ShogiPaint), Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
             ExaminePosition();
             ShowNextKifuMove();
         }
@@ -125,7 +125,7 @@ namespace SelviTor
             if (Module1.arys(Kifu) == Module1.arng(Kifu) || !Confirmed("ConfirmDeleteMove", "Delete this move and the moves after it?"))
                 return;
             StopEngine(false);
-            Module1.arym(Kifu);
+            Module1.KifuDeleteMove(Kifu);
             ShowChangedKifu();
         }
 
@@ -139,7 +139,7 @@ namespace SelviTor
                 return;
             StopEngine(false);
             Module1.arzp(Kifu, move);
-            Module1.arym(Kifu);
+            Module1.KifuDeleteMove(Kifu);
             ShowChangedKifu();
         }
 
@@ -154,7 +154,7 @@ namespace SelviTor
         unsafe void AddSilentMove(bool WithRefreshB, bool keepObjectsB)
         {
             StopEngine(false);
-            Module1.aryk(Kifu, Module1.GameSilentMove, false);
+            Module1.KifuAddMove(Kifu, Module1.GameSilentMove, false);
             if (keepObjectsB)
                 Module1.StringAssign(&Module1.arys(Kifu)->objects, &Module1.arys(Kifu)->Prevmove->objects);
             if (WithRefreshB)
@@ -165,7 +165,7 @@ namespace SelviTor
         unsafe void AddGameEnd(sbyte* moveCStr)
         {
             StopEngine(false);
-            Module1.aryk(Kifu, moveCStr, false);
+            Module1.KifuAddMove(Kifu, moveCStr, false);
             ((FrmServer)frmServer).MakeMovePost(moveCStr);
             MovePiece(Module1.arys(Kifu));
             ExaminePosition();
@@ -304,7 +304,7 @@ namespace SelviTor
             Shogi22680Line(lines + 27, "GR2", lines + 9);
             BoardCl board = default(BoardCl);
             IntPtr pawnsCStr = Marshal.StringToHGlobalAnsi("9/9/ppppppppp/9/9/9/PPPPPPPPP/9/9 b - 1");
-            Module1.aqny(&board, (sbyte*)pawnsCStr);
+            Module1.SetSFEN(&board, (sbyte*)pawnsCStr);
             Marshal.FreeHGlobal(pawnsCStr);
             for (int x = 0; x < 9; x++)
             {
@@ -314,7 +314,7 @@ namespace SelviTor
                 Module1.SetField(&board, x, 1, -lines[27 + x]);
             }
             string sfen = Module1.GetSFEN(&board);
-            Module1.aqsa(&board, 0);
+            Module1.DeleteBoardCl(&board, 0);
             AnimateSetupStartposition(sfen);
         }
 

@@ -137,7 +137,7 @@ namespace SelviTor
             MoveCl* actual = Module1.arys(Kifu);
             if (!AutoEndGamesB || Module1.IsSpecialMove(Module1.ToMSStr(&actual->move)))
                 return;
-            if (Module1.aqrq(Module1.arlh(ShogiPaint), false) == 0)
+            if (Module1.CountLegalMoves(Module1.arlh(ShogiPaint), false) == 0)
                 AddGameEnd(Module1.GameEndMoveMate);
             else if (TimesInLine(actual, Module1.ToMSStr(&actual->sfen)) >= 4)
                 AddGameEnd(Module1.GameEndMoveSennichite);
@@ -147,7 +147,7 @@ namespace SelviTor
         unsafe void FloatPickedPiece(bool onB, int x, int y)
         {
             IntPtr fieldCStr = Marshal.StringToHGlobalAnsi(MouseDownClickedFieldMSStr ?? "");
-            Module1.arlh(ShogiPaint)->floatingPiece = onB && !string.IsNullOrEmpty(MouseDownClickedFieldMSStr) ? Module1.aqnq(Module1.arlh(ShogiPaint), (sbyte*)fieldCStr) : (sbyte)0;
+            Module1.arlh(ShogiPaint)->floatingPiece = onB && !string.IsNullOrEmpty(MouseDownClickedFieldMSStr) ? Module1.GetMovingPiece(Module1.arlh(ShogiPaint), (sbyte*)fieldCStr) : (sbyte)0;
             Marshal.FreeHGlobal(fieldCStr);
             ShogiPaint->grabX = x;
             ShogiPaint->grabY = y;

@@ -79,7 +79,7 @@ namespace SelviTor
                 while (Module1.arys(Kifu)->Childmove != null)
                 {
                     Module1.arzp(Kifu, Module1.arys(Kifu)->Childmove);
-                    Module1.arym(Kifu);
+                    Module1.KifuDeleteMove(Kifu);
                 }
             playStartSFENMSStr = Module1.ToMSStr(&Module1.arys(Kifu)->sfen);
             Engine1.PlaySente = Option("SenteEngine1");
@@ -161,14 +161,14 @@ namespace SelviTor
         {
             StopEngine(false);
             IntPtr moveCStr = Marshal.StringToHGlobalAnsi(move);
-            Module1.aryk(Kifu, (sbyte*)moveCStr, false);
+            Module1.KifuAddMove(Kifu, (sbyte*)moveCStr, false);
             ((FrmServer)frmServer).MakeMovePost((sbyte*)moveCStr);
             Marshal.FreeHGlobal(moveCStr);
             if (animateB)
                 MovePiece(Module1.arys(Kifu));
             else
                 soundObj.SoundThisMove(Module1.arys(Kifu), EditModeI == 1);
-            Module1.aqny(Module1.arlh(ShogiPaint), Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
+            Module1.SetSFEN(Module1.arlh(ShogiPaint), Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
             ExaminePosition();
             ShowNextKifuMove();
         }
@@ -206,7 +206,7 @@ namespace SelviTor
                 return;
             if (Module1.IsSpecialMove(Module1.ToMSStr(&actual->move)) && Module1.ToMSStr(&actual->move) != Module1.ToMSStr(Module1.GameSilentMove))
                 GameEnded();
-            else if (Module1.aqrq(Module1.arlh(ShogiPaint), false) == 0)
+            else if (Module1.CountLegalMoves(Module1.arlh(ShogiPaint), false) == 0)
                 AddGameEnd(Module1.GameEndMoveMate);
         }
 
@@ -267,11 +267,11 @@ namespace SelviTor
         // the next game of a folder of games, without the window's messages
         unsafe bool loadFromFileForBatch(@string* FileNameStr, uint GameToLoad, uint mixMode)
         {
-            if (!Module1.arzz(Kifu, Module1.StringCStr(FileNameStr), (int)GameToLoad, (int)mixMode, 0))
+            if (!Module1.LoadKifu(Kifu, Module1.StringCStr(FileNameStr), (int)GameToLoad, (int)mixMode, 0))
                 return false;
             KifuFileNameStr = Module1.ToMSStr(FileNameStr);
             Module1.arzb(Kifu);
-            Module1.aqny(Module1.arlh(ShogiPaint), Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
+            Module1.SetSFEN(Module1.arlh(ShogiPaint), Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
             return true;
         }
 
@@ -306,7 +306,7 @@ namespace SelviTor
             Engine1.currentlyThinkingB = Engine2.currentlyThinkingB = false;
             StopEngine(false);
             do
-                Module1.arym(Kifu);
+                Module1.KifuDeleteMove(Kifu);
             while (IsEngineToMoveAfterUndo() && Module1.arys(Kifu) != Module1.arng(Kifu));
             clockMove = Module1.arys(Kifu);
             moveStartI = Module1.clock();
@@ -316,7 +316,7 @@ namespace SelviTor
 
         unsafe bool IsEngineToMoveAfterUndo()
         {
-            Module1.aqny(Module1.arlh(ShogiPaint), Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
+            Module1.SetSFEN(Module1.arlh(ShogiPaint), Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
             return Engine1.IsItMyMove() || Engine2.IsItMyMove();
         }
 

@@ -94,7 +94,7 @@ namespace SelviTor
             if (PuzzleMode != 4)
                 return;
             IntPtr sfenCStr = Marshal.StringToHGlobalAnsi(PuzzleSFENMSStr);
-            Module1.aqny(Module1.arlh(ShogiPaint), (sbyte*)sfenCStr);
+            Module1.SetSFEN(Module1.arlh(ShogiPaint), (sbyte*)sfenCStr);
             Marshal.FreeHGlobal(sfenCStr);
             PositionBox.Refresh();
         }
@@ -166,7 +166,7 @@ namespace SelviTor
                     IntPtr fileCStr = Marshal.StringToHGlobalAnsi(file);
                     for (int nr = 0; nr == 0 || nr < game->gamesInFile; nr++)
                     {
-                        if (!Module1.arzz(game, (sbyte*)fileCStr, nr, 0, 0))
+                        if (!Module1.LoadKifu(game, (sbyte*)fileCStr, nr, 0, 0))
                             break;
                         GamesExaminedI++;
                         if (!Module1.IsPatternInKifu(pattern, game, SearchBoard))
@@ -180,7 +180,7 @@ namespace SelviTor
                 Module1.ReleaseSearchPattern(pattern);
             }
             Cursor = Cursors.Default;
-            Module1.aqsa(SearchBoard, 1);
+            Module1.DeleteBoardCl(SearchBoard, 1);
             SearchBoard = null;
             Module1.arpw(game, 1);
             GamesOutputMSStr = usf.ToString();

@@ -1769,7 +1769,7 @@ namespace SelviTor
 		{
 			StopEngine(false);
 			Module1.arza(Kifu);
-			Module1.aqny(Module1.arlh(ShogiPaint),
+			Module1.SetSFEN(Module1.arlh(ShogiPaint),
 			     Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
 			soundObj.SoundThisMove(Module1.arys(Kifu), EditModeI==1);
 			ExaminePosition();
@@ -1780,7 +1780,7 @@ namespace SelviTor
 		{
 			StopEngine(false);
 			Module1.arzb(Kifu);
-			Module1.aqny(Module1.arlh(ShogiPaint),
+			Module1.SetSFEN(Module1.arlh(ShogiPaint),
 			     Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
 			soundObj.SoundThisMove(Module1.arys(Kifu), EditModeI==1);
 			ExaminePosition();
@@ -1789,8 +1789,8 @@ namespace SelviTor
 		public unsafe void NextLastMove()
 		{
 			StopEngine(false);
-			Module1.arzd(Kifu);
-			Module1.aqny(Module1.arlh(ShogiPaint),
+			Module1.KifuNextLastMove(Kifu);
+			Module1.SetSFEN(Module1.arlh(ShogiPaint),
 			     Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
 			soundObj.SoundThisMove(Module1.arys(Kifu), EditModeI==1);
 			ExaminePosition();
@@ -1800,8 +1800,8 @@ namespace SelviTor
         public unsafe void PreviousLastMove()
 		{
 			StopEngine(false);
-			Module1.arzc(Kifu);
-			Module1.aqny(Module1.arlh(ShogiPaint),
+			Module1.KifuPreviousLastMove(Kifu);
+			Module1.SetSFEN(Module1.arlh(ShogiPaint),
 			     Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
 			soundObj.SoundThisMove(Module1.arys(Kifu), EditModeI==1);
 			ExaminePosition();
@@ -1818,10 +1818,10 @@ namespace SelviTor
 			StopEngine(false);
 			i=0;
 			while(i<NMCountI) {
-				Module1.arzf(Kifu, false);
+				Module1.KifuNextMove(Kifu, false);
 				i++;
 			}
-			Module1.aqny(Module1.arlh(ShogiPaint),
+			Module1.SetSFEN(Module1.arlh(ShogiPaint),
 			     Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
 			soundObj.SoundThisMove(Module1.arys(Kifu), EditModeI==1);
 			ExaminePosition();
@@ -1841,10 +1841,10 @@ namespace SelviTor
 			i=0;
 			while(i<NMCountI) {
 				OldActualMove = Module1.arys(Kifu);
-				Module1.arzg(Kifu, false);
+				Module1.KifuPrevMove(Kifu, false);
 				i++;
 			}
-			Module1.aqny(Module1.arlh(ShogiPaint),
+			Module1.SetSFEN(Module1.arlh(ShogiPaint),
 			     Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
 			soundObj.SoundReverseMove(OldActualMove, EditModeI==1);
 			ShowNextKifuMove();
@@ -1853,8 +1853,8 @@ namespace SelviTor
 		public unsafe void GoToMoveNr(int MoveNr)
         {
 			StopEngine(false);
-			Module1.arzq(Kifu, (uint)MoveNr, true);
-			Module1.aqny(Module1.arlh(ShogiPaint),
+			Module1.KifuGoToMoveNr(Kifu, (uint)MoveNr, true);
+			Module1.SetSFEN(Module1.arlh(ShogiPaint),
 			     Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
 			soundObj.SoundThisMove(Module1.arys(Kifu), EditModeI==1);
 			ExaminePosition();
@@ -1866,15 +1866,15 @@ namespace SelviTor
 			MoveCl* OldActualMove = default(MoveCl*);
             while(toMoveC!=0) {
 				if (toMoveC>0) {
-					Module1.arzf(Kifu, false);
+					Module1.KifuNextMove(Kifu, false);
 					toMoveC--;
 				} else {
 					OldActualMove = Module1.arys(Kifu);
-					Module1.arzg(Kifu, false);
+					Module1.KifuPrevMove(Kifu, false);
 					toMoveC++;
 				}
 			}
-			Module1.aqny(Module1.arlh(ShogiPaint),
+			Module1.SetSFEN(Module1.arlh(ShogiPaint),
 			     Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
 			if (toMoveNr>0) {
 				soundObj.SoundThisMove(Module1.arys(Kifu), EditModeI==1);
@@ -1889,14 +1889,14 @@ namespace SelviTor
 		{int toMoveC=toMoveNr;
 			while(toMoveC!=0) {
 				if (toMoveC>0) {
-					Module1.arzf(Kifu, false);
+					Module1.KifuNextMove(Kifu, false);
 					toMoveC--;
 				} else {
-					Module1.arzg(Kifu, false);
+					Module1.KifuPrevMove(Kifu, false);
 					toMoveC++;
 				}
 			}
-			Module1.aqny(Module1.arlh(ShogiPaint),
+			Module1.SetSFEN(Module1.arlh(ShogiPaint),
 			     Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
 		}
 
@@ -1966,21 +1966,21 @@ namespace SelviTor
 			if (WithEngineRestartB) StopEngine(false);
             MoveCl* OldActualMove = Module1.arys(Kifu);
             Module1.arza(Kifu);
-			Module1.aqny(Module1.arlh(ShogiPaint),
+			Module1.SetSFEN(Module1.arlh(ShogiPaint),
 			     Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
 			if (KifuArrowModeB) {
-				Module1.arzf(Kifu, false);
-				Module1.aqny(Module1.arlh(ShogiPaint),
+				Module1.KifuNextMove(Kifu, false);
+				Module1.SetSFEN(Module1.arlh(ShogiPaint),
 				     Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
 			}
 			do {
 				CurPositionFkt(paramMSStr);
-				Module1.aryz(Kifu);
-				Module1.aqny(Module1.arlh(ShogiPaint),
+				Module1.KifuNextInTree(Kifu);
+				Module1.SetSFEN(Module1.arlh(ShogiPaint),
 				     Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
 			} while(Module1.arys(Kifu)!=Module1.arng(Kifu));
 			Module1.arzp(Kifu, OldActualMove);
-			Module1.aqny(Module1.arlh(ShogiPaint),
+			Module1.SetSFEN(Module1.arlh(ShogiPaint),
 			     Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
 			if (WithEngineRestartB) {
 				ExaminePosition();
@@ -2043,13 +2043,13 @@ namespace SelviTor
 		
 		private unsafe void AddDummyMove()
 		{
-			Module1.aryk(Kifu, Module1.GameDummyMove, false);
+			Module1.KifuAddMove(Kifu, Module1.GameDummyMove, false);
 			MovePiece(Module1.arys(Kifu));
 			if (((FrmObjTool)frmObjTool).KeepObjects()) {
                 Module1.StringAssign((@string*)((byte*)Module1.arys(Kifu) + 184),
                 (@string*)((byte*)*(MoveCl**)((byte*)Module1.arys(Kifu) + 4) + 184));
 			}
-			Module1.aqny(Module1.arlh(ShogiPaint), Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
+			Module1.SetSFEN(Module1.arlh(ShogiPaint), Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
 			ShowNextKifuMove();
 		}
 		private unsafe void BatchStartStep()
@@ -2259,9 +2259,9 @@ namespace SelviTor
         private unsafe void SetKingStyle(int KingStyle, [MarshalAs(UnmanagedType.I1)] bool WithRefreshB)
         {
             Module1.asaj(Kifu, KingStyle);
-            Module1.aqpu(Module1.arlh(ShogiPaint),
+            Module1.SetKifuKingStyle(Module1.arlh(ShogiPaint),
 			     unchecked((sbyte)Module1.asai(Kifu)));
-			Module1.aqny(Module1.arlh(ShogiPaint),
+			Module1.SetSFEN(Module1.arlh(ShogiPaint),
 			     Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
 			SetKingStyleToolStripMenuItemMarks();
 			if (WithRefreshB) ShowNextKifuMove();

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Runtime.InteropServices;
 using System.Text;
 using System.Text.RegularExpressions;
 
@@ -14,7 +15,7 @@ internal unsafe partial class Module1
 {
     // load a game record, of the format its text shows; gameNr counts the games of a PSN file
     // from 0
-    internal static bool arzz(KifuCl* b, sbyte* fileCStr, int gameNr, int mixMode, int flags)
+    internal static bool LoadKifu(KifuCl* b, sbyte* fileCStr, int gameNr, int mixMode, int flags)
     {
         string file = ToMSStr(fileCStr);
         if (!File.Exists(file))
@@ -61,7 +62,7 @@ internal unsafe partial class Module1
             ok = false;
         }
         b->actualMove = b->firstMove;
-        arzn(b);
+        UpdateLastMove(b);
         b->changedB = false;
         return ok;
     }
@@ -93,8 +94,8 @@ internal unsafe partial class Module1
         writer.WriteLine(ToMSStr(USFCharset) + ":" + ToMSStr(USFCharsetVal));
         foreach (KeyValuePair<string, string> tag in KifuTags(b))
             writer.WriteLine(tag.Key + ":" + Escape(tag.Value));
-        if (b->storedValueI != 0)
-            writer.WriteLine(ToMSStr(USFKingStyle) + ":" + b->storedValueI);
+        if (b->kingStyleI != 0)
+            writer.WriteLine(ToMSStr(USFKingStyle) + ":" + b->kingStyleI);
         if (b->fileArrowMode != 0)
             writer.WriteLine(ToMSStr(USFArrowMode) + ":" + b->fileArrowMode);
         foreach (IntPtr p in AllMoves(b))
@@ -105,8 +106,8 @@ internal unsafe partial class Module1
                 writer.WriteLine(ToMSStr(USFsfen) + ":" + ToMSStr(&move->sfen));
             if (move->comment.Size != 0)
                 writer.WriteLine(ToMSStr(USFcomment) + ":" + Escape(ToMSStr(&move->comment)));
-            if (move->CommentTime != ValueNotSet)
-                writer.WriteLine(ToMSStr(USFposValue) + ":" + move->CommentTime);
+            if (move->posValue != ValueNotSet)
+                writer.WriteLine(ToMSStr(USFposValue) + ":" + move->posValue);
             if (move->moveTime != 0)
                 writer.WriteLine(ToMSStr(USFmoveTimeThis) + ":" + move->moveTime);
             if (move->goodBad.Size != 0)
@@ -144,7 +145,7 @@ internal unsafe partial class Module1
             else if (move == null)
             {
                 if (key == ToMSStr(USFKingStyle))
-                    b->storedValueI = int.Parse(value);
+                    b->kingStyleI = int.Parse(value);
                 else if (key == ToMSStr(USFArrowMode))
                     b->fileArrowMode = sbyte.Parse(value);
                 else if (key != ToMSStr(USFVersion) && key != ToMSStr(USFCharset))
@@ -157,7 +158,7 @@ internal unsafe partial class Module1
             else if (key == ToMSStr(USFmoveTimeThis))
                 move->moveTime = int.Parse(value);
             else if (key == ToMSStr(USFposValue))
-                move->CommentTime = int.Parse(value);
+                move->posValue = int.Parse(value);
             else if (key == ToMSStr(USFgoodBad))
                 FromMSStr(&move->goodBad, value);
             else if (key == ToMSStr(USFobjects))
@@ -261,7 +262,7 @@ internal unsafe partial class Module1
         Match from = Regex.Match(rest, @"\((\d)(\d)\)");
         if (!from.Success)
         {
-            char letter = "PLNSGBRK"[Array.IndexOf(names, name) - 3];
+            char letter = PieceLetters[Array.IndexOf(names, name) - 3];
             return (sfen.Contains(" w ") ? char.ToLowerInvariant(letter) : letter) + "*" + to;
         }
         string move = from.Groups[1].Value + (char)('a' + from.Groups[2].Value[0] - '1') + to;
@@ -340,9 +341,9 @@ internal unsafe partial class Module1
             return m.Groups[3].Value + m.Groups[5].Value + suffix;
         // without the square moved from: the legal move of that piece to that square
         BoardCl board = default(BoardCl);
-        IntPtr sfenCStr = System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(sfen);
-        aqny(&board, (sbyte*)sfenCStr);
-        System.Runtime.InteropServices.Marshal.FreeHGlobal(sfenCStr);
+        IntPtr sfenCStr = Marshal.StringToHGlobalAnsi(sfen);
+        SetSFEN(&board, (sbyte*)sfenCStr);
+        Marshal.FreeHGlobal(sfenCStr);
         string piece = m.Groups[1].Value + m.Groups[2].Value;
         foreach (string move in LegalMoves(&board, true))
         {

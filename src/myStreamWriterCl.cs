@@ -4,7 +4,7 @@ using System.IO;
 class myStreamWriterCl : IDisposable
 {
     private StreamWriter sw;
-    private string srMSStr;
+    private string textMSStr;
     private bool ClipBoardUse;
     private bool DirectUse;
 
@@ -15,18 +15,18 @@ class myStreamWriterCl : IDisposable
     public myStreamWriterCl(string fileName, System.Text.Encoding encoding)
     {
         sw = new StreamWriter(fileName, false, encoding);
-        srMSStr = "";
+        textMSStr = "";
     }
 
     public myStreamWriterCl()
     {
         ClipBoardUse = true;
-        srMSStr = "";
+        textMSStr = "";
     }
 
     public override string ToString()
     {
-        return srMSStr;
+        return textMSStr;
     }
 
     /////////////////////////////////////////////////////////////////////////////////
@@ -55,7 +55,7 @@ class myStreamWriterCl : IDisposable
 
         if (ClipBoardUse || DirectUse)
         {
-			srMSStr = srMSStr + lineMSStr + Module1.ToMSStr(Module1.NLStr);
+			textMSStr = textMSStr + lineMSStr + Module1.ToMSStr(Module1.NLStr);
         }
         else
         {
@@ -72,7 +72,7 @@ class myStreamWriterCl : IDisposable
 
         if (ClipBoardUse || DirectUse)
         {
-            srMSStr = srMSStr + lineMSStr;
+            textMSStr = textMSStr + lineMSStr;
         }
         else
         {

@@ -41,60 +41,40 @@ internal unsafe partial class Module1
     internal static BoardCl* NewBoard()
     {
         BoardCl* b = (BoardCl*)@new((uint)sizeof(BoardCl));
-        aqny(b, SFEN_Hirate);
+        SetSFEN(b, SFEN_Hirate);
         return b;
     }
 
-    // BoardCl deleting destructor
-    internal static void* aqsa(BoardCl* b, uint c)
+    // BoardCl's deleting destructor: releases the move record, and frees the board when bit 0 of
+    // flags is set
+    internal static void* DeleteBoardCl(BoardCl* b, uint flags)
     {
         StringDestroy((std.@string*)((byte*)b + 204));
-        if ((c & 1) != 0)
+        if ((flags & 1) != 0)
         {
             delete(b);
         }
         return b;
     }
 
-    internal static sbyte aqnm(BoardCl* b, sbyte name)
-    {
-        return PieceNameToNr(b, name);
-    }
-
-    internal static sbyte aqnq(BoardCl* b, sbyte* field)
-    {
-        return GetMovingPiece(b, field);
-    }
-
-    // pieces of that kind in its side's hand
-    internal static int aqno(BoardCl* b, sbyte piece)
-    {
-        return HandCount(b, piece);
-    }
-
-    // the same, and for a king the kings in the box
-    internal static int aqnp(BoardCl* b, sbyte piece)
+    // the pieces of that kind in its side's hand, and for a king the kings in the box
+    internal static int HandOrBoxCount(BoardCl* b, sbyte piece)
     {
         return Math.Abs(piece) == 8 || Math.Abs(piece) == 15 ? BoxCount(b, 8) : HandCount(b, piece);
     }
 
-    internal static void aqpn(BoardCl* b, sbyte* field, int piece)
+    internal static void SetField(BoardCl* b, sbyte* field, int piece)
     {
         SetField(b, field[0] - '1', field[1] - 'a', piece);
     }
 
-    internal static void aqpt(BoardCl* b)
+    internal static void UpdateKingStyle(BoardCl* b)
     {
         *((sbyte*)b + 201) = KingStyle(b);
     }
 
-    internal static void aqpu(BoardCl* b, sbyte newKifuKingStyle)
-    {
-        SetKifuKingStyle(b, newKifuKingStyle);
-    }
-
     // the position from an SFEN: squares, side to move, hands, move number
-    internal static void aqny(BoardCl* b, sbyte* sfen)
+    internal static void SetSFEN(BoardCl* b, sbyte* sfen)
     {
         for (int i = 8; i < 166; i++)
             *((sbyte*)b + i) = 0;
@@ -144,7 +124,7 @@ internal unsafe partial class Module1
             number = number * 10 + *p - '0';
         b->moveNumber = number == 0 ? 1 : number;
         RecountBox(b);
-        aqpt(b);
+        UpdateKingStyle(b);
     }
 
     static char PieceLetter(int piece)
@@ -231,8 +211,8 @@ internal unsafe partial class Module1
         b->moveNumber++;
     }
 
-    // DoMove: make the move and record it
-    internal static void aqnx(BoardCl* b, std.@string* record, sbyte* move)
+    // make the move and keep it in record (DoMove(b, move) passes the board's own, at +204)
+    internal static void DoMove(BoardCl* b, std.@string* record, sbyte* move)
     {
         ApplyMove(b, move);
         StringAssign(record, move);
@@ -393,7 +373,7 @@ internal unsafe partial class Module1
     }
 
     // the number of legal moves of the side to move
-    internal static uint aqrq(BoardCl* b, bool noPawnDropMateTest)
+    internal static uint CountLegalMoves(BoardCl* b, bool noPawnDropMateTest)
     {
         return (uint)LegalMoves(b, noPawnDropMateTest).Count;
     }
@@ -501,10 +481,10 @@ internal unsafe partial class Module1
     {
         BoardCl board = default(BoardCl);
         IntPtr sfenCStr = Marshal.StringToHGlobalAnsi(text);
-        aqny(&board, (sbyte*)sfenCStr);
+        SetSFEN(&board, (sbyte*)sfenCStr);
         Marshal.FreeHGlobal(sfenCStr);
         string sfen = GetSFEN(&board);
-        aqsa(&board, 0);
+        DeleteBoardCl(&board, 0);
         return sfen == text || sfen == text + " 1";
     }
 
@@ -549,7 +529,7 @@ internal unsafe partial class Module1
         string pattern = ToMSStr((std.@string*)b);
         foreach (IntPtr move in AllMoves(kifu))
         {
-            aqny(board, StringCStr(&((MoveCl*)move)->sfen));
+            SetSFEN(board, StringCStr(&((MoveCl*)move)->sfen));
             if (PatternMisses(board, pattern).Count == 0)
                 return true;
         }

@@ -8,7 +8,7 @@ using System.Runtime.InteropServices;
 internal unsafe partial class Module1
 {
     // MoveCl destructor
-    internal static void arxp(MoveCl* b)
+    internal static void ReleaseMove(MoveCl* b)
     {
         StringDestroy(&b->sfen);
         StrTidy(&b->comment, 2);
@@ -31,7 +31,7 @@ internal unsafe partial class Module1
     }
 
     // KifuCl destructor
-    internal static void aryf(KifuCl* b)
+    internal static void ReleaseKifu(KifuCl* b)
     {
         if (b->firstMove != null)
             DeleteMoveTree(b->firstMove);
@@ -73,12 +73,12 @@ internal unsafe partial class Module1
             DeleteMoveTree(b->firstMove);
         KifuTags(b).Clear();
         b->fileArrowMode = 0;
-        b->storedValueI = 0;
+        b->kingStyleI = 0;
         b->firstMove = NewMove(null, ToMSStr(GameStartMove), ToMSStr(sfen));
         b->actualMove = b->firstMove;
         asci(b);
         b->changedB = false;
-        arzn(b);
+        UpdateLastMove(b);
     }
 
     internal static Dictionary<string, string> KifuTags(KifuCl* b)
@@ -106,7 +106,7 @@ internal unsafe partial class Module1
         MoveCl* m = (MoveCl*)@new((uint)sizeof(MoveCl));
         m->Prevmove = prev;
         m->Nextmove = m;
-        m->CommentTime = ValueNotSet;
+        m->posValue = ValueNotSet;
         FromMSStr(&m->move, move);
         FromMSStr(&m->sfen, sfen);
         if (prev != null)
@@ -143,9 +143,9 @@ internal unsafe partial class Module1
     {
         BoardCl board = default(BoardCl);
         IntPtr sfenCStr = Marshal.StringToHGlobalAnsi(sfen), moveCStr = Marshal.StringToHGlobalAnsi(move);
-        aqny(&board, (sbyte*)sfenCStr);
+        SetSFEN(&board, (sbyte*)sfenCStr);
         if (!IsSpecialMove(move))
-            aqnx(&board, (std.@string*)((byte*)&board + 204), (sbyte*)moveCStr);
+            DoMove(&board, (sbyte*)moveCStr);
         else if (move == ToMSStr(GameDummyMove) || move == ToMSStr(GameSilentMove))
         {
             *(byte*)&board = (byte)(*(byte*)&board == 0 ? 1 : 0);
@@ -153,13 +153,13 @@ internal unsafe partial class Module1
         }
         Marshal.FreeHGlobal(sfenCStr);
         Marshal.FreeHGlobal(moveCStr);
-        aqsa(&board, 0);
+        DeleteBoardCl(&board, 0);
         return GetSFEN(&board);
     }
 
     // add a move after the actual one and make it actual: an identical move is followed,
     // another one opens a variation
-    internal static void aryk(KifuCl* b, sbyte* move, bool flag)
+    internal static void KifuAddMove(KifuCl* b, sbyte* move, bool flag)
     {
         string text = ToMSStr(move);
         MoveCl* first = b->actualMove->Childmove, child = first;
@@ -177,7 +177,7 @@ internal unsafe partial class Module1
     }
 
     // resync after the actual move changed: the last move ends its line
-    internal static void arzn(KifuCl* b)
+    internal static void UpdateLastMove(KifuCl* b)
     {
         MoveCl* move = b->actualMove;
         while (move->Childmove != null)
@@ -186,7 +186,7 @@ internal unsafe partial class Module1
     }
 
     // next / previous move; false at the end
-    internal static bool arzf(KifuCl* b, bool flag)
+    internal static bool KifuNextMove(KifuCl* b, bool flag)
     {
         if (b->actualMove->Childmove == null)
             return false;
@@ -194,7 +194,7 @@ internal unsafe partial class Module1
         return true;
     }
 
-    internal static bool arzg(KifuCl* b, bool flag)
+    internal static bool KifuPrevMove(KifuCl* b, bool flag)
     {
         if (b->actualMove == b->firstMove)
             return false;
@@ -211,12 +211,12 @@ internal unsafe partial class Module1
     }
 
     // go to move number nr of the actual line
-    internal static void arzq(KifuCl* b, uint nr, bool flag)
+    internal static void KifuGoToMoveNr(KifuCl* b, uint nr, bool flag)
     {
         int number = MoveNumber(b->actualMove);
-        while (number > nr && arzg(b, false))
+        while (number > nr && KifuPrevMove(b, false))
             number--;
-        while (number < nr && arzf(b, false))
+        while (number < nr && KifuNextMove(b, false))
             number++;
     }
 
@@ -240,14 +240,14 @@ internal unsafe partial class Module1
     }
 
     // the next position of that walk, after the last one the first again
-    internal static void aryz(KifuCl* b)
+    internal static void KifuNextInTree(KifuCl* b)
     {
         List<IntPtr> moves = AllMoves(b);
         arzp(b, (MoveCl*)moves[(moves.IndexOf((IntPtr)b->actualMove) + 1) % moves.Count]);
     }
 
     // the end of the previous / next line of that walk
-    internal static void arzc(KifuCl* b)
+    internal static void KifuPreviousLastMove(KifuCl* b)
     {
         List<IntPtr> moves = AllMoves(b);
         for (int i = moves.IndexOf((IntPtr)b->actualMove) - 1; i >= 0; i--)
@@ -258,7 +258,7 @@ internal unsafe partial class Module1
             }
     }
 
-    internal static void arzd(KifuCl* b)
+    internal static void KifuNextLastMove(KifuCl* b)
     {
         List<IntPtr> moves = AllMoves(b);
         for (int i = moves.IndexOf((IntPtr)b->actualMove) + 1; i < moves.Count; i++)
@@ -270,7 +270,7 @@ internal unsafe partial class Module1
     }
 
     // make the line through the move the main line
-    internal static void arxr(MoveCl* b)
+    internal static void MakeMainLine(MoveCl* b)
     {
         for (MoveCl* move = b; move->Prevmove != null; move = move->Prevmove)
             move->Prevmove->Childmove = move;
@@ -299,7 +299,7 @@ internal unsafe partial class Module1
     }
 
     // delete the actual move with the moves after it; its previous move becomes actual
-    internal static void arym(KifuCl* b)
+    internal static void KifuDeleteMove(KifuCl* b)
     {
         MoveCl* move = b->actualMove, prev = move->Prevmove;
         if (prev == null)
@@ -322,7 +322,7 @@ internal unsafe partial class Module1
         move->Prevmove = null;
         StringAssign(&move->move, GameStartMove);
         b->firstMove = move;
-        asco(b);
+        KifuTreeChanged(b);
     }
 
     static bool IsInTree(MoveCl* root, MoveCl* move)
@@ -334,33 +334,33 @@ internal unsafe partial class Module1
     }
 
     // the tree changed
-    internal static void asco(KifuCl* b)
+    internal static void KifuTreeChanged(KifuCl* b)
     {
         b->changedB = true;
-        arzn(b);
+        UpdateLastMove(b);
     }
 
-    // the arrow and comment modes for every game, or for this one only; def the text format
-    internal static void arzk(KifuCl* b, bool all, bool arrow, bool comment, std.@string* def)
+    // the arrow and comment modes for every game, or for this one only; txtFormat the text format
+    internal static void KifuSetModes(KifuCl* b, bool all, bool arrow, bool comment, std.@string* txtFormat)
     {
         aryw(b, arrow);
         aryx(b, comment);
         if (all)
             b->fileArrowMode = 0;
-        StringAssign(&b->txtFormat, def);
+        StringAssign(&b->txtFormat, txtFormat);
     }
 
     // mark a move good or bad by the change of the value it brought for its side: from
     // veryGood and good up, from bad and veryBad down; the previous move with markPrevMoveB
-    internal static bool asce(KifuCl* b, int useLastMoveValue, int veryBad, int bad, int good, int veryGood, bool markPrevMoveB)
+    internal static bool AutoMarkGoodBad(KifuCl* b, int useLastMoveValue, int veryBad, int bad, int good, int veryGood, bool markPrevMoveB)
     {
         MoveCl* move = markPrevMoveB ? b->actualMove->Prevmove : b->actualMove;
-        if (move == null || move->Prevmove == null || move->CommentTime == ValueNotSet)
+        if (move == null || move->Prevmove == null || move->posValue == ValueNotSet)
             return false;
-        int before = move->Prevmove->CommentTime == ValueNotSet ? useLastMoveValue : move->Prevmove->CommentTime;
+        int before = move->Prevmove->posValue == ValueNotSet ? useLastMoveValue : move->Prevmove->posValue;
         // the side that made the move: the side to move before it
         int side = ToMSStr(&move->Prevmove->sfen).Contains(" w ") ? -1 : 1;
-        int gain = side * (move->CommentTime - before);
+        int gain = side * (move->posValue - before);
         sbyte* mark = gain <= -veryBad ? GBMoveVeryBad : gain <= -bad ? GBMoveBad : gain >= veryGood ? GBMoveVeryGood : gain >= good ? GBMoveGood : null;
         if (mark == null)
             return false;

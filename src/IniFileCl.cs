@@ -9,7 +9,6 @@ static class IniFileCl
 {
     public static string Read(string fileName, string section, string key, string defaultValue)
     {
-        string value = defaultValue;
         if (File.Exists(fileName))
         {
             string current = null;
@@ -23,7 +22,7 @@ static class IniFileCl
                     return entry.Substring(entry.IndexOf('=') + 1).Trim();
             }
         }
-        return value;
+        return defaultValue;
     }
 
     // the sections of a file, in its order

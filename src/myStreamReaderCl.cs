@@ -68,9 +68,8 @@ class myStreamReaderCl : IDisposable
     public string Peek(int length)
     {
 
-        string MSStr = null;
+        string MSStr;
 
-        MSStr = "";
         if (!ClipBoardUse)
         {
             while (srMSStr.Length < length && sr.Peek() >= 0)
@@ -80,11 +79,11 @@ class myStreamReaderCl : IDisposable
         }
         if (srMSStr.Length < length)
         {
-            MSStr = (srMSStr);
+            MSStr = srMSStr;
         }
         else
         {
-            MSStr = (srMSStr.Substring(0, length));
+            MSStr = srMSStr.Substring(0, length);
         }
 
         return MSStr;
@@ -92,7 +91,7 @@ class myStreamReaderCl : IDisposable
 
     public int Peek()
     {
-        int foo=-1;
+        int ch=-1;
 
         if (!ClipBoardUse)
         {
@@ -103,10 +102,10 @@ class myStreamReaderCl : IDisposable
         }
         if (srMSStr != "")
         {
-            foo = srMSStr[0];
+            ch = srMSStr[0];
         }
 
-        return foo;
+        return ch;
     }
 
     /////////////////////////////////////////////////////////////////////////////////
@@ -115,15 +114,14 @@ class myStreamReaderCl : IDisposable
 
     public int Read()
     {
-        int foo;
+        int ch = Peek();
 
-        foo = Peek();
-        if (foo != -1)
+        if (ch != -1)
         {
-            srMSStr = (srMSStr.Substring(1));
+            srMSStr = srMSStr.Substring(1);
         }
 
-        return foo;
+        return ch;
     }
 
     /////////////////////////////////////////////////////////////////////////////////
@@ -132,14 +130,12 @@ class myStreamReaderCl : IDisposable
 
     public string ReadToEnd()
     {
-        string s;
+        string s = srMSStr;
 
-        s = null;
-        s = (srMSStr);
         srMSStr = "";
         if (!ClipBoardUse)
         {
-            s = s + (sr.ReadToEnd());
+            s = s + sr.ReadToEnd();
         }
 
         return s;

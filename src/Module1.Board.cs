@@ -328,7 +328,7 @@
 
 		internal static unsafe void DoMove (BoardCl *b, sbyte *moveCStr)
 		{
-			aqnx (b, (std.@string*)((byte*)b + 204), moveCStr);
+			DoMove (b, (std.@string*)((byte*)b + 204), moveCStr);
 		}
 
 
@@ -372,7 +372,7 @@
 					return isMate;
 				SetField (b, x, y, GetMovingPiece (b, MoveCStr));
 				*(byte*)(b + 0) = *(byte*)(b + 0) == 0 ? (byte) 1 : (byte) 0;
-				if (aqrq (b, true) == 0U)
+				if (CountLegalMoves (b, true) == 0U)
 					isMate = true;
 				SetField (b, x, y, 0);
 				*(byte*)(b + 0) = *(byte*)(b + 0) == 0 ? (byte) 1 : (byte) 0;
@@ -390,14 +390,14 @@
 		internal static unsafe void SetKifuKingStyle (BoardCl *_This, sbyte newKifuKingStyle)
 		{
 			*(sbyte*)((byte*)_This + 200) = newKifuKingStyle;
-			aqpt (_This);
+			UpdateKingStyle (_This);
 		}
 
 
 		internal static unsafe void SetDefaultKingStyle (BoardCl *_This, sbyte newDefaultKingStyle)
 		{
 			*(sbyte*)((byte*)_This + 199) = newDefaultKingStyle;
-			aqpt (_This);
+			UpdateKingStyle (_This);
 		}
 
 
@@ -665,9 +665,9 @@
 		internal static unsafe bool IsFieldPlacementLegal (BoardCl *b, std.@string *fieldStr)
 		{
 			int pieceNr = GetField (b, StringCStr (fieldStr));
-			aqpn (b, StringCStr (fieldStr), 0);
+			SetField (b, StringCStr (fieldStr), 0);
 			bool ret = IsPlacementLegal (b, StringCStr (fieldStr), pieceNr);
-			aqpn (b, StringCStr (fieldStr), pieceNr);
+			SetField (b, StringCStr (fieldStr), pieceNr);
 			return ret;
 		}
 
