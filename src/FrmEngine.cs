@@ -57,7 +57,7 @@ namespace SelviTor
     bool DebugWithoutCurrmoveB;
     bool wrongSideThinkingWithCheckPositionB;
     int TimeThinkingStarts;
-    bool leavePlayMoveWhenFinishedThinkingB = false;
+    bool leavePlayModeWhenFinishedThinkingB = false;
     String DiagramPreMSStr;
     String DiagramPostMSStr;
     String engineNameMSStr;
@@ -124,14 +124,12 @@ namespace SelviTor
 
     public unsafe int GetWorkingMode()
     {
-      int workingMode = EngineProg->GetWorkingMode();
-      return workingMode;
+      return EngineProg->GetWorkingMode();
     }
 
     public unsafe bool isHintMode()
     {
-      var b = EngineProg->isHintMode();
-      return b;
+      return EngineProg->isHintMode();
     }
 
     public bool PlayingInPlayMode()
@@ -165,16 +163,16 @@ namespace SelviTor
     {
       if (currentlyThinkingB && PlayingInPlayMode() && !EngineProg->AwaitCommand())
       {
-        leavePlayMoveWhenFinishedThinkingB = true;
+        leavePlayModeWhenFinishedThinkingB = true;
         return false;
       }
       else
         return true;
     }
 
-    public bool leavePlayMoveWhenFinishedThinking()
+    public bool leavePlayModeWhenFinishedThinking()
     {
-      return leavePlayMoveWhenFinishedThinkingB;
+      return leavePlayModeWhenFinishedThinkingB;
     }
 
     public unsafe void PlayModeUndoMove()
@@ -188,8 +186,7 @@ namespace SelviTor
 
     public unsafe bool CanUseAnalyzeMode()
     {
-      bool returnB = EngineProg->isAnalyzingPos();
-      return returnB;
+      return EngineProg->isAnalyzingPos();
     }
 
     public unsafe bool IsItMyMove()
@@ -215,10 +212,10 @@ namespace SelviTor
       MoveNowB = EngineProg->stopAndLevelMovetime();
     }
 
-    unsafe void ReceiveString(std.@string* retStr)
+    unsafe void ReceiveString(std.@string* lineStr)
     {
-      EngineProg->receiveString(retStr);
-      AddDebugLine(retStr);
+      EngineProg->receiveString(lineStr);
+      AddDebugLine(lineStr);
     }
 
   //**************************************************************************
@@ -226,9 +223,9 @@ namespace SelviTor
   //**************************************************************************
 
   // Clean up any resources being used.
-    unsafe protected override void Dispose(bool b)
+    unsafe protected override void Dispose(bool disposing)
     {
-      if (b)
+      if (disposing)
       {
         if (components != null)
           components.Dispose();
@@ -236,7 +233,7 @@ namespace SelviTor
           EngineProg->Dispose(1);
         EngineProg = null;
       }
-      base.Dispose(b);
+      base.Dispose(disposing);
     }
 
     private void InitializeComponent()
@@ -552,12 +549,12 @@ namespace SelviTor
     }
 
     // Clean up any resources being used.
-    unsafe protected override void Dispose(bool b)
+    unsafe protected override void Dispose(bool disposing)
     {
-      if (b)
+      if (disposing)
         if (components != null)
           components.Dispose();
-      base.Dispose(b);
+      base.Dispose(disposing);
     }
 
     public void HideAndSavePosition()

@@ -228,7 +228,7 @@ internal static void InitSaReadWrite7()
 
 internal static unsafe void* arjn(Prog2Cl* b, uint c)
 {
-    asiv(b);
+    ReleaseProg2(b);
     if ((c & 1) != 0)
     {
         delete(b);
@@ -589,7 +589,7 @@ internal static unsafe void* arpw(KifuCl* b, uint c)
 
 internal static unsafe void* arpx(MouseTrackCl* b, uint c)
 {
-    arpy(b);
+    ReleaseMouseTrack(b);
     if ((c & 1) != 0)
     {
         delete(b);

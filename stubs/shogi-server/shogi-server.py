@@ -136,9 +136,9 @@ class Client(socketserver.StreamRequestHandler):
         elif cmd == 'PRIVATECHAT' and arg in players:
             players[arg].send('##[PRIVATECHAT][%s] %s' % (self.name, text.split(' ', 1)[1] if ' ' in text else ''))
         elif cmd == 'GAMECHAT' and game:
-            words = text.split(' ', 1)[1] if ' ' in text else ''
+            message = text.split(' ', 1)[1] if ' ' in text else ''
             for p in list(game.players.values()) + game.monitors:
-                p.send('##[GAMECHAT][%s][%s] %s' % (game.id, self.name, words))
+                p.send('##[GAMECHAT][%s][%s] %s' % (game.id, self.name, message))
         elif cmd in ('SHOW', 'MONITORON') and game:
             head = '##[SHOW][%s] ' if cmd == 'SHOW' else '##[MONITOR][%s] '
             for line in game.lines():

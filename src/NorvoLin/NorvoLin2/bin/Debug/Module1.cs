@@ -615,7 +615,7 @@ internal partial class Module1
 	{
 		int num;
 
-		if (asju(Form) || asjv(Form))
+		if (IsProg2Running(Form) || IsProg2StateRunning(Form))
 		{
 			num = 1;
 		}

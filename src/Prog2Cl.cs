@@ -21,11 +21,29 @@ public unsafe partial struct Prog2Cl
     public int countMoves;
     [FieldOffset(8)]
     public int ignoreBestmoves;
+    // the working mode's settings (WMReadIni): the time for the round and per move (ms), the
+    // safety margin (s)
+    [FieldOffset(64)]
+    public int timeForRound;
+    [FieldOffset(72)]
+    public int timeForMove;
     // the settings file and section of the program
     [FieldOffset(76)]
     public std.@string iniFile;
     [FieldOffset(104)]
     public std.@string iniSection;
+    [FieldOffset(392)]
+    public int safetyMargin;
+    // the state: 1 running, 2 not running, 3 ended
+    [FieldOffset(404)]
+    public int state;
+    // games have an index, and need a computer rating; the index of the next game
+    [FieldOffset(422)]
+    public bool haveIndexB;
+    [FieldOffset(452)]
+    public bool needComputerRatingB;
+    [FieldOffset(628)]
+    public std.@string nextGameIndex;
     // the program's process: a GCHandle of its Prog2Process, none while it doesn't run
     [FieldOffset(664)]
     public System.IntPtr process;
@@ -94,8 +112,8 @@ public unsafe partial struct Prog2Cl
         fixed (Prog2Cl* b = &this)
         {
             Module1.WMSetPriority(b, priority);
-            *(int*)((byte*)b + 404) = 1;
         }
+        state = 1;
         return true;
     }
 

@@ -34,54 +34,51 @@ namespace SelviTor
         #region ->Clean up any resources being used.
         private void dispose()
         {
-            if (components != null) 
-            {
-              if (components != null) { components.Dispose(); }
-            }
+            if (components != null) { components.Dispose(); }
         }
 
         #endregion
 
         private void SwitchSides()
         {
-            int Dummy, myPlayer;
+            int gotePlayer, sentePlayer;
 
             // 0 = human, 1 = engine 1, 2 = engine 2, 3 = server
             if (SenteServerBut.Checked)
             {
-                myPlayer = 3;
+                sentePlayer = 3;
             }
             else if (SenteEngine1But.Checked)
             {
-                myPlayer = 1;
+                sentePlayer = 1;
             }
             else if (SenteEngine2But.Checked)
             {
-                myPlayer = 2;
+                sentePlayer = 2;
             }
             else
             {
-                myPlayer = 0;
+                sentePlayer = 0;
             }
 
             if (GoteServerBut.Checked)
             {
-                Dummy = 3;
+                gotePlayer = 3;
             }
             else if (GoteEngine1But.Checked)
             {
-                Dummy = 1;
+                gotePlayer = 1;
             }
             else if (GoteEngine2But.Checked)
             {
-                Dummy = 2;
+                gotePlayer = 2;
             }
             else
             {
-                Dummy = 0;
+                gotePlayer = 0;
             }
 
-            switch (myPlayer)
+            switch (sentePlayer)
             {
                 case 0:
                     GoteHumanBut.Checked = true;
@@ -99,7 +96,7 @@ namespace SelviTor
                     break;
             }
 
-            switch (Dummy)
+            switch (gotePlayer)
             {
                 case 0:
                     SenteHumanBut.Checked = true;

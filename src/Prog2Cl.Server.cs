@@ -111,7 +111,7 @@ public unsafe partial struct Prog2Cl
 internal unsafe partial class Module1
 {
     // the server connection closes
-    internal static void asja(Prog2Cl* b)
+    internal static void Prog2Disconnect(Prog2Cl* b)
     {
         b->Disconnect();
     }

@@ -124,7 +124,7 @@ namespace SelviTor
         {
             if (!PlayingInPlayMode() && !((FrmMain)frmMain).IsAutoAnalyzeMode())
                 return;
-            leavePlayMoveWhenFinishedThinkingB = false;
+            leavePlayModeWhenFinishedThinkingB = false;
             Module1.WMSetMode(EngineProg, Module1.WMPlayMode);
             if (EngineProg->process == IntPtr.Zero)
                 StartSelectedEngine();
@@ -277,9 +277,9 @@ namespace SelviTor
             {
                 currentlyThinkingB = false;
                 main.PlayEngineMove(EngineProg->BestMove());
-                if (leavePlayMoveWhenFinishedThinkingB)
+                if (leavePlayModeWhenFinishedThinkingB)
                 {
-                    leavePlayMoveWhenFinishedThinkingB = false;
+                    leavePlayModeWhenFinishedThinkingB = false;
                     main.EndPlayMode();
                 }
             }

@@ -170,14 +170,6 @@ namespace SelviTor
         
         private unsafe void ReleaseResources()
         {
-            System.IDisposable webClientDisposable;
-            System.IDisposable printDocDisposable;
-            Prog2Cl* serverPtr;
-            System.IDisposable componentsDisposable;
-            KifuCl* kifuPtr;
-            BoardCl* boardPtr;
-            System.IDisposable randDisposable;
-            
             if (this.IsConnected())
             {
                 this.Logout();
@@ -186,77 +178,46 @@ namespace SelviTor
                 {
                     this.Sleep(1000);
                 }
-                Module1.asja(this.Server);
+                Module1.Prog2Disconnect(this.Server);
             }
-            if ((this.glRand != null))
-            {
-                randDisposable = (object)this.glRand as System.IDisposable;
-                if ((randDisposable != null))
-                {
-                    randDisposable.Dispose();
-                }
-                this.glRand = null;
-            }
+            this.glRand = null;
             if ((this.curGameBoard != null))
             {
-                boardPtr = this.curGameBoard;
-                if ((boardPtr != null))
-                {
-                    Module1.DeleteBoardCl(boardPtr, 1);
-                }
+                Module1.DeleteBoardCl(this.curGameBoard, 1);
                 this.curGameBoard = null;
             }
             if ((this.tmpKifu != null))
             {
-                kifuPtr = this.tmpKifu;
-                if ((kifuPtr != null))
-                {
-                    Module1.arpw(kifuPtr, 1);
-                }
+                Module1.arpw(this.tmpKifu, 1);
                 this.tmpKifu = null;
             }
             if ((this.components != null))
             {
-                componentsDisposable = this.components;
-                if ((componentsDisposable != null))
-                {
-                    componentsDisposable.Dispose();
-                }
+                this.components.Dispose();
             }
-            serverPtr = this.Server;
-            if ((serverPtr != null))
+            if ((this.Server != null))
             {
-                Module1.arjn(serverPtr, 1);
+                Module1.arjn(this.Server, 1);
             }
             if ((this.printDoc != null))
             {
-                printDocDisposable = this.printDoc;
-                if ((printDocDisposable != null))
-                {
-                    printDocDisposable.Dispose();
-                }
+                this.printDoc.Dispose();
                 this.printDoc = null;
             }
             if ((this.webClient1 != null))
             {
-                webClientDisposable = this.webClient1;
-                if ((webClientDisposable != null))
-                {
-                    webClientDisposable.Dispose();
-                }
+                this.webClient1.Dispose();
                 this.webClient1 = null;
             }
         }
         
         private unsafe bool LoadGameWithoutMsgBox(KifuCl* Kifu, sbyte* FileNameCStr)
         {
-            bool result;
-            bool num = Module1.withoutMsgBoxB;
+            bool withoutMsgBoxBeforeB = Module1.withoutMsgBoxB;
             Module1.withoutMsgBoxB = true;
-            bool result2 = Module1.LoadKifu(Kifu, FileNameCStr, 0, 0, 0);
-            Module1.withoutMsgBoxB = num;
-            result = result2;
-            return result;
+            bool loadedB = Module1.LoadKifu(Kifu, FileNameCStr, 0, 0, 0);
+            Module1.withoutMsgBoxB = withoutMsgBoxBeforeB;
+            return loadedB;
         }
         
         private unsafe MoveCl* GetLastGameMove()
@@ -275,8 +236,8 @@ namespace SelviTor
         
         private void Sleep(uint GameDelayInMilisecondsI)
         {
-            int num = Module1.clock();
-            while (((uint)((Module1.clock() - num)) < GameDelayInMilisecondsI))
+            int start = Module1.clock();
+            while (((uint)((Module1.clock() - start)) < GameDelayInMilisecondsI))
             {
                 System.Windows.Forms.Application.DoEvents();
             }
@@ -284,37 +245,34 @@ namespace SelviTor
         
         private void SynchronSleep(uint GameDelayInMilisecondsI)
         {
-            FrmMain frmMain2 = null;
-            frmMain2 = ((FrmMain)(this.frmMain));
-            bool enabled = this.WHOtimer.Enabled;
+            FrmMain main = ((FrmMain)(this.frmMain));
+            bool whoTimerOnB = this.WHOtimer.Enabled;
             this.WHOtimer.Enabled = false;
-            bool enabled2 = this.timer1.Enabled;
+            bool timerOnB = this.timer1.Enabled;
             this.timer1.Enabled = false;
-            bool enabled3 = frmMain2.InfoLabTimer.Enabled;
-            frmMain2.InfoLabTimer.Enabled = false;
-            bool enabled4 = frmMain2.publishTimer.Enabled;
-            frmMain2.publishTimer.Enabled = false;
-            bool enabled5 = frmMain2.tsumeSearchTimer.Enabled;
-            frmMain2.tsumeSearchTimer.Enabled = false;
-            bool enabled6 = ((FrmEngine)(frmMain2.frmEngine1)).timer1.Enabled;
-            ((FrmEngine)(frmMain2.frmEngine1)).timer1.Enabled = false;
-            bool enabled7 = ((FrmEngine)(frmMain2.frmEngine2)).timer1.Enabled;
-            ((FrmEngine)(frmMain2.frmEngine2)).timer1.Enabled = false;
+            bool infoLabTimerOnB = main.InfoLabTimer.Enabled;
+            main.InfoLabTimer.Enabled = false;
+            bool publishTimerOnB = main.publishTimer.Enabled;
+            main.publishTimer.Enabled = false;
+            bool tsumeSearchTimerOnB = main.tsumeSearchTimer.Enabled;
+            main.tsumeSearchTimer.Enabled = false;
+            bool engine1TimerOnB = ((FrmEngine)(main.frmEngine1)).timer1.Enabled;
+            ((FrmEngine)(main.frmEngine1)).timer1.Enabled = false;
+            bool engine2TimerOnB = ((FrmEngine)(main.frmEngine2)).timer1.Enabled;
+            ((FrmEngine)(main.frmEngine2)).timer1.Enabled = false;
             this.Sleep(GameDelayInMilisecondsI);
-            this.WHOtimer.Enabled = enabled;
-            this.timer1.Enabled = enabled2;
-            frmMain2.InfoLabTimer.Enabled = enabled3;
-            frmMain2.publishTimer.Enabled = enabled4;
-            frmMain2.tsumeSearchTimer.Enabled = enabled5;
-            ((FrmEngine)(frmMain2.frmEngine1)).timer1.Enabled = enabled6;
-            ((FrmEngine)(frmMain2.frmEngine2)).timer1.Enabled = enabled7;
+            this.WHOtimer.Enabled = whoTimerOnB;
+            this.timer1.Enabled = timerOnB;
+            main.InfoLabTimer.Enabled = infoLabTimerOnB;
+            main.publishTimer.Enabled = publishTimerOnB;
+            main.tsumeSearchTimer.Enabled = tsumeSearchTimerOnB;
+            ((FrmEngine)(main.frmEngine1)).timer1.Enabled = engine1TimerOnB;
+            ((FrmEngine)(main.frmEngine2)).timer1.Enabled = engine2TimerOnB;
         }
         
         public bool IsConnected()
         {
-            bool result;
-            result = this.isRunningB;
-            return result;
+            return this.isRunningB;
         }
         
         public void SetAutomode()
@@ -328,9 +286,7 @@ namespace SelviTor
         
         public bool IsAutomode()
         {
-            bool result;
-            result = this.AutoStartNextGameB;
-            return result;
+            return this.AutoStartNextGameB;
         }
         
         public unsafe void MakeMovePost(sbyte* MoveCStr)
@@ -345,30 +301,23 @@ namespace SelviTor
         
         public bool LANPlaySente()
         {
-            bool result;
-            result = this.PlaySente;
-            return result;
+            return this.PlaySente;
         }
         
         public bool LANPlayGote()
         {
-            bool result;
-            result = this.PlayGote;
-            return result;
+            return this.PlayGote;
         }
         
         public unsafe bool IsItMyMove()
         {
-            bool result;
             if ((((this.PlaySente && (*((sbyte*)Module1.arlh(((FrmMain)(this.frmMain)).ShogiPaint)) != 0)) 
                         || (this.PlayGote && (*((sbyte*)Module1.arlh(((FrmMain)(this.frmMain)).ShogiPaint)) == 0))) 
                         == false))
             {
-                result = false;
-                return result;
+                return false;
             }
-            result = true;
-            return result;
+            return true;
         }
         
         public void TurnAutoStartNextGameOff()
@@ -378,16 +327,16 @@ namespace SelviTor
         
         public unsafe void SetCurGameBoardSFEN()
         {
-            MoveCl* ptr;
+            MoveCl* move;
             if ((this.LastGameMove != null))
             {
-                ptr = this.LastGameMove;
+                move = this.LastGameMove;
             }
             else
             {
-                ptr = Module1.arys(((FrmMain)(this.frmMain)).Kifu);
+                move = Module1.arys(((FrmMain)(this.frmMain)).Kifu);
             }
-            Module1.SetSFEN(this.curGameBoard, Module1.StringCStr((@string*)((byte*)ptr + 16)));
+            Module1.SetSFEN(this.curGameBoard, Module1.StringCStr(&move->sfen));
         }
         
         public void InitializeComponent()
@@ -866,9 +815,9 @@ namespace SelviTor
             this.Init();
         }
         
-        protected override void Dispose(bool b)
+        protected override void Dispose(bool disposing)
         {
-            if (b)
+            if (disposing)
             {
                 try
                 {

@@ -8,10 +8,10 @@ internal unsafe partial class Module1
     }
 
     // Prog2Cl destructor: the program ends
-    internal static void asiv(Prog2Cl* b)
+    internal static void ReleaseProg2(Prog2Cl* b)
     {
         b->Quit();
-        StringDestroy((std.@string*)((byte*)b + 628));
+        StringDestroy(&b->nextGameIndex);
         StringDestroy(&b->iniFile);
         StringDestroy(&b->iniSection);
     }
@@ -27,33 +27,33 @@ internal unsafe partial class Module1
     internal static void WMReadIni(Prog2Cl* b)
     {
         string file = ToMSStr(&b->iniFile), section = ToMSStr(&b->iniSection);
-        *(int*)((byte*)b + 64) = IniFileCl.ReadInt(file, section, "TimeForRound", 0);
-        *(int*)((byte*)b + 72) = IniFileCl.ReadInt(file, section, "TimeForMove", 0);
-        *(int*)((byte*)b + 392) = IniFileCl.ReadInt(file, section, "SafetyMargin", 0);
+        b->timeForRound = IniFileCl.ReadInt(file, section, "TimeForRound", 0);
+        b->timeForMove = IniFileCl.ReadInt(file, section, "TimeForMove", 0);
+        b->safetyMargin = IniFileCl.ReadInt(file, section, "SafetyMargin", 0);
         WMSetPriority(b, IniFileCl.ReadInt(file, section, "Priority", 2));
-        *((byte*)b + 422) = (byte)(IniFileCl.Read(file, section, "HaveIndex", "0") == "1" ? 1 : 0);
-        *((byte*)b + 452) = (byte)(IniFileCl.Read(file, section, "NeedComputerRating", "0") == "1" ? 1 : 0);
-        FromMSStr((std.@string*)((byte*)b + 628), IniFileCl.Read(file, section, "NextGameIndex", ""));
-        *(int*)((byte*)b + 404) = b->process != IntPtr.Zero ? 1 : 2;
+        b->haveIndexB = IniFileCl.Read(file, section, "HaveIndex", "0") == "1";
+        b->needComputerRatingB = IniFileCl.Read(file, section, "NeedComputerRating", "0") == "1";
+        FromMSStr(&b->nextGameIndex, IniFileCl.Read(file, section, "NextGameIndex", ""));
+        b->state = b->process != IntPtr.Zero ? 1 : 2;
     }
 
     // the index of the program's next game, kept in its section
     internal static void WMSetNextGameIndex(Prog2Cl* b, sbyte* index)
     {
         string indexMStr = ToMSStr(index);
-        FromMSStr((std.@string*)((byte*)b + 628), indexMStr);
+        FromMSStr(&b->nextGameIndex, indexMStr);
         IniFileCl.Write(ToMSStr(&b->iniFile), ToMSStr(&b->iniSection), "NextGameIndex", indexMStr);
     }
 
     // a hint needs the engine running, or its state in order
-    internal static bool asju(Prog2Cl* b)
+    internal static bool IsProg2Running(Prog2Cl* b)
     {
         return b->process != IntPtr.Zero;
     }
 
-    internal static bool asjv(Prog2Cl* b)
+    internal static bool IsProg2StateRunning(Prog2Cl* b)
     {
-        return *(int*)((byte*)b + 404) == 1;
+        return b->state == 1;
     }
 
     internal static MouseTrackCl* NewMouseTrack()
@@ -64,7 +64,7 @@ internal unsafe partial class Module1
     }
 
     // MouseTrackCl destructor: it holds nothing to free
-    internal static void arpy(MouseTrackCl* b)
+    internal static void ReleaseMouseTrack(MouseTrackCl* b)
     {
     }
 }

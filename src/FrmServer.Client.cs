@@ -105,7 +105,7 @@ namespace SelviTor
             }
             isRunningB = observeModeB = summaryB = false;
             timer1.Enabled = WHOtimer.Enabled = false;
-            Module1.asja(Server);
+            Module1.Prog2Disconnect(Server);
             x1ModeBut.Visible = true;
             WhoBut.Visible = ListBut.Visible = false;
         }
@@ -408,7 +408,7 @@ namespace SelviTor
                 if (move.EndsWith("+"))
                     piece = Math.Abs(Module1.PromotedPiece(curGameBoard, (sbyte)piece));
             }
-            return (*(sbyte*)curGameBoard != 0 ? "+" : "-") + from + move[2] + (move[3] - 'a' + 1) + CSAPieces[(piece == 15 ? 8 : piece) - 1];
+            return (Module1.SideToMove(curGameBoard) > 0 ? "+" : "-") + from + move[2] + (move[3] - 'a' + 1) + CSAPieces[(piece == 15 ? 8 : piece) - 1];
         }
 
         // our move after the game's last move (curGameBoard) to the server: a board move, or
@@ -417,7 +417,7 @@ namespace SelviTor
         {
             MoveCl* actual = Module1.arys(((FrmMain)frmMain).Kifu);
             if (!(PlaySente || PlayGote) || LastGameMove == null || actual->Prevmove != LastGameMove
-                || (PlaySente ? *(sbyte*)curGameBoard != 0 : *(sbyte*)curGameBoard == 0))
+                || (PlaySente ? Module1.SideToMove(curGameBoard) > 0 : Module1.SideToMove(curGameBoard) < 0))
                 return;
             if (move == Module1.ToMSStr(Module1.GameEndMoveResign))
                 Send("%TORYO");
