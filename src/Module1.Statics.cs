@@ -204,7 +204,7 @@ internal unsafe partial class Module1
         ObjLetter = 17;
         ObjTest = 18;
 
-        // the working modes of an engine (FrmMain tests 5 for the play mode)
+        // the working modes of an engine
         WMAnalyzeMode = 1;
         WMHintMode = 2;
         WMPlayMode = 5;

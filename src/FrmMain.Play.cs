@@ -168,7 +168,7 @@ namespace SelviTor
                 MovePiece(Module1.arys(Kifu));
             else
                 soundObj.SoundThisMove(Module1.arys(Kifu), EditModeI == 1);
-            Module1.SetSFEN(Module1.arlh(ShogiPaint), Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
+            Module1.SetSFEN(Module1.arlh(ShogiPaint), Module1.StringCStr(&Module1.arys(Kifu)->sfen));
             ExaminePosition();
             ShowNextKifuMove();
         }
@@ -271,7 +271,7 @@ namespace SelviTor
                 return false;
             KifuFileNameStr = Module1.ToMSStr(FileNameStr);
             Module1.arzb(Kifu);
-            Module1.SetSFEN(Module1.arlh(ShogiPaint), Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
+            Module1.SetSFEN(Module1.arlh(ShogiPaint), Module1.StringCStr(&Module1.arys(Kifu)->sfen));
             return true;
         }
 
@@ -316,7 +316,7 @@ namespace SelviTor
 
         unsafe bool IsEngineToMoveAfterUndo()
         {
-            Module1.SetSFEN(Module1.arlh(ShogiPaint), Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
+            Module1.SetSFEN(Module1.arlh(ShogiPaint), Module1.StringCStr(&Module1.arys(Kifu)->sfen));
             return Engine1.IsItMyMove() || Engine2.IsItMyMove();
         }
 

@@ -13,7 +13,7 @@ namespace SelviTor
     // Windows › Arrange.
     public partial class FrmMain
     {
-        // the program's web site, with the Help menu's pages (it stands in for the real one)
+        // the program's web site, with the Help menu's pages
         const string HomepageMSStr = "https://www.selvitor.example/";
         // what was published last: sent again only when it changed
         string PublishedGameMSStr;

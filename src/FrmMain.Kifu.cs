@@ -20,6 +20,9 @@ namespace SelviTor
         }
     }
 
+    // The window's start and settings (its place and the tool windows', the language), and the
+    // game record: a new game from a start position, the file loaded, saved and reloaded, and
+    // the way through the moves (menus, wheel, short keys, bookmarks).
     public partial class FrmMain
     {
         // the file of the game record, "" for a new game
@@ -77,7 +80,7 @@ namespace SelviTor
             SetArrowModeToolStripMenuItemMarks();
             ApplySettings();
             CreateBackgrounds(false);
-            Module1.SetSFEN(Module1.arlh(ShogiPaint), Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
+            Module1.SetSFEN(Module1.arlh(ShogiPaint), Module1.StringCStr(&Module1.arys(Kifu)->sfen));
             ShowKifuFileName();
             InfoLabTimer.Enabled = true;
             Shown += FrmMain_Shown;
@@ -103,7 +106,8 @@ namespace SelviTor
                 "Width", form.Width.ToString(), "Height", form.Height.ToString(), "Visible", form.Visible ? "1" : "0");
         }
 
-        // a window without a place yet comes right of the main window, each a little lower
+        // a window whose place the settings don't hold comes right of the main window, each a
+        // little lower
         static int newWindowsCount;
 
         public static void ReadFormPosition(Form form, string iniFile, string section)
@@ -535,11 +539,11 @@ namespace SelviTor
         {
             if (EditModeI == 1)
             {
-                *(byte*)Module1.arlh(ShogiPaint) ^= 1;
+                *ShogiPaint->GetSenteToMove() ^= 1;
                 PositionBox.Refresh();
                 return;
             }
-            string sfen = Module1.ToMSStr((@string*)((byte*)Module1.arys(Kifu) + 16));
+            string sfen = Module1.ToMSStr(&Module1.arys(Kifu)->sfen);
             AnimateSetupStartposition(sfen.Contains(" b ") ? sfen.Replace(" b ", " w ") : sfen.Replace(" w ", " b "));
         }
 
@@ -549,7 +553,7 @@ namespace SelviTor
             if (Module1.KifuNextMove(Kifu, false))
             {
                 MovePiece(Module1.arys(Kifu));
-                Module1.SetSFEN(Module1.arlh(ShogiPaint), Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
+                Module1.SetSFEN(Module1.arlh(ShogiPaint), Module1.StringCStr(&Module1.arys(Kifu)->sfen));
             }
             ExaminePosition();
             ShowNextKifuMove();
@@ -594,7 +598,7 @@ namespace SelviTor
         {
             StopEngine(false);
             Module1.arzp(Kifu, Module1.arys(Kifu)->Nextmove);
-            Module1.SetSFEN(Module1.arlh(ShogiPaint), Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
+            Module1.SetSFEN(Module1.arlh(ShogiPaint), Module1.StringCStr(&Module1.arys(Kifu)->sfen));
             ExaminePosition();
             ShowNextKifuMove();
         }
@@ -632,8 +636,7 @@ namespace SelviTor
             int number = 0;
             if (command.Length > 1)
                 int.TryParse(command[1].Trim(), out number);
-            string[] commands = ShortKeyCommands;
-            int action = Array.IndexOf(commands, command[0].Trim());
+            int action = Array.IndexOf(ShortKeyCommands, command[0].Trim());
             if (action < 0)
                 return;
             e.Handled = e.SuppressKeyPress = true;
@@ -670,7 +673,7 @@ namespace SelviTor
         {
             StopEngine(false);
             Module1.arzp(Kifu, move);
-            Module1.SetSFEN(Module1.arlh(ShogiPaint), Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
+            Module1.SetSFEN(Module1.arlh(ShogiPaint), Module1.StringCStr(&Module1.arys(Kifu)->sfen));
             soundObj.SoundThisMove(Module1.arys(Kifu), EditModeI == 1);
             ExaminePosition();
             ShowNextKifuMove();
@@ -681,7 +684,7 @@ namespace SelviTor
             StopEngine(false);
             if (Module1.asck(Kifu, nr))
             {
-                Module1.SetSFEN(Module1.arlh(ShogiPaint), Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
+                Module1.SetSFEN(Module1.arlh(ShogiPaint), Module1.StringCStr(&Module1.arys(Kifu)->sfen));
                 ExaminePosition();
                 ShowNextKifuMove();
             }

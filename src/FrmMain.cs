@@ -12,7 +12,7 @@ namespace SelviTor
 {
 	public partial class FrmMain : Form
 	{
-		delegate void FktWithoutParamsDelegate(string paramMSStr);
+		delegate void CurPositionFktDelegate(string paramMSStr);
 		
 		public PictureBox PositionBox;
 		
@@ -1471,7 +1471,7 @@ namespace SelviTor
       this.aboutToolStripMenuItem.Name = "aboutToolStripMenuItem";
       this.aboutToolStripMenuItem.Size = new System.Drawing.Size(226, 22);
       this.aboutToolStripMenuItem.Text = "Über";
-      this.aboutToolStripMenuItem.Click += new System.EventHandler(this.ueberToolStripMenuItem_Click);
+      this.aboutToolStripMenuItem.Click += new System.EventHandler(this.aboutToolStripMenuItem_Click);
       // 
       // openFileDialog1
       // 
@@ -1770,7 +1770,7 @@ namespace SelviTor
 			StopEngine(false);
 			Module1.arza(Kifu);
 			Module1.SetSFEN(Module1.arlh(ShogiPaint),
-			     Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
+			     Module1.StringCStr(&Module1.arys(Kifu)->sfen));
 			soundObj.SoundThisMove(Module1.arys(Kifu), EditModeI==1);
 			ExaminePosition();
 			ShowNextKifuMove();
@@ -1781,7 +1781,7 @@ namespace SelviTor
 			StopEngine(false);
 			Module1.arzb(Kifu);
 			Module1.SetSFEN(Module1.arlh(ShogiPaint),
-			     Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
+			     Module1.StringCStr(&Module1.arys(Kifu)->sfen));
 			soundObj.SoundThisMove(Module1.arys(Kifu), EditModeI==1);
 			ExaminePosition();
 			ShowNextKifuMove();
@@ -1791,7 +1791,7 @@ namespace SelviTor
 			StopEngine(false);
 			Module1.KifuNextLastMove(Kifu);
 			Module1.SetSFEN(Module1.arlh(ShogiPaint),
-			     Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
+			     Module1.StringCStr(&Module1.arys(Kifu)->sfen));
 			soundObj.SoundThisMove(Module1.arys(Kifu), EditModeI==1);
 			ExaminePosition();
 			ShowNextKifuMove();
@@ -1802,7 +1802,7 @@ namespace SelviTor
 			StopEngine(false);
 			Module1.KifuPreviousLastMove(Kifu);
 			Module1.SetSFEN(Module1.arlh(ShogiPaint),
-			     Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
+			     Module1.StringCStr(&Module1.arys(Kifu)->sfen));
 			soundObj.SoundThisMove(Module1.arys(Kifu), EditModeI==1);
 			ExaminePosition();
 			ShowNextKifuMove();
@@ -1822,7 +1822,7 @@ namespace SelviTor
 				i++;
 			}
 			Module1.SetSFEN(Module1.arlh(ShogiPaint),
-			     Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
+			     Module1.StringCStr(&Module1.arys(Kifu)->sfen));
 			soundObj.SoundThisMove(Module1.arys(Kifu), EditModeI==1);
 			ExaminePosition();
             ShowNextKifuMove();
@@ -1845,7 +1845,7 @@ namespace SelviTor
 				i++;
 			}
 			Module1.SetSFEN(Module1.arlh(ShogiPaint),
-			     Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
+			     Module1.StringCStr(&Module1.arys(Kifu)->sfen));
 			soundObj.SoundReverseMove(OldActualMove, EditModeI==1);
 			ShowNextKifuMove();
 			ExaminePosition();
@@ -1855,7 +1855,7 @@ namespace SelviTor
 			StopEngine(false);
 			Module1.KifuGoToMoveNr(Kifu, (uint)MoveNr, true);
 			Module1.SetSFEN(Module1.arlh(ShogiPaint),
-			     Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
+			     Module1.StringCStr(&Module1.arys(Kifu)->sfen));
 			soundObj.SoundThisMove(Module1.arys(Kifu), EditModeI==1);
 			ExaminePosition();
             ShowNextKifuMove();
@@ -1875,7 +1875,7 @@ namespace SelviTor
 				}
 			}
 			Module1.SetSFEN(Module1.arlh(ShogiPaint),
-			     Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
+			     Module1.StringCStr(&Module1.arys(Kifu)->sfen));
 			if (toMoveNr>0) {
 				soundObj.SoundThisMove(Module1.arys(Kifu), EditModeI==1);
 			} else if (toMoveNr<0) {
@@ -1897,7 +1897,7 @@ namespace SelviTor
 				}
 			}
 			Module1.SetSFEN(Module1.arlh(ShogiPaint),
-			     Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
+			     Module1.StringCStr(&Module1.arys(Kifu)->sfen));
 		}
 
 		public unsafe void MakeMainVar()
@@ -1953,35 +1953,34 @@ namespace SelviTor
 			frmPicture.Height=this.Height;
 			if (!frmPicture.Visible)
 			    frmPicture.Show(this);
-            var FrmHandle = Handle;
-            ((FrmPicture)frmPicture).OverlayBox.Image = (Image)Module1.GetFormScreenshot(FrmHandle, false);
+            ((FrmPicture)frmPicture).OverlayBox.Image = (Image)Module1.GetFormScreenshot(Handle, false);
 			frmPicture.Refresh();
 			Module1.Sleep(100);
 			frmPicture.Opacity=0.999; /* Windows 7 doesn't allow opacity=1, even if the rest of frmPicture is dark! */
 			frmPicture.Top=this.Top;
 		}
 
- 		private unsafe void RunEachPositionWithThisFkt(FktWithoutParamsDelegate CurPositionFkt, string paramMSStr, [MarshalAs(UnmanagedType.I1)] bool WithEngineRestartB)
+ 		private unsafe void RunEachPositionWithThisFkt(CurPositionFktDelegate CurPositionFkt, string paramMSStr, [MarshalAs(UnmanagedType.I1)] bool WithEngineRestartB)
 		{
 			if (WithEngineRestartB) StopEngine(false);
             MoveCl* OldActualMove = Module1.arys(Kifu);
             Module1.arza(Kifu);
 			Module1.SetSFEN(Module1.arlh(ShogiPaint),
-			     Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
+			     Module1.StringCStr(&Module1.arys(Kifu)->sfen));
 			if (KifuArrowModeB) {
 				Module1.KifuNextMove(Kifu, false);
 				Module1.SetSFEN(Module1.arlh(ShogiPaint),
-				     Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
+				     Module1.StringCStr(&Module1.arys(Kifu)->sfen));
 			}
 			do {
 				CurPositionFkt(paramMSStr);
 				Module1.KifuNextInTree(Kifu);
 				Module1.SetSFEN(Module1.arlh(ShogiPaint),
-				     Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
+				     Module1.StringCStr(&Module1.arys(Kifu)->sfen));
 			} while(Module1.arys(Kifu)!=Module1.arng(Kifu));
 			Module1.arzp(Kifu, OldActualMove);
 			Module1.SetSFEN(Module1.arlh(ShogiPaint),
-			     Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
+			     Module1.StringCStr(&Module1.arys(Kifu)->sfen));
 			if (WithEngineRestartB) {
 				ExaminePosition();
 				ShowNextKifuMove();
@@ -1992,7 +1991,7 @@ namespace SelviTor
 		{
 			if (((FrmServer)frmServer).MakeHurryMoves())
 			    Module1.aspq(ShogiPaint, PositionBox,
-                        Module1.StringCStr((@string*)((byte*)actualMove + 72)),
+                        Module1.StringCStr(&actualMove->move),
                         cspeed);
             else
                 Module1.aspq(ShogiPaint, soundObj, EditModeB, PositionBox,
@@ -2006,23 +2005,23 @@ namespace SelviTor
 		private unsafe void CurPosition_RemoveLanguageTag(string paramMSStr)
 		{
             MoveCl* actualMove = Module1.arys(Kifu);
-			Module1.RemoveLanguageTagIfPossible((wstring*)((byte*)actualMove + 44));
+			Module1.RemoveLanguageTagIfPossible(&actualMove->comment);
 		}
 
         private void SetOpacity(double newVal)
         {
             this.Opacity = newVal;
-			((FrmDebug)frmDebug).Opacity=newVal;
-			((FrmControl)frmControl).Opacity=newVal;
-			((FrmComment)frmComment).Opacity=newVal;
-			((FrmObjTool)frmObjTool).Opacity=newVal;
-			((FrmKifu)frmKifu).Opacity=newVal;
-			((FrmGraph)frmGraph).Opacity=newVal;
-			((FrmEngine)frmEngine1).Opacity=newVal;
-			((FrmEngine)frmEngine2).Opacity=newVal;
-			((FrmServer)frmServer).Opacity=newVal;
-			((FrmKifuTags)frmKifuTags).Opacity=newVal;
-			((FrmServer)frm2Server).Opacity=newVal;
+			frmDebug.Opacity=newVal;
+			frmControl.Opacity=newVal;
+			frmComment.Opacity=newVal;
+			frmObjTool.Opacity=newVal;
+			frmKifu.Opacity=newVal;
+			frmGraph.Opacity=newVal;
+			frmEngine1.Opacity=newVal;
+			frmEngine2.Opacity=newVal;
+			frmServer.Opacity=newVal;
+			frmKifuTags.Opacity=newVal;
+			frm2Server.Opacity=newVal;
         }
 		
 		private void SwitchSidesIfPlayerToMoveInPlayMode()
@@ -2035,7 +2034,7 @@ namespace SelviTor
 		
 		private bool SwitchSidesAllowed()
 		{
-			return IsWorkingMode(5) /* PlayMode */ && !BlockingModeB
+			return IsWorkingMode(Module1.WMPlayMode) && !BlockingModeB
                 && !((FrmEngine)frmEngine1).IsItMyMove()
                 && !((FrmEngine)frmEngine2).IsItMyMove()
                 && !((FrmServer)frmServer).LANPlaySente() && !((FrmServer)frmServer).LANPlayGote();
@@ -2046,10 +2045,10 @@ namespace SelviTor
 			Module1.KifuAddMove(Kifu, Module1.GameDummyMove, false);
 			MovePiece(Module1.arys(Kifu));
 			if (((FrmObjTool)frmObjTool).KeepObjects()) {
-                Module1.StringAssign((@string*)((byte*)Module1.arys(Kifu) + 184),
-                (@string*)((byte*)*(MoveCl**)((byte*)Module1.arys(Kifu) + 4) + 184));
+                Module1.StringAssign(&Module1.arys(Kifu)->objects,
+                &Module1.arys(Kifu)->Prevmove->objects);
 			}
-			Module1.SetSFEN(Module1.arlh(ShogiPaint), Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
+			Module1.SetSFEN(Module1.arlh(ShogiPaint), Module1.StringCStr(&Module1.arys(Kifu)->sfen));
 			ShowNextKifuMove();
 		}
 		private unsafe void BatchStartStep()
@@ -2077,13 +2076,13 @@ namespace SelviTor
         {
             if (DebugModeI != 0)
             {
-                if (!((FrmDebug)frmDebug).Visible)
+                if (!frmDebug.Visible)
                 {
-                    ((FrmDebug)frmDebug).Show(this);
+                    frmDebug.Show(this);
                 }
                 else
                 {
-                    ((FrmDebug)frmDebug).Close();
+                    frmDebug.Close();
                     this.Focus();
                 }
             }
@@ -2091,91 +2090,91 @@ namespace SelviTor
         
         private void ToggleControlForm()
         {
-            if (!((FrmControl)frmControl).Visible)
+            if (!frmControl.Visible)
             {
-                ((FrmControl)frmControl).Show(this);
+                frmControl.Show(this);
             }
             else
             {
-                ((FrmControl)frmControl).Close();
+                frmControl.Close();
                 this.Focus();
             }
         }
         
         private void ToggleCommentForm()
         {
-            if (!((FrmComment)frmComment).Visible)
+            if (!frmComment.Visible)
             {
-                ((FrmComment)frmComment).Show(this);
+                frmComment.Show(this);
             }
             else
             {
-                ((FrmComment)frmComment).Close();
+                frmComment.Close();
                 this.Focus();
             }
         }
 
         private void ToggleKifuForm()
         {
-            if (!((FrmKifu)frmKifu).Visible)
+            if (!frmKifu.Visible)
             {
                 ((FrmKifu)frmKifu).myShow();
             }
             else
             {
-                ((FrmKifu)frmKifu).Close();
+                frmKifu.Close();
                 this.Focus();
             }
         }
 
         private void ToggleObjToolForm()
         {
-            if (!((FrmObjTool)frmObjTool).Visible)
+            if (!frmObjTool.Visible)
             {
-                ((FrmObjTool)frmObjTool).Show(this);
+                frmObjTool.Show(this);
             }
             else
             {
-                ((FrmObjTool)frmObjTool).Close();
+                frmObjTool.Close();
                 this.Focus();
             }
         }
         
         private void ToggleEngine1Form()
         {
-            if (!((FrmEngine)frmEngine1).Visible)
+            if (!frmEngine1.Visible)
             {
                 ((FrmEngine)frmEngine1).myShow();
             }
             else
             {
-                ((FrmEngine)frmEngine1).Close();
+                frmEngine1.Close();
                 this.Focus();
             }
         }
 
         private void ToggleEngine2Form()
         {
-            if (!((FrmEngine)frmEngine2).Visible)
+            if (!frmEngine2.Visible)
             {
                 ((FrmEngine)frmEngine2).myShow();
             }
             else
             {
-                ((FrmEngine)frmEngine2).Close();
+                frmEngine2.Close();
                 this.Focus();
             }
         }
         
         private void ToggleGraphicForm()
         {
-            if (!((FrmGraph)frmGraph).Visible)
+            if (!frmGraph.Visible)
             {
                 ((FrmGraph)frmGraph).myShow();
             }
             else
             {
-                ((FrmGraph)frmGraph).Close();
+                frmGraph.Close();
                 this.Focus();
             }
         }
@@ -2184,13 +2183,13 @@ namespace SelviTor
         {
             if (serverToolStripMenuItem.Enabled)
             {
-                if (!((FrmServer)frmServer).Visible)
+                if (!frmServer.Visible)
                 {
-                    ((FrmServer)frmServer).Show(this);
+                    frmServer.Show(this);
                 }
                 else
                 {
-                    ((FrmServer)frmServer).Close();
+                    frmServer.Close();
                     this.Focus();
                 }
             }
@@ -2198,36 +2197,34 @@ namespace SelviTor
 
         private void ToggleServer2Form()
         {
-            if (!((FrmServer)frm2Server).Visible)
+            if (!frm2Server.Visible)
             {
-                ((FrmServer)frm2Server).Show(this);
+                frm2Server.Show(this);
             }
             else
             {
-                ((FrmServer)frm2Server).Close();
+                frm2Server.Close();
                 this.Focus();
             }
         }
 
         private void ToggleTagsForm()
         {
-            if (!((FrmKifuTags)frmKifuTags).Visible)
+            if (!frmKifuTags.Visible)
             {
-                ((FrmKifuTags)frmKifuTags).Show(this);
+                frmKifuTags.Show(this);
             }
             else
             {
-                ((FrmKifuTags)frmKifuTags).Close();
+                frmKifuTags.Close();
             }
         }
         
         private void ToggleOptionsForm()
         {
-            FrmOptions myFrmOptions = null;
-
-			myFrmOptions = new FrmOptions(this);
-			myFrmOptions.SetLanguage();
-            myFrmOptions.ShowDialog(this);
+            FrmOptions dialog = new FrmOptions(this);
+			dialog.SetLanguage();
+            dialog.ShowDialog(this);
             soundObj.ReadINI();
 			SetupAutoReload();
         }
@@ -2262,7 +2259,7 @@ namespace SelviTor
             Module1.SetKifuKingStyle(Module1.arlh(ShogiPaint),
 			     unchecked((sbyte)Module1.asai(Kifu)));
 			Module1.SetSFEN(Module1.arlh(ShogiPaint),
-			     Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
+			     Module1.StringCStr(&Module1.arys(Kifu)->sfen));
 			SetKingStyleToolStripMenuItemMarks();
 			if (WithRefreshB) ShowNextKifuMove();
         }
@@ -2343,7 +2340,7 @@ namespace SelviTor
             Application.ExitThread();
 		}
 
-        private void ueberToolStripMenuItem_Click(object sender, EventArgs e)
+        private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ShowAboutBox();
         }
@@ -2369,7 +2366,7 @@ namespace SelviTor
 		
 		unsafe public void SetObjectSource(@string* ObjectSourceStr)
 		{
-            Module1.StringAssign((@string*)((byte*)Module1.arys(Kifu) + 184), ObjectSourceStr);
+            Module1.StringAssign(&Module1.arys(Kifu)->objects, ObjectSourceStr);
 		}
 
         private void debugInfoToolStripMenuItem_Click(object sender, EventArgs e)
@@ -2607,17 +2604,17 @@ namespace SelviTor
 		
 		private void InfoSenteNameLab_DoubleClick(object sender, EventArgs e)
 		{
-	        if (!((FrmKifuTags)frmKifuTags).Visible)
+	        if (!frmKifuTags.Visible)
 	        {
-	            ((FrmKifuTags)frmKifuTags).Show(this);
+	            frmKifuTags.Show(this);
 	        }
 		}
 
 		private void InfoGoteNameLab_DoubleClick(object sender, EventArgs e)
 		{
-	        if (!((FrmKifuTags)frmKifuTags).Visible)
+	        if (!frmKifuTags.Visible)
 	        {
-	            ((FrmKifuTags)frmKifuTags).Show(this);
+	            frmKifuTags.Show(this);
 	        }
 		}
 
@@ -2703,7 +2700,7 @@ namespace SelviTor
         unsafe private void copyPositionToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			Clipboard.SetText("<Wrong Settings for SFEN>");
-			LastCopiedSFENMSStr = Module1.ToMSStr((@string*)((byte*)Module1.arys(Kifu) + 16));
+			LastCopiedSFENMSStr = Module1.ToMSStr(&Module1.arys(Kifu)->sfen);
             Clipboard.SetText(LastCopiedSFENMSStr);
 		}
 
@@ -2717,9 +2714,9 @@ namespace SelviTor
 			oldHeight = ClientSize.Height;
 		}
 		
-		protected override void Dispose(bool b)
+		protected override void Dispose(bool disposing)
 		{
-			if (b)
+			if (disposing)
 			{
 				try
 				{
@@ -2741,13 +2738,13 @@ namespace SelviTor
 			
 			if (frmServer != null)
 			{
-				((FrmServer)frmServer).Dispose();
+				frmServer.Dispose();
 				frmServer = null;
 			}
 			
 			if (frm2Server != null)
 			{
-				((FrmServer)frm2Server).Dispose();
+				frm2Server.Dispose();
 				frm2Server = null;
 			}
 			DoingJob = false;
@@ -2757,19 +2754,19 @@ namespace SelviTor
 
 			if (ScreenRecognitionObj != null)
 			{
-				((ScreenRecognitionCl)ScreenRecognitionObj).Dispose();
+				ScreenRecognitionObj.Dispose();
 				ScreenRecognitionObj = null;
 			}
 
 			if (soundObj != null)
 			{
-				((SoundCl)soundObj).Dispose();
+				soundObj.Dispose();
 				soundObj = null;
 			}
 		
 			if (components != null)
 			{
-				((IDisposable)components).Dispose();
+				components.Dispose();
 				components = null;
 			}
 			if (ShogiPaint != null) {
@@ -2777,8 +2774,7 @@ namespace SelviTor
 				ShogiPaint = null;
 			}
 			if (ShogiPaintImageSet != null) {
-				(ShogiPaintImageSet)=null;
-				(ShogiPaintImageSet)=null;
+				ShogiPaintImageSet=null;
             }
 			if (Kifu != null) {
                 Module1.arpw(Kifu, 1 /* TRUE */);
@@ -2789,43 +2785,43 @@ namespace SelviTor
 				MouseTrack=null;
 			}
 			if (frmPicture != null) {
-				((FrmPicture)frmPicture).Dispose();
+				frmPicture.Dispose();
 				frmPicture=null;
 			}
 			if (frmControl != null) {
-				((FrmControl)frmControl).Dispose();
+				frmControl.Dispose();
 				frmControl=null;
 			}
 			if (frmEngine1 != null) {
-				((FrmEngine)frmEngine1).Dispose();
+				frmEngine1.Dispose();
 				frmEngine1=null;
 			}
 			if (frmEngine2 != null) {
-				((FrmEngine)frmEngine2).Dispose();
+				frmEngine2.Dispose();
 				frmEngine2=null;
 			}
 			if (frmComment != null) {
-				((FrmComment)frmComment).Dispose();
+				frmComment.Dispose();
 				frmComment=null;
 			}
 			if (frmObjTool != null) {
-				((FrmObjTool)frmObjTool).Dispose();
+				frmObjTool.Dispose();
 				frmObjTool=null;
 			}
 			if (frmDebug != null) {
-				((FrmDebug)frmDebug).Dispose();
+				frmDebug.Dispose();
 				frmDebug=null;
 			}
 			if (frmGraph != null) {
-				((FrmGraph)frmGraph).Dispose();
+				frmGraph.Dispose();
 				frmGraph=null;
 			}
 			if (frmKifuTags != null) {
-				((FrmKifuTags)frmKifuTags).Dispose();
+				frmKifuTags.Dispose();
 				frmKifuTags=null;
 			}
 			if (frmKifu != null) {
-				((FrmKifu)frmKifu).Dispose();
+				frmKifu.Dispose();
 				frmKifu=null;
 			}
 			if (CursorWithPiece!=Cursors.Hand) {
@@ -2858,8 +2854,6 @@ namespace SelviTor
 			}
 			if (randVal != null)
 			{
-					IDisposable disposableRandVal = randVal as IDisposable;
-					if (disposableRandVal != null) disposableRandVal.Dispose();
 					randVal = null;
 			}
 			if (regWebBrowser!=null)
@@ -2869,7 +2863,7 @@ namespace SelviTor
 			}
 			if (publishWebBrowser != null)
 			{
-				((WebBrowser)publishWebBrowser).Dispose();
+				publishWebBrowser.Dispose();
 				publishWebBrowser = null;
 			}
 		}

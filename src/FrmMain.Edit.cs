@@ -19,7 +19,7 @@ namespace SelviTor
             EditModeI = mode;
             editPositionToolStripMenuItem.Checked = mode == 1;
             editPositionmovesToolStripMenuItem.Checked = mode == 2;
-            Module1.SetSFEN(Module1.arlh(ShogiPaint), Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
+            Module1.SetSFEN(Module1.arlh(ShogiPaint), Module1.StringCStr(&Module1.arys(Kifu)->sfen));
             ShowPickedPiece("");
         }
 
@@ -34,7 +34,7 @@ namespace SelviTor
                 return;
             }
             BoardCl* board = Module1.arlh(ShogiPaint);
-            if (Module1.GetSFEN(board) == Module1.ToMSStr((@string*)((byte*)Module1.arys(Kifu) + 16)))
+            if (Module1.GetSFEN(board) == Module1.ToMSStr(&Module1.arys(Kifu)->sfen))
             {
                 SetEditMode(0);
                 return;
@@ -114,7 +114,7 @@ namespace SelviTor
         // after the game tree changed: the board, the kifu and the Control window
         unsafe void ShowChangedKifu()
         {
-            Module1.SetSFEN(Module1.arlh(ShogiPaint), Module1.StringCStr((@string*)((byte*)Module1.arys(Kifu) + 16)));
+            Module1.SetSFEN(Module1.arlh(ShogiPaint), Module1.StringCStr(&Module1.arys(Kifu)->sfen));
             ExaminePosition();
             ShowNextKifuMove();
         }
