@@ -216,8 +216,7 @@ namespace SelviTor
                 {
                     if (components != null)
                     {
-                        IDisposable d = components;
-                        if (d != null) d.Dispose();
+                        components.Dispose();
                     }
                 }
                 finally

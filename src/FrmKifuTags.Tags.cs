@@ -93,10 +93,10 @@ namespace SelviTor
             return text.ToString();
         }
 
-        // the game's tags into the boxes; with b only when they are not the ones shown already
-        public unsafe void KifuTags2Form(bool b)
+        // the game's tags into the boxes; with onlyIfChangedB only when they are not the ones shown already
+        public unsafe void KifuTags2Form(bool onlyIfChangedB)
         {
-            if (b && GameTags() == shownTags)
+            if (onlyIfChangedB && GameTags() == shownTags)
                 return;
             FrmMain main = (FrmMain)frmMain;
             TextBox[] boxes = TagBoxes();

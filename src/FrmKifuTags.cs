@@ -2133,13 +2133,13 @@ namespace SelviTor
 		
 		private void SPlayerCountryTxt_TextChanged(object sender, EventArgs e)
 		{
-			bool flag = Check_ISO3166_2(SPlayerCountryTxt, false);
+			Check_ISO3166_2(SPlayerCountryTxt, false);
 			SPlayerSetCRC();
 		}
 
 		private void GPlayerCountryTxt_TextChanged(object sender, EventArgs e)
 		{
-			bool flag = Check_ISO3166_2(GPlayerCountryTxt, false);
+			Check_ISO3166_2(GPlayerCountryTxt, false);
 			GPlayerSetCRC();
 		}
 
@@ -2157,103 +2157,103 @@ namespace SelviTor
 		
 		private void SPlayerCityTxt_TextChanged(object sender, EventArgs e)
 		{
-			bool flag = Check_LOCODE(SPlayerCityTxt, false);
+			Check_LOCODE(SPlayerCityTxt, false);
 			SPlayerSetCRC();
 		}
 
 		private void GPlayerCityTxt_TextChanged(object sender, EventArgs e)
 		{
-			bool flag = Check_LOCODE(GPlayerCityTxt, false);
+			Check_LOCODE(GPlayerCityTxt, false);
 			GPlayerSetCRC();
 		}
 
 		private void GameDateTxt_TextChanged(object sender, EventArgs e)
 		{
-			bool flag = Check_Date(GameDateTxt, false);
+			Check_Date(GameDateTxt, false);
 		}
 
 		private void GameStartTimeTxt_TextChanged(object sender, EventArgs e)
 		{
-			bool flag = Check_TimeWithDate(GameStartTimeTxt, false);
+			Check_TimeWithDate(GameStartTimeTxt, false);
 		}
 
 		private void GameEndTimeTxt_TextChanged(object sender, EventArgs e)
 		{
-			bool flag = Check_TimeWithDate(GameEndTimeTxt, false);
+			Check_TimeWithDate(GameEndTimeTxt, false);
 		}
 
 		private void GameCountryTxt_TextChanged(object sender, EventArgs e)
 		{
-			bool flag = Check_ISO3166_2(GameCountryTxt, false);
+			Check_ISO3166_2(GameCountryTxt, false);
 			GameSetCRC();
 		}
 
 		private void GameCityTxt_TextChanged(object sender, EventArgs e)
 		{
-			bool flag = Check_LOCODE(GameCityTxt, false);
+			Check_LOCODE(GameCityTxt, false);
 			GameSetCRC();
 		}
 
 		private void AuthorCountryTxt_TextChanged(object sender, EventArgs e)
 		{
-			bool flag = Check_ISO3166_2(AuthorCountryTxt, false);
+			Check_ISO3166_2(AuthorCountryTxt, false);
 			AuthorSetCRC();
 		}
 
 		private void AuthorCityTxt_TextChanged(object sender, EventArgs e)
 		{
-			bool flag = Check_LOCODE(AuthorCityTxt, false);
+			Check_LOCODE(AuthorCityTxt, false);
 			AuthorSetCRC();
 		}
 
 		private void AuthorEMailTxt_TextChanged(object sender, EventArgs e)
 		{
-			bool flag = Check_EMail(AuthorEMailTxt, false);
+			Check_EMail(AuthorEMailTxt, false);
 		}
 
 		private void GameResultTxt_TextChanged(object sender, EventArgs e)
 		{
-			bool flag = Check_Result(GameResultTxt, false);
+			Check_Result(GameResultTxt, false);
 		}
 
 		private void GameMovesTxt_TextChanged(object sender, EventArgs e)
 		{
-			bool flag = Check_MoveCount(GameMovesTxt, false);
+			Check_MoveCount(GameMovesTxt, false);
 		}
 
 		private void GameRoundTxt_TextChanged(object sender, EventArgs e)
 		{
-			bool flag = Check_Round(GameRoundTxt, false);
+			Check_Round(GameRoundTxt, false);
 		}
 
 		private void SPlayerRatingTxt_TextChanged(object sender, EventArgs e)
 		{
-			bool flag = Check_Rating(SPlayerRatingTxt, false);
+			Check_Rating(SPlayerRatingTxt, false);
 		}
 
 		private void GPlayerRatingTxt_TextChanged(object sender, EventArgs e)
 		{
-			bool flag = Check_Rating(GPlayerRatingTxt, false);
+			Check_Rating(GPlayerRatingTxt, false);
 		}
 
 		private void AuthorGradeTxt_TextChanged(object sender, EventArgs e)
 		{
-			bool flag = Check_Grade(AuthorGradeTxt, false);
+			Check_Grade(AuthorGradeTxt, false);
 		}
 
 		private void AuthorRatingTxt_TextChanged(object sender, EventArgs e)
 		{
-			bool flag = Check_Rating(AuthorRatingTxt, false);
+			Check_Rating(AuthorRatingTxt, false);
 		}
 
 		private void GameGradeTxt_TextChanged(object sender, EventArgs e)
 		{
-			bool flag = Check_Grade(GameGradeTxt, false);
+			Check_Grade(GameGradeTxt, false);
 		}
 
 		private void GameRatingTxt_TextChanged(object sender, EventArgs e)
 		{
-			bool flag = Check_Rating(GameRatingTxt, false);
+			Check_Rating(GameRatingTxt, false);
 		}
 
 		private void GameTimeControlTxt_Enter(object sender, EventArgs e)
@@ -2272,20 +2272,20 @@ namespace SelviTor
 		private void SPlayerNationalityTxt_TextChanged(object sender, 
 					EventArgs e)
 		{
-			bool flag = Check_Nationality(SPlayerNationalityTxt, false);
+			Check_Nationality(SPlayerNationalityTxt, false);
 			SPlayerSetCRC();
 		}
 
 		private void GPlayerNationalityTxt_TextChanged(object sender, 
 					EventArgs e)
 		{
-			bool flag = Check_Nationality(GPlayerNationalityTxt, false);
+			Check_Nationality(GPlayerNationalityTxt, false);
 			GPlayerSetCRC();
 		}
 
 		private void GameNationalityTxt_TextChanged(object sender, EventArgs e)
 		{
-			bool flag = Check_Nationality(GameNationalityTxt, false);
+			Check_Nationality(GameNationalityTxt, false);
 		  SetCRCLab(GameNationalityTxt, null, GameNationalityLab, null, null);
 		  SetFlags(null, GameNationalityTxt, null, 
    					GameNationalityFlagLab, null, null);
@@ -2293,7 +2293,7 @@ namespace SelviTor
 
 		private void AuthorNationalityTxt_TextChanged(object sender, EventArgs e)
 		{
-			bool flag = Check_Nationality(AuthorNationalityTxt, false);
+			Check_Nationality(AuthorNationalityTxt, false);
 		  SetCRCLab(AuthorNationalityTxt, null, AuthorNationalityLab, null, null);
 		  SetFlags(null, AuthorNationalityTxt, null, 
 		           AuthorNationalityFlagLab, null, null);

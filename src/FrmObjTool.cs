@@ -39,37 +39,24 @@ public partial class FrmObjTool : System.Windows.Forms.Form
 
   private unsafe void DisposeResources() {
           if(components != null) {
-             System.IDisposable disposable = components;
-            if(disposable != null) {
-              disposable.Dispose();
-            }
+              components.Dispose();
           }
           if(objectsPaint != null)
           {
-              ShogiPaintCl* objectsPaintPtr = objectsPaint;
-              if(objectsPaintPtr != null)
-              {
-                  Module1.arpv(objectsPaintPtr,(uint) 1);
-              }
+              Module1.arpv(objectsPaint, 1);
               objectsPaint = null;
           }
           if(objectsPaintImageSet != null)
           {
               objectsPaintImageSet = null;
-              objectsPaintImageSet = null;
           }
           if(previewPaint != null)
           {
-              ShogiPaintCl* previewPaintPtr = previewPaint;
-              if(previewPaintPtr != null)
-              {
-                  Module1.arpv(previewPaintPtr,(uint) 1);
-              }
+              Module1.arpv(previewPaint, 1);
               previewPaint = null;
           }
           if(previewPaintImageSet != null)
           {
-              previewPaintImageSet = null;
               previewPaintImageSet = null;
           }
   }
@@ -95,8 +82,7 @@ public partial class FrmObjTool : System.Windows.Forms.Form
 
   public bool KeepObjects()
   {
-    bool retB=KeepObjectsCBx.Checked;
-    return retB;
+    return KeepObjectsCBx.Checked;
   }
 
   public void InitializeComponent()
@@ -644,9 +630,9 @@ public partial class FrmObjTool : System.Windows.Forms.Form
 	 SavePosition();
   }
 
-  override protected void Dispose(bool b)
+  override protected void Dispose(bool disposing)
   {
-  if (b)
+  if (disposing)
   {
   try {
           DisposeResources();

@@ -901,9 +901,7 @@ namespace SelviTor
         }
         private void FrmControl_DragDrop(object sender, System.Windows.Forms.DragEventArgs e)
         {
-            FrmMain FrmMain = null;
-            FrmMain = (FrmMain)frmMain;
-            FrmMain.FrmMain_DragDrop(sender, e);
+            ((FrmMain)frmMain).FrmMain_DragDrop(sender, e);
         }
         private void FrmControl_DragEnter(object sender, System.Windows.Forms.DragEventArgs e)
         {

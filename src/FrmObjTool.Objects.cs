@@ -209,27 +209,27 @@ namespace SelviTor
             if (TwoFields() && selTxt.Text.Length == 2 && selSrcTxt.Text == "" && field != selTxt.Text)
                 field = selTxt.Text + field;
             string line = TwoFields() && field.Length == 2 ? "" : ObjectLine(field);
-            int[] n = Module1.ObjectValues(line, out lineField);
+            int[] values = Module1.ObjectValues(line, out lineField);
             fillingB = true;
             selTxt.Text = field;
-            selSrcTxt.Text = n != null ? line : "";
-            if (n != null)
+            selSrcTxt.Text = values != null ? line : "";
+            if (values != null)
             {
-                int type = Math.Abs(n[1]);
-                BehindPieceCkBx.Checked = n[1] < 0;
+                int type = Math.Abs(values[1]);
+                BehindPieceCkBx.Checked = values[1] < 0;
                 regionCkBx.Checked = type > 64;
                 ObjectTypeCoBx.SelectedIndex = Math.Max(0, Array.IndexOf(ObjectTypes(), type > 64 ? type - 64 : type));
-                SizeTrk.Value = Math.Max(SizeTrk.Minimum, Math.Min(SizeTrk.Maximum, n[2]));
-                reverseCkBx.Checked = n[3] < 0;
-                Par1TXT.Text = (type > 64 ? type - 64 : type) == Module1.ObjLetter ? ((char)Math.Abs(n[3])).ToString() : Math.Abs(n[3]).ToString();
-                Par2TXT.Text = n[4].ToString();
-                BackColorATrk.Value = (byte)n[5];
-                BackColBut.BackColor = Color.FromArgb((byte)n[6], (byte)n[7], (byte)n[8]);
-                EdgeColorATrk.Value = (byte)n[9];
-                EdgeColBut.BackColor = Color.FromArgb((byte)n[10], (byte)n[11], (byte)n[12]);
+                SizeTrk.Value = Math.Max(SizeTrk.Minimum, Math.Min(SizeTrk.Maximum, values[2]));
+                reverseCkBx.Checked = values[3] < 0;
+                Par1TXT.Text = (type > 64 ? type - 64 : type) == Module1.ObjLetter ? ((char)Math.Abs(values[3])).ToString() : Math.Abs(values[3]).ToString();
+                Par2TXT.Text = values[4].ToString();
+                BackColorATrk.Value = (byte)values[5];
+                BackColBut.BackColor = Color.FromArgb((byte)values[6], (byte)values[7], (byte)values[8]);
+                EdgeColorATrk.Value = (byte)values[9];
+                EdgeColBut.BackColor = Color.FromArgb((byte)values[10], (byte)values[11], (byte)values[12]);
             }
             fillingB = false;
-            if (n == null)
+            if (values == null)
                 UpdateFormatStr();
         }
 
