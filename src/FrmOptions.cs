@@ -2711,9 +2711,9 @@ namespace SelviTor
         {
             if (AllowRefreshB == true)
             {
-                for (int Nr = 0; Nr < ExtensionsCLB.Items.Count; Nr++)
+                for (int i = 0; i < ExtensionsCLB.Items.Count; i++)
                 {
-                    ExtensionsCLB.SetItemChecked(Nr, true);
+                    ExtensionsCLB.SetItemChecked(i, true);
                 }
             }
         }
@@ -2722,9 +2722,9 @@ namespace SelviTor
         {
             if (AllowRefreshB == true)
             {
-                for (int Nr = 0; Nr < ExtensionsCLB.Items.Count; Nr++)
+                for (int i = 0; i < ExtensionsCLB.Items.Count; i++)
                 {
-                    ExtensionsCLB.SetItemChecked(Nr, false);                    
+                    ExtensionsCLB.SetItemChecked(i, false);                    
                 }
             }
         }
@@ -2783,7 +2783,7 @@ namespace SelviTor
         {
             if (AllowRefreshB == true)
             {
-                Form2Pattern();
+                StorePattern();
             }
         }
 
@@ -2791,7 +2791,7 @@ namespace SelviTor
         {
             if (AllowRefreshB == true)
             {
-                Form2Pattern();
+                StorePattern();
             }
         }
 

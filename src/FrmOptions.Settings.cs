@@ -283,7 +283,7 @@ namespace SelviTor
             AllowRefreshB = allowRefreshB;
         }
 
-        void Form2Pattern()
+        void StorePattern()
         {
             IniFileCl.Write(main.INIFileStr, "Pattern" + (PatternNumberCoBx.SelectedIndex + 1), "Name", PatternNameTXT.Text, "Pattern", PatternRTB.Text.Replace("\n", "\\n"));
             ReadfrmMainReadINI();
