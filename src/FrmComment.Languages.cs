@@ -81,7 +81,7 @@ namespace SelviTor
         // the comment of the actual move
         public unsafe void ShowComment()
         {
-            shownMove = Module1.arys(((FrmMain)frmMain).Kifu);
+            shownMove = Module1.GetActualMove(((FrmMain)frmMain).Kifu);
             CommentRTB.Text = Module1.GetCommentText(Module1.ToMSStr(&shownMove->comment), ((FrmMain)frmMain).commentLangMSStr);
             CommentRTB.Modified = false;
             CommentHTML.DocumentText = "<html><body>" + System.Net.WebUtility.HtmlEncode(CommentRTB.Text).Replace("\n", "<br>") + "</body></html>";
@@ -106,7 +106,7 @@ namespace SelviTor
         {
             FrmMain main = (FrmMain)frmMain;
             UpdateComment();
-            Module1.FromMSStr(&Module1.arys(main.Kifu)->goodBad, mark);
+            Module1.FromMSStr(&Module1.GetActualMove(main.Kifu)->goodBad, mark);
             main.Kifu->changedB = true;
             main.ShowNextKifuMove();
         }

@@ -144,20 +144,20 @@ namespace SelviTor
             if (e.Button != MouseButtons.Right)
                 return;
             int nr = int.Parse((string)((Button)sender).Tag);
-            Module1.ascj(((FrmMain)frmMain).Kifu, nr);
-            ((Button)sender).Text = Module1.ascl(((FrmMain)frmMain).Kifu, nr) ? nr.ToString() : "";
+            Module1.SetBookmark(((FrmMain)frmMain).Kifu, nr);
+            ((Button)sender).Text = Module1.HasBookmark(((FrmMain)frmMain).Kifu, nr) ? nr.ToString() : "";
         }
 
         // the next move, in the order of all variations, with the same position
         private unsafe void nextDoublePositionBut_Click(object sender, EventArgs e)
         {
             KifuCl* kifu = ((FrmMain)frmMain).Kifu;
-            MoveCl* start = Module1.arys(kifu);
+            MoveCl* start = Module1.GetActualMove(kifu);
             string position = Module1.PositionKey(Module1.ToMSStr(&start->sfen));
-            for (Module1.KifuNextInTree(kifu); Module1.arys(kifu) != start; Module1.KifuNextInTree(kifu))
-                if (Module1.PositionKey(Module1.ToMSStr(&Module1.arys(kifu)->sfen)) == position)
+            for (Module1.KifuNextInTree(kifu); Module1.GetActualMove(kifu) != start; Module1.KifuNextInTree(kifu))
+                if (Module1.PositionKey(Module1.ToMSStr(&Module1.GetActualMove(kifu)->sfen)) == position)
                     break;
-            ((FrmMain)frmMain).GoToMove(Module1.arys(kifu));
+            ((FrmMain)frmMain).GoToMove(Module1.GetActualMove(kifu));
         }
 
         // new moves keep the objects of the move before, or not

@@ -64,12 +64,12 @@ namespace SelviTor
         private unsafe void SearchBut_Click(object sender, EventArgs e)
         {
             KifuCl* kifu = ((FrmMain)frmMain).Kifu;
-            MoveCl* start = Module1.arys(kifu);
+            MoveCl* start = Module1.GetActualMove(kifu);
             StringComparison comparison = (string)CaseSensitiveBut.Tag == "1" ? StringComparison.Ordinal : StringComparison.OrdinalIgnoreCase;
-            for (Module1.KifuNextInTree(kifu); Module1.arys(kifu) != start; Module1.KifuNextInTree(kifu))
-                if (Module1.ToMSStr(&Module1.arys(kifu)->move).IndexOf(SearchTxt.Text, comparison) >= 0 || Module1.ToMSStr(&Module1.arys(kifu)->comment).IndexOf(SearchTxt.Text, comparison) >= 0)
+            for (Module1.KifuNextInTree(kifu); Module1.GetActualMove(kifu) != start; Module1.KifuNextInTree(kifu))
+                if (Module1.ToMSStr(&Module1.GetActualMove(kifu)->move).IndexOf(SearchTxt.Text, comparison) >= 0 || Module1.ToMSStr(&Module1.GetActualMove(kifu)->comment).IndexOf(SearchTxt.Text, comparison) >= 0)
                     break;
-            ((FrmMain)frmMain).GoToMove(Module1.arys(kifu));
+            ((FrmMain)frmMain).GoToMove(Module1.GetActualMove(kifu));
         }
 
         private void CaseSensitiveBut_Click(object sender, EventArgs e)

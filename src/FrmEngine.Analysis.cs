@@ -27,7 +27,7 @@ namespace SelviTor
             IntPtr themeCStr = System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(theme);
             Module1.SetPaintSize(EnginePaint, DiagramPB.ClientSize.Width, DiagramPB.ClientSize.Height);
             Module1.LoadPieceSetFromIni(EnginePaint, EnginePaintImageSet, (sbyte*)themeCStr);
-            Module1.aspj(EnginePaint, EnginePaintImageSet, null, ((FrmMain)f).LangINIFileStr, "");
+            Module1.CreateBackgrounds(EnginePaint, EnginePaintImageSet, null, ((FrmMain)f).LangINIFileStr, "");
             System.Runtime.InteropServices.Marshal.FreeHGlobal(themeCStr);
             SetLanguage();
             ReadINI();
@@ -157,7 +157,7 @@ namespace SelviTor
         {
             if (EngineProg->process == IntPtr.Zero)
                 return;
-            analysedMove = Module1.arys(((FrmMain)frmMain).Kifu);
+            analysedMove = Module1.GetActualMove(((FrmMain)frmMain).Kifu);
             analysedSFENMSStr = Module1.ToMSStr(&analysedMove->sfen);
             List<string> moves = new List<string>();
             MoveCl* start = analysedMove;
@@ -285,7 +285,7 @@ namespace SelviTor
             }
             if (autoUpdateGraphB && Module1.clock() - searchStartI > GraphStepI)
             {
-                if (Module1.arys(main.Kifu)->Childmove != null)
+                if (Module1.GetActualMove(main.Kifu)->Childmove != null)
                     main.NextMove();
                 else
                 {
@@ -335,7 +335,7 @@ namespace SelviTor
             if (best == null || analysedMove == null)
                 return;
             // the value, from sente's side, kept with the move it belongs to
-            if (analysedMove == Module1.arys(main.Kifu))
+            if (analysedMove == Module1.GetActualMove(main.Kifu))
             {
                 analysedMove->posValue = ScoreValue(bestScore) * (analysedSFENMSStr.Contains(" w ") ? -1 : 1);
                 ((FrmGraph)main.frmGraph).ShowGraph();

@@ -67,7 +67,7 @@ namespace SelviTor
             if (!Visible)
                 return;
             moves.Clear();
-            for (MoveCl* move = Module1.arng(((FrmMain)frmMain).Kifu); move != null; move = move->Childmove)
+            for (MoveCl* move = Module1.GetFirstMove(((FrmMain)frmMain).Kifu); move != null; move = move->Childmove)
                 moves.Add((IntPtr)move);
             GraphPB.Refresh();
         }
@@ -85,7 +85,7 @@ namespace SelviTor
 
         unsafe void GraphPB_Paint(object sender, PaintEventArgs e)
         {
-            MoveCl* actual = Module1.arys(((FrmMain)frmMain).Kifu);
+            MoveCl* actual = Module1.GetActualMove(((FrmMain)frmMain).Kifu);
             e.Graphics.DrawLine(Pens.Gray, 0, ValueY(0), GraphPB.ClientSize.Width, ValueY(0));
             Point last = Point.Empty;
             for (int i = 0; i < moves.Count; i++)

@@ -184,10 +184,10 @@ namespace SelviTor
             MovesLB.Items.Clear();
             moves.Clear();
             lineStyles.Clear();
-            AddItem(((FrmMain)frmMain).lang("Start"), Module1.arng(kifu));
-            if (Module1.arng(kifu)->Childmove != null)
-                AddLine(Module1.arng(kifu)->Childmove, 0, 1);
-            MovesLB.SelectedIndex = moves.IndexOf((IntPtr)Module1.arys(kifu));
+            AddItem(((FrmMain)frmMain).lang("Start"), Module1.GetFirstMove(kifu));
+            if (Module1.GetFirstMove(kifu)->Childmove != null)
+                AddLine(Module1.GetFirstMove(kifu)->Childmove, 0, 1);
+            MovesLB.SelectedIndex = moves.IndexOf((IntPtr)Module1.GetActualMove(kifu));
             MovesLB.EndUpdate();
             fillingB = false;
         }

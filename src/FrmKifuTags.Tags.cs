@@ -87,7 +87,7 @@ namespace SelviTor
         unsafe string GameTags()
         {
             KifuCl* kifu = ((FrmMain)frmMain).Kifu;
-            StringBuilder text = new StringBuilder(Module1.ToMSStr(&Module1.arng(kifu)->sfen));
+            StringBuilder text = new StringBuilder(Module1.ToMSStr(&Module1.GetFirstMove(kifu)->sfen));
             foreach (KeyValuePair<string, string> tag in Module1.KifuTags(kifu).OrderBy(t => t.Key, StringComparer.Ordinal))
                 text.Append('\n').Append(tag.Key).Append(':').Append(tag.Value);
             return text.ToString();
@@ -105,7 +105,7 @@ namespace SelviTor
                 boxes[i].Text = Module1.GetKifuTag(main.Kifu, tags[i]);
             string[] names = { "Hirate", "Handicap_L", "Handicap_rL", "Handicap_B", "Handicap_R", "Handicap_RL", "Handicap_2P", "Handicap_3P", "Handicap_4P", "Handicap_5P", "Handicap_5PlN", "Handicap_6P", "Handicap_8P", "Handicap_10P" };
             GameHandicapLab.Text = "";
-            string start = Module1.ToMSStr(&Module1.arng(main.Kifu)->sfen);
+            string start = Module1.ToMSStr(&Module1.GetFirstMove(main.Kifu)->sfen);
             for (int i = 0; i < names.Length; i++)
                 if (Module1.ToMSStr(Module1.KIFHandicapSFEN(i)) == start)
                     GameHandicapLab.Text = main.lang(names[i]);

@@ -14,12 +14,12 @@ namespace SelviTor
         // 0 off, 1 Edit Position, 2 Edit Position (moves); the board shows the actual position
         unsafe void SetEditMode(int mode)
         {
-            if (mode != 0 && !AllowPositionEditNotOnlyInLastMove && Module1.arys(Kifu)->Childmove != null)
+            if (mode != 0 && !AllowPositionEditNotOnlyInLastMove && Module1.GetActualMove(Kifu)->Childmove != null)
                 return;
             EditModeI = mode;
             editPositionToolStripMenuItem.Checked = mode == 1;
             editPositionmovesToolStripMenuItem.Checked = mode == 2;
-            Module1.SetSFEN(Module1.arlh(ShogiPaint), Module1.StringCStr(&Module1.arys(Kifu)->sfen));
+            Module1.SetSFEN(Module1.GetBoard(ShogiPaint), Module1.StringCStr(&Module1.GetActualMove(Kifu)->sfen));
             ShowPickedPiece("");
         }
 
@@ -33,8 +33,8 @@ namespace SelviTor
                 SetEditMode(1);
                 return;
             }
-            BoardCl* board = Module1.arlh(ShogiPaint);
-            if (Module1.GetSFEN(board) == Module1.ToMSStr(&Module1.arys(Kifu)->sfen))
+            BoardCl* board = Module1.GetBoard(ShogiPaint);
+            if (Module1.GetSFEN(board) == Module1.ToMSStr(&Module1.GetActualMove(Kifu)->sfen))
             {
                 SetEditMode(0);
                 return;
@@ -78,7 +78,7 @@ namespace SelviTor
             clipboardMSStr = Clipboard.GetText();
             KifuCl* pasted = Module1.NewKifu();
             bool isKifuB = Module1.ReadKifu(pasted, new myStreamReaderCl(clipboardMSStr), 0);
-            Module1.arpw(pasted, 1);
+            Module1.DeleteKifuCl(pasted, 1);
             if (!isKifuB)
             {
                 MessageBox.Show(this, lang("The clipboard holds no game record."), "SelviTor", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -114,7 +114,7 @@ namespace SelviTor
         // after the game tree changed: the board, the kifu and the Control window
         unsafe void ShowChangedKifu()
         {
-            Module1.SetSFEN(Module1.arlh(ShogiPaint), Module1.StringCStr(&Module1.arys(Kifu)->sfen));
+            Module1.SetSFEN(Module1.GetBoard(ShogiPaint), Module1.StringCStr(&Module1.GetActualMove(Kifu)->sfen));
             ExaminePosition();
             ShowNextKifuMove();
         }
@@ -122,7 +122,7 @@ namespace SelviTor
         // the actual move with the moves after it
         unsafe void DeleteMove()
         {
-            if (Module1.arys(Kifu) == Module1.arng(Kifu) || !Confirmed("ConfirmDeleteMove", "Delete this move and the moves after it?"))
+            if (Module1.GetActualMove(Kifu) == Module1.GetFirstMove(Kifu) || !Confirmed("ConfirmDeleteMove", "Delete this move and the moves after it?"))
                 return;
             StopEngine(false);
             Module1.KifuDeleteMove(Kifu);
@@ -132,13 +132,13 @@ namespace SelviTor
         // the variation of the actual move, from the move where it leaves the line before it
         unsafe void DeleteVariation()
         {
-            MoveCl* move = Module1.arys(Kifu);
-            while (move != Module1.arng(Kifu) && move == move->Prevmove->Childmove)
+            MoveCl* move = Module1.GetActualMove(Kifu);
+            while (move != Module1.GetFirstMove(Kifu) && move == move->Prevmove->Childmove)
                 move = move->Prevmove;
-            if (move == Module1.arng(Kifu) || !Confirmed("ConfirmDeleteVariation", "Delete this variation?"))
+            if (move == Module1.GetFirstMove(Kifu) || !Confirmed("ConfirmDeleteVariation", "Delete this variation?"))
                 return;
             StopEngine(false);
-            Module1.arzp(Kifu, move);
+            Module1.SetActualMove(Kifu, move);
             Module1.KifuDeleteMove(Kifu);
             ShowChangedKifu();
         }
@@ -156,7 +156,7 @@ namespace SelviTor
             StopEngine(false);
             Module1.KifuAddMove(Kifu, Module1.GameSilentMove, false);
             if (keepObjectsB)
-                Module1.StringAssign(&Module1.arys(Kifu)->objects, &Module1.arys(Kifu)->Prevmove->objects);
+                Module1.StringAssign(&Module1.GetActualMove(Kifu)->objects, &Module1.GetActualMove(Kifu)->Prevmove->objects);
             if (WithRefreshB)
                 ShowChangedKifu();
         }
@@ -167,7 +167,7 @@ namespace SelviTor
             StopEngine(false);
             Module1.KifuAddMove(Kifu, moveCStr, false);
             ((FrmServer)frmServer).MakeMovePost(moveCStr);
-            MovePiece(Module1.arys(Kifu));
+            MovePiece(Module1.GetActualMove(Kifu));
             ExaminePosition();
             ShowNextKifuMove();
         }
@@ -354,7 +354,7 @@ namespace SelviTor
         internal unsafe void SaveAllPositions(string fileName)
         {
             List<string> positions = new List<string>();
-            for (MoveCl* move = Module1.arng(Kifu); move != null; move = move->Childmove)
+            for (MoveCl* move = Module1.GetFirstMove(Kifu); move != null; move = move->Childmove)
                 if (positions.Count == 0 || positions[positions.Count - 1] != Module1.ToMSStr(&move->sfen))
                     positions.Add(Module1.ToMSStr(&move->sfen));
             File.WriteAllLines(fileName, positions);

@@ -80,7 +80,7 @@ namespace SelviTor
             SetArrowModeToolStripMenuItemMarks();
             ApplySettings();
             CreateBackgrounds(false);
-            Module1.SetSFEN(Module1.arlh(ShogiPaint), Module1.StringCStr(&Module1.arys(Kifu)->sfen));
+            Module1.SetSFEN(Module1.GetBoard(ShogiPaint), Module1.StringCStr(&Module1.GetActualMove(Kifu)->sfen));
             ShowKifuFileName();
             InfoLabTimer.Enabled = true;
             Shown += FrmMain_Shown;
@@ -177,7 +177,7 @@ namespace SelviTor
         // the settings that live in the painter, the kifu and the other windows
         unsafe void ApplySettings()
         {
-            BoardCl* board = Module1.arlh(ShogiPaint);
+            BoardCl* board = Module1.GetBoard(ShogiPaint);
             if (Module1.ToMSStr(&ShogiPaint->themeINIFile) != ThemeINIFileStr)
             {
                 IntPtr themeCStr = Marshal.StringToHGlobalAnsi(ThemeINIFileStr);
@@ -187,14 +187,14 @@ namespace SelviTor
             ShogiPaint->arrowFlags = (ShowKifuPrevB ? Module1.ShowLastMove : 0) | (ShowKifuNextMainB ? Module1.ShowNextMainArrow : 0) | (ShowKifuNextVariationB ? Module1.ShowNextVariationArrows : 0)
                 | (ShowKifuMainB ? Module1.ShowMainArrow : 0) | (ShowKifuVariationB ? Module1.ShowMainVariationArrows : 0);
             ShowLearningMarks();
-            Module1.aryu(Kifu, Option("KifuArrowModeByFile"));
-            Module1.aryv(Kifu, Option("CommentArrowModeByFile"));
-            Module1.aryw(Kifu, KifuArrowModeB);
-            Module1.aryx(Kifu, Option("CommentArrowMode"));
+            Module1.SetAllowKIFFile2ChangeKifuArrowMode(Kifu, Option("KifuArrowModeByFile"));
+            Module1.SetAllowKIFFile2ChangeCommentArrowMode(Kifu, Option("CommentArrowModeByFile"));
+            Module1.SetDefaultArrowMode(Kifu, KifuArrowModeB);
+            Module1.SetDefaultCommentMode(Kifu, Option("CommentArrowMode"));
             // the king style of the settings; without KingStyleByFile the game's own one is ignored
             int kingStyle = IniFileCl.ReadInt(INIFileStr, "Options", "KingStyle", 0);
             Module1.SetDefaultKingStyle(board, (sbyte)(Option("KingStyleByFile") ? kingStyle : -kingStyle));
-            Module1.arlg(board, (uint)IniFileCl.ReadInt(INIFileStr, "Options", "NotationStyle", 0));
+            Module1.SetNotationStyle(board, (uint)IniFileCl.ReadInt(INIFileStr, "Options", "NotationStyle", 0));
             soundObj.ReadINI();
             SetupAutoReload();
             ((FrmKifu)frmKifu).ReadINI();
@@ -250,8 +250,8 @@ namespace SelviTor
         // after the position changed: the buttons and menus of the moves
         public unsafe void ExaminePosition()
         {
-            MoveCl* actualMove = Module1.arys(Kifu);
-            PrevMoveButtonsEnable(actualMove != Module1.arng(Kifu));
+            MoveCl* actualMove = Module1.GetActualMove(Kifu);
+            PrevMoveButtonsEnable(actualMove != Module1.GetFirstMove(Kifu));
             NextMoveButtonsEnable(actualMove->Childmove != null);
             nextVariationToolStripMenuItem.Enabled = actualMove->Nextmove != actualMove;
             ((FrmControl)frmControl).NextVariationBut.Enabled = actualMove->Nextmove != actualMove;
@@ -285,7 +285,7 @@ namespace SelviTor
             ShowPickedPiece("");
             ((FrmKifu)frmKifu).ShowKifu();
             ((FrmComment)frmComment).ShowComment();
-            ((FrmObjTool)frmObjTool).SetObjectSource(&Module1.arys(Kifu)->objects);
+            ((FrmObjTool)frmObjTool).SetObjectSource(&Module1.GetActualMove(Kifu)->objects);
             ((FrmGraph)frmGraph).ShowGraph();
             ShowKifuFileName();
         }
@@ -333,7 +333,7 @@ namespace SelviTor
             if (Option("AutoSetMoveCount"))
             {
                 int count = 0;
-                for (MoveCl* move = Module1.arng(Kifu)->Childmove; move != null; move = move->Childmove)
+                for (MoveCl* move = Module1.GetFirstMove(Kifu)->Childmove; move != null; move = move->Childmove)
                     count += Module1.IsSpecialMove(Module1.ToMSStr(&move->move)) ? 0 : 1;
                 Module1.SetKifuTag(Kifu, Module1.USFGameMoveCount, count.ToString());
             }
@@ -400,7 +400,7 @@ namespace SelviTor
         // a game record just read: its king style and arrow mode, the file watched, the start
         unsafe void ShowLoadedKifu()
         {
-            SetKingStyle(Module1.asai(Kifu), false);
+            SetKingStyle(Module1.GetKingStyle(Kifu), false);
             SetArrowModeToolStripMenuItemMarks();
             SetupAutoReload();
             FirstMove();
@@ -469,7 +469,7 @@ namespace SelviTor
             if (Kifu->changedB || DoingJob)
                 return;
             uint moveNr = 0;
-            for (MoveCl* move = Module1.arys(Kifu); move != Module1.arng(Kifu); move = move->Prevmove)
+            for (MoveCl* move = Module1.GetActualMove(Kifu); move != Module1.GetFirstMove(Kifu); move = move->Prevmove)
                 moveNr++;
             @string fileStr = default(@string);
             Module1.FromMSStr(&fileStr, KifuFileNameStr);
@@ -495,7 +495,7 @@ namespace SelviTor
             fileSystemWatcher1.EnableRaisingEvents = false;
             SetKingStyle(0, false);
             SetArrowModeToolStripMenuItemMarks();
-            Module1.SetSFEN(Module1.arlh(ShogiPaint), sfenCStr);
+            Module1.SetSFEN(Module1.GetBoard(ShogiPaint), sfenCStr);
             ExaminePosition();
             ShowNextKifuMove();
         }
@@ -543,7 +543,7 @@ namespace SelviTor
                 PositionBox.Refresh();
                 return;
             }
-            string sfen = Module1.ToMSStr(&Module1.arys(Kifu)->sfen);
+            string sfen = Module1.ToMSStr(&Module1.GetActualMove(Kifu)->sfen);
             AnimateSetupStartposition(sfen.Contains(" b ") ? sfen.Replace(" b ", " w ") : sfen.Replace(" w ", " b "));
         }
 
@@ -552,8 +552,8 @@ namespace SelviTor
             StopEngine(false);
             if (Module1.KifuNextMove(Kifu, false))
             {
-                MovePiece(Module1.arys(Kifu));
-                Module1.SetSFEN(Module1.arlh(ShogiPaint), Module1.StringCStr(&Module1.arys(Kifu)->sfen));
+                MovePiece(Module1.GetActualMove(Kifu));
+                Module1.SetSFEN(Module1.GetBoard(ShogiPaint), Module1.StringCStr(&Module1.GetActualMove(Kifu)->sfen));
             }
             ExaminePosition();
             ShowNextKifuMove();
@@ -569,7 +569,7 @@ namespace SelviTor
         unsafe int InterestingMoveDistance(bool forwardB)
         {
             int count = 0;
-            MoveCl* move = Module1.arys(Kifu);
+            MoveCl* move = Module1.GetActualMove(Kifu);
             while ((forwardB ? move->Childmove : move->Prevmove) != null)
             {
                 move = forwardB ? move->Childmove : move->Prevmove;
@@ -597,8 +597,8 @@ namespace SelviTor
         public unsafe void NextVariation()
         {
             StopEngine(false);
-            Module1.arzp(Kifu, Module1.arys(Kifu)->Nextmove);
-            Module1.SetSFEN(Module1.arlh(ShogiPaint), Module1.StringCStr(&Module1.arys(Kifu)->sfen));
+            Module1.SetActualMove(Kifu, Module1.GetActualMove(Kifu)->Nextmove);
+            Module1.SetSFEN(Module1.GetBoard(ShogiPaint), Module1.StringCStr(&Module1.GetActualMove(Kifu)->sfen));
             ExaminePosition();
             ShowNextKifuMove();
         }
@@ -611,7 +611,7 @@ namespace SelviTor
 
         private unsafe void SetArrowMode(int arrowMode, bool WithRefreshB)
         {
-            Module1.asah(Kifu, arrowMode);
+            Module1.SetFileArrowMode(Kifu, arrowMode);
             Kifu->changedB = true;
             SetArrowModeToolStripMenuItemMarks();
             if (WithRefreshB)
@@ -662,7 +662,7 @@ namespace SelviTor
                 case "PreviousLastMove": PreviousLastMove(); break;
                 case "GoToMoveNr": GoToMoveNr(number); break;
                 case "GoToBookmark": GoToBookmark(number); break;
-                case "SetBookmark": Module1.ascj(Kifu, number); break;
+                case "SetBookmark": Module1.SetBookmark(Kifu, number); break;
                 case "TurnBoard": TurnBoard(); break;
                 case "Load": LoadGame(); break;
                 case "Save": SaveKifu(); break;
@@ -672,9 +672,9 @@ namespace SelviTor
         public unsafe void GoToMove(MoveCl* move)
         {
             StopEngine(false);
-            Module1.arzp(Kifu, move);
-            Module1.SetSFEN(Module1.arlh(ShogiPaint), Module1.StringCStr(&Module1.arys(Kifu)->sfen));
-            soundObj.SoundThisMove(Module1.arys(Kifu), EditModeI == 1);
+            Module1.SetActualMove(Kifu, move);
+            Module1.SetSFEN(Module1.GetBoard(ShogiPaint), Module1.StringCStr(&Module1.GetActualMove(Kifu)->sfen));
+            soundObj.SoundThisMove(Module1.GetActualMove(Kifu), EditModeI == 1);
             ExaminePosition();
             ShowNextKifuMove();
         }
@@ -682,9 +682,9 @@ namespace SelviTor
         public unsafe void GoToBookmark(int nr)
         {
             StopEngine(false);
-            if (Module1.asck(Kifu, nr))
+            if (Module1.GoToBookmark(Kifu, nr))
             {
-                Module1.SetSFEN(Module1.arlh(ShogiPaint), Module1.StringCStr(&Module1.arys(Kifu)->sfen));
+                Module1.SetSFEN(Module1.GetBoard(ShogiPaint), Module1.StringCStr(&Module1.GetActualMove(Kifu)->sfen));
                 ExaminePosition();
                 ShowNextKifuMove();
             }

@@ -42,7 +42,7 @@ namespace SelviTor
         // only while it is being grabbed
         unsafe void ShowPickedPiece(string field)
         {
-            Module1.arlh(ShogiPaint)->floatingPiece = 0;
+            Module1.GetBoard(ShogiPaint)->floatingPiece = 0;
             MouseDownClickedFieldMSStr = field;
             ShowMoveMarks(field, ShowPossibleMovesB ? LegalMovesFrom(field) : new List<string>(), true);
         }
@@ -57,11 +57,11 @@ namespace SelviTor
             if (field != "")
             {
                 SetPickObject("pick:" + field, field, Module1.ObjSquare, 100, 90, 255, 230, 0);
-                string sfen = Module1.GetSFEN(Module1.arlh(ShogiPaint));
+                string sfen = Module1.GetSFEN(Module1.GetBoard(ShogiPaint));
                 foreach (string move in moves)
                 {
-                    int kind = !toMoveB ? 0 : ShowToDoublePositionsB && TimesInLine(Module1.arys(Kifu), Module1.PositionAfter(sfen, move)) > 0 ? 3
-                        : AttackDevenceMovesB ? Module1.AttackOrDefence(Module1.arlh(ShogiPaint), move) : 0;
+                    int kind = !toMoveB ? 0 : ShowToDoublePositionsB && TimesInLine(Module1.GetActualMove(Kifu), Module1.PositionAfter(sfen, move)) > 0 ? 3
+                        : AttackDevenceMovesB ? Module1.AttackOrDefence(Module1.GetBoard(ShogiPaint), move) : 0;
                     SetPickObject("pick:" + move.Substring(2, 2), move.Substring(2, 2), Module1.ObjCircle, 30, 150, kind % 2 == 1 ? 220 : 0, kind == 0 ? 150 : 0, kind >= 2 ? 220 : 0);
                 }
             }
@@ -88,7 +88,7 @@ namespace SelviTor
             RemoveObjects("learn:");
             if (ShowFieldAttackI == 0 && !ShowThreatenedPiecesB && !ShowWeakFieldsB)
                 return;
-            BoardCl* board = Module1.arlh(ShogiPaint);
+            BoardCl* board = Module1.GetBoard(ShogiPaint);
             int side = *ShogiPaint->GetSenteToMove() != 0 ? 1 : -1;
             int[] attacks = Module1.Attacks(board, -side), defences = Module1.Attacks(board, side);
             for (int x = 0; x < Module1.BoardSizeX; x++)
@@ -111,8 +111,8 @@ namespace SelviTor
             if (field == "" || EditModeI == 1 || IsEngineToMove() || ((FrmServer)frmServer).IsItMyMove())
                 return new List<string>();
             if (EditModeI == 2)
-                return Module1.FreeMoves(Module1.arlh(ShogiPaint), field);
-            return Module1.LegalMoves(Module1.arlh(ShogiPaint), false).FindAll(move => move.StartsWith(field));
+                return Module1.FreeMoves(Module1.GetBoard(ShogiPaint), field);
+            return Module1.LegalMoves(Module1.GetBoard(ShogiPaint), false).FindAll(move => move.StartsWith(field));
         }
 
         // the move from the picked piece to the square, if it is legal
@@ -134,10 +134,10 @@ namespace SelviTor
         {
             ShowPickedPiece("");
             MakeMove(move, false);
-            MoveCl* actual = Module1.arys(Kifu);
+            MoveCl* actual = Module1.GetActualMove(Kifu);
             if (!AutoEndGamesB || Module1.IsSpecialMove(Module1.ToMSStr(&actual->move)))
                 return;
-            if (Module1.CountLegalMoves(Module1.arlh(ShogiPaint), false) == 0)
+            if (Module1.CountLegalMoves(Module1.GetBoard(ShogiPaint), false) == 0)
                 AddGameEnd(Module1.GameEndMoveMate);
             else if (TimesInLine(actual, Module1.ToMSStr(&actual->sfen)) >= 4)
                 AddGameEnd(Module1.GameEndMoveSennichite);
@@ -147,7 +147,7 @@ namespace SelviTor
         unsafe void FloatPickedPiece(bool onB, int x, int y)
         {
             IntPtr fieldCStr = Marshal.StringToHGlobalAnsi(MouseDownClickedFieldMSStr ?? "");
-            Module1.arlh(ShogiPaint)->floatingPiece = onB && !string.IsNullOrEmpty(MouseDownClickedFieldMSStr) ? Module1.GetMovingPiece(Module1.arlh(ShogiPaint), (sbyte*)fieldCStr) : (sbyte)0;
+            Module1.GetBoard(ShogiPaint)->floatingPiece = onB && !string.IsNullOrEmpty(MouseDownClickedFieldMSStr) ? Module1.GetMovingPiece(Module1.GetBoard(ShogiPaint), (sbyte*)fieldCStr) : (sbyte)0;
             Marshal.FreeHGlobal(fieldCStr);
             ShogiPaint->grabX = x;
             ShogiPaint->grabY = y;
@@ -193,7 +193,7 @@ namespace SelviTor
         {
             if (!OpponentMovesB || field == "" || EditModeI != 0)
                 return new List<string>();
-            return Module1.OpponentMoves(Module1.arlh(ShogiPaint)).FindAll(move => move.StartsWith(field));
+            return Module1.OpponentMoves(Module1.GetBoard(ShogiPaint)).FindAll(move => move.StartsWith(field));
         }
 
         private unsafe void PositionBox_MouseUp(object sender, MouseEventArgs e)
@@ -210,7 +210,7 @@ namespace SelviTor
                 PutEditPiece(MouseDownClickedFieldMSStr, field, e.X, e.Y);
             else if (e.Button == MouseButtons.Left && MouseDownClickedFieldMSStr != null && MouseDownClickedFieldMSStr != "" && field != "" && field != MouseDownClickedFieldMSStr)
                 TryMove(MouseDownClickedFieldMSStr, field);
-            if (e.Button == MouseButtons.Left && !GrabbPieceAlwaysB && Module1.arlh(ShogiPaint)->floatingPiece != 0)
+            if (e.Button == MouseButtons.Left && !GrabbPieceAlwaysB && Module1.GetBoard(ShogiPaint)->floatingPiece != 0)
                 FloatPickedPiece(false, e.X, e.Y);
         }
 
@@ -219,12 +219,12 @@ namespace SelviTor
             string picked = MouseDownClickedFieldMSStr ?? "";
             if (picked != "" && field != picked)
                 PutEditPiece(picked, field, x, y);
-            else if (picked == "" && field != "" && (field[1] == '*' || Module1.GetField(Module1.arlh(ShogiPaint), (sbyte)(field[0] - '1'), (sbyte)(field[1] - 'a')) != 0))
+            else if (picked == "" && field != "" && (field[1] == '*' || Module1.GetField(Module1.GetBoard(ShogiPaint), (sbyte)(field[0] - '1'), (sbyte)(field[1] - 'a')) != 0))
                 ShowPickedPiece(field);
             else
             {
                 if (field != "" && field[1] != '*')
-                    Module1.NextEditPiece(Module1.arlh(ShogiPaint), field[0] - '1', field[1] - 'a');
+                    Module1.NextEditPiece(Module1.GetBoard(ShogiPaint), field[0] - '1', field[1] - 'a');
                 ShowPickedPiece("");
             }
         }
@@ -233,7 +233,7 @@ namespace SelviTor
         unsafe void PutEditPiece(string from, string field, int x, int y)
         {
             int handSide = field != "" && field[1] == '*' ? (char.IsUpper(field[0]) ? 1 : -1) : Module1.PointToKomadai(ShogiPaint, x, y);
-            Module1.MoveEditPiece(Module1.arlh(ShogiPaint), from, field, handSide);
+            Module1.MoveEditPiece(Module1.GetBoard(ShogiPaint), from, field, handSide);
             ShowPickedPiece("");
         }
 
@@ -243,7 +243,7 @@ namespace SelviTor
         {
             if (e.Button == MouseButtons.Right)
                 Module1.PutMouseTrackElem(MouseTrack, e.X, e.Y);
-            if (Module1.arlh(ShogiPaint)->floatingPiece != 0 && ShogiPaint->animationStep == 0)
+            if (Module1.GetBoard(ShogiPaint)->floatingPiece != 0 && ShogiPaint->animationStep == 0)
                 FloatPickedPiece(true, e.X, e.Y);
             string field = Module1.PointToField(ShogiPaint, e.X, e.Y);
             List<string> moves = LegalMovesFrom(field);
@@ -297,7 +297,7 @@ namespace SelviTor
                 {
                     field[0] = (sbyte)move[2];
                     field[1] = (sbyte)move[3];
-                    int x = Module1.aspy(ShogiPaint, field, 0) + ShogiPaint->squareWidth / 2, y = Module1.aspz(ShogiPaint, field, 0, false) + ShogiPaint->squareHeight / 2;
+                    int x = Module1.FieldLeft(ShogiPaint, field, 0) + ShogiPaint->squareWidth / 2, y = Module1.FieldTop(ShogiPaint, field, 0, false) + ShogiPaint->squareHeight / 2;
                     double distance = Math.Sqrt((x - x1) * (x - x1) + (y - y1) * (y - y1));
                     if (distance < nearest && (MouseGesturePieceMoveI == 1 || GestureDirection(x - x0, y - y0, MouseGesturePieceMoveI == 3) == direction))
                     {

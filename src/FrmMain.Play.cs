@@ -74,14 +74,14 @@ namespace SelviTor
             else if (Option("SPTStandardGame") || Option("SPTAutoAnalyze"))
                 AnimateSetupStartposition(Module1.KIFHandicapSFEN(handicap >= 0 && handicap < Module1.KIFHandicaps.Length ? handicap : 0));
             else if (Option("SPTthisPosition"))
-                AnimateSetupStartposition(Module1.ToMSStr(&Module1.arys(Kifu)->sfen));
+                AnimateSetupStartposition(Module1.ToMSStr(&Module1.GetActualMove(Kifu)->sfen));
             else if (Option("SPTthisFirstDelete"))
-                while (Module1.arys(Kifu)->Childmove != null)
+                while (Module1.GetActualMove(Kifu)->Childmove != null)
                 {
-                    Module1.arzp(Kifu, Module1.arys(Kifu)->Childmove);
+                    Module1.SetActualMove(Kifu, Module1.GetActualMove(Kifu)->Childmove);
                     Module1.KifuDeleteMove(Kifu);
                 }
-            playStartSFENMSStr = Module1.ToMSStr(&Module1.arys(Kifu)->sfen);
+            playStartSFENMSStr = Module1.ToMSStr(&Module1.GetActualMove(Kifu)->sfen);
             Engine1.PlaySente = Option("SenteEngine1");
             Engine1.PlayGote = Option("GoteEngine1");
             Engine2.PlaySente = Option("SenteEngine2");
@@ -102,7 +102,7 @@ namespace SelviTor
             byoyomiI = OptionInt("Byoyomi", 0) * 1000;
             incrementI = OptionInt("Increment", 0) * 1000;
             movesMadeI[0] = movesMadeI[1] = 0;
-            clockMove = Module1.arys(Kifu);
+            clockMove = Module1.GetActualMove(Kifu);
             Engine1.StartPlaying();
             Engine2.StartPlaying();
             moveStartI = Module1.clock();
@@ -165,10 +165,10 @@ namespace SelviTor
             ((FrmServer)frmServer).MakeMovePost((sbyte*)moveCStr);
             Marshal.FreeHGlobal(moveCStr);
             if (animateB)
-                MovePiece(Module1.arys(Kifu));
+                MovePiece(Module1.GetActualMove(Kifu));
             else
-                soundObj.SoundThisMove(Module1.arys(Kifu), EditModeI == 1);
-            Module1.SetSFEN(Module1.arlh(ShogiPaint), Module1.StringCStr(&Module1.arys(Kifu)->sfen));
+                soundObj.SoundThisMove(Module1.GetActualMove(Kifu), EditModeI == 1);
+            Module1.SetSFEN(Module1.GetBoard(ShogiPaint), Module1.StringCStr(&Module1.GetActualMove(Kifu)->sfen));
             ExaminePosition();
             ShowNextKifuMove();
         }
@@ -188,7 +188,7 @@ namespace SelviTor
         // move the mover's clock is charged, the move's time kept, a mate or a game end ends the game
         unsafe void PlayModePositionChanged()
         {
-            MoveCl* actual = Module1.arys(Kifu);
+            MoveCl* actual = Module1.GetActualMove(Kifu);
             if (!IsPlayMode() || actual == clockMove)
                 return;
             bool movedB = actual->Prevmove == clockMove;
@@ -206,15 +206,15 @@ namespace SelviTor
                 return;
             if (Module1.IsSpecialMove(Module1.ToMSStr(&actual->move)) && Module1.ToMSStr(&actual->move) != Module1.ToMSStr(Module1.GameSilentMove))
                 GameEnded();
-            else if (Module1.CountLegalMoves(Module1.arlh(ShogiPaint), false) == 0)
+            else if (Module1.CountLegalMoves(Module1.GetBoard(ShogiPaint), false) == 0)
                 AddGameEnd(Module1.GameEndMoveMate);
         }
 
         // the result counted; the tournament's next game, or the end of play mode
         unsafe void GameEnded()
         {
-            string end = Module1.ToMSStr(&Module1.arys(Kifu)->move);
-            bool senteToMoveB = Module1.ToMSStr(&Module1.arys(Kifu)->sfen).Contains(" b ");
+            string end = Module1.ToMSStr(&Module1.GetActualMove(Kifu)->move);
+            bool senteToMoveB = Module1.ToMSStr(&Module1.GetActualMove(Kifu)->sfen).Contains(" b ");
             // the side to move has lost, won with a declaration, or it is a draw
             int winner = end == Module1.ToMSStr(Module1.GameEndMoveWin) ? (senteToMoveB ? 1 : -1)
                 : end == Module1.ToMSStr(Module1.GameEndMoveDraw) || end == Module1.ToMSStr(Module1.GameEndMoveSennichite) || end == Module1.ToMSStr(Module1.GameEndMoveJishogi) || end == Module1.ToMSStr(Module1.GameEndMoveBreak) ? 0 : (senteToMoveB ? -1 : 1);
@@ -270,8 +270,8 @@ namespace SelviTor
             if (!Module1.LoadKifu(Kifu, Module1.StringCStr(FileNameStr), (int)GameToLoad, (int)mixMode, 0))
                 return false;
             KifuFileNameStr = Module1.ToMSStr(FileNameStr);
-            Module1.arzb(Kifu);
-            Module1.SetSFEN(Module1.arlh(ShogiPaint), Module1.StringCStr(&Module1.arys(Kifu)->sfen));
+            Module1.KifuGoToEnd(Kifu);
+            Module1.SetSFEN(Module1.GetBoard(ShogiPaint), Module1.StringCStr(&Module1.GetActualMove(Kifu)->sfen));
             return true;
         }
 
@@ -307,8 +307,8 @@ namespace SelviTor
             StopEngine(false);
             do
                 Module1.KifuDeleteMove(Kifu);
-            while (IsEngineToMoveAfterUndo() && Module1.arys(Kifu) != Module1.arng(Kifu));
-            clockMove = Module1.arys(Kifu);
+            while (IsEngineToMoveAfterUndo() && Module1.GetActualMove(Kifu) != Module1.GetFirstMove(Kifu));
+            clockMove = Module1.GetActualMove(Kifu);
             moveStartI = Module1.clock();
             ExaminePosition();
             ShowNextKifuMove();
@@ -316,7 +316,7 @@ namespace SelviTor
 
         unsafe bool IsEngineToMoveAfterUndo()
         {
-            Module1.SetSFEN(Module1.arlh(ShogiPaint), Module1.StringCStr(&Module1.arys(Kifu)->sfen));
+            Module1.SetSFEN(Module1.GetBoard(ShogiPaint), Module1.StringCStr(&Module1.GetActualMove(Kifu)->sfen));
             return Engine1.IsItMyMove() || Engine2.IsItMyMove();
         }
 
@@ -346,7 +346,7 @@ namespace SelviTor
             if (AutoPlayGameToolStripMenuItem.Checked && Module1.clock() - TimeLastMoveMade >= AutoPlayPaceI)
             {
                 TimeLastMoveMade = Module1.clock();
-                if (Module1.arys(Kifu)->Childmove != null)
+                if (Module1.GetActualMove(Kifu)->Childmove != null)
                     NextMove();
                 else
                     AutoPlayGameToolStripMenuItem.Checked = false;
@@ -391,7 +391,7 @@ namespace SelviTor
         unsafe List<int> RealTimes()
         {
             List<int> times = new List<int> { 0 };
-            for (MoveCl* move = Module1.arng(Kifu)->Childmove; move != null; move = move->Childmove)
+            for (MoveCl* move = Module1.GetFirstMove(Kifu)->Childmove; move != null; move = move->Childmove)
                 times.Add(times[times.Count - 1] + Math.Max(1, move->moveTime));
             return times;
         }
@@ -401,10 +401,10 @@ namespace SelviTor
         {
             List<int> times = RealTimes();
             int now = RealTimeNow(), reached = times.FindLastIndex(t => t <= now);
-            MoveCl* move = Module1.arng(Kifu);
+            MoveCl* move = Module1.GetFirstMove(Kifu);
             for (int i = 0; i < reached; i++)
                 move = move->Childmove;
-            if (move != Module1.arys(Kifu))
+            if (move != Module1.GetActualMove(Kifu))
                 GoToMove(move);
             ((FrmControl)frmControl).SetRealTime(now, reached + 1 < times.Count ? times[reached + 1] - now : 0, (int)FullGameTime);
             if (reached + 1 == times.Count && PauseTime == 0)

@@ -42,15 +42,15 @@ namespace SelviTor
         public unsafe void PuzzleCreate()
         {
             int count = 0;
-            for (MoveCl* move = Module1.arng(Kifu); move != null; move = move->Childmove)
+            for (MoveCl* move = Module1.GetFirstMove(Kifu); move != null; move = move->Childmove)
                 count++;
-            MoveCl* chosen = Module1.arng(Kifu);
+            MoveCl* chosen = Module1.GetFirstMove(Kifu);
             for (int nr = randVal.Next(count); nr > 0; nr--)
                 chosen = chosen->Childmove;
             GoToMove(chosen);
             PuzzleSFENMSStr = Module1.ToMSStr(&chosen->sfen);
             PuzzleOnlyThisSquaresMSStr = IniFileCl.Read(INIFileStr, "Options", "PuzzleOnlyThisSquares", "");
-            PuzzleDefsMSStr = Module1.PositionPattern(Module1.arlh(ShogiPaint), PuzzleOnlyThisSquaresMSStr);
+            PuzzleDefsMSStr = Module1.PositionPattern(Module1.GetBoard(ShogiPaint), PuzzleOnlyThisSquaresMSStr);
             PuzzleTestSquaresMSStr = "";
             MarkPuzzleSquares(null);
             MessageBox.Show(this, lang("Remember the pieces on the marked squares. OK takes them off the board; put them back, then Proof."), lang("Puzzle"), MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -58,7 +58,7 @@ namespace SelviTor
             foreach (string entry in PuzzleDefsMSStr.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 PuzzleTestSquaresMSStr += entry.Substring(entry.Length - 2) + " ";
-                Module1.MoveEditPiece(Module1.arlh(ShogiPaint), entry.Substring(entry.Length - 2), "", 0);
+                Module1.MoveEditPiece(Module1.GetBoard(ShogiPaint), entry.Substring(entry.Length - 2), "", 0);
             }
             PositionBox.Refresh();
             PositionBox.MouseUp -= PuzzlePiecePut;
@@ -70,7 +70,7 @@ namespace SelviTor
         unsafe void PuzzlePiecePut(object sender, MouseEventArgs e)
         {
             if (PuzzleMode == 2 || PuzzleMode == 3)
-                SetPuzzlePhase(Module1.PositionPattern(Module1.arlh(ShogiPaint), PuzzleTestSquaresMSStr) != "" ? 3 : 2);
+                SetPuzzlePhase(Module1.PositionPattern(Module1.GetBoard(ShogiPaint), PuzzleTestSquaresMSStr) != "" ? 3 : 2);
         }
 
         // the pieces put back against the puzzle's
@@ -78,7 +78,7 @@ namespace SelviTor
         {
             if (PuzzleMode != 3)
                 return;
-            List<string> misses = Module1.PatternMisses(Module1.arlh(ShogiPaint), PuzzleDefsMSStr);
+            List<string> misses = Module1.PatternMisses(Module1.GetBoard(ShogiPaint), PuzzleDefsMSStr);
             MarkPuzzleSquares(misses);
             PuzzlesDone++;
             if (misses.Count == 0)
@@ -94,7 +94,7 @@ namespace SelviTor
             if (PuzzleMode != 4)
                 return;
             IntPtr sfenCStr = Marshal.StringToHGlobalAnsi(PuzzleSFENMSStr);
-            Module1.SetSFEN(Module1.arlh(ShogiPaint), (sbyte*)sfenCStr);
+            Module1.SetSFEN(Module1.GetBoard(ShogiPaint), (sbyte*)sfenCStr);
             Marshal.FreeHGlobal(sfenCStr);
             PositionBox.Refresh();
         }
@@ -182,7 +182,7 @@ namespace SelviTor
             Cursor = Cursors.Default;
             Module1.DeleteBoardCl(SearchBoard, 1);
             SearchBoard = null;
-            Module1.arpw(game, 1);
+            Module1.DeleteKifuCl(game, 1);
             GamesOutputMSStr = usf.ToString();
             string txtFile = IniFileCl.Read(INIFileStr, "Options", "DBOutTxt", ""), usfFile = IniFileCl.Read(INIFileStr, "Options", "DBOutUSF", "");
             if (txtFile != "")

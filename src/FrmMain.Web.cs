@@ -25,9 +25,9 @@ namespace SelviTor
         {
             bool svgB = !mirrorB && Option("SVG_SVG");
             bool xhtmlB = mirrorB || Option("SVG_XHTML") || !svgB;
-            BoardCl* board = Module1.arlh(ShogiPaint);
+            BoardCl* board = Module1.GetBoard(ShogiPaint);
             HTMLSFENMSStr = Module1.GetSFEN(board);
-            string lastMoveMSStr = Module1.arys(Kifu) == Module1.arng(Kifu) ? "-" : Module1.ToMSStr(&Module1.arys(Kifu)->move);
+            string lastMoveMSStr = Module1.GetActualMove(Kifu) == Module1.GetFirstMove(Kifu) ? "-" : Module1.ToMSStr(&Module1.GetActualMove(Kifu)->move);
             string styleMSStr = mirrorB ? "td{width:1.6em;height:1.6em;text-align:center;border:1px solid gray}"
                 : "td{width:1.8em;height:1.8em;text-align:center;font-weight:bold;font-size:160%;border:1px solid #3c2814;background:#eec878} text{font-weight:bold}";
             return "<?xml version=\"1.0\" encoding=\"UTF-8\"?>\n<!DOCTYPE html>\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\n<head><title>SelviTor - " +

@@ -1768,10 +1768,10 @@ namespace SelviTor
 		public unsafe void FirstMove()
 		{
 			StopEngine(false);
-			Module1.arza(Kifu);
-			Module1.SetSFEN(Module1.arlh(ShogiPaint),
-			     Module1.StringCStr(&Module1.arys(Kifu)->sfen));
-			soundObj.SoundThisMove(Module1.arys(Kifu), EditModeI==1);
+			Module1.KifuGoToStart(Kifu);
+			Module1.SetSFEN(Module1.GetBoard(ShogiPaint),
+			     Module1.StringCStr(&Module1.GetActualMove(Kifu)->sfen));
+			soundObj.SoundThisMove(Module1.GetActualMove(Kifu), EditModeI==1);
 			ExaminePosition();
 			ShowNextKifuMove();
 		}
@@ -1779,10 +1779,10 @@ namespace SelviTor
 		public unsafe void LastMove()
 		{
 			StopEngine(false);
-			Module1.arzb(Kifu);
-			Module1.SetSFEN(Module1.arlh(ShogiPaint),
-			     Module1.StringCStr(&Module1.arys(Kifu)->sfen));
-			soundObj.SoundThisMove(Module1.arys(Kifu), EditModeI==1);
+			Module1.KifuGoToEnd(Kifu);
+			Module1.SetSFEN(Module1.GetBoard(ShogiPaint),
+			     Module1.StringCStr(&Module1.GetActualMove(Kifu)->sfen));
+			soundObj.SoundThisMove(Module1.GetActualMove(Kifu), EditModeI==1);
 			ExaminePosition();
 			ShowNextKifuMove();
         }
@@ -1790,9 +1790,9 @@ namespace SelviTor
 		{
 			StopEngine(false);
 			Module1.KifuNextLastMove(Kifu);
-			Module1.SetSFEN(Module1.arlh(ShogiPaint),
-			     Module1.StringCStr(&Module1.arys(Kifu)->sfen));
-			soundObj.SoundThisMove(Module1.arys(Kifu), EditModeI==1);
+			Module1.SetSFEN(Module1.GetBoard(ShogiPaint),
+			     Module1.StringCStr(&Module1.GetActualMove(Kifu)->sfen));
+			soundObj.SoundThisMove(Module1.GetActualMove(Kifu), EditModeI==1);
 			ExaminePosition();
 			ShowNextKifuMove();
 		}
@@ -1801,9 +1801,9 @@ namespace SelviTor
 		{
 			StopEngine(false);
 			Module1.KifuPreviousLastMove(Kifu);
-			Module1.SetSFEN(Module1.arlh(ShogiPaint),
-			     Module1.StringCStr(&Module1.arys(Kifu)->sfen));
-			soundObj.SoundThisMove(Module1.arys(Kifu), EditModeI==1);
+			Module1.SetSFEN(Module1.GetBoard(ShogiPaint),
+			     Module1.StringCStr(&Module1.GetActualMove(Kifu)->sfen));
+			soundObj.SoundThisMove(Module1.GetActualMove(Kifu), EditModeI==1);
 			ExaminePosition();
 			ShowNextKifuMove();
 		}
@@ -1821,9 +1821,9 @@ namespace SelviTor
 				Module1.KifuNextMove(Kifu, false);
 				i++;
 			}
-			Module1.SetSFEN(Module1.arlh(ShogiPaint),
-			     Module1.StringCStr(&Module1.arys(Kifu)->sfen));
-			soundObj.SoundThisMove(Module1.arys(Kifu), EditModeI==1);
+			Module1.SetSFEN(Module1.GetBoard(ShogiPaint),
+			     Module1.StringCStr(&Module1.GetActualMove(Kifu)->sfen));
+			soundObj.SoundThisMove(Module1.GetActualMove(Kifu), EditModeI==1);
 			ExaminePosition();
             ShowNextKifuMove();
         }
@@ -1840,12 +1840,12 @@ namespace SelviTor
 			StopEngine(false);
 			i=0;
 			while(i<NMCountI) {
-				OldActualMove = Module1.arys(Kifu);
+				OldActualMove = Module1.GetActualMove(Kifu);
 				Module1.KifuPrevMove(Kifu, false);
 				i++;
 			}
-			Module1.SetSFEN(Module1.arlh(ShogiPaint),
-			     Module1.StringCStr(&Module1.arys(Kifu)->sfen));
+			Module1.SetSFEN(Module1.GetBoard(ShogiPaint),
+			     Module1.StringCStr(&Module1.GetActualMove(Kifu)->sfen));
 			soundObj.SoundReverseMove(OldActualMove, EditModeI==1);
 			ShowNextKifuMove();
 			ExaminePosition();
@@ -1854,9 +1854,9 @@ namespace SelviTor
         {
 			StopEngine(false);
 			Module1.KifuGoToMoveNr(Kifu, (uint)MoveNr, true);
-			Module1.SetSFEN(Module1.arlh(ShogiPaint),
-			     Module1.StringCStr(&Module1.arys(Kifu)->sfen));
-			soundObj.SoundThisMove(Module1.arys(Kifu), EditModeI==1);
+			Module1.SetSFEN(Module1.GetBoard(ShogiPaint),
+			     Module1.StringCStr(&Module1.GetActualMove(Kifu)->sfen));
+			soundObj.SoundThisMove(Module1.GetActualMove(Kifu), EditModeI==1);
 			ExaminePosition();
             ShowNextKifuMove();
         }
@@ -1869,15 +1869,15 @@ namespace SelviTor
 					Module1.KifuNextMove(Kifu, false);
 					toMoveC--;
 				} else {
-					OldActualMove = Module1.arys(Kifu);
+					OldActualMove = Module1.GetActualMove(Kifu);
 					Module1.KifuPrevMove(Kifu, false);
 					toMoveC++;
 				}
 			}
-			Module1.SetSFEN(Module1.arlh(ShogiPaint),
-			     Module1.StringCStr(&Module1.arys(Kifu)->sfen));
+			Module1.SetSFEN(Module1.GetBoard(ShogiPaint),
+			     Module1.StringCStr(&Module1.GetActualMove(Kifu)->sfen));
 			if (toMoveNr>0) {
-				soundObj.SoundThisMove(Module1.arys(Kifu), EditModeI==1);
+				soundObj.SoundThisMove(Module1.GetActualMove(Kifu), EditModeI==1);
 			} else if (toMoveNr<0) {
 				soundObj.SoundReverseMove(OldActualMove, EditModeI==1);
 			}
@@ -1896,21 +1896,21 @@ namespace SelviTor
 					toMoveC++;
 				}
 			}
-			Module1.SetSFEN(Module1.arlh(ShogiPaint),
-			     Module1.StringCStr(&Module1.arys(Kifu)->sfen));
+			Module1.SetSFEN(Module1.GetBoard(ShogiPaint),
+			     Module1.StringCStr(&Module1.GetActualMove(Kifu)->sfen));
 		}
 
 		public unsafe void MakeMainVar()
 		{
 			StopEngine(false);
-			Module1.aryl(Kifu);
+			Module1.KifuMakeMainLine(Kifu);
 			ExaminePosition();
 			ShowNextKifuMove();
 		}
 
         public unsafe void CreateBackgrounds([MarshalAs(UnmanagedType.I1)] bool WithRefreshB)
         {
-            Module1.aspj(ShogiPaint, ShogiPaintImageSet, Kifu, LangINIFileStr, LangStr);
+            Module1.CreateBackgrounds(ShogiPaint, ShogiPaintImageSet, Kifu, LangINIFileStr, LangStr);
 			if (WithRefreshB) PositionBox.Refresh();
         }
 
@@ -1931,7 +1931,7 @@ namespace SelviTor
 
         public unsafe void AddComment(wstring* addCommentWStr)
 		{
-            AddComment(addCommentWStr, Module1.arys(Kifu));
+            AddComment(addCommentWStr, Module1.GetActualMove(Kifu));
         }
 
 		private void ScreenKeep()
@@ -1963,24 +1963,24 @@ namespace SelviTor
  		private unsafe void RunEachPositionWithThisFkt(CurPositionFktDelegate CurPositionFkt, string paramMSStr, [MarshalAs(UnmanagedType.I1)] bool WithEngineRestartB)
 		{
 			if (WithEngineRestartB) StopEngine(false);
-            MoveCl* OldActualMove = Module1.arys(Kifu);
-            Module1.arza(Kifu);
-			Module1.SetSFEN(Module1.arlh(ShogiPaint),
-			     Module1.StringCStr(&Module1.arys(Kifu)->sfen));
+            MoveCl* OldActualMove = Module1.GetActualMove(Kifu);
+            Module1.KifuGoToStart(Kifu);
+			Module1.SetSFEN(Module1.GetBoard(ShogiPaint),
+			     Module1.StringCStr(&Module1.GetActualMove(Kifu)->sfen));
 			if (KifuArrowModeB) {
 				Module1.KifuNextMove(Kifu, false);
-				Module1.SetSFEN(Module1.arlh(ShogiPaint),
-				     Module1.StringCStr(&Module1.arys(Kifu)->sfen));
+				Module1.SetSFEN(Module1.GetBoard(ShogiPaint),
+				     Module1.StringCStr(&Module1.GetActualMove(Kifu)->sfen));
 			}
 			do {
 				CurPositionFkt(paramMSStr);
 				Module1.KifuNextInTree(Kifu);
-				Module1.SetSFEN(Module1.arlh(ShogiPaint),
-				     Module1.StringCStr(&Module1.arys(Kifu)->sfen));
-			} while(Module1.arys(Kifu)!=Module1.arng(Kifu));
-			Module1.arzp(Kifu, OldActualMove);
-			Module1.SetSFEN(Module1.arlh(ShogiPaint),
-			     Module1.StringCStr(&Module1.arys(Kifu)->sfen));
+				Module1.SetSFEN(Module1.GetBoard(ShogiPaint),
+				     Module1.StringCStr(&Module1.GetActualMove(Kifu)->sfen));
+			} while(Module1.GetActualMove(Kifu)!=Module1.GetFirstMove(Kifu));
+			Module1.SetActualMove(Kifu, OldActualMove);
+			Module1.SetSFEN(Module1.GetBoard(ShogiPaint),
+			     Module1.StringCStr(&Module1.GetActualMove(Kifu)->sfen));
 			if (WithEngineRestartB) {
 				ExaminePosition();
 				ShowNextKifuMove();
@@ -1990,11 +1990,11 @@ namespace SelviTor
 		private unsafe void MovePiece([MarshalAs(UnmanagedType.I1)] bool EditModeB, MoveCl* actualMove, uint cspeed)
 		{
 			if (((FrmServer)frmServer).MakeHurryMoves())
-			    Module1.aspq(ShogiPaint, PositionBox,
+			    Module1.AnimateMove(ShogiPaint, PositionBox,
                         Module1.StringCStr(&actualMove->move),
                         cspeed);
             else
-                Module1.aspq(ShogiPaint, soundObj, EditModeB, PositionBox,
+                Module1.AnimateMoveWithSound(ShogiPaint, soundObj, EditModeB, PositionBox,
 			             actualMove, cspeed);
 		}
         private unsafe void MovePiece(MoveCl* actualMove)
@@ -2004,7 +2004,7 @@ namespace SelviTor
 		
 		private unsafe void CurPosition_RemoveLanguageTag(string paramMSStr)
 		{
-            MoveCl* actualMove = Module1.arys(Kifu);
+            MoveCl* actualMove = Module1.GetActualMove(Kifu);
 			Module1.RemoveLanguageTagIfPossible(&actualMove->comment);
 		}
 
@@ -2043,17 +2043,17 @@ namespace SelviTor
 		private unsafe void AddDummyMove()
 		{
 			Module1.KifuAddMove(Kifu, Module1.GameDummyMove, false);
-			MovePiece(Module1.arys(Kifu));
+			MovePiece(Module1.GetActualMove(Kifu));
 			if (((FrmObjTool)frmObjTool).KeepObjects()) {
-                Module1.StringAssign(&Module1.arys(Kifu)->objects,
-                &Module1.arys(Kifu)->Prevmove->objects);
+                Module1.StringAssign(&Module1.GetActualMove(Kifu)->objects,
+                &Module1.GetActualMove(Kifu)->Prevmove->objects);
 			}
-			Module1.SetSFEN(Module1.arlh(ShogiPaint), Module1.StringCStr(&Module1.arys(Kifu)->sfen));
+			Module1.SetSFEN(Module1.GetBoard(ShogiPaint), Module1.StringCStr(&Module1.GetActualMove(Kifu)->sfen));
 			ShowNextKifuMove();
 		}
 		private unsafe void BatchStartStep()
 		{
-			Module1.arzb(Kifu);
+			Module1.KifuGoToEnd(Kifu);
 			PrevMoves(20 /* let watch the last moves, incl. last (=actual) move, which may be the only interesting one */);
 			if (BatchModeB) {
 				PlayModeStartNextGame();
@@ -2255,17 +2255,17 @@ namespace SelviTor
 
         private unsafe void SetKingStyle(int KingStyle, [MarshalAs(UnmanagedType.I1)] bool WithRefreshB)
         {
-            Module1.asaj(Kifu, KingStyle);
-            Module1.SetKifuKingStyle(Module1.arlh(ShogiPaint),
-			     unchecked((sbyte)Module1.asai(Kifu)));
-			Module1.SetSFEN(Module1.arlh(ShogiPaint),
-			     Module1.StringCStr(&Module1.arys(Kifu)->sfen));
+            Module1.SetKingStyle(Kifu, KingStyle);
+            Module1.SetKifuKingStyle(Module1.GetBoard(ShogiPaint),
+			     unchecked((sbyte)Module1.GetKingStyle(Kifu)));
+			Module1.SetSFEN(Module1.GetBoard(ShogiPaint),
+			     Module1.StringCStr(&Module1.GetActualMove(Kifu)->sfen));
 			SetKingStyleToolStripMenuItemMarks();
 			if (WithRefreshB) ShowNextKifuMove();
         }
 		
 		private unsafe void SetKingStyleToolStripMenuItemMarks()
-		{int KingStyle = Module1.asai(Kifu);
+		{int KingStyle = Module1.GetKingStyle(Kifu);
 			if (KingStyle==0) {
 				kingStyle0ToolStripMenuItem.Checked=true;
 			} else {
@@ -2294,7 +2294,7 @@ namespace SelviTor
 		}
         private unsafe void SetArrowModeToolStripMenuItemMarks()
         {
-            int arrowmode = Module1.asag(Kifu);
+            int arrowmode = Module1.GetFileArrowMode(Kifu);
             if (arrowmode == 0)
             {
                 arrowMode0ToolStripMenuItem.Checked = true;
@@ -2326,7 +2326,7 @@ namespace SelviTor
 		
 		private unsafe void PositionBox_Paint(object sender, PaintEventArgs e)
 		{
-            Module1.aspp(ShogiPaint, e.Graphics, ShogiPaintImageSet);
+            Module1.PaintBoard(ShogiPaint, e.Graphics, ShogiPaintImageSet);
 		}
 		
 		private void PositionBox_Click(object sender, EventArgs e)
@@ -2366,7 +2366,7 @@ namespace SelviTor
 		
 		unsafe public void SetObjectSource(@string* ObjectSourceStr)
 		{
-            Module1.StringAssign(&Module1.arys(Kifu)->objects, ObjectSourceStr);
+            Module1.StringAssign(&Module1.GetActualMove(Kifu)->objects, ObjectSourceStr);
 		}
 
         private void debugInfoToolStripMenuItem_Click(object sender, EventArgs e)
@@ -2700,7 +2700,7 @@ namespace SelviTor
         unsafe private void copyPositionToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			Clipboard.SetText("<Wrong Settings for SFEN>");
-			LastCopiedSFENMSStr = Module1.ToMSStr(&Module1.arys(Kifu)->sfen);
+			LastCopiedSFENMSStr = Module1.ToMSStr(&Module1.GetActualMove(Kifu)->sfen);
             Clipboard.SetText(LastCopiedSFENMSStr);
 		}
 
@@ -2770,18 +2770,18 @@ namespace SelviTor
 				components = null;
 			}
 			if (ShogiPaint != null) {
-                Module1.arpv(ShogiPaint, 1 /* TRUE */);
+                Module1.DeleteShogiPaintCl(ShogiPaint, 1 /* TRUE */);
 				ShogiPaint = null;
 			}
 			if (ShogiPaintImageSet != null) {
 				ShogiPaintImageSet=null;
             }
 			if (Kifu != null) {
-                Module1.arpw(Kifu, 1 /* TRUE */);
+                Module1.DeleteKifuCl(Kifu, 1 /* TRUE */);
 				Kifu = null;
 			}
 			if (MouseTrack!=null) {
-                Module1.arpx(MouseTrack, 1 /* TRUE */);
+                Module1.DeleteMouseTrackCl(MouseTrack, 1 /* TRUE */);
 				MouseTrack=null;
 			}
 			if (frmPicture != null) {

@@ -73,7 +73,7 @@ namespace SelviTor
         // the actual position on the object board and the preview
         unsafe void ShowPosition()
         {
-            sbyte* sfen = Module1.StringCStr(&Module1.arys(((FrmMain)frmMain).Kifu)->sfen);
+            sbyte* sfen = Module1.StringCStr(&Module1.GetActualMove(((FrmMain)frmMain).Kifu)->sfen);
             Module1.SetSFEN(objectsPaint->board, sfen);
             Module1.SetSFEN(previewPaint->board, sfen);
             objectBox.Refresh();
@@ -85,7 +85,7 @@ namespace SelviTor
             IntPtr themeCStr = System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(themeINIFile);
             Module1.SetPaintSize(paint, size.Width, size.Height);
             Module1.LoadPieceSetFromIni(paint, imageSet, (sbyte*)themeCStr);
-            Module1.aspj(paint, imageSet, kifu, ((FrmMain)frmMain).LangINIFileStr, "");
+            Module1.CreateBackgrounds(paint, imageSet, kifu, ((FrmMain)frmMain).LangINIFileStr, "");
             System.Runtime.InteropServices.Marshal.FreeHGlobal(themeCStr);
         }
 
@@ -186,7 +186,7 @@ namespace SelviTor
         private unsafe void ObjectSourceTXT_TextChanged(object sender, EventArgs e)
         {
             FrmMain main = (FrmMain)frmMain;
-            if (Module1.ToMSStr(&Module1.arys(main.Kifu)->objects).Replace("\r", "") != ObjectSourceTXT.Text.Replace("\r", ""))
+            if (Module1.ToMSStr(&Module1.GetActualMove(main.Kifu)->objects).Replace("\r", "") != ObjectSourceTXT.Text.Replace("\r", ""))
             {
                 std.@string objects = default(std.@string);
                 Module1.FromMSStr(&objects, ObjectSourceTXT.Text);

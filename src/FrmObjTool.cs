@@ -43,7 +43,7 @@ public partial class FrmObjTool : System.Windows.Forms.Form
           }
           if(objectsPaint != null)
           {
-              Module1.arpv(objectsPaint, 1);
+              Module1.DeleteShogiPaintCl(objectsPaint, 1);
               objectsPaint = null;
           }
           if(objectsPaintImageSet != null)
@@ -52,7 +52,7 @@ public partial class FrmObjTool : System.Windows.Forms.Form
           }
           if(previewPaint != null)
           {
-              Module1.arpv(previewPaint, 1);
+              Module1.DeleteShogiPaintCl(previewPaint, 1);
               previewPaint = null;
           }
           if(previewPaintImageSet != null)
@@ -545,7 +545,7 @@ public partial class FrmObjTool : System.Windows.Forms.Form
 
   private unsafe void objectBox_Paint(object sender,System.Windows.Forms.PaintEventArgs e)
   {
-    Module1.aspp(objectsPaint,e.Graphics,objectsPaintImageSet);
+    Module1.PaintBoard(objectsPaint,e.Graphics,objectsPaintImageSet);
   }
 
   private void selSrcTxt_TextChanged(object sender,System.EventArgs e)
@@ -555,7 +555,7 @@ public partial class FrmObjTool : System.Windows.Forms.Form
 
   private unsafe void previewBox_Paint(object sender,System.Windows.Forms.PaintEventArgs e)
   {
-   Module1.aspp(previewPaint,e.Graphics,previewPaintImageSet);
+   Module1.PaintBoard(previewPaint,e.Graphics,previewPaintImageSet);
   }
 
   private void SizeTrk_ValueChanged(object sender,System.EventArgs e)

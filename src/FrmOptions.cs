@@ -2701,8 +2701,8 @@ namespace SelviTor
             }
             if (KifuArrowModeCkBx.Checked == true)
             {
-                Module1.aryw(((FrmMain)frmMain).Kifu, true);
-                Module1.aryu(((FrmMain)frmMain).Kifu, false);
+                Module1.SetDefaultArrowMode(((FrmMain)frmMain).Kifu, true);
+                Module1.SetAllowKIFFile2ChangeKifuArrowMode(((FrmMain)frmMain).Kifu, false);
             }
             ((FrmMain)frmMain).ShowNextKifuMove();
             Close();

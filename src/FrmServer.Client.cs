@@ -297,7 +297,7 @@ namespace SelviTor
         {
             FrmMain main = (FrmMain)frmMain;
             main.AnimateSetupStartposition(Module1.SFEN_Hirate);
-            LastGameMove = Module1.arys(main.Kifu);
+            LastGameMove = Module1.GetActualMove(main.Kifu);
             hurryMovesB = true;
             foreach (string line in record.Split('\n'))
                 if (line.StartsWith("N+"))
@@ -369,13 +369,13 @@ namespace SelviTor
         {
             FrmMain main = (FrmMain)frmMain;
             MoveCl* last = LastGameMove;
-            if (Module1.arys(main.Kifu) != last)
+            if (Module1.GetActualMove(main.Kifu) != last)
                 main.GoToMove(last);
             IntPtr moveCStr = Marshal.StringToHGlobalAnsi(move);
             Module1.KifuAddMove(main.Kifu, (sbyte*)moveCStr, false);
             Marshal.FreeHGlobal(moveCStr);
-            LastGameMove = Module1.arys(main.Kifu);
-            Module1.arzp(main.Kifu, last);
+            LastGameMove = Module1.GetActualMove(main.Kifu);
+            Module1.SetActualMove(main.Kifu, last);
             if (last->Childmove == LastGameMove)
                 main.NextMove();
             else
@@ -415,7 +415,7 @@ namespace SelviTor
         // %TORYO for a resignation
         unsafe void PostMove(string move)
         {
-            MoveCl* actual = Module1.arys(((FrmMain)frmMain).Kifu);
+            MoveCl* actual = Module1.GetActualMove(((FrmMain)frmMain).Kifu);
             if (!(PlaySente || PlayGote) || LastGameMove == null || actual->Prevmove != LastGameMove
                 || (PlaySente ? Module1.SideToMove(curGameBoard) > 0 : Module1.SideToMove(curGameBoard) < 0))
                 return;

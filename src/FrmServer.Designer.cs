@@ -188,7 +188,7 @@ namespace SelviTor
             }
             if ((this.tmpKifu != null))
             {
-                Module1.arpw(this.tmpKifu, 1);
+                Module1.DeleteKifuCl(this.tmpKifu, 1);
                 this.tmpKifu = null;
             }
             if ((this.components != null))
@@ -197,7 +197,7 @@ namespace SelviTor
             }
             if ((this.Server != null))
             {
-                Module1.arjn(this.Server, 1);
+                Module1.DeleteProg2Cl(this.Server, 1);
             }
             if ((this.printDoc != null))
             {
@@ -311,8 +311,8 @@ namespace SelviTor
         
         public unsafe bool IsItMyMove()
         {
-            if ((((this.PlaySente && (*((sbyte*)Module1.arlh(((FrmMain)(this.frmMain)).ShogiPaint)) != 0)) 
-                        || (this.PlayGote && (*((sbyte*)Module1.arlh(((FrmMain)(this.frmMain)).ShogiPaint)) == 0))) 
+            if ((((this.PlaySente && (*((sbyte*)Module1.GetBoard(((FrmMain)(this.frmMain)).ShogiPaint)) != 0)) 
+                        || (this.PlayGote && (*((sbyte*)Module1.GetBoard(((FrmMain)(this.frmMain)).ShogiPaint)) == 0))) 
                         == false))
             {
                 return false;
@@ -334,7 +334,7 @@ namespace SelviTor
             }
             else
             {
-                move = Module1.arys(((FrmMain)(this.frmMain)).Kifu);
+                move = Module1.GetActualMove(((FrmMain)(this.frmMain)).Kifu);
             }
             Module1.SetSFEN(this.curGameBoard, Module1.StringCStr(&move->sfen));
         }

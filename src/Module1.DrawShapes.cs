@@ -79,7 +79,7 @@ internal partial class Module1
         return b;
     }
 
-    internal static unsafe void DestroyDrawObject(DrawObjectCl* b) { }
+    internal static unsafe void ReleaseDrawObject(DrawObjectCl* b) { }
 
     internal static unsafe sbyte* GetObjectText(DrawObjectCl* b)
     {
@@ -92,7 +92,7 @@ internal partial class Module1
 
     internal static unsafe void UpdateDrawObjectPosition(DrawObjectCl* b, sbyte* cfieldCStr, int cP1X, int cP1Y, int cP2X, int cP2Y, int cPWidth, int cPHeight)
     {
-        argt(b, b->ObjectType, cfieldCStr, cP1X, cP1Y, cP2X, cP2Y, cPWidth, cPHeight, b->ObjectScale, b->ObjectRotating, b->ObjectStyle, 0, 0, 0, 0, 1, 0, 0, 0);
+        SetDrawObjectValues(b, b->ObjectType, cfieldCStr, cP1X, cP1Y, cP2X, cP2Y, cPWidth, cPHeight, b->ObjectScale, b->ObjectPar1, b->ObjectPar2, 0, 0, 0, 0, 1, 0, 0, 0);
     }
 
     internal static unsafe PointF DrawObjectCentre(DrawObjectCl* b, int P1X, int P1Y)
@@ -126,15 +126,15 @@ internal partial class Module1
             else if (objType == ObjRegion)
                 DrawRegion(b, g, myFillBrush, myDrawPen);
             else if (objType == ObjArrow)
-                arht(b, g, myFillBrush, myDrawPen);
+                DrawStraightArrow(b, g, myFillBrush, myDrawPen);
             else if (objType == ObjArrow2)
-                arhs(b, g, myFillBrush, myDrawPen);
+                DrawCurvedArrow(b, g, myFillBrush, myDrawPen);
             else if (objType == ObjDArrow)
-                arhu(b, g, myFillBrush, myDrawPen);
+                DrawDoubleArrow(b, g, myFillBrush, myDrawPen);
             else if (objType == ObjDArrow2)
-                arhr(b, g, myFillBrush, myDrawPen);
+                DrawCurvedDoubleArrow(b, g, myFillBrush, myDrawPen);
             else if (objType == ObjPiece)
-                arhp(b, g, globalImageSet, locBoard, ReverseDisplay,
+                DrawPieceObject(b, g, globalImageSet, locBoard, ReverseDisplay,
                     FloatingPiece);
             else
             {
@@ -161,17 +161,17 @@ internal partial class Module1
                         if (limPiece != 0) b->ObjectX1 += cardPiece * (b->ObjectX2 - b->ObjectX1) / limPiece;
                         b->ObjectY1 = P1Ysave;
                         if (limPieceX != 0) b->ObjectY1 += cardPieceX * (b->ObjectY2 - b->ObjectY1) / limPieceX;
-                        if (objType == ObjSquare) arhv(b, g, myFillBrush, myDrawPen);
+                        if (objType == ObjSquare) DrawSquare(b, g, myFillBrush, myDrawPen);
                         else if (objType == ObjTriangle) DrawTriangle(b, g, myFillBrush, myDrawPen);
                         else if (objType == ObjCircle) DrawCircle(b, g, myFillBrush, myDrawPen);
                         else if (objType == ObjHexagon) DrawHexagon(b, g, myFillBrush, myDrawPen);
                         else if (objType == ObjStar6) DrawStar6(b, g, myFillBrush, myDrawPen);
                         else if (objType == ObjStar5hole) DrawStar5Hole(b, g, myFillBrush, myDrawPen);
                         else if (objType == ObjStar5) DrawStar5(b, g, myFillBrush, myDrawPen);
-                        else if (objType == ObjLetter) arho(b, g, myTextBrush);
+                        else if (objType == ObjLetter) DrawLetter(b, g, myTextBrush);
                         else if (objType == ObjCross) DrawCross(b, g, myFillBrush, myDrawPen);
-                        else if (objType == ObjUser) arhq(b, g, globalImageSet, locBoard, ReverseDisplay);
-                        else if (objType == ObjTest) arhw(b, g, myFillBrush, myDrawPen);
+                        else if (objType == ObjUser) DrawUserImage(b, g, globalImageSet, locBoard, ReverseDisplay);
+                        else if (objType == ObjTest) DrawTestObject(b, g, myFillBrush, myDrawPen);
                         --cardPiece;
                     }
                     --cardPieceX;
@@ -198,7 +198,7 @@ internal partial class Module1
 
     internal static unsafe void* DeleteDrawObjectsCl(DrawObjectsCl* b, uint _D)
     {
-        argy(b);
+        ClearDrawObjects(b);
         if ((_D & 1) != 0) delete(b);
         return b;
     }
@@ -218,9 +218,9 @@ internal partial class Module1
         double mX1, mX2, mX3, mY1, mY2, mY3;
         mXMid = ((double)(b->ObjectX1)) + objWidth / 2.0;
         mYMid = ((double)(b->ObjectY1)) + objHeight / 2.0;
-        if (b->ObjectRotating != 0)
+        if (b->ObjectPar1 != 0)
         {
-            mAngle = (double)(b->ObjectRotating);
+            mAngle = (double)(b->ObjectPar1);
             mSize = (objWidth / 2.0) * b->ObjectScale / 100.0;
             mRMax = mSize / (0.8660254037844386);
             mX3 = mXMid + mRMax * Math.Sin(mAngle * 3.14159265 / 180.0);
@@ -263,11 +263,11 @@ internal partial class Module1
         double mCentreY;
         mCentreX = b->ObjectX1 + mXMax / 2.0;
         mCentreY = b->ObjectY1 + mYMax / 2.0;
-        if (b->ObjectRotating != 0)
+        if (b->ObjectPar1 != 0)
         {
-            if (b->ObjectRotating == 100) { if (mYMax > mXMax) mYMax = mXMax; else mXMax = mYMax; }
-            else if (b->ObjectRotating < 100) { mYMax = (mXMax * (double)(b->ObjectRotating) / 100.0); }
-            else { mXMax = (mYMax * 100.0 / (double)(b->ObjectRotating)); }
+            if (b->ObjectPar1 == 100) { if (mYMax > mXMax) mYMax = mXMax; else mXMax = mYMax; }
+            else if (b->ObjectPar1 < 100) { mYMax = (mXMax * (double)(b->ObjectPar1) / 100.0); }
+            else { mXMax = (mYMax * 100.0 / (double)(b->ObjectPar1)); }
         }
         double sizeX = mXMax * b->ObjectScale / 100.0;
         double sizeY = mYMax * b->ObjectScale / 100.0;
@@ -376,8 +376,8 @@ internal partial class Module1
         double thick;
         double mX0 = b->ObjectWidth - 1;
         double mY0 = b->ObjectHeight - 1;
-        if (b->ObjectRotating != 0)
-            thick = ((double)(b->ObjectRotating)) / 100.0;
+        if (b->ObjectPar1 != 0)
+            thick = ((double)(b->ObjectPar1)) / 100.0;
         else
             thick = (1.0);
         mSide0Y = mX0;
@@ -418,7 +418,7 @@ internal partial class Module1
         double mEffSizeX = mX0 * b->ObjectScale / 100.0;
         double mLeft = (double)(b->ObjectX1) + (mX0 - mEffSizeX) / 2.0;
         double mTop = (double)(b->ObjectY1) + (mY0 - mEffSizeY) / 2.0;
-        if (b->ObjectRotating != 0) mSize = b->ObjectRotating / 200.0 * mEffSizeX; else mSize = 0.2 * mEffSizeX;
+        if (b->ObjectPar1 != 0) mSize = b->ObjectPar1 / 200.0 * mEffSizeX; else mSize = 0.2 * mEffSizeX;
         mP = new Point[16];
         mP[0] = newP(mLeft, mTop);
         mP[1] = newP(mLeft + mSize, mTop);
@@ -446,10 +446,10 @@ internal partial class Module1
         int P1Xsave, P1Ysave;
         P1Xsave = b->ObjectX1;
         P1Ysave = b->ObjectY1;
-        arhv(b, g, myFillBrush, myDrawPen);
+        DrawSquare(b, g, myFillBrush, myDrawPen);
         b->ObjectX1 = b->ObjectX2;
         b->ObjectY1 = b->ObjectY2;
-        arhv(b, g, myFillBrush, myDrawPen);
+        DrawSquare(b, g, myFillBrush, myDrawPen);
         b->ObjectX1 = P1Xsave;
         b->ObjectY1 = P1Ysave;
     }

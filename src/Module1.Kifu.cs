@@ -27,7 +27,7 @@ internal unsafe partial class Module1
             DeleteMoveTree(child);
             child = next == move->Childmove ? null : next;
         }
-        arxq(move, 1);
+        DeleteMoveCl(move, 1);
     }
 
     // KifuCl destructor
@@ -76,7 +76,7 @@ internal unsafe partial class Module1
         b->kingStyleI = 0;
         b->firstMove = NewMove(null, ToMSStr(GameStartMove), ToMSStr(sfen));
         b->actualMove = b->firstMove;
-        asci(b);
+        ClearBookmarks(b);
         b->changedB = false;
         UpdateLastMove(b);
     }
@@ -167,12 +167,12 @@ internal unsafe partial class Module1
         {
             if (ToMSStr(&child->move) == text)
             {
-                arzp(b, child);
+                SetActualMove(b, child);
                 return;
             }
             child = child->Nextmove == first ? null : child->Nextmove;
         }
-        arzp(b, NewMove(b->actualMove, text, PositionAfter(ToMSStr(&b->actualMove->sfen), text)));
+        SetActualMove(b, NewMove(b->actualMove, text, PositionAfter(ToMSStr(&b->actualMove->sfen), text)));
         b->changedB = true;
     }
 
@@ -190,7 +190,7 @@ internal unsafe partial class Module1
     {
         if (b->actualMove->Childmove == null)
             return false;
-        arzp(b, b->actualMove->Childmove);
+        SetActualMove(b, b->actualMove->Childmove);
         return true;
     }
 
@@ -198,7 +198,7 @@ internal unsafe partial class Module1
     {
         if (b->actualMove == b->firstMove)
             return false;
-        arzp(b, b->actualMove->Prevmove);
+        SetActualMove(b, b->actualMove->Prevmove);
         return true;
     }
 
@@ -243,7 +243,7 @@ internal unsafe partial class Module1
     internal static void KifuNextInTree(KifuCl* b)
     {
         List<IntPtr> moves = AllMoves(b);
-        arzp(b, (MoveCl*)moves[(moves.IndexOf((IntPtr)b->actualMove) + 1) % moves.Count]);
+        SetActualMove(b, (MoveCl*)moves[(moves.IndexOf((IntPtr)b->actualMove) + 1) % moves.Count]);
     }
 
     // the end of the previous / next line of that walk
@@ -253,7 +253,7 @@ internal unsafe partial class Module1
         for (int i = moves.IndexOf((IntPtr)b->actualMove) - 1; i >= 0; i--)
             if (((MoveCl*)moves[i])->Childmove == null)
             {
-                arzp(b, (MoveCl*)moves[i]);
+                SetActualMove(b, (MoveCl*)moves[i]);
                 return;
             }
     }
@@ -264,7 +264,7 @@ internal unsafe partial class Module1
         for (int i = moves.IndexOf((IntPtr)b->actualMove) + 1; i < moves.Count; i++)
             if (((MoveCl*)moves[i])->Childmove == null)
             {
-                arzp(b, (MoveCl*)moves[i]);
+                SetActualMove(b, (MoveCl*)moves[i]);
                 return;
             }
     }
@@ -307,7 +307,7 @@ internal unsafe partial class Module1
         Unlink(b, move, false);
         DeleteMoveTree(move);
         b->changedB = true;
-        arzp(b, prev);
+        SetActualMove(b, prev);
     }
 
     // the actual position becomes the start of the game: the moves before it and the other
@@ -343,8 +343,8 @@ internal unsafe partial class Module1
     // the arrow and comment modes for every game, or for this one only; txtFormat the text format
     internal static void KifuSetModes(KifuCl* b, bool all, bool arrow, bool comment, std.@string* txtFormat)
     {
-        aryw(b, arrow);
-        aryx(b, comment);
+        SetDefaultArrowMode(b, arrow);
+        SetDefaultCommentMode(b, comment);
         if (all)
             b->fileArrowMode = 0;
         StringAssign(&b->txtFormat, txtFormat);

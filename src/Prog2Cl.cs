@@ -284,7 +284,7 @@ public unsafe partial struct Prog2Cl
     {
         fixed (Prog2Cl* b = &this)
         {
-            Module1.arjn(b, (uint)c);
+            Module1.DeleteProg2Cl(b, (uint)c);
         }
     }
 }

@@ -35,20 +35,20 @@ namespace SelviTor.Tests
             Click("saveToolStripMenuItem");
             main.LoadFile(file);
             Click("goToNextMoveToolStripMenuItem");
-            Assert.Equal("[[en]]The usual start.[[de]]Der übliche Anfang.", Module1.ToMSStr(&Module1.arys(main.Kifu)->comment));
-            Assert.Equal("!", Module1.ToMSStr(&Module1.arys(main.Kifu)->goodBad));
+            Assert.Equal("[[en]]The usual start.[[de]]Der übliche Anfang.", Module1.ToMSStr(&Module1.GetActualMove(main.Kifu)->comment));
+            Assert.Equal("!", Module1.ToMSStr(&Module1.GetActualMove(main.Kifu)->goodBad));
             Assert.Equal("Der übliche Anfang.", main.frmComment.Controls["CommentRTB"].Text);
             CommentMenu("languageToolStripMenuItem").DropDownItems[0].PerformClick();
 
             // the text before the tags belongs to every language and stays before them
-            Module1.FromMSStr(&Module1.arys(main.Kifu)->comment, "Opening. [[en]]The usual start.");
+            Module1.FromMSStr(&Module1.GetActualMove(main.Kifu)->comment, "Opening. [[en]]The usual start.");
             ((FrmComment)main.frmComment).ShowComment();
             Assert.Equal("Opening. The usual start.", main.frmComment.Controls["CommentRTB"].Text);
             ((Button)main.frmControl.Controls.Find("langBut", true)[0]).PerformClick();
             Assert.Equal("Opening. ", main.frmComment.Controls["CommentRTB"].Text);
             Comment("Opening. Der Anfang.");
             CommentMenu("languageToolStripMenuItem").DropDownItems[0].PerformClick();
-            Assert.Equal("Opening. [[en]]The usual start.[[de]]Der Anfang.", Module1.ToMSStr(&Module1.arys(main.Kifu)->comment));
+            Assert.Equal("Opening. [[en]]The usual start.[[de]]Der Anfang.", Module1.ToMSStr(&Module1.GetActualMove(main.Kifu)->comment));
         }
 
         [Fact]
@@ -58,9 +58,9 @@ namespace SelviTor.Tests
             Click("reformatAllCommentsToolStripMenuItem");
             Click("goToNextMoveToolStripMenuItem");
             Click("goToNextMoveToolStripMenuItem");
-            Assert.Equal("one", Module1.ToMSStr(&Module1.arys(main.Kifu)->comment));
+            Assert.Equal("one", Module1.ToMSStr(&Module1.GetActualMove(main.Kifu)->comment));
             Click("nextVariationToolStripMenuItem");
-            Assert.Equal("[[en]]a[[de]]b", Module1.ToMSStr(&Module1.arys(main.Kifu)->comment));
+            Assert.Equal("[[en]]a[[de]]b", Module1.ToMSStr(&Module1.GetActualMove(main.Kifu)->comment));
             Assert.True(main.Kifu->changedB);
         }
     }

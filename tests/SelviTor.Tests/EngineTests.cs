@@ -30,23 +30,23 @@ namespace SelviTor.Tests
             main.LoadFile(Game(".usf", Usf));
             Engine.StartSelectedEngine();
             Assert.True(WaitFor(() => ShownMove() != ""));
-            Assert.True(Module1.IsLegalMove(Module1.arlh(main.ShogiPaint), C(ShownMove())));
+            Assert.True(Module1.IsLegalMove(Module1.GetBoard(main.ShogiPaint), C(ShownMove())));
             // the arrow of the other side's answer in the best line, none of the engine's move
             Assert.True(WaitFor(() => DrawObjects("Engine1:").ContainsKey("1")));
             Assert.False(DrawObjects("Engine1:").ContainsKey("0"));
             BoardCl* after = Module1.NewBoard();
-            Module1.SetSFEN(after, C(Module1.PositionAfter(Module1.GetSFEN(Module1.arlh(main.ShogiPaint)), ShownMove())));
+            Module1.SetSFEN(after, C(Module1.PositionAfter(Module1.GetSFEN(Module1.GetBoard(main.ShogiPaint)), ShownMove())));
             Assert.True(Module1.IsLegalMove(after, C(DrawObjects("Engine1:")["1"])));
-            Assert.True(WaitFor(() => Module1.arys(main.Kifu)->posValue != Module1.ValueNotSet));
+            Assert.True(WaitFor(() => Module1.GetActualMove(main.Kifu)->posValue != Module1.ValueNotSet));
 
             Click("goToNextMoveToolStripMenuItem");
-            Assert.True(WaitFor(() => ShownMove() != "" && Module1.IsLegalMove(Module1.arlh(main.ShogiPaint), C(ShownMove()))));
-            Assert.True(WaitFor(() => Module1.arys(main.Kifu)->posValue != Module1.ValueNotSet));
+            Assert.True(WaitFor(() => ShownMove() != "" && Module1.IsLegalMove(Module1.GetBoard(main.ShogiPaint), C(ShownMove()))));
+            Assert.True(WaitFor(() => Module1.GetActualMove(main.Kifu)->posValue != Module1.ValueNotSet));
 
             Engine.ForceMove();
             Assert.True(WaitFor(() => Engine.OutputRTB.Text.Contains("best move")));
             string best = Regex.Match(Engine.OutputRTB.Text, @"best move (\S+)").Groups[1].Value;
-            Assert.True(Module1.IsLegalMove(Module1.arlh(main.ShogiPaint), C(best)));
+            Assert.True(Module1.IsLegalMove(Module1.GetBoard(main.ShogiPaint), C(best)));
 
             // gote's drop that mates: its arrow starts at gote's hand
             IniFileCl.Write(main.INIFileStr, "Engine1", "ShowMyArrowMain", "1");

@@ -10,7 +10,7 @@ namespace SelviTor.Tests
     {
         static string Sfen(KifuCl* kifu)
         {
-            return Module1.ToMSStr(&Module1.arys(kifu)->sfen);
+            return Module1.ToMSStr(&Module1.GetActualMove(kifu)->sfen);
         }
 
         static string TempFile(string name, string text, Encoding encoding)
@@ -44,23 +44,23 @@ namespace SelviTor.Tests
         {
             KifuCl* kifu = Module1.NewKifu();
             Assert.True(Module1.LoadKifu(kifu, C(TempFile(".usf", Usf, new UTF8Encoding(false))), 0, 0, 0));
-            Module1.arza(kifu);
+            Module1.KifuGoToStart(kifu);
             Assert.Equal("lnsgkgsnl/1r5b1/ppppppppp/9/9/9/PPPPPPPPP/1B5R1/LNSGKGSNL b - 1", Sfen(kifu));
             Assert.True(Module1.KifuNextMove(kifu, false));
             Assert.Equal("lnsgkgsnl/1r5b1/ppppppppp/9/9/2P6/PP1PPPPPP/1B5R1/LNSGKGSNL w - 2", Sfen(kifu));
-            Assert.Equal("[[en]]The usual start.\n[[de]]Der übliche Anfang.", Module1.ToMSStr(&Module1.arys(kifu)->comment));
-            Assert.Equal(30, Module1.arxt(Module1.arys(kifu)));
+            Assert.Equal("[[en]]The usual start.\n[[de]]Der übliche Anfang.", Module1.ToMSStr(&Module1.GetActualMove(kifu)->comment));
+            Assert.Equal(30, Module1.GetPosValue(Module1.GetActualMove(kifu)));
             Module1.KifuNextMove(kifu, false);
             Module1.KifuNextMove(kifu, false);
             Assert.Equal("lnsgkgsnl/1r5b1/pppppp1pp/6p2/9/2P6/PP1PPPPPP/1B5R1/LNSGKGSNL w - 4", Sfen(kifu));
-            Module1.arzb(kifu);
-            Assert.Equal("RESIGN", Module1.ToMSStr(&Module1.arys(kifu)->move));
+            Module1.KifuGoToEnd(kifu);
+            Assert.Equal("RESIGN", Module1.ToMSStr(&Module1.GetActualMove(kifu)->move));
             Assert.Equal("lnsgkgsnl/1r5b1/pppppp1pp/6p2/9/2P6/PP1PPPPPP/1B5R1/LNSGKGSNL w - 4", Sfen(kifu));
 
             Module1.KifuGoToMoveNr(kifu, 2, true);
-            Module1.arzp(kifu, Module1.arys(kifu)->Nextmove);
-            Assert.Equal("8c8d", Module1.ToMSStr(&Module1.arys(kifu)->move));
-            Module1.arzb(kifu);
+            Module1.SetActualMove(kifu, Module1.GetActualMove(kifu)->Nextmove);
+            Assert.Equal("8c8d", Module1.ToMSStr(&Module1.GetActualMove(kifu)->move));
+            Module1.KifuGoToEnd(kifu);
             Assert.Equal("lnsgkgsnl/1r5b1/p1ppppppp/1p7/9/2P4P1/PP1PPPP1P/1B5R1/LNSGKGSNL w - 4", Sfen(kifu));
             fixed (char* sente = "SENTE")
             {
@@ -77,8 +77,8 @@ namespace SelviTor.Tests
             Assert.Equal(File.ReadAllText(saved), File.ReadAllText(written));
             KifuCl* again = Module1.NewKifu();
             Assert.True(Module1.LoadKifu(again, C(saved), 0, 0, 0));
-            Module1.arzb(again);
-            Assert.Equal("RESIGN", Module1.ToMSStr(&Module1.arys(again)->move));
+            Module1.KifuGoToEnd(again);
+            Assert.Equal("RESIGN", Module1.ToMSStr(&Module1.GetActualMove(again)->move));
         }
 
         [Fact]
@@ -98,14 +98,14 @@ namespace SelviTor.Tests
                 "   4 ８四歩(83)   ( 0:00/00:00:00)\r\n";
             KifuCl* kifu = Module1.NewKifu();
             Assert.True(Module1.LoadKifu(kifu, C(TempFile(".kif", kif, Encoding.GetEncoding(932))), 0, 0, 0));
-            Module1.arzb(kifu);
-            Assert.Equal("RESIGN", Module1.ToMSStr(&Module1.arys(kifu)->move));
+            Module1.KifuGoToEnd(kifu);
+            Assert.Equal("RESIGN", Module1.ToMSStr(&Module1.GetActualMove(kifu)->move));
             Assert.Equal("lnsgkg1nl/1r5s1/pppppp1pp/6p2/5B3/2P6/PP1PPPPPP/7R1/LNSGKGSNL w b 6", Sfen(kifu));
             Module1.KifuGoToMoveNr(kifu, 1, true);
-            Assert.Equal("角道を開ける", Module1.ToMSStr(&Module1.arys(kifu)->comment));
+            Assert.Equal("角道を開ける", Module1.ToMSStr(&Module1.GetActualMove(kifu)->comment));
             Module1.KifuGoToMoveNr(kifu, 3, true);
-            Module1.arzp(kifu, Module1.arys(kifu)->Nextmove);
-            Module1.arzb(kifu);
+            Module1.SetActualMove(kifu, Module1.GetActualMove(kifu)->Nextmove);
+            Module1.KifuGoToEnd(kifu);
             Assert.Equal("lnsgkgsnl/1r5b1/p1pppp1pp/1p4p2/9/2P4P1/PP1PPPP1P/1B5R1/LNSGKGSNL b - 5", Sfen(kifu));
         }
 
@@ -119,10 +119,10 @@ namespace SelviTor.Tests
             KifuCl* kifu = Module1.NewKifu();
             Assert.True(Module1.LoadKifu(kifu, C(TempFile(".psn", psn, new UTF8Encoding(false))), 1, 0, 0));
             Assert.Equal(2, kifu->gamesInFile);
-            Module1.arzb(kifu);
+            Module1.KifuGoToEnd(kifu);
             Assert.Equal("lnsgkgsn1/1r7/pppppp1pp/6p2/9/2P6/PP1PPPPPP/1S5R1/LN1GKGSNL w Bb 5", Sfen(kifu));
             Module1.KifuPrevMove(kifu, false);
-            Assert.Equal("P8c8d", "P" + Module1.ToMSStr(&Module1.arys(kifu)->Nextmove->move));
+            Assert.Equal("P8c8d", "P" + Module1.ToMSStr(&Module1.GetActualMove(kifu)->Nextmove->move));
         }
 
         [Fact]
@@ -133,29 +133,29 @@ namespace SelviTor.Tests
             Module1.KifuAddMove(kifu, C("3c3d"), false);
             Module1.KifuPrevMove(kifu, false);
             Module1.KifuAddMove(kifu, C("8c8d"), false);
-            Assert.Equal("8c8d", Module1.ToMSStr(&Module1.arys(kifu)->move));
-            Module1.arza(kifu);
-            Module1.arzb(kifu);
-            Assert.Equal("3c3d", Module1.ToMSStr(&Module1.arys(kifu)->move));
+            Assert.Equal("8c8d", Module1.ToMSStr(&Module1.GetActualMove(kifu)->move));
+            Module1.KifuGoToStart(kifu);
+            Module1.KifuGoToEnd(kifu);
+            Assert.Equal("3c3d", Module1.ToMSStr(&Module1.GetActualMove(kifu)->move));
 
-            Module1.arzp(kifu, Module1.arys(kifu)->Nextmove);
-            Module1.aryl(kifu);
-            Module1.arza(kifu);
-            Module1.arzb(kifu);
-            Assert.Equal("8c8d", Module1.ToMSStr(&Module1.arys(kifu)->move));
+            Module1.SetActualMove(kifu, Module1.GetActualMove(kifu)->Nextmove);
+            Module1.KifuMakeMainLine(kifu);
+            Module1.KifuGoToStart(kifu);
+            Module1.KifuGoToEnd(kifu);
+            Assert.Equal("8c8d", Module1.ToMSStr(&Module1.GetActualMove(kifu)->move));
 
-            Module1.arzp(kifu, Module1.arys(kifu)->Nextmove);
-            Assert.Equal("3c3d", Module1.ToMSStr(&Module1.arys(kifu)->move));
+            Module1.SetActualMove(kifu, Module1.GetActualMove(kifu)->Nextmove);
+            Assert.Equal("3c3d", Module1.ToMSStr(&Module1.GetActualMove(kifu)->move));
             Module1.KifuDeleteMove(kifu);
-            Assert.Equal("7g7f", Module1.ToMSStr(&Module1.arys(kifu)->move));
+            Assert.Equal("7g7f", Module1.ToMSStr(&Module1.GetActualMove(kifu)->move));
             Module1.KifuNextMove(kifu, false);
-            Assert.True(Module1.arys(kifu)->Nextmove == Module1.arys(kifu));
+            Assert.True(Module1.GetActualMove(kifu)->Nextmove == Module1.GetActualMove(kifu));
 
             Assert.False(Module1.KifuNextMove(kifu, false));
-            Assert.Equal("8c8d", Module1.ToMSStr(&Module1.arys(kifu)->move));
-            Module1.arza(kifu);
+            Assert.Equal("8c8d", Module1.ToMSStr(&Module1.GetActualMove(kifu)->move));
+            Module1.KifuGoToStart(kifu);
             Assert.False(Module1.KifuPrevMove(kifu, false));
-            Assert.True(Module1.arys(kifu) == Module1.arng(kifu));
+            Assert.True(Module1.GetActualMove(kifu) == Module1.GetFirstMove(kifu));
         }
     }
 }

@@ -29,7 +29,7 @@ namespace SelviTor.Tests
 
         protected string Board()
         {
-            return Module1.GetSFEN(Module1.arlh(main.ShogiPaint));
+            return Module1.GetSFEN(Module1.GetBoard(main.ShogiPaint));
         }
 
         protected static ToolStripItem Find(ToolStripItemCollection items, string name)
@@ -53,8 +53,8 @@ namespace SelviTor.Tests
         {
             if (field != null)
             {
-                x = Module1.aspy(main.ShogiPaint, Native.C(field), 0) + 5;
-                y = Module1.aspz(main.ShogiPaint, Native.C(field), 0, false) + 5;
+                x = Module1.FieldLeft(main.ShogiPaint, Native.C(field), 0) + 5;
+                y = Module1.FieldTop(main.ShogiPaint, Native.C(field), 0, false) + 5;
             }
             Control box = main.Controls.Find("PositionBox", true)[0];
             typeof(Control).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { new MouseEventArgs(button, 1, x, y, 0) });

@@ -14,7 +14,7 @@ namespace SelviTor.Tests
         public void StartsWithTheStartPosition()
         {
             Assert.Equal(Module1.ToMSStr(Module1.SFEN_Hirate), Board());
-            Assert.True(Module1.arys(main.Kifu) == Module1.arng(main.Kifu));
+            Assert.True(Module1.GetActualMove(main.Kifu) == Module1.GetFirstMove(main.Kifu));
         }
 
         [Fact]
@@ -36,7 +36,7 @@ namespace SelviTor.Tests
             string file = Game(".usf", Usf);
             main.FrmMain_DragDrop(main, new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { file }), 0, 0, 0, DragDropEffects.All, DragDropEffects.All));
             Click("goToNextMoveToolStripMenuItem");
-            Assert.Equal("7g7f", Module1.ToMSStr(&Module1.arys(main.Kifu)->move));
+            Assert.Equal("7g7f", Module1.ToMSStr(&Module1.GetActualMove(main.Kifu)->move));
         }
 
         [Fact]
@@ -44,7 +44,7 @@ namespace SelviTor.Tests
         {
             Click("handicapRToolStripMenuItem");
             Assert.Equal(Module1.ToMSStr(Module1.SFEN_R), Board());
-            Assert.True(Module1.arng(main.Kifu)->Childmove == null);
+            Assert.True(Module1.GetFirstMove(main.Kifu)->Childmove == null);
         }
 
         [Fact]
@@ -59,7 +59,7 @@ namespace SelviTor.Tests
             main.LoadFile(file);
             Click("goToNextMoveToolStripMenuItem");
             Click("nextVariationToolStripMenuItem");
-            Assert.Equal("2g2f", Module1.ToMSStr(&Module1.arys(main.Kifu)->move));
+            Assert.Equal("2g2f", Module1.ToMSStr(&Module1.GetActualMove(main.Kifu)->move));
         }
 
         [Fact]
@@ -89,7 +89,7 @@ namespace SelviTor.Tests
             Assert.Equal("Sounds/Drop.wav", sound.LastSoundFileStr);
             Assert.Equal("B*5e", sound.LastSpokenTextStr);
             Assert.Equal("lnsgkg1nl/1r5s1/pppppp1pp/6p2/4B4/2P6/PP1PPPPPP/7R1/LNSGKGSNL w b 6", Board());
-            Assert.Equal("B*5e", Module1.ToMSStr(&Module1.arys(main.Kifu)->move));
+            Assert.Equal("B*5e", Module1.ToMSStr(&Module1.GetActualMove(main.Kifu)->move));
             Drag("5c", "5d");
             Assert.Equal("Sounds/Move.wav", sound.LastSoundFileStr);
             Click("resignToolStripMenuItem");
@@ -116,12 +116,12 @@ namespace SelviTor.Tests
             Mouse("OnMouseDown", "9g");
             Mouse("OnMouseDown", "9g");
             Mouse("OnMouseDown", "9e");
-            Assert.Equal(Module1.ToMSStr(Module1.SFEN_Hirate), Module1.ToMSStr(&Module1.arys(main.Kifu)->sfen));
+            Assert.Equal(Module1.ToMSStr(Module1.SFEN_Hirate), Module1.ToMSStr(&Module1.GetActualMove(main.Kifu)->sfen));
             Click("editPositionToolStripMenuItem");
             Assert.Equal("lnsgkgsnl/1r5b1/pppppp2p/9/P1P6/9/+PP1PPPPPP/1B5R1/LNSGKGSNL b P 1", Board());
-            Assert.Equal(Board(), Module1.ToMSStr(&Module1.arng(main.Kifu)->sfen));
+            Assert.Equal(Board(), Module1.ToMSStr(&Module1.GetFirstMove(main.Kifu)->sfen));
             Drag("7e", "7d");
-            Assert.Equal("7e7d", Module1.ToMSStr(&Module1.arys(main.Kifu)->move));
+            Assert.Equal("7e7d", Module1.ToMSStr(&Module1.GetActualMove(main.Kifu)->move));
 
             // a second sente king: refused, the mode stays on
             Click("editPositionToolStripMenuItem");
@@ -131,7 +131,7 @@ namespace SelviTor.Tests
             Answer(DialogResult.OK);
             Click("editPositionToolStripMenuItem");
             Assert.True(((ToolStripMenuItem)Find(((MenuStrip)main.Controls["menuStrip1"]).Items, "editPositionToolStripMenuItem")).Checked);
-            Assert.Equal("lnsgkgsnl/1r5b1/pppppp2p/9/P1P6/9/+PP1PPPPPP/1B5R1/LNSGKGSNL b P 1", Module1.ToMSStr(&Module1.arng(main.Kifu)->sfen));
+            Assert.Equal("lnsgkgsnl/1r5b1/pppppp2p/9/P1P6/9/+PP1PPPPPP/1B5R1/LNSGKGSNL b P 1", Module1.ToMSStr(&Module1.GetFirstMove(main.Kifu)->sfen));
         }
     
         [Fact]
@@ -143,7 +143,7 @@ namespace SelviTor.Tests
             Clipboard.SetText("4k4/9/9/9/9/9/9/9 w G 7");
             Answer(DialogResult.OK);
             Click("pastePositionToolStripMenuItem");
-            Assert.Equal("4k4/9/9/9/9/9/9/9/4K4 w G 7", Module1.ToMSStr(&Module1.arng(main.Kifu)->sfen));
+            Assert.Equal("4k4/9/9/9/9/9/9/9/4K4 w G 7", Module1.ToMSStr(&Module1.GetFirstMove(main.Kifu)->sfen));
         }
 
         [Fact]
@@ -154,17 +154,17 @@ namespace SelviTor.Tests
             Click("HirateToolStripMenuItem");
             Click("pasteKifuToolStripMenuItem");
             Click("goToLastMoveToolStripMenuItem");
-            Assert.Equal("8h2b+", Module1.ToMSStr(&Module1.arys(main.Kifu)->move));
+            Assert.Equal("8h2b+", Module1.ToMSStr(&Module1.GetActualMove(main.Kifu)->move));
             main.Kifu->changedB = false;
             Clipboard.SetText("手合割：平手\n手数----指手---------消費時間--\n   1 ７六歩(77)\n   2 投了\n");
             Click("pasteKifuToolStripMenuItem");
             Click("goToLastMoveToolStripMenuItem");
-            Assert.Equal("RESIGN", Module1.ToMSStr(&Module1.arys(main.Kifu)->move));
+            Assert.Equal("RESIGN", Module1.ToMSStr(&Module1.GetActualMove(main.Kifu)->move));
             main.Kifu->changedB = false;
             Clipboard.SetText("no game");
             Answer(DialogResult.OK);
             Click("pasteKifuToolStripMenuItem");
-            Assert.Equal("RESIGN", Module1.ToMSStr(&Module1.arys(main.Kifu)->move));
+            Assert.Equal("RESIGN", Module1.ToMSStr(&Module1.GetActualMove(main.Kifu)->move));
         }
 
         [Fact]
@@ -176,19 +176,19 @@ namespace SelviTor.Tests
             Click("nextVariationToolStripMenuItem");
             Answer(DialogResult.No);
             ClickWith("deleteThisVariationToolStripMenuItem", "ConfirmDeleteVariation", "1");
-            Assert.Equal("8c8d", Module1.ToMSStr(&Module1.arys(main.Kifu)->move));
+            Assert.Equal("8c8d", Module1.ToMSStr(&Module1.GetActualMove(main.Kifu)->move));
             Click("deleteThisVariationToolStripMenuItem");
-            Assert.Equal("7g7f", Module1.ToMSStr(&Module1.arys(main.Kifu)->move));
-            Assert.True(Module1.arys(main.Kifu)->Childmove->Nextmove == Module1.arys(main.Kifu)->Childmove);
+            Assert.Equal("7g7f", Module1.ToMSStr(&Module1.GetActualMove(main.Kifu)->move));
+            Assert.True(Module1.GetActualMove(main.Kifu)->Childmove->Nextmove == Module1.GetActualMove(main.Kifu)->Childmove);
             Click("goToLastMoveToolStripMenuItem");
             Click("deleteThisMoveToolStripMenuItem");
-            Assert.Equal("3c3d", Module1.ToMSStr(&Module1.arys(main.Kifu)->move));
+            Assert.Equal("3c3d", Module1.ToMSStr(&Module1.GetActualMove(main.Kifu)->move));
             Click("goToPreviousMoveToolStripMenuItem");
             Click("deletePreviousMovesToolStripMenuItem");
-            Assert.True(Module1.arys(main.Kifu) == Module1.arng(main.Kifu));
+            Assert.True(Module1.GetActualMove(main.Kifu) == Module1.GetFirstMove(main.Kifu));
             Assert.Equal("lnsgkgsnl/1r5b1/ppppppppp/9/9/2P6/PP1PPPPPP/1B5R1/LNSGKGSNL w - 2", Board());
             Click("goToLastMoveToolStripMenuItem");
-            Assert.Equal("3c3d", Module1.ToMSStr(&Module1.arys(main.Kifu)->move));
+            Assert.Equal("3c3d", Module1.ToMSStr(&Module1.GetActualMove(main.Kifu)->move));
             Assert.True(main.Kifu->changedB);
         }
 
@@ -202,7 +202,7 @@ namespace SelviTor.Tests
             Click("saveToolStripMenuItem");
             main.LoadFile(file);
             Click("goToLastMoveToolStripMenuItem");
-            Assert.Equal("DRAW", Module1.ToMSStr(&Module1.arys(main.Kifu)->move));
+            Assert.Equal("DRAW", Module1.ToMSStr(&Module1.GetActualMove(main.Kifu)->move));
         }
 
         [Fact]

@@ -16,7 +16,7 @@ namespace SelviTor.Tests
 
         string Objects()
         {
-            return Module1.ToMSStr(&Module1.arys(main.Kifu)->objects);
+            return Module1.ToMSStr(&Module1.GetActualMove(main.Kifu)->objects);
         }
 
         // the colour in the middle of a square on the main window's board
@@ -25,9 +25,9 @@ namespace SelviTor.Tests
             using (Bitmap bitmap = new Bitmap(main.PositionBox.ClientSize.Width, main.PositionBox.ClientSize.Height))
             using (Graphics g = Graphics.FromImage(bitmap))
             {
-                Module1.aspp(main.ShogiPaint, g, new Image[31]);
+                Module1.PaintBoard(main.ShogiPaint, g, new Image[31]);
                 sbyte* f = Native.C(field);
-                return bitmap.GetPixel(Module1.aspy(main.ShogiPaint, f, 0) + main.ShogiPaint->squareWidth / 2, Module1.aspz(main.ShogiPaint, f, 0, false) + main.ShogiPaint->squareHeight / 2);
+                return bitmap.GetPixel(Module1.FieldLeft(main.ShogiPaint, f, 0) + main.ShogiPaint->squareWidth / 2, Module1.FieldTop(main.ShogiPaint, f, 0, false) + main.ShogiPaint->squareHeight / 2);
             }
         }
 
@@ -37,9 +37,9 @@ namespace SelviTor.Tests
             PictureBox box = Tool<PictureBox>("objectBox");
             ShogiPaintCl* paint = Module1.NewShogiPaint(Module1.NewBoard());
             Module1.SetPaintSize(paint, box.ClientSize.Width, box.ClientSize.Height);
-            Module1.aspk(paint, null, new Image[31], Native.C(""), 0, "", "");
+            Module1.LoadTheme(paint, null, new Image[31], Native.C(""), 0, "", "");
             sbyte* f = Native.C(field);
-            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, Module1.aspy(paint, f, 0) + 3, Module1.aspz(paint, f, 0, false) + 3, 0);
+            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, Module1.FieldLeft(paint, f, 0) + 3, Module1.FieldTop(paint, f, 0, false) + 3, 0);
             typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { e });
         }
 
@@ -90,7 +90,7 @@ namespace SelviTor.Tests
             Click("controlToolStripMenuItem");
             ((Button)main.frmControl.Controls.Find("KeepObjectsBut", true)[0]).PerformClick();
             Click("addDummyMoveToolStripMenuItem");
-            Assert.True(Module1.arys(main.Kifu) != Module1.arng(main.Kifu));
+            Assert.True(Module1.GetActualMove(main.Kifu) != Module1.GetFirstMove(main.Kifu));
             Assert.Equal("7g,-17,80,66,0,128,255,0,0,255,0,0,0", Objects());
             ClickObjectBoard("7g");
             Tool<Button>("DeleteBut").PerformClick();

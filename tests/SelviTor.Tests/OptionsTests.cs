@@ -33,7 +33,7 @@ namespace SelviTor.Tests
                 ((ComboBox)control("KingStyleCoBx")).SelectedIndex = 2;
             });
             Assert.Equal(Module1.ShowLastMove | Module1.ShowNextVariationArrows, main.ShogiPaint->arrowFlags);
-            Assert.Equal(2, Module1.KingStyle(Module1.arlh(main.ShogiPaint)));
+            Assert.Equal(2, Module1.KingStyle(Module1.GetBoard(main.ShogiPaint)));
             bool nextArrowB = true;
             int kingStyle = 0;
             WithOptions(control =>
@@ -57,9 +57,9 @@ namespace SelviTor.Tests
         {
             Bitmap bitmap = new Bitmap(main.ShogiPaint->clientw, main.ShogiPaint->clienth);
             using (Graphics g = Graphics.FromImage(bitmap))
-                Module1.aspp(main.ShogiPaint, g, new Image[31]);
-            int x = (Module1.aspy(main.ShogiPaint, Native.C(from), 0) + Module1.aspy(main.ShogiPaint, Native.C(to), 0) + main.ShogiPaint->squareWidth) / 2;
-            int y = (Module1.aspz(main.ShogiPaint, Native.C(from), 0, false) + Module1.aspz(main.ShogiPaint, Native.C(to), 0, false) + main.ShogiPaint->squareHeight) / 2;
+                Module1.PaintBoard(main.ShogiPaint, g, new Image[31]);
+            int x = (Module1.FieldLeft(main.ShogiPaint, Native.C(from), 0) + Module1.FieldLeft(main.ShogiPaint, Native.C(to), 0) + main.ShogiPaint->squareWidth) / 2;
+            int y = (Module1.FieldTop(main.ShogiPaint, Native.C(from), 0, false) + Module1.FieldTop(main.ShogiPaint, Native.C(to), 0, false) + main.ShogiPaint->squareHeight) / 2;
             int n = 0;
             for (int dx = -3; dx <= 3; dx++)
                 for (int dy = -3; dy <= 3; dy++)
@@ -136,7 +136,7 @@ namespace SelviTor.Tests
 
         string Actual()
         {
-            return Module1.ToMSStr(&Module1.arys(main.Kifu)->move);
+            return Module1.ToMSStr(&Module1.GetActualMove(main.Kifu)->move);
         }
 
         [Fact]
@@ -144,7 +144,7 @@ namespace SelviTor.Tests
         {
             With("OneClickSourceField", "1", "OpponentMoves", "1");
             Mouse("OnMouseDown", "6i");
-            Assert.True(Module1.arys(main.Kifu) == Module1.arng(main.Kifu));
+            Assert.True(Module1.GetActualMove(main.Kifu) == Module1.GetFirstMove(main.Kifu));
             Mouse("OnMouseDown", "1g");
             Assert.Equal("1g1f", Actual());
             Mouse("OnMouseDown", "2g");
@@ -218,9 +218,9 @@ namespace SelviTor.Tests
             });
             Assert.Equal("NextMoves,x", IniFileCl.Read(main.INIFileStr, "ShortKeys", "F5", ""));
             main.FrmMain_KeyDown(main, new KeyEventArgs(Keys.F6));
-            Assert.True(Module1.arys(main.Kifu) == Module1.arng(main.Kifu));
+            Assert.True(Module1.GetActualMove(main.Kifu) == Module1.GetFirstMove(main.Kifu));
             main.FrmMain_KeyDown(main, new KeyEventArgs(Keys.F5));
-            Assert.Equal("8h2b+", Module1.ToMSStr(&Module1.arys(main.Kifu)->move));
+            Assert.Equal("8h2b+", Module1.ToMSStr(&Module1.GetActualMove(main.Kifu)->move));
             WithOptions(control =>
             {
                 PressF5(control("ShortKeyTXT"));
@@ -228,7 +228,7 @@ namespace SelviTor.Tests
             });
             Click("goToFirstMoveToolStripMenuItem");
             main.FrmMain_KeyDown(main, new KeyEventArgs(Keys.F5));
-            Assert.Equal("7g7f", Module1.ToMSStr(&Module1.arys(main.Kifu)->move));
+            Assert.Equal("7g7f", Module1.ToMSStr(&Module1.GetActualMove(main.Kifu)->move));
         }
     }
 }

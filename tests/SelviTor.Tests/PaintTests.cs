@@ -17,8 +17,8 @@ namespace SelviTor.Tests
             ShogiPaintCl* paint = Module1.NewShogiPaint(Module1.NewBoard());
             Module1.SetPaintSize(paint, 560, 400);
             Module1.LoadPieceSetFromIni(paint, set, C(Theme));
-            Module1.aspj(paint, set, kifu, "", "");
-            Module1.SetSFEN(paint->board, Module1.StringCStr(&Module1.arys(kifu)->sfen));
+            Module1.CreateBackgrounds(paint, set, kifu, "", "");
+            Module1.SetSFEN(paint->board, Module1.StringCStr(&Module1.GetActualMove(kifu)->sfen));
             return paint;
         }
 
@@ -26,7 +26,7 @@ namespace SelviTor.Tests
         {
             Bitmap bitmap = new Bitmap(560, 400);
             using (Graphics g = Graphics.FromImage(bitmap))
-                Module1.aspp(paint, g, set);
+                Module1.PaintBoard(paint, g, set);
             return bitmap;
         }
 
@@ -48,7 +48,7 @@ namespace SelviTor.Tests
         static Rectangle Square(ShogiPaintCl* paint, string field)
         {
             sbyte* f = C(field);
-            int x = Module1.aspy(paint, f, 0), y = Module1.aspz(paint, f, 0, false);
+            int x = Module1.FieldLeft(paint, f, 0), y = Module1.FieldTop(paint, f, 0, false);
             return field[1] == '*'
                 ? new Rectangle(x, y, (int)paint->pieceWidth, (int)paint->pieceHeight)
                 : new Rectangle(x + 2, y + 2, paint->squareWidth - 4, paint->squareHeight - 4);
@@ -59,7 +59,7 @@ namespace SelviTor.Tests
         {
             KifuCl* kifu = Module1.NewKifu();
             Module1.KifuNewGame(kifu, C("4k4/9/9/9/9/9/2P6/9/4K4 b P 1"));
-            Module1.FromMSStr(&Module1.arys(kifu)->objects, "5e,1,100,0,0,255,255,0,0,255,255,0,0");
+            Module1.FromMSStr(&Module1.GetActualMove(kifu)->objects, "5e,1,100,0,0,255,255,0,0,255,255,0,0");
             Image[] set = new Image[31];
             ShogiPaintCl* paint = Painter(kifu, set);
             Bitmap bitmap = Paint(paint, set);
@@ -96,7 +96,7 @@ namespace SelviTor.Tests
             KifuCl* kifu = Module1.NewKifu();
             Module1.KifuNewGame(kifu, C("4k4/9/9/9/9/9/9/9/4K4 w Pp 1"));
             Module1.KifuAddMove(kifu, C("P*5e"), false);
-            Module1.arzp(kifu, Module1.arys(kifu)->Prevmove);
+            Module1.SetActualMove(kifu, Module1.GetActualMove(kifu)->Prevmove);
             Image[] set = new Image[31];
             ShogiPaintCl* paint = Painter(kifu, set);
             Bitmap bitmap = Paint(paint, set);
@@ -105,7 +105,7 @@ namespace SelviTor.Tests
             Assert.Equal(0, Count(bitmap, Square(paint, "P*"), arrow));
             // gote's drop animated: the piece leaves gote's hand
             Module1.StringAssign(&paint->animationMove, C("P*5e"));
-            Module1.aqqd(paint->board, C("P*5e"));
+            Module1.LiftMovingPiece(paint->board, C("P*5e"));
             paint->animationStep = 1;
             paint->animationSteps = 100;
             Assert.True(Count(Paint(paint, set), Square(paint, "p*"), Ink) > 10);

@@ -46,23 +46,23 @@ namespace SelviTor.Tests
 
             Drag("7g", "7f");
             Drag("3c", "3d");
-            Assert.True(Module1.arng(main.Kifu)->Childmove->Childmove == null);
-            Assert.True(WaitFor(() => Module1.arng(main.Kifu)->Childmove->Childmove != null));
-            MoveCl* reply = Module1.arng(main.Kifu)->Childmove->Childmove;
+            Assert.True(Module1.GetFirstMove(main.Kifu)->Childmove->Childmove == null);
+            Assert.True(WaitFor(() => Module1.GetFirstMove(main.Kifu)->Childmove->Childmove != null));
+            MoveCl* reply = Module1.GetFirstMove(main.Kifu)->Childmove->Childmove;
             BoardCl* answered = Module1.NewBoard();
             Module1.SetSFEN(answered, Module1.StringCStr(&reply->Prevmove->sfen));
             Assert.True(Module1.IsLegalMove(answered, Module1.StringCStr(&reply->move)));
             Assert.True(WaitFor(() => main.Controls.Find("InfoSenteTimeLab", true)[0].Text.Contains(":")));
 
             control.UndoBut.PerformClick();
-            Assert.True(Module1.arys(main.Kifu) == Module1.arng(main.Kifu));
+            Assert.True(Module1.GetActualMove(main.Kifu) == Module1.GetFirstMove(main.Kifu));
             control.HintBut.PerformClick();
             Assert.True(WaitFor(() => DrawObjects("Engine1:").ContainsKey("0")));
-            Assert.True(Module1.IsLegalMove(Module1.arlh(main.ShogiPaint), Native.C(DrawObjects("Engine1:")["0"])));
+            Assert.True(Module1.IsLegalMove(Module1.GetBoard(main.ShogiPaint), Native.C(DrawObjects("Engine1:")["0"])));
             // the hint ends, the engine plays on
             control.HintBut.PerformClick();
             Drag("2g", "2f");
-            Assert.True(WaitFor(() => Module1.arng(main.Kifu)->Childmove->Childmove != null));
+            Assert.True(WaitFor(() => Module1.GetFirstMove(main.Kifu)->Childmove->Childmove != null));
             Click("playModeToolStripMenuItem");
             Assert.False(main.IsPlayMode());
         }
@@ -72,7 +72,7 @@ namespace SelviTor.Tests
         {
             StartPlayMode("SenteHuman", "1", "GoteEngine1", "1", "SPTStandardGame", "1", "Time", "0", "Byoyomi", "1");
             Assert.True(WaitFor(() => !main.IsPlayMode()));
-            Assert.Equal("TIMEOUT", Move(Module1.arys(main.Kifu)));
+            Assert.Equal("TIMEOUT", Move(Module1.GetActualMove(main.Kifu)));
         }
 
         [Fact]
@@ -84,7 +84,7 @@ namespace SelviTor.Tests
             Assert.True(WaitFor(() => !main.IsPlayMode()));
             Assert.Equal(2, Count("AutplayPlayedGames"));
             Assert.Equal(2, Count("AutplayGamesSenteWon"));
-            Assert.Equal("MATE", Move(Module1.arys(main.Kifu)));
+            Assert.Equal("MATE", Move(Module1.GetActualMove(main.Kifu)));
         }
     }
 }

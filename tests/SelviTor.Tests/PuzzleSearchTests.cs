@@ -94,14 +94,14 @@ namespace SelviTor.Tests
             TextBox text = Control<TextBox>("SearchTxt");
             text.Text = "good";
             Control<Button>("SearchBut").PerformClick();
-            Assert.Equal("8h2b+", Module1.ToMSStr(&Module1.arys(main.Kifu)->move));
+            Assert.Equal("8h2b+", Module1.ToMSStr(&Module1.GetActualMove(main.Kifu)->move));
             Control<Button>("CaseSensitiveBut").PerformClick();
             typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(text, new object[] { new KeyEventArgs(Keys.Enter) });
-            Assert.Equal("7g7f", Module1.ToMSStr(&Module1.arys(main.Kifu)->move));
+            Assert.Equal("7g7f", Module1.ToMSStr(&Module1.GetActualMove(main.Kifu)->move));
 
             text.Text = "FirstMove NextMoves 3 PrevMove";
             Control<Button>("RunScriptBut").PerformClick();
-            Assert.Equal("3c3d", Module1.ToMSStr(&Module1.arys(main.Kifu)->move));
+            Assert.Equal("3c3d", Module1.ToMSStr(&Module1.GetActualMove(main.Kifu)->move));
             text.Text = "";
             Assert.False(Control<Button>("SearchBut").Enabled);
         }

@@ -142,7 +142,7 @@ namespace SelviTor.Tests
 
             bob.Send("%TORYO");
             Assert.True(WaitFor(() => !Window.LANPlaySente()));
-            Assert.Equal("RESIGN", Module1.ToMSStr(&Module1.arys(main.Kifu)->move));
+            Assert.Equal("RESIGN", Module1.ToMSStr(&Module1.GetActualMove(main.Kifu)->move));
             // alice's win as gote counts for the statistic
             Assert.Equal(1, main.AutplayGamesLANWonAsGote);
             Assert.Equal(0, main.AutplayGamesLANWonAsSente);

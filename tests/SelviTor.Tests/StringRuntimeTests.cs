@@ -56,8 +56,8 @@ namespace SelviTor.Tests
             Assert.True(Module1.CompareString(Str("abd"), Str("abc")) > 0);
             Assert.Equal(0, Module1.CompareString(Str("P*5e"), C("P*5e")));
             Assert.True(Module1.CompareString(Str("7g"), Str("7g7f")) < 0);
-            Assert.True(Module1.arjp(Str("7g"), Str("7g7f")));
-            Assert.True(Module1.artk(Str("8h"), Str("7g7f")));
+            Assert.True(Module1.StringLess(Str("7g"), Str("7g7f")));
+            Assert.True(Module1.StringGreaterOrEqual(Str("8h"), Str("7g7f")));
             Assert.True(Module1.StringNotEqual(Str("7g7f"), C("7g7e")));
             Assert.False(Module1.StringNotEqual(Str("7g7f"), C("7g7f")));
         }
@@ -84,8 +84,8 @@ namespace SelviTor.Tests
             std.@string* line = Str("a,b,,c");
             Assert.Equal(4u, Module1.StringRFind(line, C(","), Module1.npos, 1));
             Assert.Equal(5u, Module1.StringFindLastNotOf(line, C(","), Module1.npos));
-            Assert.Equal(1u, Module1.arox(line, C("a"), 0));
-            Assert.Equal(4u, Module1.aseh(line, C(",b"), Module1.npos));
+            Assert.Equal(1u, Module1.StringFindFirstNotOf(line, C("a"), 0));
+            Assert.Equal(4u, Module1.StringFindLastOf(line, C(",b"), Module1.npos));
             Assert.Equal(Module1.npos, Module1.StringFind(line, Str("x"), 0));
             Assert.Equal(2u, Module1.StringFind(line, Str("b"), 0));
         }
@@ -105,7 +105,7 @@ namespace SelviTor.Tests
                 Assert.Equal(41u, Module1.WStringRFind(comment, tag, Module1.npos, 4));
                 Assert.Equal(0, Module1.CompareWideString(WStr("[ja]"), tag));
             }
-            Assert.True(Module1.aruq(WStr("[de]"), WStr("[en]")));
+            Assert.True(Module1.WideStringLess(WStr("[de]"), WStr("[en]")));
             Assert.Equal(Module1.npos, Module1.WStringFind(comment, WStr("[fr]"), 0));
         }
     }

@@ -8,37 +8,37 @@ internal partial class Module1
 {
 	internal unsafe static void InitMouseTrack(MouseTrackCl* b)
 	{
-		*((Int32*)b + 6007) = 0;
-		*((Int32*)b + 6008) = 0;
+		b->start = 0;
+		b->end = 0;
 
-		*((Int32*)b + 7) = 0;
-		*((Int32*)b + 3007) = 0;
+		b->trackX[0] = 0;
+		b->trackY[0] = 0;
 	}
 
 	internal unsafe static void PutMouseTrackElem(MouseTrackCl* b, int x, int y)
 	{
-		*((Int32*)b + 6008) = (*((Int32*)b + 6008) + 1) % 3000;
+		b->end = (b->end + 1) % 3000;
 
-		if (*((Int32*)b + 6008) == *((Int32*)b + 6007))
+		if (b->end == b->start)
 		{
-			*((Int32*)b + 6007) = (*((Int32*)b + 6007) + 1) % 3000;
+			b->start = (b->start + 1) % 3000;
 		}
 
-		*((Int32*)b + 7 + *((Int32*)b + 6008)) = x;
-		*((Int32*)b + 3007 + *((Int32*)b + 6008)) = y;
+		b->trackX[b->end] = x;
+		b->trackY[b->end] = y;
 	}
 
 	internal unsafe static int LenTrack(MouseTrackCl* b)
 	{
 		int nRet;
 
-		if (*((Int32*)b + 6008) >= *((Int32*)b + 6007))
+		if (b->end >= b->start)
 		{
-			nRet = *((Int32*)b + 6008) - *((Int32*)b + 6007);
+			nRet = b->end - b->start;
 		}
 		else
 		{
-			nRet = *((Int32*)b + 6008) + 3000 - *((Int32*)b + 6007);
+			nRet = b->end + 3000 - b->start;
 		}
 
 		return nRet;
@@ -48,9 +48,9 @@ internal partial class Module1
 	{
 		int nRet;
 		int kdx;
-		kdx = (*((Int32*)b + 6007) + 1 + idx) % 3000;
+		kdx = (b->start + 1 + idx) % 3000;
 
-		nRet = *((Int32*)b + 7 + kdx);
+		nRet = b->trackX[kdx];
 		return nRet;
 	}
 
@@ -58,20 +58,20 @@ internal partial class Module1
 	{
 		int nRet;
 		int kdx;
-		kdx = (*((Int32*)b + 6007) + 1 + idx) % 3000;
+		kdx = (b->start + 1 + idx) % 3000;
 
-		nRet = *((Int32*)b + 3007 + kdx);
+		nRet = b->trackY[kdx];
 		return nRet;
 	}
 
 	internal unsafe static void SetMinPartLength(MouseTrackCl* b, int MinPartLength)
 	{
-		*((Int32*)b + 6017) = MinPartLength;
+		b->minPartLength = MinPartLength;
 	}
 
-	internal unsafe static void SetMinPartTrackElem(MouseTrackCl* b, int MinPartLength)
+	internal unsafe static void SetMinPartTrackElem(MouseTrackCl* b, int minPartTrackElem)
 	{
-		*((Int32*)b + 6018) = MinPartLength;
+		b->minPartTrackElem = minPartTrackElem;
 	}
 
 	internal unsafe static void MinimizeTrackLenght(MouseTrackCl* b)
@@ -119,27 +119,27 @@ internal partial class Module1
 
 			if (mode == 0)
 			{
-				if (sqlen < *((Int32*)b + 6019))
+				if (sqlen < b->minNear)
 				{
 					mode = 1;
 				}
 			}
 			else if (mode == 1)
 			{
-				if (sqlen > *((Int32*)b + 6020))
+				if (sqlen > b->minFar)
 				{
 					break;
 				}
 			}
 		}
 
-		*((Int32*)b + 6007) = (*((Int32*)b + 6007) + MinIdx) % 3000;
+		b->start = (b->start + MinIdx) % 3000;
 	}
 
 	internal unsafe static void SetMinDirectionDistance(MouseTrackCl* b, int MinNearI, int MinFarI)
 	{
-		*((Int32*)b + 6019) = MinNearI;
-		*((Int32*)b + 6020) = MinFarI;
+		b->minNear = MinNearI;
+		b->minFar = MinFarI;
 	}
 
 	internal static void InitBezierSteps()
@@ -154,28 +154,22 @@ internal partial class Module1
 
 	internal static Point newP(double X, double Y)
 	{
-		Point result;
-		Point point = new Point((int)(X + 0.5), (int)(Y + 0.5));
-		result = point;
-		return result;
+		return new Point((int)(X + 0.5), (int)(Y + 0.5));
 	}
 
 	internal static PointF newPF(double X, double Y)
 	{
-		PointF result;
-		PointF pointF = new PointF((float)X, (float)Y);
-		result = pointF;
-		return result;
+		return new PointF((float)X, (float)Y);
 	}
 
 	internal static void DrawBezier(Graphics grfx, SolidBrush myDrawBrush, Pen myDrawPen, PointF ptB0, PointF ptB1, PointF ptB2, PointF ptB3)
 	{
 		Point[] arr = null;
-		arr = new Point[41];
+		arr = new Point[BezierSteps + 1];
 		arr[0] = newP(ptB0.X, ptB0.Y);
 		int idx = 1;
 		float t = BezierStepWidth;
-		for (int step = 1; step < 40; step++)
+		for (int step = 1; step < BezierSteps; step++)
 		{
 			float u = (float)(1.0 - t);
 			float b0 = (float)((double)u * u * u);
@@ -188,7 +182,7 @@ internal partial class Module1
 			idx++;
 			t = (float)(t + (double)BezierStepWidth);
 		}
-		arr[40] = newP(ptB3.X, ptB3.Y);
+		arr[BezierSteps] = newP(ptB3.X, ptB3.Y);
 		grfx.DrawLines(myDrawPen, arr);
 		arr = null;
 	}
@@ -196,11 +190,11 @@ internal partial class Module1
 	internal static void DrawBezierF(Graphics grfx, SolidBrush myDrawBrush, Pen myDrawPen, PointF ptB0, PointF ptB1, PointF ptB2, PointF ptB3)
 	{
 		PointF[] arr = null;
-		arr = new PointF[41];
+		arr = new PointF[BezierSteps + 1];
 		arr[0] = newPF(ptB0.X, ptB0.Y);
 		int idx = 1;
 		float t = BezierStepWidth;
-		for (int step = 1; step < 40; step++)
+		for (int step = 1; step < BezierSteps; step++)
 		{
 			float u = (float)(1.0 - t);
 			float b0 = (float)((double)u * u * u);
@@ -213,7 +207,7 @@ internal partial class Module1
 			idx++;
 			t = (float)(t + (double)BezierStepWidth);
 		}
-		arr[40] = newPF(ptB3.X, ptB3.Y);
+		arr[BezierSteps] = newPF(ptB3.X, ptB3.Y);
 		grfx.DrawLines(myDrawPen, arr);
 		arr = null;
 	}
@@ -223,7 +217,7 @@ internal partial class Module1
 		Point[] arr = null;
 		Point endPoint = new Point(0, 0);
 		int count = points.Length;
-		arr = new Point[count / 3 * 40];
+		arr = new Point[count / 3 * BezierSteps];
 		int idx = 0;
 		int seg = 0;
 		while (seg < count)
@@ -239,7 +233,7 @@ internal partial class Module1
 				endPoint = points[0];
 			}
 			float t = BezierStepWidth;
-			for (int step = 1; step < 40; step++)
+			for (int step = 1; step < BezierSteps; step++)
 			{
 				float u = (float)(1.0 - t);
 				float b0 = (float)((double)u * u * u);
@@ -264,7 +258,7 @@ internal partial class Module1
 		PointF[] arr = null;
 		Point endPoint = new Point(0, 0);
 		int count = points.Length;
-		arr = new PointF[count / 3 * 40];
+		arr = new PointF[count / 3 * BezierSteps];
 		int idx = 0;
 		int seg = 0;
 		while (seg < count)
@@ -280,7 +274,7 @@ internal partial class Module1
 				endPoint = points[0];
 			}
 			float t = BezierStepWidth;
-			for (int step = 1; step < 40; step++)
+			for (int step = 1; step < BezierSteps; step++)
 			{
 				float u = (float)(1.0 - t);
 				float b0 = (float)((double)u * u * u);
@@ -305,7 +299,7 @@ internal partial class Module1
 		PointF[] arr = null;
 		PointF endPoint = new PointF(0f, 0f);
 		int count = pointsF.Length;
-		arr = new PointF[count / 3 * 40];
+		arr = new PointF[count / 3 * BezierSteps];
 		int idx = 0;
 		int seg = 0;
 		while (seg < count)
@@ -321,7 +315,7 @@ internal partial class Module1
 				endPoint = pointsF[0];
 			}
 			float t = BezierStepWidth;
-			for (int step = 1; step < 40; step++)
+			for (int step = 1; step < BezierSteps; step++)
 			{
 				float u = (float)(1.0 - t);
 				float b0 = (float)((double)u * u * u);
@@ -472,8 +466,7 @@ internal partial class Module1
 
 	internal unsafe static int SetEnvironmentVariable(char* lpName, char* lpValue)
 	{
-		int nRet = SetEnvironmentVariableW(lpName, lpValue);
-		return nRet;
+		return SetEnvironmentVariableW(lpName, lpValue);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -751,8 +744,7 @@ internal partial class Module1
 				nr %= 9;
 			}
 		}
-		int result = nr;
-		return result;
+		return nr;
 	}
 
 	internal unsafe static void FillSecondLine(sbyte* l, int nr)
@@ -821,91 +813,66 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool CharsEqual(sbyte* _Left, sbyte* _Right)
 	{
-		int num;
-
-		if (*_Left == *_Right)
-		{
-			num = 1;
-		}
-		else
-		{
-			num = 0;
-		}
-
-		bool nRet = num != 0;
-
-		return nRet;
+		return *_Left == *_Right;
 	}
 
 	unsafe internal static sbyte apGetMode(DrawObjectCl* b)
 	{
-		sbyte nRet = *((sbyte*)b + 1L);
-		return nRet;
+		return b->ObjectType;
 	}
 
 	unsafe internal static int apGetIntOpt1(DrawObjectCl* b)
 	{
-		int nRet = *((int*)b + 1);
-		return nRet;
+		return b->ObjectScale;
 	}
 
 	unsafe internal static int apGetIntOpt2(DrawObjectCl* b)
 	{
-		int nRet = *((int*)b + 2);
-		return nRet;
+		return b->ObjectPar1;
 	}
 
 	unsafe internal static int apGetIntOpt3(DrawObjectCl* b)
 	{
-		int nRet = *((int*)b + 3);
-		return nRet;
+		return b->ObjectPar2;
 	}
 
 	unsafe internal static byte apGetCharOpt0(DrawObjectCl* b)
 	{
-		byte nRet = *((byte*)b + 16);
-		return nRet;
+		return b->ObjectFillA;
 	}
 
 	unsafe internal static byte apGetCharOpt1(DrawObjectCl* b)
 	{
-		byte nRet = *((byte*)b + 17);
-		return nRet;
+		return b->ObjectFillR;
 	}
 
 	unsafe internal static byte apGetCharOpt2(DrawObjectCl* b)
 	{
-		byte nRet = *((byte*)b + 18);
-		return nRet;
+		return b->ObjectFillG;
 	}
 
 	unsafe internal static byte apGetCharOpt3(DrawObjectCl* b)
 	{
-		byte nRet = *((byte*)b + 19);
-		return nRet;
+		return b->ObjectFillB;
 	}
 
 	unsafe internal static byte apGetCharOpt4(DrawObjectCl* b)
 	{
-		byte nRet = *((byte*)b + 20);
-		return nRet;
+		return b->ObjectColorA;
 	}
 
 	unsafe internal static byte apGetCharOpt5(DrawObjectCl* b)
 	{
-		byte nRet = *((byte*)b + 21);
-		return nRet;
+		return b->ObjectColorR;
 	}
 
 	unsafe internal static byte apGetCharOpt6(DrawObjectCl* b)
 	{
-		byte nRet = *((byte*)b + 22);
-		return nRet;
+		return b->ObjectColorG;
 	}
 
 	unsafe internal static byte apGetCharOpt7(DrawObjectCl* b)
 	{
-		byte nRet = *((byte*)b + 23);
-		return nRet;
+		return b->ObjectColorB;
 	}
 }

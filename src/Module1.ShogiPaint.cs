@@ -20,16 +20,16 @@ internal partial class Module1
 	{
 		Graphics g = null;
 		g = Graphics.FromImage(target);
-		g.InterpolationMode = *(InterpolationMode*)((IntPtr)(void*)self + 256);
+		g.InterpolationMode = (InterpolationMode)self->interpolation;
 		Rectangle dest = new Rectangle(0, 0, target.Width, target.Height);
-		Rectangle src = new Rectangle(x * *(int*)((IntPtr)(void*)self + 416), y * *(int*)((IntPtr)(void*)self + 420), *(int*)((IntPtr)(void*)self + 416), *(int*)((IntPtr)(void*)self + 420));
+		Rectangle src = new Rectangle(x * self->tileWidth, y * self->tileHeight, self->tileWidth, self->tileHeight);
 		g.DrawImage(PieceSetImg, dest, src, GraphicsUnit.Pixel);
 		g.Dispose();
 	}
 
 	internal unsafe static void LoadPieceSetFromIni(ShogiPaintCl* self, Image[] globalImageSet, sbyte* INIFileCStr)
 	{
-		aspk(self, null, globalImageSet, INIFileCStr, 0, "", "");
+		LoadTheme(self, null, globalImageSet, INIFileCStr, 0, "", "");
 	}
 
 	internal unsafe static void LoadPieceSetFromGraphic(ShogiPaintCl* self, Image[] globalImageSet, sbyte* GraphicFileCStr)
@@ -45,7 +45,7 @@ internal partial class Module1
 			{
 				image.Dispose();
 			}
-			globalImageSet[i] = new Bitmap(*(int*)((IntPtr)(void*)self + 416), *(int*)((IntPtr)(void*)self + 420), PixelFormat.Format32bppPArgb);
+			globalImageSet[i] = new Bitmap(self->tileWidth, self->tileHeight, PixelFormat.Format32bppPArgb);
 			i = (byte)(i + 1);
 		}
 		i = 0;
@@ -78,13 +78,13 @@ internal partial class Module1
 
 	internal unsafe static void AnimateMoveWithSound(ShogiPaintCl* self, SoundCl soundObj, bool EditModeB, PictureBox pictureBox, MoveCl* actualMove, uint cspeed)
 	{
-		aspq(self, pictureBox, StringCStr((@string*)((IntPtr)(void*)actualMove + 72)), cspeed);
+		AnimateMove(self, pictureBox, StringCStr(&actualMove->move), cspeed);
 		soundObj.SoundThisMove(actualMove, EditModeB);
 	}
 
 	internal unsafe static byte PieceImageNr(ShogiPaintCl* self, sbyte PieceNr)
 	{
-		return Piece2ImageNr(PieceNr, *(bool*)((IntPtr)(void*)self + 552));
+		return Piece2ImageNr(PieceNr, self->reverseDisplay);
 	}
 
 	internal unsafe static bool IsPointOnPieceStack(ShogiPaintCl* self, sbyte* moveStr, uint X, uint Y)
@@ -95,7 +95,7 @@ internal partial class Module1
 		{
 			return false;
 		}
-		if (*(byte*)((IntPtr)(void*)self + 612) == 2 || *(byte*)((IntPtr)(void*)self + 612) == 4 || *(byte*)((IntPtr)(void*)self + 612) == 3)
+		if (self->komadaiLayout == 2 || self->komadaiLayout == 4 || self->komadaiLayout == 3)
 		{
 			if (count == 0)
 			{
@@ -104,9 +104,9 @@ internal partial class Module1
 		}
 		while (count-- != 0)
 		{
-			uint left = (uint)aspy(self, moveStr, count);
-			uint top = (uint)aspz(self, moveStr, count, false);
-			if (X >= left && X <= left + *(double*)((IntPtr)(void*)self + 288) && Y >= top && Y <= top + *(double*)((IntPtr)(void*)self + 296))
+			uint left = (uint)FieldLeft(self, moveStr, count);
+			uint top = (uint)FieldTop(self, moveStr, count, false);
+			if (X >= left && X <= left + self->pieceWidth && Y >= top && Y <= top + self->pieceHeight)
 			{
 				return true;
 			}
@@ -116,9 +116,9 @@ internal partial class Module1
 
 	internal unsafe static bool IsPointOnPiece(ShogiPaintCl* self, sbyte* moveStr, uint X, uint Y)
 	{
-		uint left = (uint)aspy(self, moveStr, 0);
-		uint top = (uint)aspz(self, moveStr, 0, false);
-		if (X >= left && X <= left + *(double*)((IntPtr)(void*)self + 288) && Y >= top && Y <= top + *(double*)((IntPtr)(void*)self + 296) && HandOrBoxCount(self->board, PieceNameToNr(self->board, *moveStr)) != 0)
+		uint left = (uint)FieldLeft(self, moveStr, 0);
+		uint top = (uint)FieldTop(self, moveStr, 0, false);
+		if (X >= left && X <= left + self->pieceWidth && Y >= top && Y <= top + self->pieceHeight && HandOrBoxCount(self->board, PieceNameToNr(self->board, *moveStr)) != 0)
 		{
 			return true;
 		}
@@ -129,56 +129,56 @@ internal partial class Module1
 	{
 		sbyte fieldChar = *Field;
 		byte letter = (byte)toupper(fieldChar);
-		if (*(int*)((IntPtr)(void*)self + 696) != 0)
+		if (self->fixedHandX != 0)
 		{
-			if (letter != 72)
+			if (letter != 'H')
 			{
-				return *(int*)((IntPtr)(void*)self + 696);
+				return self->fixedHandX;
 			}
 			int piece = PieceNameToNr(self->board, fieldChar);
 			if (HandOrBoxCount(self->board, (sbyte)piece) == 0)
 			{
-				return *(int*)((IntPtr)(void*)self + 696);
+				return self->fixedHandX;
 			}
 		}
 		int offset = 0;
-		if (letter != 75)
+		if (letter != 'K')
 		{
 			if (HandOrBoxCount(self->board, (sbyte)(fieldChar == letter ? 8 : -8)) != 0)
 			{
 				offset++;
 			}
-			if (letter != 82)
+			if (letter != 'R')
 			{
 				if (HandOrBoxCount(self->board, (sbyte)(fieldChar == letter ? 7 : -7)) != 0)
 				{
 					offset++;
 				}
-				if (letter != 66)
+				if (letter != 'B')
 				{
 					if (HandOrBoxCount(self->board, (sbyte)(fieldChar == letter ? 6 : -6)) != 0)
 					{
 						offset++;
 					}
-					if (letter != 71)
+					if (letter != 'G')
 					{
 						if (HandOrBoxCount(self->board, (sbyte)(fieldChar == letter ? 5 : -5)) != 0)
 						{
 							offset++;
 						}
-						if (letter != 83)
+						if (letter != 'S')
 						{
 							if (HandOrBoxCount(self->board, (sbyte)(fieldChar == letter ? 4 : -4)) != 0)
 							{
 								offset++;
 							}
-							if (letter != 78)
+							if (letter != 'N')
 							{
 								if (HandOrBoxCount(self->board, (sbyte)(fieldChar == letter ? 3 : -3)) != 0)
 								{
 									offset++;
 								}
-								if (letter != 76 && HandOrBoxCount(self->board, (sbyte)(fieldChar == letter ? 2 : -2)) != 0)
+								if (letter != 'L' && HandOrBoxCount(self->board, (sbyte)(fieldChar == letter ? 2 : -2)) != 0)
 								{
 									offset++;
 								}
@@ -188,7 +188,7 @@ internal partial class Module1
 				}
 			}
 		}
-		switch (*(byte*)((IntPtr)(void*)self + 612))
+		switch (self->komadaiLayout)
 		{
 		case 0:
 			offset %= 2;
@@ -209,63 +209,63 @@ internal partial class Module1
 			break;
 		}
 		}
-		return *(int*)((IntPtr)(void*)self + 392) - (int)(offset * *(double*)((IntPtr)(void*)self + 288) * (uint)(*(int*)((IntPtr)(void*)self + 368)) / 100.0 * (uint)(*(int*)((IntPtr)(void*)self + 400)) / 100.0 + 0.5);
+		return self->komadaiX - (int)(offset * self->pieceWidth * (uint)self->komadaiSpacing / 100.0 * (uint)self->zoomX / 100.0 + 0.5);
 	}
 
 	internal unsafe static int GetPieceY(ShogiPaintCl* self, sbyte* Field)
 	{
 		sbyte fieldChar = *Field;
 		byte letter = (byte)toupper(fieldChar);
-		if (*(int*)((IntPtr)(void*)self + 700) != 0)
+		if (self->fixedHandY != 0)
 		{
-			if (letter != 72)
+			if (letter != 'H')
 			{
-				return *(int*)((IntPtr)(void*)self + 700);
+				return self->fixedHandY;
 			}
 			int piece = PieceNameToNr(self->board, fieldChar);
 			if (HandOrBoxCount(self->board, (sbyte)piece) == 0)
 			{
-				return *(int*)((IntPtr)(void*)self + 700);
+				return self->fixedHandY;
 			}
 		}
 		int offset = 0;
-		if (letter != 75)
+		if (letter != 'K')
 		{
 			if (HandOrBoxCount(self->board, (sbyte)(fieldChar == letter ? 8 : -8)) != 0)
 			{
 				offset++;
 			}
-			if (letter != 82)
+			if (letter != 'R')
 			{
 				if (HandOrBoxCount(self->board, (sbyte)(fieldChar == letter ? 7 : -7)) != 0)
 				{
 					offset++;
 				}
-				if (letter != 66)
+				if (letter != 'B')
 				{
 					if (HandOrBoxCount(self->board, (sbyte)(fieldChar == letter ? 6 : -6)) != 0)
 					{
 						offset++;
 					}
-					if (letter != 71)
+					if (letter != 'G')
 					{
 						if (HandOrBoxCount(self->board, (sbyte)(fieldChar == letter ? 5 : -5)) != 0)
 						{
 							offset++;
 						}
-						if (letter != 83)
+						if (letter != 'S')
 						{
 							if (HandOrBoxCount(self->board, (sbyte)(fieldChar == letter ? 4 : -4)) != 0)
 							{
 								offset++;
 							}
-							if (letter != 78)
+							if (letter != 'N')
 							{
 								if (HandOrBoxCount(self->board, (sbyte)(fieldChar == letter ? 3 : -3)) != 0)
 								{
 									offset++;
 								}
-								if (letter != 76 && HandOrBoxCount(self->board, (sbyte)(fieldChar == letter ? 2 : -2)) != 0)
+								if (letter != 'L' && HandOrBoxCount(self->board, (sbyte)(fieldChar == letter ? 2 : -2)) != 0)
 								{
 									offset++;
 								}
@@ -275,7 +275,7 @@ internal partial class Module1
 				}
 			}
 		}
-		switch (*(byte*)((IntPtr)(void*)self + 612))
+		switch (self->komadaiLayout)
 		{
 		case 0:
 			offset /= 2;
@@ -318,79 +318,79 @@ internal partial class Module1
 			break;
 		}
 		}
-		return *(int*)((IntPtr)(void*)self + 396) - (int)(offset * *(double*)((IntPtr)(void*)self + 296) * (uint)(*(int*)((IntPtr)(void*)self + 404)) / 100.0 + 0.5);
+		return self->komadaiY - (int)(offset * self->pieceHeight * (uint)self->zoomY / 100.0 + 0.5);
 	}
 
 	internal unsafe static bool GetReverseDisplay(ShogiPaintCl* self)
 	{
-		return *(bool*)((IntPtr)(void*)self + 552);
+		return self->reverseDisplay;
 	}
 
 	internal unsafe static void SetReverseDisplay(ShogiPaintCl* self, bool newReverseDisplay)
 	{
-		*(bool*)((IntPtr)(void*)self + 552) = newReverseDisplay;
+		self->reverseDisplay = newReverseDisplay;
 	}
 
 	internal unsafe static void SetDrawObject(ShogiPaintCl* self, @string* callObjectNameStr, sbyte* fieldCStr, sbyte cobjectType, int csize, int cpar1, int cpar2, byte FCA, byte FCR, byte FCG, byte FCB, byte LCA, byte LCR, byte LCG, byte LCB)
 	{
-		DrawObjectCl* drawObject = arha((DrawObjectsCl*)((IntPtr)(void*)self + 460), callObjectNameStr);
-		argt(drawObject, cobjectType, fieldCStr, aspy(self, fieldCStr, 0), aspz(self, fieldCStr, 0, false), aspy(self, fieldCStr + 2, 0), aspz(self, fieldCStr + 2, 0, false), *(int*)((IntPtr)(void*)self + 304), *(int*)((IntPtr)(void*)self + 308), csize, cpar1, cpar2, FCA, FCR, FCG, FCB, LCA, LCR, LCG, LCB);
+		DrawObjectCl* drawObject = FindOrAddDrawObject(&self->drawObjects, callObjectNameStr);
+		SetDrawObjectValues(drawObject, cobjectType, fieldCStr, FieldLeft(self, fieldCStr, 0), FieldTop(self, fieldCStr, 0, false), FieldLeft(self, fieldCStr + 2, 0), FieldTop(self, fieldCStr + 2, 0, false), self->squareWidth, self->squareHeight, csize, cpar1, cpar2, FCA, FCR, FCG, FCB, LCA, LCR, LCG, LCB);
 	}
 
 	internal unsafe static void UpdateDrawObjectPositions(ShogiPaintCl* self)
 	{
-		DrawObjectsCl* node = (DrawObjectsCl*)((IntPtr)(void*)self + 460);
+		DrawObjectsCl* node = &self->drawObjects;
 		while (node->next != null)
 		{
-			node = *(DrawObjectsCl**)node;
+			node = node->next;
 			DrawObjectCl* drawObject = &node->theDrawObject;
-			UpdateDrawObjectPosition(drawObject, GetObjectText(drawObject), aspy(self, GetObjectText(drawObject), 0), aspz(self, GetObjectText(drawObject), 0, false), aspy(self, GetObjectText(drawObject) + 2, 0), aspz(self, GetObjectText(drawObject) + 2, 0, false), *(int*)((IntPtr)(void*)self + 304), *(int*)((IntPtr)(void*)self + 308));
+			UpdateDrawObjectPosition(drawObject, GetObjectText(drawObject), FieldLeft(self, GetObjectText(drawObject), 0), FieldTop(self, GetObjectText(drawObject), 0, false), FieldLeft(self, GetObjectText(drawObject) + 2, 0), FieldTop(self, GetObjectText(drawObject) + 2, 0, false), self->squareWidth, self->squareHeight);
 		}
 	}
 
 	internal unsafe static DrawObjectCl* GetDrawObject(ShogiPaintCl* self, @string* callObjectNameStr)
 	{
-		DrawObjectCl* result = arha((DrawObjectsCl*)((IntPtr)(void*)self + 460), callObjectNameStr);
+		DrawObjectCl* result = FindOrAddDrawObject(&self->drawObjects, callObjectNameStr);
 		ShowDrawObject(result);
 		return result;
 	}
 
 	internal unsafe static void RemoveDrawObject(ShogiPaintCl* self, @string* callObjectNameStr)
 	{
-		arhb((DrawObjectsCl*)((IntPtr)(void*)self + 460), callObjectNameStr);
+		RemoveNamedDrawObject(&self->drawObjects, callObjectNameStr);
 	}
 
 	internal unsafe static void RemoveArrow(ShogiPaintCl* self, @string* callArrowNameStr)
 	{
-		arhd((DrawObjectsCl*)((IntPtr)(void*)self + 460), callArrowNameStr);
+		RemoveArrowObjects(&self->drawObjects, callArrowNameStr);
 	}
 
 	internal unsafe static void ResetArrow(ShogiPaintCl* self, @string* callArrowNameStr)
 	{
-		arhe((DrawObjectsCl*)((IntPtr)(void*)self + 460), callArrowNameStr);
+		HideArrowObjects(&self->drawObjects, callArrowNameStr);
 	}
 
 	internal unsafe static void PauseAnimation(ShogiPaintCl* self, bool pauseB)
 	{
-		if (*(int*)self != 0)
+		if (self->animationStep != 0)
 		{
 			if (pauseB)
 			{
-				aqqc(arlh(self), StringCStr((@string*)((IntPtr)(void*)self + 12)), *(int*)self);
+				PutBackMovingPiece(GetBoard(self), StringCStr(&self->animationMove), self->animationStep);
 			}
 			else
 			{
-				aqqd(arlh(self), StringCStr((@string*)((IntPtr)(void*)self + 12)));
+				LiftMovingPiece(GetBoard(self), StringCStr(&self->animationMove));
 			}
 		}
 	}
 
 	internal unsafe static bool StopAnimation(ShogiPaintCl* self)
 	{
-		if (*(int*)self != 0)
+		if (self->animationStep != 0)
 		{
-			aqqc(arlh(self), StringCStr((@string*)((IntPtr)(void*)self + 12)), *(int*)self);
-			*(int*)self = 0;
+			PutBackMovingPiece(GetBoard(self), StringCStr(&self->animationMove), self->animationStep);
+			self->animationStep = 0;
 			return true;
 		}
 		return false;
@@ -399,7 +399,7 @@ internal partial class Module1
 	internal unsafe static bool ExecuteMove(ShogiPaintCl* self, sbyte* MoveCStr, bool checkForForcedPromotion)
 	{
 		PauseAnimation(self, pauseB: true);
-		bool result = aqpf(arlh(self), MoveCStr, true, checkForForcedPromotion);
+		bool result = TryMove(GetBoard(self), MoveCStr, true, checkForForcedPromotion);
 		PauseAnimation(self, pauseB: false);
 		return result;
 	}
@@ -407,7 +407,7 @@ internal partial class Module1
 	internal unsafe static bool ExecuteMoveString(ShogiPaintCl* self, @string* moveStr)
 	{
 		PauseAnimation(self, pauseB: true);
-		bool result = aqqt(arlh(self), moveStr, true);
+		bool result = TryMoveString(GetBoard(self), moveStr, true);
 		PauseAnimation(self, pauseB: false);
 		return result;
 	}
@@ -429,8 +429,8 @@ internal partial class Module1
 			{
 				value = -value + 21;
 			}
-			value = *StringAt((@string*)((IntPtr)(void*)self + 704), (uint)(value - 1));
-			if (value == 32 || value == 45)
+			value = *StringAt(&self->imageMap, (uint)(value - 1));
+			if (value == ' ' || value == '-')
 			{
 				return false;
 			}
@@ -456,8 +456,8 @@ internal partial class Module1
 				value = -value + 21;
 			}
 			value += 14;
-			value = *StringAt((@string*)((IntPtr)(void*)self + 704), (uint)(value - 1));
-			if (value == 32 || value == 45)
+			value = *StringAt(&self->imageMap, (uint)(value - 1));
+			if (value == ' ' || value == '-')
 			{
 				return false;
 			}
@@ -469,12 +469,11 @@ internal partial class Module1
 	{
 		if (_Count == 0u)
 		{
-			uint position = ((_Off >= (uint)(*(int*)((IntPtr)(void*)str + 20))) ? ((uint)(*(int*)((IntPtr)(void*)str + 20))) : _Off);
-			return position;
+			return _Off >= str->Size ? str->Size : _Off;
 		}
-		if (_Count <= (uint)(*(int*)((IntPtr)(void*)str + 20)))
+		if (_Count <= str->Size)
 		{
-			uint start = ((_Off >= (uint)(*(int*)((IntPtr)(void*)str + 20)) - _Count) ? ((uint)(*(int*)((IntPtr)(void*)str + 20)) - _Count) : _Off);
+			uint start = _Off >= str->Size - _Count ? str->Size - _Count : _Off;
 			sbyte* ptr = StringCStr(str) + start;
 			while (true)
 			{
@@ -748,65 +747,64 @@ internal partial class Module1
 
 	internal unsafe static @string* StringReplace(@string* str, uint _Off, uint _N0, @string* _Right, uint _Roff, uint _Count)
 	{
-		if ((uint)(*(int*)((IntPtr)(void*)str + 20)) < _Off || StringSize(_Right) < _Roff)
+		if (str->Size < _Off || StringSize(_Right) < _Roff)
 		{
 			ThrowOutOfRange();
 		}
-		if ((uint)(*(int*)((IntPtr)(void*)str + 20)) - _Off < _N0)
+		if (str->Size - _Off < _N0)
 		{
-			_N0 = (uint)(*(int*)((IntPtr)(void*)str + 20)) - _Off;
+			_N0 = str->Size - _Off;
 		}
 		uint available = StringSize(_Right) - _Roff;
 		if (available < _Count)
 		{
 			_Count = available;
 		}
-		if (npos - _Count <= (uint)(*(int*)((IntPtr)(void*)str + 20)) - _N0)
+		if (npos - _Count <= str->Size - _N0)
 		{
 			ThrowLengthError();
 		}
-		uint tailLength = (uint)(*(int*)((IntPtr)(void*)str + 20)) - _N0 - _Off;
-		uint newSize = (uint)(*(int*)((IntPtr)(void*)str + 20)) + _Count - _N0;
-		if ((uint)(*(int*)((IntPtr)(void*)str + 20)) < newSize)
+		uint tailLength = str->Size - _N0 - _Off;
+		uint newSize = str->Size + _Count - _N0;
+		if (str->Size < newSize)
 		{
 			StringGrow(str, newSize, false);
 		}
 		if (str != _Right)
 		{
-			NarrowTraitsMove(StringCStr(str) + (int)_Off + (int)_Count, (uint)(*(int*)((IntPtr)(void*)str + 24)) - _Off - _Count, StringCStr(str) + (int)_Off + (int)_N0, tailLength);
-			NarrowTraitsCopy(StringCStr(str) + (int)_Off, (uint)(*(int*)((IntPtr)(void*)str + 24)) - _Off, StringCStr(_Right) + (int)_Roff, _Count);
+			NarrowTraitsMove(StringCStr(str) + (int)_Off + (int)_Count, str->Res - _Off - _Count, StringCStr(str) + (int)_Off + (int)_N0, tailLength);
+			NarrowTraitsCopy(StringCStr(str) + (int)_Off, str->Res - _Off, StringCStr(_Right) + (int)_Roff, _Count);
 		}
 		else if (_Count <= _N0)
 		{
-			NarrowTraitsMove(StringCStr(str) + (int)_Off, (uint)(*(int*)((IntPtr)(void*)str + 24)) - _Off, StringCStr(str) + (int)_Roff, _Count);
-			NarrowTraitsMove(StringCStr(str) + (int)_Off + (int)_Count, (uint)(*(int*)((IntPtr)(void*)str + 24)) - _Off - _Count, StringCStr(str) + (int)_Off + (int)_N0, tailLength);
+			NarrowTraitsMove(StringCStr(str) + (int)_Off, str->Res - _Off, StringCStr(str) + (int)_Roff, _Count);
+			NarrowTraitsMove(StringCStr(str) + (int)_Off + (int)_Count, str->Res - _Off - _Count, StringCStr(str) + (int)_Off + (int)_N0, tailLength);
 		}
 		else if (_Roff <= _Off)
 		{
-			NarrowTraitsMove(StringCStr(str) + (int)_Off + (int)_Count, (uint)(*(int*)((IntPtr)(void*)str + 24)) - _Off - _Count, StringCStr(str) + (int)_Off + (int)_N0, tailLength);
-			NarrowTraitsMove(StringCStr(str) + (int)_Off, (uint)(*(int*)((IntPtr)(void*)str + 24)) - _Off, StringCStr(str) + (int)_Roff, _Count);
+			NarrowTraitsMove(StringCStr(str) + (int)_Off + (int)_Count, str->Res - _Off - _Count, StringCStr(str) + (int)_Off + (int)_N0, tailLength);
+			NarrowTraitsMove(StringCStr(str) + (int)_Off, str->Res - _Off, StringCStr(str) + (int)_Roff, _Count);
 		}
 		else if (_Off + _N0 <= _Roff)
 		{
-			NarrowTraitsMove(StringCStr(str) + (int)_Off + (int)_Count, (uint)(*(int*)((IntPtr)(void*)str + 24)) - _Off - _Count, StringCStr(str) + (int)_Off + (int)_N0, tailLength);
-			NarrowTraitsMove(StringCStr(str) + (int)_Off, (uint)(*(int*)((IntPtr)(void*)str + 24)) - _Off, StringCStr(str) + (int)_Roff + (int)_Count - (int)_N0, _Count);
+			NarrowTraitsMove(StringCStr(str) + (int)_Off + (int)_Count, str->Res - _Off - _Count, StringCStr(str) + (int)_Off + (int)_N0, tailLength);
+			NarrowTraitsMove(StringCStr(str) + (int)_Off, str->Res - _Off, StringCStr(str) + (int)_Roff + (int)_Count - (int)_N0, _Count);
 		}
 		else
 		{
-			NarrowTraitsMove(StringCStr(str) + (int)_Off, (uint)(*(int*)((IntPtr)(void*)str + 24)) - _Off, StringCStr(str) + (int)_Roff, _N0);
-			NarrowTraitsMove(StringCStr(str) + (int)_Off + (int)_Count, (uint)(*(int*)((IntPtr)(void*)str + 24)) - _Off - _Count, StringCStr(str) + (int)_Off + (int)_N0, tailLength);
-			NarrowTraitsMove(StringCStr(str) + (int)_Off + (int)_N0, (uint)(*(int*)((IntPtr)(void*)str + 24)) - _Off - _N0, StringCStr(str) + (int)_Roff + (int)_Count, _Count - _N0);
+			NarrowTraitsMove(StringCStr(str) + (int)_Off, str->Res - _Off, StringCStr(str) + (int)_Roff, _N0);
+			NarrowTraitsMove(StringCStr(str) + (int)_Off + (int)_Count, str->Res - _Off - _Count, StringCStr(str) + (int)_Off + (int)_N0, tailLength);
+			NarrowTraitsMove(StringCStr(str) + (int)_Off + (int)_N0, str->Res - _Off - _N0, StringCStr(str) + (int)_Roff + (int)_Count, _Count - _N0);
 		}
 		StringEos(str, newSize);
-		@string* result = str;
-		return result;
+		return str;
 	}
 
 	internal unsafe static uint StringFindLastNotOf(@string* str, sbyte* _Ptr, uint _Off, uint _Count)
 	{
-		if (0u < (uint)(*(int*)((IntPtr)(void*)str + 20)))
+		if (0u < str->Size)
 		{
-			sbyte* ptr = StringCStr(str) + ((_Off >= (uint)(*(int*)((IntPtr)(void*)str + 20))) ? ((uint)(*(int*)((IntPtr)(void*)str + 20)) - 1) : _Off);
+			sbyte* ptr = StringCStr(str) + (_Off >= str->Size ? str->Size - 1 : _Off);
 			while (true)
 			{
 				if (NarrowTraitsFind(_Ptr, _Count, ptr) == null)
@@ -827,12 +825,11 @@ internal partial class Module1
 	{
 		if (_Count == 0u)
 		{
-			uint position = ((_Off >= (uint)(*(int*)((IntPtr)(void*)str + 20))) ? ((uint)(*(int*)((IntPtr)(void*)str + 20))) : _Off);
-			return position;
+			return _Off >= str->Size ? str->Size : _Off;
 		}
-		if (_Count <= (uint)(*(int*)((IntPtr)(void*)str + 20)))
+		if (_Count <= str->Size)
 		{
-			uint start = ((_Off >= (uint)(*(int*)((IntPtr)(void*)str + 20)) - _Count) ? ((uint)(*(int*)((IntPtr)(void*)str + 20)) - _Count) : _Off);
+			uint start = _Off >= str->Size - _Count ? str->Size - _Count : _Off;
 			char* ptr = WStringCStr(str) + start;
 			while (true)
 			{
@@ -844,7 +841,7 @@ internal partial class Module1
 				{
 					break;
 				}
-				ptr = (char*)((IntPtr)(void*)ptr - 2);
+				ptr--;
 			}
 		}
 		return npos;
@@ -852,9 +849,9 @@ internal partial class Module1
 
 	internal unsafe static uint WStringFindFirstNotOf(wstring* str, char* _Ptr, uint _Off, uint _Count)
 	{
-		if (_Off < (uint)(*(int*)((IntPtr)(void*)str + 20)))
+		if (_Off < str->Size)
 		{
-			char* end = WStringCStr(str) + *(int*)((IntPtr)(void*)str + 20);
+			char* end = WStringCStr(str) + str->Size;
 			char* ptr = WStringCStr(str) + _Off;
 			while (ptr < end)
 			{
@@ -862,7 +859,7 @@ internal partial class Module1
 				{
 					return (uint)(ptr - WStringCStr(str));
 				}
-				ptr = (char*)((IntPtr)(void*)ptr + 2);
+				ptr++;
 			}
 		}
 		return npos;
@@ -870,9 +867,9 @@ internal partial class Module1
 
 	internal unsafe static uint WStringFindLastNotOf(wstring* str, char* _Ptr, uint _Off, uint _Count)
 	{
-		if (0u < (uint)(*(int*)((IntPtr)(void*)str + 20)))
+		if (0u < str->Size)
 		{
-			char* ptr = WStringCStr(str) + ((_Off >= (uint)(*(int*)((IntPtr)(void*)str + 20))) ? ((uint)(*(int*)((IntPtr)(void*)str + 20)) - 1) : _Off);
+			char* ptr = WStringCStr(str) + (_Off >= str->Size ? str->Size - 1 : _Off);
 			while (true)
 			{
 				if (WideTraitsFind(_Ptr, _Count, ptr) == null)
@@ -883,31 +880,9 @@ internal partial class Module1
 				{
 					break;
 				}
-				ptr = (char*)((IntPtr)(void*)ptr - 2);
+				ptr--;
 			}
 		}
 		return npos;
-	}
-}
-namespace std
-{
-	[StructLayout(LayoutKind.Sequential, Size = 28)]
-	[DebugInfoInPDB]
-	[NativeCppClass]
-	[MiscellaneousBits(64)]
-	[UnsafeValueType]
-	public struct StdString
-	{
-		[SpecialName]
-		public unsafe static void MarshalCopy(@string* target, @string* source)
-		{
-			Module1.StringCopyConstruct(target, source);
-		}
-
-		[SpecialName]
-		public unsafe static void MarshalDestroy(@string* target)
-		{
-			Module1.StringDestroy(target);
-		}
 	}
 }

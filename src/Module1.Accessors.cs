@@ -3,7 +3,7 @@ using System;
 unsafe internal partial class Module1
 {
 
-internal static void arhp(DrawObjectCl* b, System.Drawing.Graphics g, System.Drawing.Image[] globalImageSet, BoardCl* locBoard, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool ReverseDisplay, int FloatingPiece)
+internal static void DrawPieceObject(DrawObjectCl* b, System.Drawing.Graphics g, System.Drawing.Image[] globalImageSet, BoardCl* locBoard, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool ReverseDisplay, int FloatingPiece)
 {
     int piece;
     System.Drawing.Imaging.ColorMatrix cm = null;
@@ -18,13 +18,13 @@ internal static void arhp(DrawObjectCl* b, System.Drawing.Graphics g, System.Dra
     {
         maxPiece = 15;
     }
-    if (b->value != 0 && b->value >= -maxPiece && b->value <= maxPiece)
+    if (b->ObjectPar1 != 0 && b->ObjectPar1 >= -maxPiece && b->ObjectPar1 <= maxPiece)
     {
-        piece = b->value;
+        piece = b->ObjectPar1;
     }
     else
     {
-        piece = GetMovingPiece(locBoard, &b->square);
+        piece = GetMovingPiece(locBoard, &b->ObjectText);
     }
     int imageNr;
     System.IDisposable disposable;
@@ -32,15 +32,15 @@ internal static void arhp(DrawObjectCl* b, System.Drawing.Graphics g, System.Dra
     double drawWidth;
     double centerY;
     double centerX;
-    if (b->value >= -maxPiece && b->value <= maxPiece)
+    if (b->ObjectPar1 >= -maxPiece && b->ObjectPar1 <= maxPiece)
     {
-        centerX = b->left + b->width / 2;
-        centerY = b->top + b->height / 2;
+        centerX = b->ObjectX1 + b->ObjectWidth / 2;
+        centerY = b->ObjectY1 + b->ObjectHeight / 2;
     }
     else
     {
-        centerX = b->left2 + b->width / 2;
-        centerY = b->top2 + b->height / 2;
+        centerX = b->ObjectX2 + b->ObjectWidth / 2;
+        centerY = b->ObjectY2 + b->ObjectHeight / 2;
     }
     if (piece == 0)
     {
@@ -51,20 +51,20 @@ internal static void arhp(DrawObjectCl* b, System.Drawing.Graphics g, System.Dra
     {
         piece = -piece;
     }
-    if (b->offboard == offBoardCh)
+    if ((&b->ObjectText)[1] == offBoardCh)
     {
         piece = Math.Abs(piece);
     }
     imageNr = Piece2ImageNr((sbyte)piece, ReverseDisplay);
-    drawWidth = b->width * b->zoom / 100.0d;
-    drawHeight = b->height * b->zoom / 100.0d;
+    drawWidth = b->ObjectWidth * b->ObjectScale / 100.0d;
+    drawHeight = b->ObjectHeight * b->ObjectScale / 100.0d;
 
     imageAttributes = new System.Drawing.Imaging.ImageAttributes();
     cm = new System.Drawing.Imaging.ColorMatrix();
-    cm.Matrix00 = (float)(b->red / 255.0d);
-    cm.Matrix11 = (float)(b->green / 255.0d);
-    cm.Matrix22 = (float)(b->blue / 255.0d);
-    cm.Matrix33 = (float)(b->alpha / 255.0d);
+    cm.Matrix00 = (float)(b->ObjectFillR / 255.0d);
+    cm.Matrix11 = (float)(b->ObjectFillG / 255.0d);
+    cm.Matrix22 = (float)(b->ObjectFillB / 255.0d);
+    cm.Matrix33 = (float)(b->ObjectFillA / 255.0d);
     cm.Matrix44 = 1.0f;
     imageAttributes.SetColorMatrix(cm, System.Drawing.Imaging.ColorMatrixFlag.Default, System.Drawing.Imaging.ColorAdjustType.Bitmap);
     System.Drawing.Rectangle rect = new System.Drawing.Rectangle(f2i(centerX - drawWidth / 2.0d), f2i(centerY - drawHeight / 2.0d), 
@@ -78,16 +78,16 @@ internal static void arhp(DrawObjectCl* b, System.Drawing.Graphics g, System.Dra
     }
 }
 
-internal static void arhv(DrawObjectCl* b, System.Drawing.Graphics g, System.Drawing.SolidBrush myFillBrush, System.Drawing.Pen myDrawPen)
+internal static void DrawSquare(DrawObjectCl* b, System.Drawing.Graphics g, System.Drawing.SolidBrush myFillBrush, System.Drawing.Pen myDrawPen)
 {
     int innerTop;
     int innerGrowY;
     double height;
-    double width = b->width;
-    height = b->height;
-    if (b->value != 0)
+    double width = b->ObjectWidth;
+    height = b->ObjectHeight;
+    if (b->ObjectPar1 != 0)
     {
-        if (b->value == 100)
+        if (b->ObjectPar1 == 100)
         {
             if (height > width)
             {
@@ -98,13 +98,13 @@ internal static void arhv(DrawObjectCl* b, System.Drawing.Graphics g, System.Dra
                 width = height;
             }
         }
-        else if (b->value < 100)
+        else if (b->ObjectPar1 < 100)
         {
-            height = width * b->value / 100.0d;
+            height = width * b->ObjectPar1 / 100.0d;
         }
         else
         {
-            width = height * 100.0d / b->value;
+            width = height * 100.0d / b->ObjectPar1;
         }
     }
     int outerWidth;
@@ -115,22 +115,22 @@ internal static void arhv(DrawObjectCl* b, System.Drawing.Graphics g, System.Dra
     int innerBottom;
     int innerGrowX;
     int growY;
-    int growX = ((int)(width * b->zoom / 100.0d - b->width)) / 2;
-    growY = ((int)(height * b->zoom / 100.0d - b->height)) / 2;
-    outerLeft = b->left - growX;
-    outerTop = b->top - growY;
-    outerWidth = b->width + growX + growX;
-    outerHeight = b->height + growY + growY;
+    int growX = ((int)(width * b->ObjectScale / 100.0d - b->ObjectWidth)) / 2;
+    growY = ((int)(height * b->ObjectScale / 100.0d - b->ObjectHeight)) / 2;
+    outerLeft = b->ObjectX1 - growX;
+    outerTop = b->ObjectY1 - growY;
+    outerWidth = b->ObjectWidth + growX + growX;
+    outerHeight = b->ObjectHeight + growY + growY;
     g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.None;
-    if (b->innerZoom != 0)
+    if (b->ObjectPar2 != 0)
     {
-        innerGrowX = ((int)(width * b->innerZoom / 100.0d - b->width)) / 2;
-        innerGrowY = ((int)(height * b->innerZoom / 100.0d - b->height)) / 2;
-        innerLeft = b->left - innerGrowX;
-        innerTop = b->top - innerGrowY;
+        innerGrowX = ((int)(width * b->ObjectPar2 / 100.0d - b->ObjectWidth)) / 2;
+        innerGrowY = ((int)(height * b->ObjectPar2 / 100.0d - b->ObjectHeight)) / 2;
+        innerLeft = b->ObjectX1 - innerGrowX;
+        innerTop = b->ObjectY1 - innerGrowY;
         int innerRight, innerHeight;
-        int innerWidth = b->width + innerGrowX + innerGrowX;
-        innerHeight = b->height + innerGrowY + innerGrowY;
+        int innerWidth = b->ObjectWidth + innerGrowX + innerGrowX;
+        innerHeight = b->ObjectHeight + innerGrowY + innerGrowY;
         innerRight = innerLeft + innerWidth;
         innerBottom = innerTop + innerHeight;
         int outerBottom;
@@ -152,7 +152,7 @@ internal static void arhv(DrawObjectCl* b, System.Drawing.Graphics g, System.Dra
     }
 }
 
-internal static void arhw(DrawObjectCl* b, System.Drawing.Graphics g, System.Drawing.SolidBrush myFillBrush, System.Drawing.Pen myDrawPen)
+internal static void DrawTestObject(DrawObjectCl* b, System.Drawing.Graphics g, System.Drawing.SolidBrush myFillBrush, System.Drawing.Pen myDrawPen)
 {
 }
 
@@ -226,38 +226,26 @@ internal static void InitSaReadWrite7()
     SaReadWrite7 = vc_attributes.AccessType.ReadWrite;
 }
 
-internal static unsafe void* arjn(Prog2Cl* b, uint c)
+internal static unsafe void* DeleteProg2Cl(Prog2Cl* b, uint flags)
 {
     ReleaseProg2(b);
-    if ((c & 1) != 0)
+    if ((flags & 1) != 0)
     {
         delete(b);
     }
-    void* result = b;
-    return result;
+    return b;
 }
 
 [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-internal static unsafe bool arjo(std.@string* _Left, std.@string* _Right)
+internal static unsafe bool StringGreater(std.@string* _Left, std.@string* _Right)
 {
-    bool result = arjp(_Right, _Left);
-    return result;
+    return StringLess(_Right, _Left);
 }
 
 [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-internal static unsafe bool arjp(std.@string* _Left, std.@string* _Right)
+internal static unsafe bool StringLess(std.@string* _Left, std.@string* _Right)
 {
-    int num;
-    if (CompareString(_Left, _Right) < 0)
-    {
-        num = 1;
-    }
-    else
-    {
-        num = 0;
-    }
-    bool result = (num != 0);
-    return result;
+    return CompareString(_Left, _Right) < 0;
 }
 
 internal static void InitSaYes8()
@@ -330,15 +318,14 @@ internal static void InitSaReadWrite9()
     SaReadWrite9 = vc_attributes.AccessType.ReadWrite;
 }
 
-internal static unsafe void arlg(BoardCl* b, uint cNotationStyle)
+internal static unsafe void SetNotationStyle(BoardCl* b, uint cNotationStyle)
 {
     b->notation = (int)cNotationStyle;
 }
 
-internal static unsafe BoardCl* arlh(ShogiPaintCl* b)
+internal static unsafe BoardCl* GetBoard(ShogiPaintCl* b)
 {
-    BoardCl* result = b->board;
-    return result;
+    return b->board;
 }
 
 internal static void InitSaYes10()
@@ -411,10 +398,9 @@ internal static void InitSaReadWrite11()
     SaReadWrite11 = vc_attributes.AccessType.ReadWrite;
 }
 
-internal static unsafe MoveCl* arng(KifuCl* b)
+internal static unsafe MoveCl* GetFirstMove(KifuCl* b)
 {
-    MoveCl* result = b->firstMove;
-    return result;
+    return b->firstMove;
 }
 
 internal static void InitSaYes12()
@@ -487,13 +473,12 @@ internal static void InitSaReadWrite13()
     SaReadWrite13 = vc_attributes.AccessType.ReadWrite;
 }
 
-internal static unsafe uint arox(std.@string* b, sbyte* _Ptr, uint _Off)
+internal static unsafe uint StringFindFirstNotOf(std.@string* b, sbyte* _Ptr, uint _Off)
 {
-    uint result = arox(b, _Ptr, _Off, NarrowTraitsLength(_Ptr));
-    return result;
+    return StringFindFirstNotOf(b, _Ptr, _Off, NarrowTraitsLength(_Ptr));
 }
 
-internal static unsafe uint arox(std.@string* b, sbyte* _Ptr, uint _Off, 
+internal static unsafe uint StringFindFirstNotOf(std.@string* b, sbyte* _Ptr, uint _Off, 
 uint _Count)
 {
     uint num = npos;
@@ -549,69 +534,53 @@ internal static void InitSaReadWrite14()
 
 internal static unsafe int GetClassName(HWND__* hWnd, char* lpClassName, int nMaxCount)
 {
-    int result = GetClassNameW(hWnd, lpClassName, nMaxCount);
-    return result;
+    return GetClassNameW(hWnd, lpClassName, nMaxCount);
 }
 
-internal static unsafe uint arpt(BoardCl* b)
+internal static unsafe uint GetNotationStyle(BoardCl* b)
 {
-    uint result = (uint)b->notation;
-    return result;
+    return (uint)b->notation;
 }
 
-internal static unsafe long arpu(long* _Time)
+internal static unsafe long time(long* _Time)
 {
-    long result = _time64(_Time);
-    return result;
+    return _time64(_Time);
 }
 
-internal static unsafe void* arpv(ShogiPaintCl* b, uint c)
+internal static unsafe void* DeleteShogiPaintCl(ShogiPaintCl* b, uint flags)
 {
-    aspf(b);
-    if ((c & 1) != 0)
+    ReleaseShogiPaint(b);
+    if ((flags & 1) != 0)
     {
         delete(b);
     }
-    void* result = b;
-    return result;
+    return b;
 }
 
-internal static unsafe void* arpw(KifuCl* b, uint c)
+internal static unsafe void* DeleteKifuCl(KifuCl* b, uint flags)
 {
     ReleaseKifu(b);
-    if ((c & 1) != 0)
+    if ((flags & 1) != 0)
     {
         delete(b);
     }
-    void* result = b;
-    return result;
+    return b;
 }
 
-internal static unsafe void* arpx(MouseTrackCl* b, uint c)
+internal static unsafe void* DeleteMouseTrackCl(MouseTrackCl* b, uint flags)
 {
     ReleaseMouseTrack(b);
-    if ((c & 1) != 0)
+    if ((flags & 1) != 0)
     {
         delete(b);
     }
-    void* result = b;
-    return result;
+    return b;
 }
 
 [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-internal static unsafe bool arjp(std.@string* _Left, sbyte* _Right)
+internal static unsafe bool StringLess(std.@string* _Left, sbyte* _Right)
 {
-    int num;
-    if (CompareString(_Left, _Right) < 0)
-    {
-        num = 1;
-    }
-    else
-    {
-        num = 0;
-    }
-    bool result = (num != 0);
-    return result;
+    return CompareString(_Left, _Right) < 0;
 }
 
 internal static void InitSaYes15()
@@ -649,16 +618,14 @@ internal static void InitSaReadWrite15()
     SaReadWrite15 = vc_attributes.AccessType.ReadWrite;
 }
 
-internal static unsafe uint arqx(ShogiPaintCl* b)
+internal static unsafe uint GetClientHeight(ShogiPaintCl* b)
 {
-    uint result = (uint)b->clienth;
-    return result;
+    return (uint)b->clienth;
 }
 
-internal static unsafe uint arqy(ShogiPaintCl* b)
+internal static unsafe uint GetClientWidth(ShogiPaintCl* b)
 {
-    uint result = (uint)b->clientw;
-    return result;
+    return (uint)b->clientw;
 }
 
 internal static void InitSaYes16()
@@ -767,19 +734,9 @@ internal static void InitSaReadWrite18()
 }
 
 [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-internal static unsafe bool artk(std.@string* _Left, std.@string* _Right)
+internal static unsafe bool StringGreaterOrEqual(std.@string* _Left, std.@string* _Right)
 {
-    int num;
-    if (!arjp(_Left, _Right))
-    {
-        num = 1;
-    }
-    else
-    {
-        num = 0;
-    }
-    bool result = (num != 0);
-    return result;
+    return !StringLess(_Left, _Right);
 }
 
 internal static void InitSaYes19()
@@ -828,26 +785,15 @@ internal static void InitInfinityCopy1()
 }
 
 [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-internal static unsafe bool arup(std.wstring* _Left, std.wstring* _Right)
+internal static unsafe bool WideStringGreater(std.wstring* _Left, std.wstring* _Right)
 {
-    bool result = aruq(_Right, _Left);
-    return result;
+    return WideStringLess(_Right, _Left);
 }
 
 [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-internal static unsafe bool aruq(std.wstring* _Left, std.wstring* _Right)
+internal static unsafe bool WideStringLess(std.wstring* _Left, std.wstring* _Right)
 {
-    int num;
-    if (CompareWideString(_Left, _Right) < 0)
-    {
-        num = 1;
-    }
-    else
-    {
-        num = 0;
-    }
-    bool result = (num != 0);
-    return result;
+    return CompareWideString(_Left, _Right) < 0;
 }
 
 internal static void InitSaYes20()
@@ -960,35 +906,24 @@ internal static void InitSaReadWrite22()
     SaReadWrite22 = vc_attributes.AccessType.ReadWrite;
 }
 
-internal static unsafe void* arxq(MoveCl* b, uint c)
+internal static unsafe void* DeleteMoveCl(MoveCl* b, uint flags)
 {
     ReleaseMove(b);
-    if ((c & 1) != 0)
+    if ((flags & 1) != 0)
     {
         delete(b);
     }
-    void* result = b;
-    return result;
+    return b;
 }
 
-internal static unsafe int arxt(MoveCl* b)
+internal static unsafe int GetPosValue(MoveCl* b)
 {
-    int num;
-    if (b->posValue == ValueNotSet)
-    {
-        num = 0;
-    }
-    else
-    {
-        num = b->posValue;
-    }
-    int result = num;
-    return result;
+    return b->posValue == ValueNotSet ? 0 : b->posValue;
 }
 
-internal static unsafe void aryl(KifuCl* b)
+internal static unsafe void KifuMakeMainLine(KifuCl* b)
 {
-    if (asak(b))
+    if (IsKifuArrowMode(b))
     {
         if (b->lastMove != null)
         {
@@ -1001,138 +936,110 @@ internal static unsafe void aryl(KifuCl* b)
     }
 }
 
-internal static unsafe MoveCl* arys(KifuCl* b)
+internal static unsafe MoveCl* GetActualMove(KifuCl* b)
 {
-    MoveCl* result = b->actualMove;
-    return result;
+    return b->actualMove;
 }
 
-internal static unsafe MoveCl* aryt(KifuCl* b)
+internal static unsafe MoveCl* GetLastMove(KifuCl* b)
 {
-    MoveCl* result = b->lastMove;
-    return result;
+    return b->lastMove;
 }
 
-internal static unsafe void aryu(KifuCl* b, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool newAllowKIFFile2ChangeKifuArrowModeB)
+internal static unsafe void SetAllowKIFFile2ChangeKifuArrowMode(KifuCl* b, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool newAllowKIFFile2ChangeKifuArrowModeB)
 {
     b->allowKIFFile2ChangeKifuArrowModeB = newAllowKIFFile2ChangeKifuArrowModeB;
 }
 
-internal static unsafe void aryv(KifuCl* b, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool newAllowKIFFile2ChangeCommentArrowModeB)
+internal static unsafe void SetAllowKIFFile2ChangeCommentArrowMode(KifuCl* b, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool newAllowKIFFile2ChangeCommentArrowModeB)
 {
     b->allowKIFFile2ChangeCommentArrowModeB = newAllowKIFFile2ChangeCommentArrowModeB;
 }
 
-internal static unsafe void aryw(KifuCl* b, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool newDefaultValArrowModeB)
+internal static unsafe void SetDefaultArrowMode(KifuCl* b, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool newDefaultValArrowModeB)
 {
     b->defaultValArrowModeB = newDefaultValArrowModeB;
 }
 
-internal static unsafe void aryx(KifuCl* b, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool newDefaultValCommentModeB)
+internal static unsafe void SetDefaultCommentMode(KifuCl* b, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool newDefaultValCommentModeB)
 {
     b->defaultValCommentModeB = newDefaultValCommentModeB;
 }
 
-internal static unsafe void arza(KifuCl* b)
+internal static unsafe void KifuGoToStart(KifuCl* b)
 {
     KifuGoToMoveNr(b, 0, true);
 }
 
-internal static unsafe void arzb(KifuCl* b)
+internal static unsafe void KifuGoToEnd(KifuCl* b)
 {
     while (KifuNextMove(b, false))
     {
     }
 }
 
-internal static unsafe void arzl(KifuCl* b, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool KifuArrowModeB, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool CommentModeB, std.@string* defStr)
+internal static unsafe void KifuSetModesForAllGames(KifuCl* b, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool KifuArrowModeB, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool CommentModeB, std.@string* defStr)
 {
     KifuSetModes(b, true, KifuArrowModeB, CommentModeB, defStr);
 }
 
-internal static unsafe void arzm(KifuCl* b, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool KifuArrowModeB, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool CommentModeB, std.@string* defStr)
+internal static unsafe void KifuSetModesForThisGame(KifuCl* b, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool KifuArrowModeB, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool CommentModeB, std.@string* defStr)
 {
     KifuSetModes(b, false, KifuArrowModeB, CommentModeB, defStr);
 }
 
-internal static unsafe void arzp(KifuCl* b, MoveCl* newActualMove)
+internal static unsafe void SetActualMove(KifuCl* b, MoveCl* newActualMove)
 {
     b->actualMove = newActualMove;
     UpdateLastMove(b);
 }
 
-internal static unsafe int asag(KifuCl* b)
+internal static unsafe int GetFileArrowMode(KifuCl* b)
 {
-    int num = b->fileArrowMode;
-    return num;
+    return b->fileArrowMode;
 }
 
-internal static unsafe void asah(KifuCl* b, int newValI)
+internal static unsafe void SetFileArrowMode(KifuCl* b, int newValI)
 {
     b->fileArrowMode = (sbyte)newValI;
 }
 
-internal static unsafe int asai(KifuCl* b)
+internal static unsafe int GetKingStyle(KifuCl* b)
 {
-    int num = b->kingStyleI;
-    return num;
+    return b->kingStyleI;
 }
 
-internal static unsafe void asaj(KifuCl* b, int newValI)
+internal static unsafe void SetKingStyle(KifuCl* b, int newValI)
 {
     b->kingStyleI = newValI;
 }
 
 [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-internal static unsafe bool asak(KifuCl* b)
+internal static unsafe bool IsKifuArrowMode(KifuCl* b)
 {
-    bool num;
     if (b->allowKIFFile2ChangeKifuArrowModeB && b->fileArrowMode != 0)
     {
-        if (b->fileArrowMode == 1)
-        {
-            num = true;
-        }
-        else
-        {
-            num = false;
-        }
+        return b->fileArrowMode == 1;
     }
-    else
-    {
-        num = b->defaultValArrowModeB;
-    }
-    return num;
+    return b->defaultValArrowModeB;
 }
 
 [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-internal static unsafe bool asal(KifuCl* b)
+internal static unsafe bool IsCommentArrowMode(KifuCl* b)
 {
-    bool num;
     if (b->allowKIFFile2ChangeCommentArrowModeB && b->fileArrowMode != 0)
     {
-        if (b->fileArrowMode == 1)
-        {
-            num = true;
-        }
-        else
-        {
-            num = false;
-        }
+        return b->fileArrowMode == 1;
     }
-    else
-    {
-        num = b->defaultValCommentModeB;
-    }
-    return num;
+    return b->defaultValCommentModeB;
 }
 
-internal static unsafe void asbj(KifuCl* b, sbyte* newTXTFormat)
+internal static unsafe void SetTXTFormat(KifuCl* b, sbyte* newTXTFormat)
 {
     StringAssign(&b->txtFormat, newTXTFormat);
 }
 
-internal static unsafe void ascc(KifuCl* b)
+internal static unsafe void KifuDeleteOtherVariations(KifuCl* b)
 {
     MoveCl* move;
     MoveCl* oldActualMove = b->actualMove;
@@ -1153,22 +1060,17 @@ internal static unsafe void ascc(KifuCl* b)
 }
 
 [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-internal static unsafe bool ascd(KifuCl* b, int cValueI, int useLastMoveValue, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool markPrevMoveB)
+internal static unsafe bool KifuSetPosValue(KifuCl* b, int cValueI, int useLastMoveValue, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool markPrevMoveB)
 {
-    arys(b)->posValue = cValueI;
-    bool num;
+    GetActualMove(b)->posValue = cValueI;
     if (!b->autoCommentB)
     {
-        num = false;
+        return false;
     }
-    else
-    {
-        num = AutoMarkGoodBad(b, useLastMoveValue, b->veryBadValue, b->badValue, b->goodValue, b->veryGoodValue, markPrevMoveB);
-    }
-    return num;
+    return AutoMarkGoodBad(b, useLastMoveValue, b->veryBadValue, b->badValue, b->goodValue, b->veryGoodValue, markPrevMoveB);
 }
 
-internal static unsafe void asci(KifuCl* b)
+internal static unsafe void ClearBookmarks(KifuCl* b)
 {
     for (int i = 0; i < 10; i++)
     {
@@ -1176,7 +1078,7 @@ internal static unsafe void asci(KifuCl* b)
     }
 }
 
-internal static unsafe void ascj(KifuCl* b, int Nr)
+internal static unsafe void SetBookmark(KifuCl* b, int Nr)
 {
     if (Nr >= 0 && Nr < 10)
     {
@@ -1185,35 +1087,21 @@ internal static unsafe void ascj(KifuCl* b, int Nr)
 }
 
 [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-internal static unsafe bool asck(KifuCl* b, int Nr)
+internal static unsafe bool GoToBookmark(KifuCl* b, int Nr)
 {
-    bool result;
     if (Nr >= 0 && Nr < 10 && b->bookmarks[Nr] != null)
     {
         b->actualMove = b->bookmarks[Nr];
         UpdateLastMove(b);
-        result = true;
+        return true;
     }
-    else
-    {
-        result = false;
-    }
-    return result;
+    return false;
 }
 
 [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-internal static unsafe bool ascl(KifuCl* b, int Nr)
+internal static unsafe bool HasBookmark(KifuCl* b, int Nr)
 {
-    bool result;
-    if (Nr >= 0 && Nr < 10 && b->bookmarks[Nr] != null)
-    {
-        result = true;
-    }
-    else
-    {
-        result = false;
-    }
-    return result;
+    return Nr >= 0 && Nr < 10 && b->bookmarks[Nr] != null;
 }
 
 internal static unsafe std.@string* StringAssign(std.@string* b, sbyte _Ch)
@@ -1257,13 +1145,12 @@ internal static void InitSaReadWrite23()
     SaReadWrite23 = vc_attributes.AccessType.ReadWrite;
 }
 
-internal static unsafe uint aseh(std.@string* b, sbyte* _Ptr, uint _Off)
+internal static unsafe uint StringFindLastOf(std.@string* b, sbyte* _Ptr, uint _Off)
 {
-    uint result = aseh(b, _Ptr, _Off, NarrowTraitsLength(_Ptr));
-    return result;
+    return StringFindLastOf(b, _Ptr, _Off, NarrowTraitsLength(_Ptr));
 }
 
-internal static unsafe uint aseh(std.@string* b, sbyte* _Ptr, uint _Off, 
+internal static unsafe uint StringFindLastOf(std.@string* b, sbyte* _Ptr, uint _Off, 
 uint _Count)
 {
     uint num = npos;

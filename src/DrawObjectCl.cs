@@ -1,8 +1,7 @@
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-// A draw object (a mark or an arrow on the board), native. module1.cs and VELLELOR-CS.cs name
-// the same fields differently; both names stand at the one offset.
+// A draw object (a mark or an arrow on the board), native.
 [StructLayout(LayoutKind.Explicit, Size = 72)]
 [NativeCppClass]
 public struct DrawObjectCl
@@ -15,34 +14,21 @@ public struct DrawObjectCl
     // size %
     [FieldOffset(4)]
     public int ObjectScale;
-    [FieldOffset(4)]
-    public int zoom;
-    // rotation, aspect ratio (100 square), thickness or a piece number
+    // par1 of the shape: rotation, aspect ratio (100 square), thickness, or a piece, letter or
+    // image number
     [FieldOffset(8)]
-    public int ObjectRotating;
-    [FieldOffset(8)]
-    public int value;
-    // inner hole %
+    public int ObjectPar1;
+    // par2 of the shape: the square's inner hole %
     [FieldOffset(12)]
-    public int ObjectStyle;
-    [FieldOffset(12)]
-    public int innerZoom;
+    public int ObjectPar2;
     [FieldOffset(16)]
     public byte ObjectFillA;
-    [FieldOffset(16)]
-    public byte alpha;
     [FieldOffset(17)]
     public byte ObjectFillR;
-    [FieldOffset(17)]
-    public byte red;
     [FieldOffset(18)]
     public byte ObjectFillG;
-    [FieldOffset(18)]
-    public byte green;
     [FieldOffset(19)]
     public byte ObjectFillB;
-    [FieldOffset(19)]
-    public byte blue;
     [FieldOffset(20)]
     public byte ObjectColorA;
     [FieldOffset(21)]
@@ -54,34 +40,18 @@ public struct DrawObjectCl
     // the squares as text ("7g", "7g7f"; "P*" for a hand piece), 8 chars
     [FieldOffset(24)]
     public sbyte ObjectText;
-    [FieldOffset(24)]
-    public sbyte square;
-    [FieldOffset(25)]
-    public sbyte offboard;
     [FieldOffset(32)]
     public int ObjectX1;
-    [FieldOffset(32)]
-    public int left;
     [FieldOffset(36)]
     public int ObjectY1;
-    [FieldOffset(36)]
-    public int top;
     [FieldOffset(40)]
     public int ObjectX2;
-    [FieldOffset(40)]
-    public int left2;
     [FieldOffset(44)]
     public int ObjectY2;
-    [FieldOffset(44)]
-    public int top2;
     [FieldOffset(48)]
     public int ObjectWidth;
-    [FieldOffset(48)]
-    public int width;
     [FieldOffset(52)]
     public int ObjectHeight;
-    [FieldOffset(52)]
-    public int height;
     [FieldOffset(56)]
     public int CardPiece;
     [FieldOffset(60)]

@@ -32,7 +32,7 @@ internal unsafe partial class Module1
     }
 
     // DrawObjectsCl destructor: the nodes after the head
-    internal static void argy(DrawObjectsCl* b)
+    internal static void ClearDrawObjects(DrawObjectsCl* b)
     {
         DrawObjectsCl* node = b->next;
         while (node != null)
@@ -46,11 +46,11 @@ internal unsafe partial class Module1
     }
 
     // ShogiPaintCl destructor
-    internal static void aspf(ShogiPaintCl* b)
+    internal static void ReleaseShogiPaint(ShogiPaintCl* b)
     {
         StringDestroy(&b->animationMove);
         StringDestroy(&b->themeINIFile);
-        argy(&b->drawObjects);
+        ClearDrawObjects(&b->drawObjects);
         StringDestroy(&b->imageMap);
     }
 
@@ -63,7 +63,7 @@ internal unsafe partial class Module1
 
     // the theme: colours, komadai layout, the pieces; with withBackgrounds the layout for the
     // client size and the background image
-    internal static void aspk(ShogiPaintCl* b, KifuCl* kifu, Image[] globalImageSet, sbyte* INIFileCStr, int withBackgrounds, string langINIFile, string lang)
+    internal static void LoadTheme(ShogiPaintCl* b, KifuCl* kifu, Image[] globalImageSet, sbyte* INIFileCStr, int withBackgrounds, string langINIFile, string lang)
     {
         string ini = ToMSStr(INIFileCStr);
         if (INIFileCStr != StringCStr(&b->themeINIFile))
@@ -111,7 +111,7 @@ internal unsafe partial class Module1
         }
         else
         {
-            // missing art: blank placeholders
+            // no piece set: blank images of the piece size
             for (int i = 1; i < globalImageSet.Length && i <= 30; i++)
                 globalImageSet[i] = new Bitmap(Math.Max(1, (int)b->pieceWidth), Math.Max(1, (int)b->pieceHeight));
         }
@@ -120,9 +120,9 @@ internal unsafe partial class Module1
     }
 
     // the backgrounds for the client size, the theme and the kifu
-    internal static void aspj(ShogiPaintCl* b, Image[] globalImageSet, KifuCl* kifu, string langINIFile, string lang)
+    internal static void CreateBackgrounds(ShogiPaintCl* b, Image[] globalImageSet, KifuCl* kifu, string langINIFile, string lang)
     {
-        aspk(b, kifu, globalImageSet, StringCStr(&b->themeINIFile), 1, langINIFile, lang);
+        LoadTheme(b, kifu, globalImageSet, StringCStr(&b->themeINIFile), 1, langINIFile, lang);
     }
 
     // the stand of the hand at the bottom; the other one is turned around the centre
@@ -169,7 +169,7 @@ internal unsafe partial class Module1
     }
 
     // the pixel X of a square (its left edge) or of a piece in a hand (idx in its stack)
-    internal static int aspy(ShogiPaintCl* b, sbyte* field, int idx)
+    internal static int FieldLeft(ShogiPaintCl* b, sbyte* field, int idx)
     {
         if (field[0] == 0)
             return 0;
@@ -183,7 +183,7 @@ internal unsafe partial class Module1
     }
 
     // the pixel Y of a square (its top edge) or of a piece in a hand
-    internal static int aspz(ShogiPaintCl* b, sbyte* field, int idx, bool flag)
+    internal static int FieldTop(ShogiPaintCl* b, sbyte* field, int idx, bool flag)
     {
         if (field[0] == 0)
             return 0;
@@ -248,8 +248,8 @@ internal unsafe partial class Module1
     static RectangleF FieldRectangle(ShogiPaintCl* b, sbyte* field)
     {
         if (IsHandField(field))
-            return new RectangleF(aspy(b, field, 0), aspz(b, field, 0, false), (float)b->pieceWidth, (float)b->pieceHeight);
-        return new RectangleF(aspy(b, field, 0) + (b->squareWidth - (float)b->pieceWidth) / 2, aspz(b, field, 0, false) + (b->squareHeight - (float)b->pieceHeight) / 2, (float)b->pieceWidth, (float)b->pieceHeight);
+            return new RectangleF(FieldLeft(b, field, 0), FieldTop(b, field, 0, false), (float)b->pieceWidth, (float)b->pieceHeight);
+        return new RectangleF(FieldLeft(b, field, 0) + (b->squareWidth - (float)b->pieceWidth) / 2, FieldTop(b, field, 0, false) + (b->squareHeight - (float)b->pieceHeight) / 2, (float)b->pieceWidth, (float)b->pieceHeight);
     }
 
     // a move as the board's fields name it: a drop is written in upper case for both sides, it
@@ -269,7 +269,7 @@ internal unsafe partial class Module1
         field[5] = 0;
         Color c = Color.FromArgb(color);
         DrawObjectCl arrow = default(DrawObjectCl);
-        argt(&arrow, (sbyte)ObjArrow, field, aspy(b, field, 0), aspz(b, field, 0, false), aspy(b, field + 2, 0), aspz(b, field + 2, 0, false), b->squareWidth, b->squareHeight, 100, 0, 0, c.A, c.R, c.G, c.B, c.A, c.R, c.G, c.B);
+        SetDrawObjectValues(&arrow, (sbyte)ObjArrow, field, FieldLeft(b, field, 0), FieldTop(b, field, 0, false), FieldLeft(b, field + 2, 0), FieldTop(b, field + 2, 0, false), b->squareWidth, b->squareHeight, 100, 0, 0, c.A, c.R, c.G, c.B, c.A, c.R, c.G, c.B);
         if (IsHandField(field))
         {
             arrow.ObjectX1 += ((int)b->pieceWidth - b->squareWidth) / 2;
@@ -294,7 +294,7 @@ internal unsafe partial class Module1
     {
         std.@string name = default(std.@string);
         FromMSStr(&name, prefix);
-        arhd(&b->drawObjects, &name);
+        RemoveArrowObjects(&b->drawObjects, &name);
         foreach (string line in text.Split('\n'))
         {
             string fieldStr;
@@ -316,7 +316,7 @@ internal unsafe partial class Module1
     }
 
     // paint the board: background, coordinates, last move, objects, pieces, hands, arrows
-    internal static void aspp(ShogiPaintCl* b, Graphics g, Image[] globalImageSet)
+    internal static void PaintBoard(ShogiPaintCl* b, Graphics g, Image[] globalImageSet)
     {
         BoardCl* board = b->board;
         if (globalImageSet[0] != null)
@@ -344,7 +344,7 @@ internal unsafe partial class Module1
             field[1] = (sbyte)moveText[3];
             using (SolidBrush brush = new SolidBrush(Color.FromArgb(b->lastMoveColor)))
             {
-                g.FillRectangle(brush, aspy(b, field, 0), aspz(b, field, 0, false), b->squareWidth, b->squareHeight);
+                g.FillRectangle(brush, FieldLeft(b, field, 0), FieldTop(b, field, 0, false), b->squareWidth, b->squareHeight);
             }
         }
         SetMoveObjects(b, move);
@@ -414,13 +414,13 @@ internal unsafe partial class Module1
 
     // animate a move in the picture box; speed is its time in ms. The piece is lifted from the
     // board while it moves and put back after: the caller sets the position after the move.
-    internal static void aspq(ShogiPaintCl* b, PictureBox pictureBox, sbyte* move, uint speed)
+    internal static void AnimateMove(ShogiPaintCl* b, PictureBox pictureBox, sbyte* move, uint speed)
     {
         if (IsSpecialMove(ToMSStr(move)) || speed == 0)
             return;
         StringAssign(&b->animationMove, move);
         b->animationSteps = Math.Max(1, (int)speed / 20);
-        aqqd(b->board, move);
+        LiftMovingPiece(b->board, move);
         b->animationStep = 1;
         while (b->animationStep != 0 && b->animationStep <= b->animationSteps)
         {
@@ -430,17 +430,12 @@ internal unsafe partial class Module1
                 b->animationStep++;
         }
         if (b->animationStep != 0)
-            aqqc(b->board, move, b->animationStep);
+            PutBackMovingPiece(b->board, move, b->animationStep);
         b->animationStep = 0;
     }
 
-    internal static void aspq(ShogiPaintCl* b, SoundCl soundObj, bool EditModeB, PictureBox pictureBox, MoveCl* actualMove, uint cspeed)
-    {
-        AnimateMoveWithSound(b, soundObj, EditModeB, pictureBox, actualMove, cspeed);
-    }
-
     // lift the moving piece off its square or hand
-    internal static void aqqd(BoardCl* b, sbyte* move)
+    internal static void LiftMovingPiece(BoardCl* b, sbyte* move)
     {
         if (move[1] == '*')
         {
@@ -455,7 +450,7 @@ internal unsafe partial class Module1
     }
 
     // put the lifted piece back
-    internal static void aqqc(BoardCl* b, sbyte* move, int step)
+    internal static void PutBackMovingPiece(BoardCl* b, sbyte* move, int step)
     {
         if (b->floatingPiece == 0)
             return;
@@ -468,7 +463,7 @@ internal unsafe partial class Module1
 
     // make a move: only a legal one with checkLegal; with checkForcedPromotion a move that must
     // promote promotes
-    internal static bool aqpf(BoardCl* b, sbyte* move, bool checkLegal, bool checkForcedPromotion)
+    internal static bool TryMove(BoardCl* b, sbyte* move, bool checkLegal, bool checkForcedPromotion)
     {
         string text = ToMSStr(move);
         System.Collections.Generic.List<string> legal = LegalMoves(b, false);
@@ -482,9 +477,9 @@ internal unsafe partial class Module1
         return true;
     }
 
-    internal static bool aqqt(BoardCl* b, std.@string* moveStr, bool checkLegal)
+    internal static bool TryMoveString(BoardCl* b, std.@string* moveStr, bool checkLegal)
     {
-        return aqpf(b, StringCStr(moveStr), checkLegal, checkLegal);
+        return TryMove(b, StringCStr(moveStr), checkLegal, checkLegal);
     }
 
     // a side's hand for a page: "R 2P", "-" for none

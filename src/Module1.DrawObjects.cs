@@ -2,11 +2,11 @@ using System;
 using System.Drawing;
 using System.Runtime.InteropServices;
 
-// Draw objects: the named list (DrawObjectsCl) and the shapes VELLELOR-CS.cs does not hold.
+// Draw objects: the named list (DrawObjectsCl) and the shapes Module1.DrawShapes.cs does not hold.
 internal unsafe partial class Module1
 {
     // DrawObjectCl::Set: the shape, its squares and their pixel places, size, parameters, colours
-    internal static void argt(DrawObjectCl* b, sbyte type, sbyte* field, int p1x, int p1y, int p2x, int p2y, int pw, int ph, int size, int par1, int par2, int fca, int fcr, int fcg, int fcb, int lca, int lcr, int lcg, int lcb)
+    internal static void SetDrawObjectValues(DrawObjectCl* b, sbyte type, sbyte* field, int p1x, int p1y, int p2x, int p2y, int pw, int ph, int size, int par1, int par2, int fca, int fcr, int fcg, int fcb, int lca, int lcr, int lcg, int lcb)
     {
         ConstructDrawObject(b);
         b->ObjectType = type;
@@ -20,8 +20,8 @@ internal unsafe partial class Module1
         b->ObjectWidth = pw;
         b->ObjectHeight = ph;
         b->ObjectScale = size;
-        b->ObjectRotating = par1;
-        b->ObjectStyle = par2;
+        b->ObjectPar1 = par1;
+        b->ObjectPar2 = par2;
         b->ObjectFillA = (byte)fca;
         b->ObjectFillR = (byte)fcr;
         b->ObjectFillG = (byte)fcg;
@@ -47,7 +47,7 @@ internal unsafe partial class Module1
     }
 
     // find the object of that name, or add it
-    internal static DrawObjectCl* arha(DrawObjectsCl* b, std.@string* name)
+    internal static DrawObjectCl* FindOrAddDrawObject(DrawObjectsCl* b, std.@string* name)
     {
         DrawObjectsCl* node = b;
         while (node->next != null)
@@ -82,19 +82,19 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void arhb(DrawObjectsCl* b, std.@string* name)
+    internal static void RemoveNamedDrawObject(DrawObjectsCl* b, std.@string* name)
     {
         RemoveDrawObjects(b, name, true);
     }
 
     // an arrow: every object whose name begins with the arrow's name
-    internal static void arhd(DrawObjectsCl* b, std.@string* name)
+    internal static void RemoveArrowObjects(DrawObjectsCl* b, std.@string* name)
     {
         RemoveDrawObjects(b, name, false);
     }
 
     // hide them
-    internal static void arhe(DrawObjectsCl* b, std.@string* name)
+    internal static void HideArrowObjects(DrawObjectsCl* b, std.@string* name)
     {
         for (DrawObjectsCl* node = b->next; node != null; node = node->next)
             if (NameStartsWith(node, name, false))
@@ -102,22 +102,22 @@ internal unsafe partial class Module1
     }
 
     // a letter: par1 is its character
-    internal static void arho(DrawObjectCl* b, Graphics g, SolidBrush myTextBrush)
+    internal static void DrawLetter(DrawObjectCl* b, Graphics g, SolidBrush myTextBrush)
     {
         float size = (float)(b->ObjectHeight * b->ObjectScale / 100.0 * 0.7);
-        if (size <= 0 || b->ObjectRotating <= 0)
+        if (size <= 0 || b->ObjectPar1 <= 0)
             return;
         using (Font font = new Font(FontFamily.GenericSansSerif, size, FontStyle.Bold, GraphicsUnit.Pixel))
         using (StringFormat format = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center })
         {
-            g.DrawString(((char)b->ObjectRotating).ToString(), font, myTextBrush, new RectangleF(b->ObjectX1, b->ObjectY1, b->ObjectWidth, b->ObjectHeight), format);
+            g.DrawString(((char)b->ObjectPar1).ToString(), font, myTextBrush, new RectangleF(b->ObjectX1, b->ObjectY1, b->ObjectWidth, b->ObjectHeight), format);
         }
     }
 
     // a user image: par1 is its number in the image set
-    internal static void arhq(DrawObjectCl* b, Graphics g, Image[] globalImageSet, BoardCl* locBoard, bool ReverseDisplay)
+    internal static void DrawUserImage(DrawObjectCl* b, Graphics g, Image[] globalImageSet, BoardCl* locBoard, bool ReverseDisplay)
     {
-        int nr = b->ObjectRotating;
+        int nr = b->ObjectPar1;
         if (nr <= 0 || nr >= globalImageSet.Length || globalImageSet[nr] == null)
             return;
         double width = b->ObjectWidth * b->ObjectScale / 100.0, height = b->ObjectHeight * b->ObjectScale / 100.0;
@@ -134,7 +134,7 @@ internal unsafe partial class Module1
             return null;
         double ux = dx / length, uy = dy / length, nx = -uy, ny = ux;
         double scale = b->ObjectWidth * b->ObjectScale / 100.0;
-        double shaft = scale * (b->ObjectRotating != 0 ? b->ObjectRotating / 100.0 : 1.0) * 0.08, head = scale * 0.22, headLength = Math.Min(scale * 0.35, length / (doubleHead ? 2 : 1));
+        double shaft = scale * (b->ObjectPar1 != 0 ? b->ObjectPar1 / 100.0 : 1.0) * 0.08, head = scale * 0.22, headLength = Math.Min(scale * 0.35, length / (doubleHead ? 2 : 1));
         double bend = curved ? length * 0.2 : 0;
         Func<double, double, PointF> at = (along, side) => newPF(from.X + ux * along + nx * side, from.Y + uy * along + ny * side);
         PointF[] corners = doubleHead
@@ -161,22 +161,22 @@ internal unsafe partial class Module1
             DrawFillBezierF(g, myFillBrush, myDrawPen, outline);
     }
 
-    internal static void arht(DrawObjectCl* b, Graphics g, SolidBrush myFillBrush, Pen myDrawPen)
+    internal static void DrawStraightArrow(DrawObjectCl* b, Graphics g, SolidBrush myFillBrush, Pen myDrawPen)
     {
         DrawArrow(b, g, myFillBrush, myDrawPen, false, false);
     }
 
-    internal static void arhs(DrawObjectCl* b, Graphics g, SolidBrush myFillBrush, Pen myDrawPen)
+    internal static void DrawCurvedArrow(DrawObjectCl* b, Graphics g, SolidBrush myFillBrush, Pen myDrawPen)
     {
         DrawArrow(b, g, myFillBrush, myDrawPen, true, false);
     }
 
-    internal static void arhu(DrawObjectCl* b, Graphics g, SolidBrush myFillBrush, Pen myDrawPen)
+    internal static void DrawDoubleArrow(DrawObjectCl* b, Graphics g, SolidBrush myFillBrush, Pen myDrawPen)
     {
         DrawArrow(b, g, myFillBrush, myDrawPen, false, true);
     }
 
-    internal static void arhr(DrawObjectCl* b, Graphics g, SolidBrush myFillBrush, Pen myDrawPen)
+    internal static void DrawCurvedDoubleArrow(DrawObjectCl* b, Graphics g, SolidBrush myFillBrush, Pen myDrawPen)
     {
         DrawArrow(b, g, myFillBrush, myDrawPen, true, true);
     }

@@ -1,17 +1,12 @@
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-// The board painter (native, used through ShogiPaintCl*). Raw offsets read by Module1:
-// +0 the running animation step (0 idle), +12 the animated move (std::string),
-// +256 the InterpolationMode, +288/+296 piece width/height (double), +304/+308 square
-// width/height, +368 the komadai spacing %, +392/+396 the komadai base X/Y, +400/+404 the X/Y
-// zoom %, +416/+420 the tile size in a piece-set sheet, +460 the draw-object list head,
-// +552 reverse display (bool), +612 the komadai layout 0..4, +696/+700 a fixed hand X/Y,
-// +704 the piece-image map (std::string, ' ' or '-' for a missing image).
+// The board painter (native, used through ShogiPaintCl*).
 [StructLayout(LayoutKind.Explicit, Size = 736)]
 [NativeCppClass]
 public unsafe partial struct ShogiPaintCl
 {
+    // the running animation step, 0 idle
     [FieldOffset(0)]
     public int animationStep;
     [FieldOffset(12)]
@@ -60,6 +55,7 @@ public unsafe partial struct ShogiPaintCl
     public int grabX;
     [FieldOffset(148)]
     public int grabY;
+    // the InterpolationMode of the piece images
     [FieldOffset(256)]
     public int interpolation;
     [FieldOffset(288)]
@@ -70,30 +66,38 @@ public unsafe partial struct ShogiPaintCl
     public int squareWidth;
     [FieldOffset(308)]
     public int squareHeight;
+    // the komadai spacing %
     [FieldOffset(368)]
     public int komadaiSpacing;
+    // the komadai base X/Y
     [FieldOffset(392)]
     public int komadaiX;
     [FieldOffset(396)]
     public int komadaiY;
+    // the X/Y zoom %
     [FieldOffset(400)]
     public int zoomX;
     [FieldOffset(404)]
     public int zoomY;
+    // the tile size in a piece-set sheet
     [FieldOffset(416)]
     public int tileWidth;
     [FieldOffset(420)]
     public int tileHeight;
+    // the head of the draw-object list
     [FieldOffset(460)]
     public DrawObjectsCl drawObjects;
     [FieldOffset(552)]
     public bool reverseDisplay;
+    // the komadai layout 0..4
     [FieldOffset(612)]
     public byte komadaiLayout;
+    // a fixed hand X/Y
     [FieldOffset(696)]
     public int fixedHandX;
     [FieldOffset(700)]
     public int fixedHandY;
+    // the piece-image map: ' ' or '-' for a missing image
     [FieldOffset(704)]
     public std.@string imageMap;
 
@@ -117,7 +121,7 @@ public unsafe partial struct ShogiPaintCl
             if (clientw != box.ClientSize.Width || clienth != box.ClientSize.Height || imageSet[0] == null)
             {
                 Module1.SetPaintSize(b, box.ClientSize.Width, box.ClientSize.Height);
-                Module1.aspj(b, imageSet, null, "", "");
+                Module1.CreateBackgrounds(b, imageSet, null, "", "");
             }
         }
     }
@@ -127,7 +131,7 @@ public unsafe partial struct ShogiPaintCl
     {
         fixed (ShogiPaintCl* b = &this)
         {
-            Module1.argy(&b->drawObjects);
+            Module1.ClearDrawObjects(&b->drawObjects);
         }
     }
 
@@ -135,7 +139,7 @@ public unsafe partial struct ShogiPaintCl
     {
         fixed (ShogiPaintCl* b = &this)
         {
-            Module1.aspp(b, g, imageSet);
+            Module1.PaintBoard(b, g, imageSet);
         }
     }
 }
