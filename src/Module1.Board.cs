@@ -271,13 +271,13 @@
 
 		internal static unsafe int GetField (BoardCl *_This, sbyte *Field)
 		{
-			return GetField (_This, (sbyte) (*Field - (sbyte) 49), (sbyte) (*(Field + 1) - (sbyte) 97));
+			return GetField (_This, (sbyte) (*Field - '1'), (sbyte) (*(Field + 1) - 'a'));
 		}
 
 
 		internal static unsafe sbyte PieceNameToNr (BoardCl *_This, sbyte pieceName)
 		{
-			return pieceName == (sbyte) 80 ? (sbyte) 1 : pieceName == (sbyte) 76 ? (sbyte) 2 : pieceName == (sbyte) 78 ? (sbyte) 3 : pieceName == (sbyte) 83 ? (sbyte) 4 : pieceName == (sbyte) 71 ? (sbyte) 5 : pieceName == (sbyte) 66 ? (sbyte) 6 : pieceName == (sbyte) 82 ? (sbyte) 7 : pieceName == (sbyte) 75 ? (sbyte) 8 : pieceName == (sbyte) 112 ? (sbyte) - 1 : pieceName == (sbyte) 108 ? (sbyte) - 2 : pieceName == (sbyte) 110 ? (sbyte) - 3 : pieceName == (sbyte) 115 ? (sbyte) - 4 : pieceName == (sbyte) 103 ? (sbyte) - 5 : pieceName == (sbyte) 98 ? (sbyte) - 6 : pieceName == (sbyte) 114 ? (sbyte) - 7 : pieceName == (sbyte) 107 ? (sbyte) - 8 : pieceName == (sbyte) 70 ? (sbyte) 17 : pieceName == (sbyte) 73 ? (sbyte) 18 : pieceName == (sbyte) 65 ? (sbyte) 19 : pieceName == (sbyte) 67 ? (sbyte) 20 : pieceName == (sbyte) 68 ? (sbyte) 21 : pieceName == (sbyte) 69 ? (sbyte) 22 : pieceName == (sbyte) 77 ? (sbyte) 23 : pieceName == (sbyte) 81 ? (sbyte) 24 : pieceName == (sbyte) 84 ? (sbyte) 25 : pieceName == (sbyte) 86 ? (sbyte) 26 : pieceName == (sbyte) 87 ? (sbyte) 27 : pieceName == (sbyte) 88 ? (sbyte) 28 : pieceName == (sbyte) 89 ? (sbyte) 29 : pieceName == (sbyte) 102 ? (sbyte) - 17 : pieceName == (sbyte) 105 ? (sbyte) - 18 : pieceName == (sbyte) 97 ? (sbyte) - 19 : pieceName == (sbyte) 99 ? (sbyte) - 20 : pieceName == (sbyte) 100 ? (sbyte) - 21 : pieceName == (sbyte) 101 ? (sbyte) - 22 : pieceName == (sbyte) 109 ? (sbyte) - 23 : pieceName == (sbyte) 113 ? (sbyte) - 24 : pieceName == (sbyte) 116 ? (sbyte) - 25 : pieceName == (sbyte) 118 ? (sbyte) - 26 : pieceName == (sbyte) 119 ? (sbyte) - 27 : pieceName == (sbyte) 120 ? (sbyte) - 28 : pieceName == (sbyte) 121 ? (sbyte) - 29 : (sbyte) 0;
+			return pieceName == 'P' ? (sbyte) 1 : pieceName == 'L' ? (sbyte) 2 : pieceName == 'N' ? (sbyte) 3 : pieceName == 'S' ? (sbyte) 4 : pieceName == 'G' ? (sbyte) 5 : pieceName == 'B' ? (sbyte) 6 : pieceName == 'R' ? (sbyte) 7 : pieceName == 'K' ? (sbyte) 8 : pieceName == 'p' ? (sbyte) - 1 : pieceName == 'l' ? (sbyte) - 2 : pieceName == 'n' ? (sbyte) - 3 : pieceName == 's' ? (sbyte) - 4 : pieceName == 'g' ? (sbyte) - 5 : pieceName == 'b' ? (sbyte) - 6 : pieceName == 'r' ? (sbyte) - 7 : pieceName == 'k' ? (sbyte) - 8 : pieceName == 'F' ? (sbyte) 17 : pieceName == 'I' ? (sbyte) 18 : pieceName == 'A' ? (sbyte) 19 : pieceName == 'C' ? (sbyte) 20 : pieceName == 'D' ? (sbyte) 21 : pieceName == 'E' ? (sbyte) 22 : pieceName == 'M' ? (sbyte) 23 : pieceName == 'Q' ? (sbyte) 24 : pieceName == 'T' ? (sbyte) 25 : pieceName == 'V' ? (sbyte) 26 : pieceName == 'W' ? (sbyte) 27 : pieceName == 'X' ? (sbyte) 28 : pieceName == 'Y' ? (sbyte) 29 : pieceName == 'f' ? (sbyte) - 17 : pieceName == 'i' ? (sbyte) - 18 : pieceName == 'a' ? (sbyte) - 19 : pieceName == 'c' ? (sbyte) - 20 : pieceName == 'd' ? (sbyte) - 21 : pieceName == 'e' ? (sbyte) - 22 : pieceName == 'm' ? (sbyte) - 23 : pieceName == 'q' ? (sbyte) - 24 : pieceName == 't' ? (sbyte) - 25 : pieceName == 'v' ? (sbyte) - 26 : pieceName == 'w' ? (sbyte) - 27 : pieceName == 'x' ? (sbyte) - 28 : pieceName == 'y' ? (sbyte) - 29 : (sbyte) 0;
 		}
 
 
@@ -302,7 +302,7 @@
 
 		internal static unsafe sbyte GetMovingPiece (BoardCl *b, sbyte *Field)
 		{
-			return *(Field + 1) == (sbyte) 42 || *(Field + 1) == offBoardCh ? PieceNameToNr (b, *Field) : (sbyte) GetField (b, (sbyte) (*Field - (sbyte) 49), (sbyte) (*(Field + 1) - (sbyte) 97));
+			return *(Field + 1) == '*' || *(Field + 1) == offBoardCh ? PieceNameToNr (b, *Field) : (sbyte) GetField (b, (sbyte) (*Field - '1'), (sbyte) (*(Field + 1) - 'a'));
 		}
 
 
@@ -361,10 +361,10 @@
 			bool isMate;
 			sbyte pieceNr;
 			isMate = false;
-			if (*(MoveCStr + 1) == (sbyte) 42 && abs (GetMovingPiece (b, MoveCStr)) == 1)
+			if (*(MoveCStr + 1) == '*' && abs (GetMovingPiece (b, MoveCStr)) == 1)
 			{
-				x = *(MoveCStr + 2) - 49;
-				y = *(MoveCStr + 3) - 97;
+				x = *(MoveCStr + 2) - '1';
+				y = *(MoveCStr + 3) - 'a';
 				if (GetField (b, (sbyte) x, (sbyte) y) != 0)
 					return isMate;
 				pieceNr = GetMovingPiece (b, MoveCStr);
@@ -429,8 +429,8 @@
 			int absPieceNr;
 			pieceNr = cPieceNr != 0 ? cPieceNr : GetField (b, Field);
 			absPieceNr = abs (pieceNr);
-			x = *Field - (sbyte) 49;
-			y = *(Field + 1) - (sbyte) 97;
+			x = *Field - '1';
+			y = *(Field + 1) - 'a';
 			if (GameCategory () == 1)
 			{
 				if (pieceNr < 0)
@@ -468,7 +468,7 @@
 									return false;
 								if (y > 6)
 									return false;
-								x = *Field - (sbyte) 49;
+								x = *Field - '1';
 								y = pieceNr == 1 ? 5 : 3;
 								if (pieceNr == GetField (b, (sbyte) x, (sbyte) y) || pieceNr == GetField (b, (sbyte) x, (sbyte) (y + 1)))
 									return false;
@@ -484,16 +484,16 @@
 			else
 			{
 				if (pieceNr == 1 || pieceNr == 2)
-					if (*(Field + 1) - (sbyte) 97 < 1)
+					if (*(Field + 1) - 'a' < 1)
 						return false;
 				if (pieceNr == 3)
-					if (*(Field + 1) - (sbyte) 97 < 2)
+					if (*(Field + 1) - 'a' < 2)
 						return false;
 				if (pieceNr == - 1 || pieceNr == - 2)
-					if (*(Field + 1) - (sbyte) 97 > BoardSizeY - 1 - 1)
+					if (*(Field + 1) - 'a' > BoardSizeY - 1 - 1)
 						return false;
 				if (pieceNr == - 3)
-					if (*(Field + 1) - (sbyte) 97 > BoardSizeY - 1 - 2)
+					if (*(Field + 1) - 'a' > BoardSizeY - 1 - 2)
 						return false;
 				if (absPieceNr == 1)
 				{
