@@ -198,6 +198,7 @@ namespace SelviTor
             if ((this.Server != null))
             {
                 Module1.DeleteProg2Cl(this.Server, 1);
+                this.Server = null;
             }
             if ((this.printDoc != null))
             {

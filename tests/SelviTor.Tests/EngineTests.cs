@@ -53,6 +53,12 @@ namespace SelviTor.Tests
             Engine.ReadOptions();
             main.LoadFile(Game(".usf", "USF:1.0\nNODE:0 START\nSFEN:4k4/9/9/9/9/9/4p4/9/4K4 w g 1\n"));
             Assert.True(WaitFor(() => DrawObjects("Engine1:").ContainsValue("g*5h")));
+
+            // gote's drop by mouse, in the kifu's lower case: the engine's lines are sente's after it
+            main.LoadFile(Game(".usf", "USF:1.0\nNODE:0 START\nSFEN:4k4/9/9/9/9/9/9/9/4K4 w g 1\n"));
+            Drag("g*", "5b");
+            Assert.Equal("g*5b", Module1.ToMSStr(&Module1.GetActualMove(main.Kifu)->move));
+            Assert.True(WaitFor(() => ShownMove() != "" && Module1.IsLegalMove(Module1.GetBoard(main.ShogiPaint), C(ShownMove()))));
         }
 
         [Fact]
