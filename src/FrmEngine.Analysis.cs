@@ -167,7 +167,7 @@ namespace SelviTor
                 if (Module1.IsSpecialMove(move) || move[1] == Module1.offBoardCh)
                     break;
                 // USI writes a drop's piece in upper case for both sides (the kifu: "b*6e" for gote)
-                moves.Insert(0, char.ToUpper(move[0]) + move.Substring(1));
+                moves.Insert(0, char.ToUpperInvariant(move[0]) + move.Substring(1));
             }
             string position = "position sfen " + Module1.ToMSStr(&start->sfen) + (moves.Count > 0 ? " moves " + string.Join(" ", moves) : "");
             bool tsumeB = !analysedSFENMSStr.Split(' ')[0].Contains("K");
