@@ -111,6 +111,17 @@ namespace SelviTor.Tests
 
             Get<Button>("ChallengeBut").PerformClick();
             Assert.True(WaitFor(() => bob.Got("##[CHALLENGE][alice]")));
+
+            // Quit disposes the window twice (the main window's release, then the exit's): the
+            // first logs out, and leaves no engine driver that the second would delete again
+            FrmServer window = Window;
+            main.frmServer = null;
+            window.Dispose();
+            bob.Send("%%WHO");
+            Assert.True(WaitFor(() => bob.Got("##[WHO] +OK")));
+            Assert.False(bob.Got("##[WHO] alice"));
+            Assert.True(window.Server == null);
+            window.Dispose();
         }
 
         [Fact]
